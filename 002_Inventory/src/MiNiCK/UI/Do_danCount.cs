@@ -1,0 +1,22 @@
+using System.Windows.Forms;
+
+namespace MiNiCK.UI
+{
+  public  class Do_danCount
+    {
+        FrmMDI frm;
+        public Do_danCount(object _o)
+        {
+            // frm stays null when _o is not an FrmMDI; no exception is thrown.
+            frm=_o as FrmMDI;
+
+
+        }
+        /// <summary>
+        /// The parameter frm hides the field of the same name.
+        /// </summary>
+        public void ShowDancountInfo(FrmMDI frm)
+        { 
+        }
+    }
+}
