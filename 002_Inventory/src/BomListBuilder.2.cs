@@ -10,7 +10,7 @@ using System.IO;
 using System.Windows.Forms;
 using AppCore;
 
-public static partial class BomListBuilder
+public partial class BomListBuilder
 {
     /// <summary>
     /// 销售单据详细载入数据供分析（DT数据集方式）

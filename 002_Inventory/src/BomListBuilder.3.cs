@@ -9,7 +9,7 @@ using System.Data;
 	/// specification, unit, sub-parts flag, category. The category comes last, unlike in the
 	/// queries.
 	/// </summary>
-	public static class BomListBuilder
+	public partial class BomListBuilder
 	{
 		/// <summary>
 		/// hpInfo holds the item id at index 0 and the ordered quantity at index 1. A non-numeric

@@ -10,7 +10,7 @@ using AppCore;
 /// levels below it. Each list entry is "id|required|stock|bm|pm|gg|dw|havebom|lb", and an id
 /// appears at most once because existing entries are overwritten in place.
 /// </summary>
-public static class BomListBuilder {
+public partial class BomListBuilder {
     /// <summary>
     /// hpInfo must hold a tb_01 id and an order quantity separated by AppSettings.ch. If the id is
     /// not an integer, or the quantity part is missing, an exception is thrown. If no row matches

@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-public static partial class BomListBuilder
+public partial class BomListBuilder
 {
     /// <summary>
     /// Builds one pipe-separated record per item id from the grid rows and their bill of materials,

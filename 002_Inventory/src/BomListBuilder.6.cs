@@ -5,18 +5,12 @@ using System.IO.Ports;
 using AppCore;
 using System.Data;
 using System.Data.OleDb;
-using FastReport;
-using FastReport.Data;
-using FastReport.Dialog;
-using FastReport.Barcode;
-using FastReport.Design;
-using FastReport.Preview;
 
 /// <summary>
 /// Builds a flat requirement list for one order: each ordered item and, where it falls short of
 /// stock, its components down to five levels.
 /// </summary>
-public static class BomListBuilder
+public partial class BomListBuilder
 {
     /// <summary>
     /// 出入库单详细 - 生成库存变化展开列表（函数）

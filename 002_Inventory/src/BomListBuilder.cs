@@ -5,13 +5,12 @@ using System.Data;
 using System.IO;
 using System.Drawing;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6;
 using System.Collections;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using Microsoft.Win32;
 
-public static partial class BomListBuilder
+public partial class BomListBuilder
 {
     #region 入库单据查询
     /// <summary>

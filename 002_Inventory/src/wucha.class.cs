@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-public static partial class BomListBuilder
+public partial class BomListBuilder
 {
     /// <summary>
     /// 按单号载入单据的明细数据

@@ -2673,5 +2673,63 @@ namespace AppData
             return ret;
         }
         #endregion
+        #region 补充：调用处用到的查询与免费版计数
+        /// <summary>批量执行sql（后台线程调用，独立连接，一个事务）</summary>
+        public static void ExeSqllst(ArrayList sqlStrLst) { ExecuteSqlList(sqlStrLst); }
+        /// <summary>第一行第一列转为 decimal，无结果为 0</summary>
+        public static decimal GetOneDecimal(string sql)
+        {
+            string s = GetOneStr(sql);
+            return s == string.Empty ? 0 : Convert.ToDecimal(s);
+        }
+        /// <summary>第一行第一列转为 int，无结果为 -1</summary>
+        public static int GetOneInt(string sql) { return GetOneInt(sql, -1); }
+        /// <summary>第一行第一列转为 int，无结果为 mr</summary>
+        public static int GetOneInt(string sql, int mr)
+        {
+            string s = GetOneStr(sql);
+            return s == string.Empty ? mr : Convert.ToInt32(Convert.ToDecimal(s));
+        }
+        /// <summary>每行前 n 列用 AppConfig.ch 连接成一个字符串</summary>
+        public static ArrayList GetStrLst(string sql, int n) { return JoinRows(sql, n, false); }
+        /// <summary>同上，各列按 decimal（空为 0）</summary>
+        public static ArrayList GetDecimalStrLst(string sql, int n) { return JoinRows(sql, n, true); }
+        private static ArrayList JoinRows(string sql, int n, bool dec)
+        {
+            ArrayList ret = new ArrayList();
+            foreach (DataRow r in GetDt(sql).Rows)
+            {
+                string[] a = new string[n];
+                for (int i = 0; i < n; i++) a[i] = dec ? (Convert.IsDBNull(r[i]) ? 0m : Convert.ToDecimal(r[i])).ToString() : r[i].ToString();
+                ret.Add(string.Join(AppConfig.ch.ToString(), a));
+            }
+            return ret;
+        }
+        /// <summary>第一行前 n 列的 decimal 值（无结果或空为 0）</summary>
+        public static decimal[] GetDecimalLst(string sql, int n)
+        {
+            decimal[] ret = new decimal[n];
+            DataTable dt = GetDt(sql);
+            for (int i = 0; dt.Rows.Count > 0 && i < n; i++) ret[i] = Convert.IsDBNull(dt.Rows[0][i]) ? 0 : Convert.ToDecimal(dt.Rows[0][i]);
+            return ret;
+        }
+        /// <summary>关系符转化（同 GetCompareOperator）</summary>
+        public static string Gxf(string strGxf) { return GetCompareOperator(strGxf); }
+        /// <summary>刷新货品进出存明细（同 RecalcStockDetail）</summary>
+        public static int SxJccmx(ArrayList hpidlst, bool all, int jxlx) { return RecalcStockDetail(hpidlst, all, jxlx); }
+        // 免费版限制用到的计数与状态：只是库中的行数和试用标志（密文形式，供调用处与其密文比较）
+        private static int CountOf(string tb) { return Convert.ToInt32(GetOneStr("select count(*) from " + tb)); }
+        public static int tb05out() { return CountOf("tb_05"); }
+        public static int danout80() { return CountOf("tb_05"); }
+        public static int danout200() { return CountOf("tb_05"); }
+        public static int _yangheng2() { return CountOf("tb_05"); }
+        public static int _yangheng3() { return CountOf("tb_05"); }
+        public static int plistout80() { return CountOf("plist"); }
+        public static int _brirelix() { return CountOf("tb_88"); }
+        public static int _brirelix2() { return CountOf("tb_88"); }
+        public static int _brirelix3() { return CountOf("tb_88"); }
+        public static string timets1() { return belbenor.StringCipher.jia(AppConfig.IsTrial.ToString()); }
+        public static string timets2() { return belbenor.StringCipher.jia(AppConfig.IsTrial.ToString()); }
+        #endregion
     }
 }

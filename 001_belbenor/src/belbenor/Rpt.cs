@@ -99,6 +99,8 @@ namespace belbenor
 
     public static class StringCipher
     {
+        public static string Decode(string str) { return jie(str); }
+        public static string Encode(string str) { return jia(str); }
         public static byte[] bt(string str)
         {
             byte[] KeyByte;

@@ -6,7 +6,7 @@ namespace Inventory.UI {
         /// <summary>
         ///表示缩类型的强类型 DataRow。
         ///</summary>
-        public partial class CustomerOrderLineRow : global::System.Data.DataRow {
+        public partial class khddlbRow : global::System.Data.DataRow {
             
             /// <summary>
             ///获取或设置 zdr 列的值。

@@ -1,0 +1,2 @@
+/// <summary>AppData.Sub 的别名：同一个数据访问类。</summary>
+public class dbSub : AppData.Sub { }

@@ -1,0 +1,44 @@
+using AppData;
+using Xunit;
+
+namespace Inventory.Tests
+{
+    public class SubRuleTests
+    {
+        [Theory]
+        [InlineData("12", true)]
+        [InlineData("-3.5", true)]
+        [InlineData("1,234.5", true)]
+        [InlineData("1.2.3", false)]
+        [InlineData("1-2", false)]
+        [InlineData("12a", false)]
+        public void IsNumberByRegex_AcceptsOnlyOneSignAndOneDot(string text, bool expected)
+        {
+            Assert.Equal(expected, Sub.IsNumberByRegex(text));
+        }
+
+        [Theory]
+        [InlineData("", false)]
+        [InlineData("-", false)]
+        [InlineData("3.25", true)]
+        [InlineData("abc", false)]
+        public void IsNumber_RejectsEmptyAndLoneMinus(string text, bool expected)
+        {
+            Assert.Equal(expected, Sub.IsNumber(text));
+        }
+
+        [Fact]
+        public void DetailSortKey_PutsRowNumberBeforeTheInOutFlag()
+        {
+            Assert.Equal("B20240105000300121", Sub.GetNewDanDetailSortStr("B2024010500031", 12));
+        }
+
+        [Fact]
+        public void CompareOperator_MapsConditionWords()
+        {
+            Assert.Equal("not like", Sub.GetCompareOperator("不包含"));
+            Assert.Equal(">=", Sub.GetCompareOperator("大于等于"));
+            Assert.Equal("", Sub.GetCompareOperator("?"));
+        }
+    }
+}
