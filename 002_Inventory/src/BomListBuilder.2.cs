@@ -677,7 +677,7 @@ public partial class BomListBuilder
 
                 dgv["hpz1", dgv.NewRowIndex - 1].Value = mydt.Rows[k]["hpz1"].ToString();
                 dgv["hpz2", dgv.NewRowIndex - 1].Value = mydt.Rows[k]["hpz2"].ToString();
-                dgv["hpz2", dgv.NewRowIndex - 1].Value = mydt.Rows[k]["hpz3"].ToString();
+                dgv["hpz3", dgv.NewRowIndex - 1].Value = mydt.Rows[k]["hpz3"].ToString();
                 dgv["szz1", dgv.NewRowIndex - 1].Value = mydecde;
                 dgv["szz2", dgv.NewRowIndex - 1].Value = myszz2;
             }

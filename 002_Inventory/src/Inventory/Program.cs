@@ -4,6 +4,8 @@ using System.IO;
 using System.Windows.Forms;
 using AppCore;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Inventory.Tests")]
+
 namespace Inventory
 {
     static class Program

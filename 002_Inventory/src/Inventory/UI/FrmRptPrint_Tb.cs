@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Microsoft.Reporting.WinForms;
+using belbenor;
 
 namespace Inventory.UI
 {

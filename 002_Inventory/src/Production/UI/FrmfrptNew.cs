@@ -6,10 +6,8 @@ using System.Windows.Forms;
 using FastReport;
 using FastReport.Preview;
 using FastReport.Export.Image;
-using FastReport.Export.Rtf;
 using FastReport.Export.Csv;
 using FastReport.Export.Pdf;
-using FastReport.Data;
 namespace Production.UI
 {
 	public partial class FrmfrptNew : System.Windows.Forms.Form
