@@ -157,6 +157,7 @@ namespace MiNiCK.UI
             // kcsl
             // 
             this.kcsl.DataPropertyName = "kcsl";
+            this.kcsl.DefaultCellStyle.Format = "0.####";
             this.kcsl.HeaderText = "库存";
             this.kcsl.Name = "kcsl";
             this.kcsl.Width = 70;
@@ -164,6 +165,7 @@ namespace MiNiCK.UI
             // rkj
             // 
             this.rkj.DataPropertyName = "rkj";
+            this.rkj.DefaultCellStyle.Format = "0.####";
             this.rkj.HeaderText = "入库价";
             this.rkj.Name = "rkj";
             this.rkj.Width = 70;
@@ -171,6 +173,7 @@ namespace MiNiCK.UI
             // ckj
             // 
             this.ckj.DataPropertyName = "ckj";
+            this.ckj.DefaultCellStyle.Format = "0.####";
             this.ckj.HeaderText = "出库价";
             this.ckj.Name = "ckj";
             this.ckj.Width = 70;
