@@ -19,7 +19,7 @@ namespace Inventory.Tests
 
         public Database()
         {
-            string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(Database).Assembly.Location), "../../../../.."));
+            string root = Environment.GetEnvironmentVariable("INV_ROOT") ?? Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(Database).Assembly.Location), "../../../../.."));
             dir = Path.Combine(Path.GetTempPath(), "inv-test-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             var l = new TcpListener(IPAddress.Loopback, 0);

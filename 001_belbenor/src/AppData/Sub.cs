@@ -12,7 +12,7 @@ using System.Text.RegularExpressions;
 
 namespace AppData
 {
-    public class Sub
+    public partial class Sub
     {
         #region 加解密
         /// <summary>

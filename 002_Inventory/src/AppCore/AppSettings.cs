@@ -6,7 +6,7 @@ namespace AppCore
     /// <summary>
     /// 全局设置（软件、账套、操作员、小数位、单据选项）。AppConfig、Shared.AppSettings、dll.Pub 是它的别名（派生类），读写同一份静态数据。
     /// </summary>
-    public class AppSettings
+    public partial class AppSettings
     {
         /// <summary>软件用户信息：mc 名称，bq 页脚，dz 地址，dh 电话，lxr 联系人</summary>
         public class SoftUser { public string mc = "", bq = "", dz = "", dh = "", lxr = "", other = ""; }
