@@ -7,7 +7,7 @@ dotnet build tests/Inventory.Tests/Inventory.Tests.csproj -c Release -v q -nolog
 export MONO_IOMAP=all
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 set +e
-xvfb-run -a mono "$runner" tests/Inventory.Tests/bin/Release/net48/Inventory.Tests.dll -noshadow -noappdomain | tee /tmp/xunit.out
+timeout 1800 xvfb-run -a mono "$runner" tests/Inventory.Tests/bin/Release/net48/Inventory.Tests.dll -noshadow -noappdomain | tee /tmp/xunit.out
 rc=${PIPESTATUS[0]}
 set -e
 line=$(grep -E "Total: [0-9]+" /tmp/xunit.out | tail -1)

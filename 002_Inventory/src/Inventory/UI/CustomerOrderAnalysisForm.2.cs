@@ -3,12 +3,8 @@ using System.Data;
 using System.Management;
 using System.Windows.Forms;
 using System.Collections;
-using JRO;
 using AppCore;
-using MivoVex.Pub;
-using MivoVex.Sub;
 using FastReport;
-using dal;
 using System.Diagnostics;
 namespace Inventory.UI
 {

@@ -350,7 +350,7 @@ namespace Inventory.UI
         private void dgvlb_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             DataGridView dgv = this.ListGrid;
-            if (dgv.CurrentCell != null && dgv.CurrentRow.Index != dgv.NewRowIndex && dgv.CurrentRow.Index != -1 && e.RowIndex != -1)
+            if (dgv.CurrentCell != null && dgv.CurrentRow.Index != dgv.NewRowIndex && dgv.CurrentRow.Index != -1 && e != null && e.RowIndex != -1)
             {
                 // Clicking any list row copies that order's customer into the header combo.
                 this.CustomerComboBox.Text = dgv["ddkh", dgv.CurrentRow.Index].Value.ToString(); 

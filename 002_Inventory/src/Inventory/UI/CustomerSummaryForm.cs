@@ -10,7 +10,7 @@ using System.IO;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Threading;
-
+using belbenor;
 
 
 namespace Inventory.UI

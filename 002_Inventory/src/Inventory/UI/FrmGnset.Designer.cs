@@ -162,7 +162,7 @@ namespace Inventory.UI
         private System.Windows.Forms.CheckBox chk_No_Cks_Dayu_Khdds;
         private System.Windows.Forms.CheckBox chk_No_Rks_Dayu_Cgs;
         private System.Windows.Forms.LinkLabel lkSetLogo;
-        private System.Windows.Forms.OpenFileDialog od;
+        private System.Windows.Forms.OpenFileDialog openFileDialog;
         private System.Windows.Forms.CheckBox chk_PicNameUseHpid;
         private System.Windows.Forms.ComboBox cmbHphz;
         private System.Windows.Forms.Label label48;

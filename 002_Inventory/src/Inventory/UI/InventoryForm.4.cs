@@ -1,11 +1,7 @@
 using System.Windows.Forms;
-using RalriNo.UI;
 using System.Data.OleDb;
 using System.Data.SqlClient;
-using RalriNo.Reports;
 using FastReport;
-using RalriNo.Tools;
-using RalriNo.MTSystem;
 
 namespace Inventory.UI
 {

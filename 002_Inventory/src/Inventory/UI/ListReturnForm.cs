@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using AppCore;
 using belbenor;
-using MiNiCK.Models;
-using MiNiCK.BLL;
 
 namespace Inventory.UI
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
-using JRO;
 using System.Drawing.Printing;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.PowerPacks.Printing;
 using FastReport;
 using System.Security.Cryptography;
 using System.Management;

@@ -257,6 +257,9 @@ namespace Inventory.UI
             if (waitThread.IsAlive)
             {
                 frmWaiting a = new frmWaiting("正在保存并刷新库存数据！请稍候...");
+                System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
+                t.Tick += delegate { if (AppCore.AppSettings.EndTD) { t.Stop(); a.Close(); } };
+                t.Start();
                 a.ShowDialog();
             }
         }

@@ -9,7 +9,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using System.Threading;
-using MiNiCK.ERP;
 using System.Diagnostics;
 using System.IO;
 using belbenor;

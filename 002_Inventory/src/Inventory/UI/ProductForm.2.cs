@@ -7,7 +7,6 @@ using System.Data.Common;
 using System.IO;
 using System.Text;
 using System.Threading;
-using JRO;
 using System.Management;
 
 namespace Inventory.UI

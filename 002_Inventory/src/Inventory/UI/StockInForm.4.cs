@@ -333,7 +333,7 @@ namespace Inventory.UI
 						decimal dz1 = Convert.ToDecimal(g[3]);
 						decimal dqrrkj = Convert.ToDecimal(h[1]);
 						decimal dqehpbcpsl = Convert.ToDecimal(h[2]);
-						selecthp_MyEvnt_Bom2(iID,spmgg,ssl,sdj,sms,dRkj,dCkj,dqehpbcpsl,dKcj,dqrrkj,dz1,dz,s11,s12,8,slb);
+						selecthp_MyEvnt_Bom(iID,spmgg,ssl,sdj,sms,dRkj,dCkj,dqehpbcpsl,dKcj,dqrrkj,dz1,dz,s11,s12,8,slb);
 					}
 				}
 			}

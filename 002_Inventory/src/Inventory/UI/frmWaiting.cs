@@ -1,15 +1,22 @@
 global using frmWaiting = Inventory.UI.frmWaiting;
+using System;
 using System.Windows.Forms;
 
 namespace Inventory.UI
 {
-    /// <summary>等待提示：在工作线程上 ShowDialog，显示传入的文字，线程结束时随之关闭。</summary>
+    /// <summary>等待提示：在工作线程上 ShowDialog，显示传入的文字；AppSettings.EndTD 置位或线程结束时关闭。</summary>
     public partial class frmWaiting : Form
     {
         public frmWaiting(string _msg)
         {
             InitializeComponent();
             lblMsg.Text = _msg;
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += delegate { if (AppCore.AppSettings.EndTD) { t.Stop(); Close(); } };
+            t.Start();
         }
+
+        // Mono 的 WinForms 在第二个界面线程上显示窗口会崩溃或死锁：在 Mono 下不显示等待窗口
+        protected override void SetVisibleCore(bool value) { base.SetVisibleCore(value && Type.GetType("Mono.Runtime") == null); }
     }
 }

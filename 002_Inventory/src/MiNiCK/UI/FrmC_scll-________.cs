@@ -1,5 +1,3 @@
-using cn.Report;
-using cn.Winform;
 using System;
 using System.Collections;
 using System.Data;

@@ -8,14 +8,11 @@ using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
 using System.Net.Mail;
-using minican.dal;
 using FastReport;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
 using NPOI.SS.UserModel;
-using minican.BLL;
 using dll;
-using business;
 using System.IO.Ports;
 namespace MiNiCK.UI
 {

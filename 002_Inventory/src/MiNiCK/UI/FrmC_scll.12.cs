@@ -1,16 +1,8 @@
 using System;
-using dll.Pub;
 using System.Collections;
 using System.Windows.Forms;
 using System.Data;
-using Cn.Dll.Tool;
-using Cn.Dll.Crc;
-using Cn.Dll.L3Pic;
 using FastReport;
-using MiNiCK.Cust.Entity;
-using MiNiCKFrm;
-using Modbus.Device;
-using mystd.common;
 using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
 using NPOI.SS.Util;

@@ -4,10 +4,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Resources;
 using System.Windows.Forms;
-using VALBEDEX.Units.DB;
 
-using RKOutput = MiNiCK.dll.RKOutput;
-using ClassXml = MiNiCK.dll.ClassXml;
 
 namespace MiNiCK.UI
 {

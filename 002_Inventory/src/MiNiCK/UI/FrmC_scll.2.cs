@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using MiNiCK.BLL;
-using MiNiCK.Model;
 
 namespace MiNiCK.UI
 {

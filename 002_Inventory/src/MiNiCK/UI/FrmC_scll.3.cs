@@ -15,7 +15,6 @@ using Microsoft.VisualBasic.Devices;
 
 using System.Management;
 
-using BELBENOR.CommFunction;
 using dll;
 
 namespace MiNiCK.UI

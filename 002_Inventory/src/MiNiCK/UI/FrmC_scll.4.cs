@@ -83,31 +83,31 @@ namespace MiNiCK.UI
                                 // the quantity update.
                                 dgvDetail["z1", addRow].Value =
                                     string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", addRow].EditedFormattedValue) *
-                                    F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID)))));
+                                    F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID)))));
                             }
                             else if (F.Cz1TbInt == 6)
                             {
                                 dgvDetail["z1", addRow].Value =
                                     string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", addRow].EditedFormattedValue) *
-                                    F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID)))));
+                                    F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID)))));
                             }
                             else if (F.Cz1TbInt == 7)
                             {
                                 dgvDetail["z1", addRow].Value =
                                string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", addRow].EditedFormattedValue) *
-                               F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID)))));
+                               F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID)))));
                             }
                             else if (F.Cz1TbInt == 8)
                             {
                                 dgvDetail["z1", addRow].Value =
                                string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", addRow].EditedFormattedValue) *
-                               F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID)))));
+                               F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID)))));
                             }
                             else if (F.Cz1TbInt == 9)
                             {
                                 dgvDetail["z1", addRow].Value =
                                   string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", addRow].EditedFormattedValue) *
-                                  F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID)))));
+                                  F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID)))));
                             }
                             else if (F.Cz1TbInt == 10)
                             {
@@ -115,31 +115,31 @@ namespace MiNiCK.UI
                                 // the amount update.
                                 dgvDetail["z1", addRow].Value =
                                   string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", addRow].EditedFormattedValue) *
-                                  F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID)))));
+                                  F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID)))));
                             }
                             else if (F.Cz1TbInt == 11)
                             {
                                 dgvDetail["z1", addRow].Value =
                                   string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", addRow].EditedFormattedValue) *
-                                  F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID)))));
+                                  F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID)))));
                             }
                             else if (F.Cz1TbInt == 12)
                             {
                                 dgvDetail["z1", addRow].Value =
                                   string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", addRow].EditedFormattedValue) *
-                                  F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID)))));
+                                  F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID)))));
                             }
                             else if (F.Cz1TbInt == 13)
                             {
                                 dgvDetail["z1", addRow].Value =
                                   string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", addRow].EditedFormattedValue) *
-                                  F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID)))));
+                                  F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID)))));
                             }
                             else if (F.Cz1TbInt == 14)
                             {
                                 dgvDetail["z1", addRow].Value =
                                   string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", addRow].EditedFormattedValue) *
-                                  F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID)))));
+                                  F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID)))));
                             }
                         }
                         // 辅助属性2
@@ -151,61 +151,61 @@ namespace MiNiCK.UI
                             {
                                 dgvDetail["z2", addRow].Value =
                                     string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", addRow].EditedFormattedValue) *
-                                    F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID)))));
+                                    F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID)))));
                             }
                             else if (F.Cz2TbInt == 6)
                             {
                                 dgvDetail["z2", addRow].Value =
                                     string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", addRow].EditedFormattedValue) *
-                                    F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID)))));
+                                    F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID)))));
                             }
                             else if (F.Cz2TbInt == 7)
                             {
                                 dgvDetail["z2", addRow].Value =
                                string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", addRow].EditedFormattedValue) *
-                               F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID)))));
+                               F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID)))));
                             }
                             else if (F.Cz2TbInt == 8)
                             {
                                 dgvDetail["z2", addRow].Value =
                                string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", addRow].EditedFormattedValue) *
-                               F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID)))));
+                               F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID)))));
                             }
                             else if (F.Cz2TbInt == 9)
                             {
                                 dgvDetail["z2", addRow].Value =
                                   string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", addRow].EditedFormattedValue) *
-                                  F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID)))));
+                                  F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID)))));
                             }
                             else if (F.Cz2TbInt == 10)
                             {
                                 dgvDetail["z2", addRow].Value =
                                   string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", addRow].EditedFormattedValue) *
-                                  F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID)))));
+                                  F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID)))));
                             }
                             else if (F.Cz2TbInt == 11)
                             {
                                 dgvDetail["z2", addRow].Value =
                                   string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", addRow].EditedFormattedValue) *
-                                  F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID)))));
+                                  F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID)))));
                             }
                             else if (F.Cz2TbInt == 12)
                             {
                                 dgvDetail["z2", addRow].Value =
                                   string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", addRow].EditedFormattedValue) *
-                                  F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID)))));
+                                  F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID)))));
                             }
                             else if (F.Cz2TbInt == 13)
                             {
                                 dgvDetail["z2", addRow].Value =
                                   string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", addRow].EditedFormattedValue) *
-                                  F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID)))));
+                                  F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID)))));
                             }
                             else if (F.Cz2TbInt == 14)
                             {
                                 dgvDetail["z2", addRow].Value =
                                   string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", addRow].EditedFormattedValue) *
-                                  F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID)))));
+                                  F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID)))));
                             }
                         }
                         // 辅助属性3
@@ -217,61 +217,61 @@ namespace MiNiCK.UI
                             {
                                 dgvDetail["z3", addRow].Value =
                                     string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", addRow].EditedFormattedValue) *
-                                    F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID)))));
+                                    F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID)))));
                             }
                             else if (F.Cz3TbInt == 6)
                             {
                                 dgvDetail["z3", addRow].Value =
                                     string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", addRow].EditedFormattedValue) *
-                                    F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID)))));
+                                    F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID)))));
                             }
                             else if (F.Cz3TbInt == 7)
                             {
                                 dgvDetail["z3", addRow].Value =
                                string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", addRow].EditedFormattedValue) *
-                               F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID)))));
+                               F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID)))));
                             }
                             else if (F.Cz3TbInt == 8)
                             {
                                 dgvDetail["z3", addRow].Value =
                                string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", addRow].EditedFormattedValue) *
-                               F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID)))));
+                               F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID)))));
                             }
                             else if (F.Cz3TbInt == 9)
                             {
                                 dgvDetail["z3", addRow].Value =
                                   string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", addRow].EditedFormattedValue) *
-                                  F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID)))));
+                                  F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID)))));
                             }
                             else if (F.Cz3TbInt == 10)
                             {
                                 dgvDetail["z3", addRow].Value =
                                   string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", addRow].EditedFormattedValue) *
-                                  F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID)))));
+                                  F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID)))));
                             }
                             else if (F.Cz3TbInt == 11)
                             {
                                 dgvDetail["z3", addRow].Value =
                                   string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", addRow].EditedFormattedValue) *
-                                  F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID)))));
+                                  F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID)))));
                             }
                             else if (F.Cz3TbInt == 12)
                             {
                                 dgvDetail["z3", addRow].Value =
                                   string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", addRow].EditedFormattedValue) *
-                                  F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID)))));
+                                  F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID)))));
                             }
                             else if (F.Cz3TbInt == 13)
                             {
                                 dgvDetail["z3", addRow].Value =
                                   string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", addRow].EditedFormattedValue) *
-                                  F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID)))));
+                                  F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID)))));
                             }
                             else if (F.Cz3TbInt == 14)
                             {
                                 dgvDetail["z3", addRow].Value =
                                   string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", addRow].EditedFormattedValue) *
-                                  F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID)))));
+                                  F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID)))));
                             }
                         }
                     }
@@ -340,7 +340,7 @@ namespace MiNiCK.UI
                 // Rule 3 looks the price up per item and per the unit chosen in cmbXgdw, with
                 // single quotes doubled for the SQL text. The hpCkj parameter is overwritten, and
                 // the result feeds only this row.
-                hpCkj = this.dbSub.GetOneDecimal(string.Format(@"select d01 from tb_66 where i01={0} and s01='{1}'",
+                hpCkj = dbSub.GetOneDecimal(string.Format(@"select d01 from tb_66 where i01={0} and s01='{1}'",
                 hpID, this.cmbXgdw.Text.Replace("'", "''")));
                 dgvDetail["dj", newRow].Value = string.Format(dll.Pub.XswFmtStr_Dj, hpCkj);
                 dgvDetail["je", newRow].Value = string.Format(dll.Pub.XswFmtStr_Je, hpCkj);
@@ -362,7 +362,7 @@ namespace MiNiCK.UI
             else
             {
                 // A null code is treated as empty text, and quotes are doubled before the lookup.
-                string sBz = this.dbSub.GetOneStr(string.Format(@"select s09 from tb_01 where s01='{0}'", (hpBM ?? "").Replace("'", "''")));
+                string sBz = dbSub.GetOneStr(string.Format(@"select s09 from tb_01 where s01='{0}'", (hpBM ?? "").Replace("'", "''")));
                 dgvDetail["bz", newRow].Value = sBz;
                 dgvDetail["bz", newRow].Tag = sBz;
             }
@@ -373,27 +373,27 @@ namespace MiNiCK.UI
                 if (F.Cz1TbInt == 0)
                 {
                     dgvDetail["z1", newRow].Value =
-                        this.dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID));
+                        dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID));
                 }
                 else if (F.Cz1TbInt == 1)
                 {
                     dgvDetail["z1", newRow].Value =
-                        this.dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID));
+                        dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID));
                 }
                 else if (F.Cz1TbInt == 2)
                 {
                     dgvDetail["z1", newRow].Value =
-                        this.dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID));
+                        dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID));
                 }
                 else if (F.Cz1TbInt == 3)
                 {
                     dgvDetail["z1", newRow].Value =
-                        this.dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID));
+                        dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID));
                 }
                 else if (F.Cz1TbInt == 4)
                 {
                     dgvDetail["z1", newRow].Value =
-                        this.dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID));
+                        dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID));
                 }
                 else if (F.Cz1TbInt == 5)
                 {
@@ -401,31 +401,31 @@ namespace MiNiCK.UI
                     // in the price format.
                     dgvDetail["z1", newRow].Value =
                         string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", newRow].EditedFormattedValue) *
-                        F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID)))));
+                        F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID)))));
                 }
                 else if (F.Cz1TbInt == 6)
                 {
                     dgvDetail["z1", newRow].Value =
                         string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", newRow].EditedFormattedValue) *
-                        F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID)))));
+                        F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID)))));
                 }
                 else if (F.Cz1TbInt == 7)
                 {
                     dgvDetail["z1", newRow].Value =
                    string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", newRow].EditedFormattedValue) *
-                   F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID)))));
+                   F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID)))));
                 }
                 else if (F.Cz1TbInt == 8)
                 {
                     dgvDetail["z1", newRow].Value =
                    string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", newRow].EditedFormattedValue) *
-                   F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID)))));
+                   F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID)))));
                 }
                 else if (F.Cz1TbInt == 9)
                 {
                     dgvDetail["z1", newRow].Value =
                       string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", newRow].EditedFormattedValue) *
-                      F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID)))));
+                      F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID)))));
                 }
                 else if (F.Cz1TbInt == 10)
                 {
@@ -433,31 +433,31 @@ namespace MiNiCK.UI
                     // amount is empty and the product comes from that empty cell.
                     dgvDetail["z1", newRow].Value =
                       string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", newRow].EditedFormattedValue) *
-                      F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID)))));
+                      F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID)))));
                 }
                 else if (F.Cz1TbInt == 11)
                 {
                     dgvDetail["z1", newRow].Value =
                       string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", newRow].EditedFormattedValue) *
-                      F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID)))));
+                      F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID)))));
                 }
                 else if (F.Cz1TbInt == 12)
                 {
                     dgvDetail["z1", newRow].Value =
                       string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", newRow].EditedFormattedValue) *
-                      F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID)))));
+                      F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID)))));
                 }
                 else if (F.Cz1TbInt == 13)
                 {
                     dgvDetail["z1", newRow].Value =
                       string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", newRow].EditedFormattedValue) *
-                      F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID)))));
+                      F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID)))));
                 }
                 else if (F.Cz1TbInt == 14)
                 {
                     dgvDetail["z1", newRow].Value =
                       string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", newRow].EditedFormattedValue) *
-                      F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID)))));
+                      F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID)))));
                 }
 
             }
@@ -471,87 +471,87 @@ namespace MiNiCK.UI
                 if (F.Cz2TbInt == 0)
                 {
                     dgvDetail["z2", newRow].Value =
-                        this.dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID));
+                        dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID));
                 }
                 else if (F.Cz2TbInt == 1)
                 {
                     dgvDetail["z2", newRow].Value =
-                        this.dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID));
+                        dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID));
                 }
                 else if (F.Cz2TbInt == 2)
                 {
                     dgvDetail["z2", newRow].Value =
-                        this.dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID));
+                        dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID));
                 }
                 else if (F.Cz2TbInt == 3)
                 {
                     dgvDetail["z2", newRow].Value =
-                        this.dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID));
+                        dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID));
                 }
                 else if (F.Cz2TbInt == 4)
                 {
                     dgvDetail["z2", newRow].Value =
-                        this.dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID));
+                        dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID));
                 }
                 else if (F.Cz2TbInt == 5)
                 {
                     dgvDetail["z2", newRow].Value =
                         string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", newRow].EditedFormattedValue) *
-                        F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID)))));
+                        F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID)))));
                 }
                 else if (F.Cz2TbInt == 6)
                 {
                     dgvDetail["z2", newRow].Value =
                         string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", newRow].EditedFormattedValue) *
-                        F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID)))));
+                        F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID)))));
                 }
                 else if (F.Cz2TbInt == 7)
                 {
                     dgvDetail["z2", newRow].Value =
                    string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", newRow].EditedFormattedValue) *
-                   F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID)))));
+                   F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID)))));
                 }
                 else if (F.Cz2TbInt == 8)
                 {
                     dgvDetail["z2", newRow].Value =
                    string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", newRow].EditedFormattedValue) *
-                   F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID)))));
+                   F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID)))));
                 }
                 else if (F.Cz2TbInt == 9)
                 {
                     dgvDetail["z2", newRow].Value =
                       string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", newRow].EditedFormattedValue) *
-                      F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID)))));
+                      F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID)))));
                 }
                 else if (F.Cz2TbInt == 10)
                 {
                     dgvDetail["z2", newRow].Value =
                       string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", newRow].EditedFormattedValue) *
-                      F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID)))));
+                      F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID)))));
                 }
                 else if (F.Cz2TbInt == 11)
                 {
                     dgvDetail["z2", newRow].Value =
                       string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", newRow].EditedFormattedValue) *
-                      F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID)))));
+                      F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID)))));
                 }
                 else if (F.Cz2TbInt == 12)
                 {
                     dgvDetail["z2", newRow].Value =
                       string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", newRow].EditedFormattedValue) *
-                      F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID)))));
+                      F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID)))));
                 }
                 else if (F.Cz2TbInt == 13)
                 {
                     dgvDetail["z2", newRow].Value =
                       string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", newRow].EditedFormattedValue) *
-                      F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID)))));
+                      F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID)))));
                 }
                 else if (F.Cz2TbInt == 14)
                 {
                     dgvDetail["z2", newRow].Value =
                       string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", newRow].EditedFormattedValue) *
-                      F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID)))));
+                      F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID)))));
                 }
             }
             else
@@ -564,87 +564,87 @@ namespace MiNiCK.UI
                 if (F.Cz3TbInt == 0)
                 {
                     dgvDetail["z3", newRow].Value =
-                        this.dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID));
+                        dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID));
                 }
                 else if (F.Cz3TbInt == 1)
                 {
                     dgvDetail["z3", newRow].Value =
-                        this.dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID));
+                        dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID));
                 }
                 else if (F.Cz3TbInt == 2)
                 {
                     dgvDetail["z3", newRow].Value =
-                        this.dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID));
+                        dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID));
                 }
                 else if (F.Cz3TbInt == 3)
                 {
                     dgvDetail["z3", newRow].Value =
-                        this.dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID));
+                        dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID));
                 }
                 else if (F.Cz3TbInt == 4)
                 {
                     dgvDetail["z3", newRow].Value =
-                        this.dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID));
+                        dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID));
                 }
                 else if (F.Cz3TbInt == 5)
                 {
                     dgvDetail["z3", newRow].Value =
                         string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", newRow].EditedFormattedValue) *
-                        F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID)))));
+                        F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID)))));
                 }
                 else if (F.Cz3TbInt == 6)
                 {
                     dgvDetail["z3", newRow].Value =
                         string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", newRow].EditedFormattedValue) *
-                        F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID)))));
+                        F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID)))));
                 }
                 else if (F.Cz3TbInt == 7)
                 {
                     dgvDetail["z3", newRow].Value =
                    string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", newRow].EditedFormattedValue) *
-                   F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID)))));
+                   F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID)))));
                 }
                 else if (F.Cz3TbInt == 8)
                 {
                     dgvDetail["z3", newRow].Value =
                    string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", newRow].EditedFormattedValue) *
-                   F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID)))));
+                   F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID)))));
                 }
                 else if (F.Cz3TbInt == 9)
                 {
                     dgvDetail["z3", newRow].Value =
                       string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["sl", newRow].EditedFormattedValue) *
-                      F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID)))));
+                      F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID)))));
                 }
                 else if (F.Cz3TbInt == 10)
                 {
                     dgvDetail["z3", newRow].Value =
                       string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", newRow].EditedFormattedValue) *
-                      F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID)))));
+                      F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s11 from tb_01 where id={0}", hpID)))));
                 }
                 else if (F.Cz3TbInt == 11)
                 {
                     dgvDetail["z3", newRow].Value =
                       string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", newRow].EditedFormattedValue) *
-                      F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID)))));
+                      F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s12 from tb_01 where id={0}", hpID)))));
                 }
                 else if (F.Cz3TbInt == 12)
                 {
                     dgvDetail["z3", newRow].Value =
                       string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", newRow].EditedFormattedValue) *
-                      F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID)))));
+                      F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select s13 from tb_01 where id={0}", hpID)))));
                 }
                 else if (F.Cz3TbInt == 13)
                 {
                     dgvDetail["z3", newRow].Value =
                       string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", newRow].EditedFormattedValue) *
-                      F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID)))));
+                      F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select d11 from tb_01 where id={0}", hpID)))));
                 }
                 else if (F.Cz3TbInt == 14)
                 {
                     dgvDetail["z3", newRow].Value =
                       string.Format(dll.Pub.XswFmtStr_Dj, (F.StrToDecimal(dgvDetail["je", newRow].EditedFormattedValue) *
-                      F.StrToDecimal(this.dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID)))));
+                      F.StrToDecimal(dbSub.GetOneStr(string.Format(@"select d12 from tb_01 where id={0}", hpID)))));
                 }
             }
             else
@@ -653,7 +653,7 @@ namespace MiNiCK.UI
             }
             // The item's s20 field is copied for every new row, whatever the settings.
             dgvDetail["s20", newRow].Value =
-                       this.dbSub.GetOneStr(string.Format(@"select s20 from tb_01 where id={0}", hpID));
+                       dbSub.GetOneStr(string.Format(@"select s20 from tb_01 where id={0}", hpID));
             // Totals are refreshed after the row is complete, so they include its price and
             // amount.
             this.exedgvDetailSum();

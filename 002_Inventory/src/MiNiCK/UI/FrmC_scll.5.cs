@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
+using dll;
 using System.Windows.Forms;
-using MiNiCK.dll;
 using System.Net.Sockets;
 using System.Xml.Serialization;
 

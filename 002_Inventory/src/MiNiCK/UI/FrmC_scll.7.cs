@@ -27,7 +27,7 @@ namespace MiNiCK.UI
             decimal cssl = 0, csdj = 0, csje = 0;
             decimal sl = 0, je = 0, dj = 0;
             int id_01 = -1;
-            dll.Pub.Hpkc hp = new dll.Pub.Hpkc();
+            dll.Pub.ProductStock hp = new dll.Pub.ProductStock();
 
             dll.Pub.sxdbjdt.min = 0;
             dll.Pub.sxdbjdt.max = hpidlst.Count;

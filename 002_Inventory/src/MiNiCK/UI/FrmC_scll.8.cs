@@ -4,7 +4,6 @@ namespace MiNiCK.UI
     using dll;
     using FastReport;
     using MiNiCK;
-    using MiNiCK.BLL;
     using Microsoft.VisualBasic;
     using Microsoft.VisualBasic.CompilerServices;
     using System;

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using Dll;
 
 
 using NPOI.HSSF.UserModel;

@@ -1,12 +1,12 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using MiNiCK.BLL;
 using dll;
 using System.IO;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Data;
+using DbType = MiNiPb.DataModel.DbType;
 
 namespace MiNiCK.UI
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
-using MiNiCK.dll.localDBHelper;
 using System.Drawing;
 using belbenor;
 using System.Data.SqlClient;

@@ -937,11 +937,5 @@ namespace MiNiCK.UI
 
         }
 
-        private static string SqlText(string s)
-        {
-            // Doubles every single quote so the value can sit inside a SQL string literal, for
-            // example O'Neil becomes O''Neil. A null passes through as null.
-            return s == null ? s : s.Replace("'", "''");
-        }
     }
 }

@@ -1,11 +1,5 @@
 using FastReport;
 using FastReport.Utils;
-using MiNiCK.BFClass;
-using MiNiCK.BLLCommon;
-using MiNiCK.Model;
-using MiNiCK.Report;
-using MiNiCK.Ui;
-using MiNiCK.WebReference;
 using System;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;

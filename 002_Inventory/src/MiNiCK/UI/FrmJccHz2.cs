@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using cnsMis;
 using System.Collections;
 using dll;
 using System.Data.SqlClient;

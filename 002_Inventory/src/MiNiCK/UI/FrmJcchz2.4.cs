@@ -9,8 +9,6 @@ using System.IO;
 using System.Net.NetworkInformation;
 using System.Media;
 using System.Management;
-using Excel1997Writer;
-using Excel1997Reader;
 using System.Data.Odbc;
 using System.Data.SqlClient;
 using System.IO.Compression;
@@ -815,14 +813,6 @@ namespace MiNiCK.UI
             
         }
 
-        /// <summary>
-        /// Doubling single quotes makes user text safe to place inside a single-quoted SQL literal.
-        /// A null value is returned unchanged.
-        /// </summary>
-        private static string SqlEsc(string s)
-        {
-            return s == null ? s : s.Replace("'", "''");
-        }
         #endregion
     }
 

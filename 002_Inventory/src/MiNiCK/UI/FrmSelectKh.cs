@@ -1,3 +1,4 @@
+global using FrmSelectKh = MiNiCK.UI.FrmSelectKh;
 using System;
 using System.Collections;
 using System.Windows.Forms;
@@ -6,11 +7,6 @@ namespace MiNiCK.UI
 {
     public partial class FrmSelectKh : Form
     {
-        /// <summary>
-        /// 返回选定的客户信息
-        /// </summary>
-        /// <param name="_args"></param>
-        public delegate void weituo_Return_SelectKhInfo(System.Collections.ArrayList _args);
         /// <summary>
         /// Raised with an ArrayList of 18 strings in a fixed index order.
         /// </summary>

@@ -2,12 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using MiNiCK.DAO;
-using MiNiCK.BLL;
 using System.Data;
 using dll;
-using Tools.Common;
-using MiNiCK.DataModel;
 using System.Collections;
 
 namespace MiNiCK.UI

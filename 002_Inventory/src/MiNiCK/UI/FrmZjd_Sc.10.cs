@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
-using MiNiCK.DAO;
 using dll;
 using FastReport;
 using System.Threading;

@@ -4,10 +4,6 @@ namespace MiNiCK.UI
 {
     public partial class FrmZjd_Sc : Form
     {
-        /// <summary>
-        /// Static, so one flag is shared by every instance of this form.
-        /// </summary>
-        static bool isRuning = false;
 
         public delegate void d_setCmbDb();//声明一个委托，没有参数
 

@@ -162,7 +162,7 @@ namespace MiNiCK.UI
         /// it on. 2 passes -1 as the count. _rowIndex -1 means no single row; any other value is
         /// passed on as the row to print. Any other iLx leaves the table empty with no columns.
         /// </summary>
-        private void PrintDanNew(string rptFileName, int iLx, int _rowIndex)
+        private void PrintDanNew(string rptFileName, int iLx = 0, int _rowIndex = -1)
         {
             if (!F.qxpassByDt(61, "i07"))
             {
@@ -198,22 +198,22 @@ namespace MiNiCK.UI
                 }
                 if (_rowIndex == -1)
                 {
-                    table = this.GetDgvToTable(this.dgvDetail, xscsInt, -1);
+                    table = GetDgvToTable(this.dgvDetail, xscsInt, -1);
                 }
                 else
                 {
-                    table = this.GetDgvToTable(this.dgvDetail, xscsInt, _rowIndex);
+                    table = GetDgvToTable(this.dgvDetail, xscsInt, _rowIndex);
                 }
             }
             else if (iLx == 2)
             {
                 if (_rowIndex == -1)
                 {
-                    table = this.GetDgvToTable(this.dgvDetail, -1, -1);
+                    table = GetDgvToTable(this.dgvDetail, -1, -1);
                 }
                 else
                 {
-                    table = this.GetDgvToTable(this.dgvDetail, -1, _rowIndex);
+                    table = GetDgvToTable(this.dgvDetail, -1, _rowIndex);
                 }
             }
             
@@ -246,7 +246,7 @@ namespace MiNiCK.UI
             {
                 if (!string.IsNullOrEmpty(cmbZkl.Text) && F.IsNumberByRegex(cmbZkl.Text))
                 {
-                    txtYfje.Text = string.Format(dll.Pub.XswFmtStr_Je, dgvDetail.Rows[dgvDetail.NewRowIndex].Cells["je"].EditedFormattedValue.ToString().StrToDecimal() * (cmbZkl.Text).StrToDecimal());
+                    txtYfje.Text = string.Format(dll.Pub.XswFmtStr_Je, F.StrToDecimal(dgvDetail.Rows[dgvDetail.NewRowIndex].Cells["je"].EditedFormattedValue.ToString()) * F.StrToDecimal(cmbZkl.Text));
                 }
                 else
                 {
@@ -434,11 +434,11 @@ namespace MiNiCK.UI
                 pm = m[2].ToString();
                 gg = m[3].ToString();
                 dw = m[4].ToString();
-                sl = m[5].StrToDecimal();
-                dj = m[6].StrToDecimal();
-                je = m[7].StrToDecimal();
+                sl = F.StrToDecimal(m[5]);
+                dj = F.StrToDecimal(m[6]);
+                je = F.StrToDecimal(m[7]);
                 bz = m[8].ToString();
-                zl = m[9].StrToDecimal();
+                zl = F.StrToDecimal(m[9]);
                 z1 = m[10].ToString();
                 z2 = m[11].ToString();
                 z3 = m[12].ToString();
@@ -454,8 +454,8 @@ namespace MiNiCK.UI
                     {
                         if (Convert.ToInt32(dgvDetail["bm", j].Tag.ToString()) == bm)
                         {
-                            dgvDetail["sl", j].Value = string.Format(dll.Pub.XswFmtStr_Sl, sl + dgvDetail["sl", j].EditedFormattedValue.StrToDecimal());
-                            dgvDetail["je", j].Value = string.Format(dll.Pub.XswFmtStr_Je, dgvDetail["sl", j].EditedFormattedValue.StrToDecimal() * dgvDetail["dj", j].EditedFormattedValue.StrToDecimal());
+                            dgvDetail["sl", j].Value = string.Format(dll.Pub.XswFmtStr_Sl, sl + F.StrToDecimal(dgvDetail["sl", j].EditedFormattedValue));
+                            dgvDetail["je", j].Value = string.Format(dll.Pub.XswFmtStr_Je, F.StrToDecimal(dgvDetail["sl", j].EditedFormattedValue) * F.StrToDecimal(dgvDetail["dj", j].EditedFormattedValue));
                             jesl++;
                             tjsp = false;
                             break;

@@ -1,8 +1,7 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using MiNiCK.BLL;
-using MiNiCK.dll;
+using dll;
 
 namespace MiNiCK.UI
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Collections;
-using MiNiCK.dll;
+using dll;
 
 namespace MiNiCK.UI
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using MiNiCK.dll;
+using dll;
 namespace MiNiCK.UI
 {
     public partial class FrmZjd_Sc : Form
@@ -85,11 +85,11 @@ namespace MiNiCK.UI
                 }
                 else if (F.Rz1TbInt == 3)
                 {
-                    this.dgvDetail["z1", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr(String.Format("select d11 from tb_01 where id={0}", hpID));
+                    this.dgvDetail["z1", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr(String.Format("select d11 from tb_01 where id={0}", hpID));
                 }
                 else if (F.Rz1TbInt == 4)
                 {
-                    this.dgvDetail["z1", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr(String.Format("select d12 from tb_01 where id={0}", hpID));
+                    this.dgvDetail["z1", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr(String.Format("select d12 from tb_01 where id={0}", hpID));
                 }
             }
             else
@@ -112,11 +112,11 @@ namespace MiNiCK.UI
                 }
                 else if (F.Rz2TbInt == 3)
                 {
-                    this.dgvDetail["z2", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr(String.Format("select d11 from tb_01 where id={0}", hpID));
+                    this.dgvDetail["z2", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr(String.Format("select d11 from tb_01 where id={0}", hpID));
                 }
                 else if (F.Rz2TbInt == 4)
                 {
-                    this.dgvDetail["z2", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr(String.Format("select d12 from tb_01 where id={0}", hpID));
+                    this.dgvDetail["z2", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr(String.Format("select d12 from tb_01 where id={0}", hpID));
                 }
             }
             else
@@ -139,11 +139,11 @@ namespace MiNiCK.UI
                 }
                 else if (F.Rz3TbInt == 3)
                 {
-                    this.dgvDetail["z3", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr(String.Format("select d11 from tb_01 where id={0}", hpID));
+                    this.dgvDetail["z3", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr(String.Format("select d11 from tb_01 where id={0}", hpID));
                 }
                 else if (F.Rz3TbInt == 4)
                 {
-                    this.dgvDetail["z3", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr(String.Format("select d12 from tb_01 where id={0}", hpID));
+                    this.dgvDetail["z3", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr(String.Format("select d12 from tb_01 where id={0}", hpID));
                 }
             }
             else
@@ -258,7 +258,7 @@ namespace MiNiCK.UI
             {
                 // EscapeSql doubles single quotes, so an item code that contains a quote stays
                 // inside the string literal.
-                string oneStr = this.dbSub.GetOneStr(String.Format("select s09 from tb_01 where s01='{0}'", EscapeSql(hpBM)));
+                string oneStr = dbSub.GetOneStr(String.Format("select s09 from tb_01 where s01='{0}'", EscapeSql(hpBM)));
                 this.dgvDetail["bz", this.dgvDetail.NewRowIndex - 1].Value = oneStr;
                 this.dgvDetail["bz", this.dgvDetail.NewRowIndex - 1].Tag = oneStr;
             }
@@ -281,11 +281,11 @@ namespace MiNiCK.UI
                 }
                 else if (F.Rz1TbInt == 3)
                 {
-                    this.dgvDetail["z1", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr(String.Format("select d11 from tb_01 where id={0}", hpID));
+                    this.dgvDetail["z1", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr(String.Format("select d11 from tb_01 where id={0}", hpID));
                 }
                 else if (F.Rz1TbInt == 4)
                 {
-                    this.dgvDetail["z1", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr(String.Format("select d12 from tb_01 where id={0}", hpID));
+                    this.dgvDetail["z1", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr(String.Format("select d12 from tb_01 where id={0}", hpID));
                 }
             }
             else
@@ -308,11 +308,11 @@ namespace MiNiCK.UI
                 }
                 else if (F.Rz2TbInt == 3)
                 {
-                    this.dgvDetail["z2", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr(String.Format("select d11 from tb_01 where id={0}", hpID));
+                    this.dgvDetail["z2", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr(String.Format("select d11 from tb_01 where id={0}", hpID));
                 }
                 else if (F.Rz2TbInt == 4)
                 {
-                    this.dgvDetail["z2", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr(String.Format("select d12 from tb_01 where id={0}", hpID));
+                    this.dgvDetail["z2", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr(String.Format("select d12 from tb_01 where id={0}", hpID));
                 }
             }
             else
@@ -335,11 +335,11 @@ namespace MiNiCK.UI
                 }
                 else if (F.Rz3TbInt == 3)
                 {
-                    this.dgvDetail["z3", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr(String.Format("select d11 from tb_01 where id={0}", hpID));
+                    this.dgvDetail["z3", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr(String.Format("select d11 from tb_01 where id={0}", hpID));
                 }
                 else if (F.Rz3TbInt == 4)
                 {
-                    this.dgvDetail["z3", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr(String.Format("select d12 from tb_01 where id={0}", hpID));
+                    this.dgvDetail["z3", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr(String.Format("select d12 from tb_01 where id={0}", hpID));
                 }
             }
             else
@@ -348,7 +348,7 @@ namespace MiNiCK.UI
             }
             // s20 of the item is copied into the row on every add, whatever the visibility
             // settings.
-            this.dgvDetail["s20", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr(String.Format("select s20 from tb_01 where id={0}", hpID));
+            this.dgvDetail["s20", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr(String.Format("select s20 from tb_01 where id={0}", hpID));
             this.exedgvDetailSum();
         }
         /// <summary>
@@ -385,8 +385,8 @@ namespace MiNiCK.UI
                         decimal num3 = new decimal(0);
                         // The ordered quantity is summed over all lines of this item on the order.
                         // The price is taken from a single d02 value.
-                        num = this.dbSub.GetOneDecimal(String.Format("select sum(d01) from tb_35b where s10='{0}' and i01={1}", EscapeSql(cgdh), hpID));
-                        num3 = this.dbSub.GetOneDecimal(String.Format("select d02 from tb_35b where s10='{0}' and i01={1}", EscapeSql(cgdh), hpID));
+                        num = dbSub.GetOneDecimal(String.Format("select sum(d01) from tb_35b where s10='{0}' and i01={1}", EscapeSql(cgdh), hpID));
+                        num3 = dbSub.GetOneDecimal(String.Format("select d02 from tb_35b where s10='{0}' and i01={1}", EscapeSql(cgdh), hpID));
                         // A price of zero or below on the order falls back to the item's inbound
                         // price hpRkj.
                         if (num3 <= new decimal(0))
@@ -427,7 +427,7 @@ namespace MiNiCK.UI
                     {
                         decimal num4 = new decimal(0);
                         decimal num5 = new decimal(0);
-                        num4 = this.dbSub.GetOneDecimal(String.Format("select sum(d01) from tb_55b where s10='{0}' and i01={1}", EscapeSql(scdh), hpID));
+                        num4 = dbSub.GetOneDecimal(String.Format("select sum(d01) from tb_55b where s10='{0}' and i01={1}", EscapeSql(scdh), hpID));
                         // For a production order, the quantity already inspected comes from
                         // GetYzjs, looked up by cmbDdhm.Text.
                         num5 = F.GetYzjs(this.cmbDdhm.Text, hpID, "", 1);
@@ -474,11 +474,11 @@ namespace MiNiCK.UI
                         }
                         else if (F.Rz1TbInt == 3)
                         {
-                            this.dgvDetail["z1", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr(String.Format("select d11 from tb_01 where id={0}", hpID));
+                            this.dgvDetail["z1", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr(String.Format("select d11 from tb_01 where id={0}", hpID));
                         }
                         else if (F.Rz1TbInt == 4)
                         {
-                            this.dgvDetail["z1", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr(String.Format("select d12 from tb_01 where id={0}", hpID));
+                            this.dgvDetail["z1", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr(String.Format("select d12 from tb_01 where id={0}", hpID));
                         }
                     }
                     else
@@ -501,11 +501,11 @@ namespace MiNiCK.UI
                         }
                         else if (F.Rz2TbInt == 3)
                         {
-                            this.dgvDetail["z2", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr(String.Format("select d11 from tb_01 where id={0}", hpID));
+                            this.dgvDetail["z2", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr(String.Format("select d11 from tb_01 where id={0}", hpID));
                         }
                         else if (F.Rz2TbInt == 4)
                         {
-                            this.dgvDetail["z2", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr(String.Format("select d12 from tb_01 where id={0}", hpID));
+                            this.dgvDetail["z2", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr(String.Format("select d12 from tb_01 where id={0}", hpID));
                         }
                     }
                     else
@@ -528,18 +528,18 @@ namespace MiNiCK.UI
                         }
                         else if (F.Rz3TbInt == 3)
                         {
-                            this.dgvDetail["z3", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr(String.Format("select d11 from tb_01 where id={0}", hpID));
+                            this.dgvDetail["z3", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr(String.Format("select d11 from tb_01 where id={0}", hpID));
                         }
                         else if (F.Rz3TbInt == 4)
                         {
-                            this.dgvDetail["z3", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr(String.Format("select d12 from tb_01 where id={0}", hpID));
+                            this.dgvDetail["z3", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr(String.Format("select d12 from tb_01 where id={0}", hpID));
                         }
                     }
                     else
                     {
                         this.dgvDetail["z3", this.dgvDetail.NewRowIndex - 1].Value = "";
                     }
-                    this.dgvDetail["s20", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr(String.Format("select s20 from tb_01 where id={0}", hpID));
+                    this.dgvDetail["s20", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr(String.Format("select s20 from tb_01 where id={0}", hpID));
                     this.exedgvDetailSum();
                 }
             }

@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using dll;
-using dbSub;
 using System.Web;
 using Microsoft.VisualBasic;
 

@@ -5,9 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Data;
 using dll;
-using SerialPos_print;
 using NPOI.HSSF.UserModel;
-using QRCode;
 namespace MiNiCK.UI
 {
     public partial class FrmZjd_Sc : Form

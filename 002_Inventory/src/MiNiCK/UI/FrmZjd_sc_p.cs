@@ -101,8 +101,8 @@ namespace MiNiCK.UI
                     if (F.Rz1TbInt == 0) this.dgvDetail["z1", this.dgvDetail.NewRowIndex - 1].Value = hpz1;
                     else if (F.Rz1TbInt == 1) this.dgvDetail["z1", this.dgvDetail.NewRowIndex - 1].Value = hpz2;
                     else if (F.Rz1TbInt == 2) this.dgvDetail["z1", this.dgvDetail.NewRowIndex - 1].Value = hpz3;
-                    else if (F.Rz1TbInt == 3) this.dgvDetail["z1", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr("select d11 from tb_01 where id=" + hpID);
-                    else if (F.Rz1TbInt == 4) this.dgvDetail["z1", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr("select d12 from tb_01 where id=" + hpID);
+                    else if (F.Rz1TbInt == 3) this.dgvDetail["z1", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr("select d11 from tb_01 where id=" + hpID);
+                    else if (F.Rz1TbInt == 4) this.dgvDetail["z1", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr("select d12 from tb_01 where id=" + hpID);
                 }
                 else
                 {
@@ -116,8 +116,8 @@ namespace MiNiCK.UI
                     if (F.Rz2TbInt == 0) this.dgvDetail["z2", this.dgvDetail.NewRowIndex - 1].Value = hpz1;
                     else if (F.Rz2TbInt == 1) this.dgvDetail["z2", this.dgvDetail.NewRowIndex - 1].Value = hpz2;
                     else if (F.Rz2TbInt == 2) this.dgvDetail["z2", this.dgvDetail.NewRowIndex - 1].Value = hpz3;
-                    else if (F.Rz2TbInt == 3) this.dgvDetail["z2", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr("select d11 from tb_01 where id=" + hpID);
-                    else if (F.Rz2TbInt == 4) this.dgvDetail["z2", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr("select d12 from tb_01 where id=" + hpID);
+                    else if (F.Rz2TbInt == 3) this.dgvDetail["z2", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr("select d11 from tb_01 where id=" + hpID);
+                    else if (F.Rz2TbInt == 4) this.dgvDetail["z2", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr("select d12 from tb_01 where id=" + hpID);
                 }
                 else
                 {
@@ -131,8 +131,8 @@ namespace MiNiCK.UI
                     if (F.Rz3TbInt == 0) this.dgvDetail["z3", this.dgvDetail.NewRowIndex - 1].Value = hpz1;
                     else if (F.Rz3TbInt == 1) this.dgvDetail["z3", this.dgvDetail.NewRowIndex - 1].Value = hpz2;
                     else if (F.Rz3TbInt == 2) this.dgvDetail["z3", this.dgvDetail.NewRowIndex - 1].Value = hpz3;
-                    else if (F.Rz3TbInt == 3) this.dgvDetail["z3", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr("select d11 from tb_01 where id=" + hpID);
-                    else if (F.Rz3TbInt == 4) this.dgvDetail["z3", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr("select d12 from tb_01 where id=" + hpID);
+                    else if (F.Rz3TbInt == 3) this.dgvDetail["z3", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr("select d11 from tb_01 where id=" + hpID);
+                    else if (F.Rz3TbInt == 4) this.dgvDetail["z3", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr("select d12 from tb_01 where id=" + hpID);
                 }
                 else
                 {
@@ -219,7 +219,7 @@ namespace MiNiCK.UI
                     this.dgvDetail["bz", this.dgvDetail.NewRowIndex - 1].Tag = bz;
                 }
                 // s20 is read from tb_01 for this item id on every new row.
-                this.dgvDetail["s20", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr(string.Format("select s20 from tb_01 where id={0}", hpID));
+                this.dgvDetail["s20", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr(string.Format("select s20 from tb_01 where id={0}", hpID));
             }
             else
             {
@@ -240,8 +240,8 @@ namespace MiNiCK.UI
                     if (F.Rz1TbInt == 0) this.dgvDetail["z1", this.dgvDetail.CurrentCell.RowIndex].Value = hpz1;
                     else if (F.Rz1TbInt == 1) this.dgvDetail["z1", this.dgvDetail.CurrentCell.RowIndex].Value = hpz2;
                     else if (F.Rz1TbInt == 2) this.dgvDetail["z1", this.dgvDetail.CurrentCell.RowIndex].Value = hpz3;
-                    else if (F.Rz1TbInt == 3) this.dgvDetail["z1", this.dgvDetail.CurrentCell.RowIndex].Value = this.dbSub.GetOneStr("select d11 from tb_01 where id=" + hpID);
-                    else if (F.Rz1TbInt == 4) this.dgvDetail["z1", this.dgvDetail.CurrentCell.RowIndex].Value = this.dbSub.GetOneStr("select d12 from tb_01 where id=" + hpID);
+                    else if (F.Rz1TbInt == 3) this.dgvDetail["z1", this.dgvDetail.CurrentCell.RowIndex].Value = dbSub.GetOneStr("select d11 from tb_01 where id=" + hpID);
+                    else if (F.Rz1TbInt == 4) this.dgvDetail["z1", this.dgvDetail.CurrentCell.RowIndex].Value = dbSub.GetOneStr("select d12 from tb_01 where id=" + hpID);
                 }
                 else
                 {
@@ -253,8 +253,8 @@ namespace MiNiCK.UI
                     if (F.Rz2TbInt == 0) this.dgvDetail["z2", this.dgvDetail.CurrentCell.RowIndex].Value = hpz1;
                     else if (F.Rz2TbInt == 1) this.dgvDetail["z2", this.dgvDetail.CurrentCell.RowIndex].Value = hpz2;
                     else if (F.Rz2TbInt == 2) this.dgvDetail["z2", this.dgvDetail.CurrentCell.RowIndex].Value = hpz3;
-                    else if (F.Rz2TbInt == 3) this.dgvDetail["z2", this.dgvDetail.CurrentCell.RowIndex].Value = this.dbSub.GetOneStr("select d11 from tb_01 where id=" + hpID);
-                    else if (F.Rz2TbInt == 4) this.dgvDetail["z2", this.dgvDetail.CurrentCell.RowIndex].Value = this.dbSub.GetOneStr("select d12 from tb_01 where id=" + hpID);
+                    else if (F.Rz2TbInt == 3) this.dgvDetail["z2", this.dgvDetail.CurrentCell.RowIndex].Value = dbSub.GetOneStr("select d11 from tb_01 where id=" + hpID);
+                    else if (F.Rz2TbInt == 4) this.dgvDetail["z2", this.dgvDetail.CurrentCell.RowIndex].Value = dbSub.GetOneStr("select d12 from tb_01 where id=" + hpID);
                 }
                 else
                 {
@@ -267,8 +267,8 @@ namespace MiNiCK.UI
                     if (F.Rz3TbInt == 0) this.dgvDetail["z3", this.dgvDetail.CurrentCell.RowIndex].Value = hpz1;
                     else if (F.Rz3TbInt == 1) this.dgvDetail["z3", this.dgvDetail.CurrentCell.RowIndex].Value = hpz2;
                     else if (F.Rz3TbInt == 2) this.dgvDetail["z3", this.dgvDetail.CurrentCell.RowIndex].Value = hpz3;
-                    else if (F.Rz3TbInt == 3) this.dgvDetail["z3", this.dgvDetail.CurrentCell.RowIndex].Value = this.dbSub.GetOneStr("select d11 from tb_01 where id=" + hpID);
-                    else if (F.Rz3TbInt == 4) this.dgvDetail["z3", this.dgvDetail.CurrentCell.RowIndex].Value = this.dbSub.GetOneStr("select d12 from tb_01 where id=" + hpID);
+                    else if (F.Rz3TbInt == 3) this.dgvDetail["z3", this.dgvDetail.CurrentCell.RowIndex].Value = dbSub.GetOneStr("select d11 from tb_01 where id=" + hpID);
+                    else if (F.Rz3TbInt == 4) this.dgvDetail["z3", this.dgvDetail.CurrentCell.RowIndex].Value = dbSub.GetOneStr("select d12 from tb_01 where id=" + hpID);
                 }
                 else
                 {
@@ -338,7 +338,7 @@ namespace MiNiCK.UI
                     string bz = dbSub.GetOneStr(string.Format("select s09 from tb_01 where s01='{0}'", (hpBM ?? "").Replace("'", "''")));
                     this.dgvDetail["bz", this.dgvDetail.CurrentCell.RowIndex].Value = bz;
                 }
-                this.dgvDetail["s20", this.dgvDetail.CurrentCell.RowIndex].Value = this.dbSub.GetOneStr(string.Format("select s20 from tb_01 where id={0}", hpID));
+                this.dgvDetail["s20", this.dgvDetail.CurrentCell.RowIndex].Value = dbSub.GetOneStr(string.Format("select s20 from tb_01 where id={0}", hpID));
             }
             // This final total runs for both the added and the replaced row; the merge path
             // returns earlier.
@@ -469,8 +469,8 @@ namespace MiNiCK.UI
                 if (F.Rz1TbInt == 0) this.dgvDetail["z1", this.dgvDetail.NewRowIndex - 1].Value = z1;
                 else if (F.Rz1TbInt == 1) this.dgvDetail["z1", this.dgvDetail.NewRowIndex - 1].Value = z2;
                 else if (F.Rz1TbInt == 2) this.dgvDetail["z1", this.dgvDetail.NewRowIndex - 1].Value = z3;
-                else if (F.Rz1TbInt == 3) this.dgvDetail["z1", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr("select d11 from tb_01 where id=" + hpID);
-                else if (F.Rz1TbInt == 4) this.dgvDetail["z1", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr("select d12 from tb_01 where id=" + hpID);
+                else if (F.Rz1TbInt == 3) this.dgvDetail["z1", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr("select d11 from tb_01 where id=" + hpID);
+                else if (F.Rz1TbInt == 4) this.dgvDetail["z1", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr("select d12 from tb_01 where id=" + hpID);
             }
             else
             {
@@ -482,8 +482,8 @@ namespace MiNiCK.UI
                 if (F.Rz2TbInt == 0) this.dgvDetail["z2", this.dgvDetail.NewRowIndex - 1].Value = z1;
                 else if (F.Rz2TbInt == 1) this.dgvDetail["z2", this.dgvDetail.NewRowIndex - 1].Value = z2;
                 else if (F.Rz2TbInt == 2) this.dgvDetail["z2", this.dgvDetail.NewRowIndex - 1].Value = z3;
-                else if (F.Rz2TbInt == 3) this.dgvDetail["z2", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr("select d11 from tb_01 where id=" + hpID);
-                else if (F.Rz2TbInt == 4) this.dgvDetail["z2", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr("select d12 from tb_01 where id=" + hpID);
+                else if (F.Rz2TbInt == 3) this.dgvDetail["z2", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr("select d11 from tb_01 where id=" + hpID);
+                else if (F.Rz2TbInt == 4) this.dgvDetail["z2", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr("select d12 from tb_01 where id=" + hpID);
             }
             else
             {
@@ -496,8 +496,8 @@ namespace MiNiCK.UI
                 if (F.Rz3TbInt == 0) this.dgvDetail["z3", this.dgvDetail.NewRowIndex - 1].Value = z1;
                 else if (F.Rz3TbInt == 1) this.dgvDetail["z3", this.dgvDetail.NewRowIndex - 1].Value = z2;
                 else if (F.Rz3TbInt == 2) this.dgvDetail["z3", this.dgvDetail.NewRowIndex - 1].Value = z3;
-                else if (F.Rz3TbInt == 3) this.dgvDetail["z3", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr("select d11 from tb_01 where id=" + hpID);
-                else if (F.Rz3TbInt == 4) this.dgvDetail["z3", this.dgvDetail.NewRowIndex - 1].Value = this.dbSub.GetOneStr("select d12 from tb_01 where id=" + hpID);
+                else if (F.Rz3TbInt == 3) this.dgvDetail["z3", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr("select d11 from tb_01 where id=" + hpID);
+                else if (F.Rz3TbInt == 4) this.dgvDetail["z3", this.dgvDetail.NewRowIndex - 1].Value = dbSub.GetOneStr("select d12 from tb_01 where id=" + hpID);
             }
             else
             {

@@ -5,13 +5,10 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using belbenor;
-using belbenor.DataBaseFactory;
-using belbenor.DataBaseOperation;
 using System.Threading;
-using BaseInfo;
 
 
-namespace MivoVex.UI
+namespace MiNiCK.UI
 {
     public partial class FrmJccHz2 : Form
     {
@@ -121,6 +118,7 @@ namespace MivoVex.UI
             // method has run.
             F.YouHuaDgv(Dgv);
         }
+        private void label5_Click(object sender, EventArgs e) { }
         #region 调用WaitformService显示waitform：ShowWaitForm()
         private void ShowWaitForm()
         {

@@ -1,3 +1,4 @@
+global using FrmSelectHpDtSx = Production.UI.FrmSelectHpDtSx;
 using System;
 using System.Data;
 using System.Windows.Forms;

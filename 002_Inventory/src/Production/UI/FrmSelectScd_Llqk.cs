@@ -1,3 +1,4 @@
+global using FrmSelectScd_Llqk = Production.UI.FrmSelectScd_Llqk;
 #region
 
 using System;

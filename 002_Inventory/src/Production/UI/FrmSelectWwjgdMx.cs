@@ -1,13 +1,12 @@
+global using FrmSelectWwjgdMx = Production.UI.FrmSelectWwjgdMx;
 using System;
 using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using MiNiCK.DAO;
 using belbenor;
 using Shared;
-using ReportUtils.gizInterface;
 using System.Collections;
 using System.Text.RegularExpressions;
 using System.Threading;

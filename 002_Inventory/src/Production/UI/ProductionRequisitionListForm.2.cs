@@ -11,12 +11,11 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.Util;
 using MiNiCK;
 using Production.UI;
-using cnkiApp;
 using NPOI.XSSF.Streaming;
 
-namespace Production.UI
+namespace MiNiCK.UI
 {
-	public partial class ProductionRequisitionListForm : Form
+	public partial class FrmC_scll : Form
 	{
 		/// <summary>
 		/// Doubles single quotes so the value can sit inside a quoted SQL literal. Convert.ToString
@@ -141,11 +140,11 @@ namespace Production.UI
 						if (dgv.CurrentRow != null)
 						{
 							// Rows.Count - 1 leaves out the new-row placeholder from the count.
-							statusLabel.Text = string.Format("{0}/{1}", dgv.CurrentRow.Index + 1, Convert.ToString(dgv.Rows.Count - 1));
+							ztl_lbl1.Text = string.Format("{0}/{1}", dgv.CurrentRow.Index + 1, Convert.ToString(dgv.Rows.Count - 1));
 						}
 						else
 						{
-							statusLabel.Text = Convert.ToString(dgv.Rows.Count - 1);
+							ztl_lbl1.Text = Convert.ToString(dgv.Rows.Count - 1);
 						}
 					}
 					// Footer sums cover columns 6, 7, 11 and 12. Column 6 uses the quantity format
@@ -174,7 +173,7 @@ namespace Production.UI
 			_id = Microsoft.VisualBasic.Interaction.InputBox("此功能可以把已经存在的入库单上的货品信息复制过来，添加到下面的表格中，以便为您节省录入时间从而提高录入速度。请在下面输入您想要复制的那张入库单的单据号码：", "小提示", "");
 			if(!string.IsNullOrEmpty(_id))
 			{
-				this.ShowDanDetailForRkdID(this.dgvDetail,_id,this._danjuleixing);
+				ShowDanDetailForRkdID(this.dgvDetail,_id,this._danjuleixing);
 			}
 		}
 		
@@ -182,21 +181,21 @@ namespace Production.UI
 		{
 			// The timer is switched off first so the list loads only once.
 			this.timer1.Enabled =false;
-			this.ShowDanList(this.dgvDanList,this.sqlstr_DanList,this);
+			ShowDanList(this.dgvDanList,this.sqlstr_DanList,this);
 			
 			DataGridView dgv = dgvDanList;
 			if(dgv.Rows.Count>0)
 			{
 				if(dgv.CurrentRow!=null)
 				{
-					this.statusLabel.Text = string.Format("{0}/{1}",dgv.CurrentRow.Index+1,dgv.Rows.Count-1);
+					this.ztl_lbl1.Text = string.Format("{0}/{1}",dgv.CurrentRow.Index+1,dgv.Rows.Count-1);
 				}
 				else
 				{
-					this.statusLabel.Text = dgv.Rows.Count-1+"";
+					this.ztl_lbl1.Text = dgv.Rows.Count-1+"";
 				}
 			}
-			AppHelper.setDbtocmb("select s01 from tb_07 where i03=2003 and i01=2 and i99=0 and s02='成本价出库' order by i02", this.docTypeCombo);
+			AppHelper.setDbtocmb("select s01 from tb_07 where i03=2003 and i01=2 and i99=0 and s02='成本价出库' order by i02", this.CmbDjlxCz);
 		}
 		
 		void dgvDetail_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
@@ -210,7 +209,7 @@ namespace Production.UI
 		}
         void cmbRqTjfw_SelectedIndexChanged(object sender, EventArgs e)
         {
-            AppHelper.selectRqTjfw(dateRangeCombo, this.dtFrom, this.dateTo);
+            AppHelper.selectRqTjfw(cmbRqTjfw, this.dtFrom, this.dtTo);
         }
 		
 		void dgvDetail_DragEnter(object sender, DragEventArgs e)
@@ -221,9 +220,9 @@ namespace Production.UI
 		void dgvDetail_CellMouseMove(object sender, DataGridViewCellMouseEventArgs e)
 		{
 			try{
-				if(!this.tsbPermission.Visible) return;
+				if(!this.tsbQX.Visible) return;
 				// A drag starts only on a single left-button press in the row header (column -1),
-				// and only while tsbPermission is visible. Errors are swallowed.
+				// and only while tsbQX is visible. Errors are swallowed.
 				if(e.Clicks<2)
 					if(e.Button==MouseButtons.Left)
 						if(e.ColumnIndex==-1)
@@ -281,7 +280,7 @@ namespace Production.UI
 		void cmbXgdw_TextChanged(object sender, EventArgs e)
 		{
 			// Typed text goes through the same handler as picking an item from the list.
-			cmbXgdw_SelectedIndexChanged(this.DepartmentCombo, null);
+			cmbXgdw_SelectedIndexChanged(this.cmbXgdw, null);
 		}
 		
 		void 标准格式ToolStripMenuItem1_Click(object sender, EventArgs e)
@@ -375,9 +374,9 @@ namespace Production.UI
 		
 		void bt_select_wwjgd_Click(object sender, EventArgs e)
 		{
-			if(!string.IsNullOrEmpty(this.DepartmentCombo.Text))
+			if(!string.IsNullOrEmpty(this.cmbXgdw.Text))
 			{
-				FrmSelectScd_Llqk f = new FrmSelectScd_Llqk(this.DepartmentCombo.Text);
+				FrmSelectScd_Llqk f = new FrmSelectScd_Llqk(this.cmbXgdw.Text);
 				f.e_return_select_lst+=new return_select_lst_forSclld_Llqk(selecthp_ForScd_Llqk_MyEvnt);
 				f.ShowDialog();
 			}
@@ -491,15 +490,15 @@ namespace Production.UI
 		{
 			try
 			{
-				if (string.IsNullOrEmpty(this.DepartmentCombo.Text)) //判断相关部门是否选择了
+				if (string.IsNullOrEmpty(this.cmbXgdw.Text)) //判断相关部门是否选择了
 				{
 					MessageBox.Show("请先选择部门名称!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
-					this.DepartmentCombo.Focus();
+					this.cmbXgdw.Focus();
 					return;
 				}
 				this.btnDelRow.Visible = false;
 				FrmSelectHP f;
-				f = new FrmSelectHP(this.dateDoc.Value, 0, 0, true, true,this.DepartmentCombo.Text);
+				f = new FrmSelectHP(this.dtRQ.Value, 0, 0, true, true,this.cmbXgdw.Text);
 				f.MyEvnt += new delegate_return_hp(selecthp_MyEvnt2);
 				f.ShowDialog();
 			}
@@ -597,7 +596,7 @@ namespace Production.UI
             ArrayList lst = new ArrayList();
             // Tab 0 uses the list grid under key "ckd_scll_lb" and any other tab uses the detail
             // grid under "ckd_scll_mx". The save and reset handlers must use the same keys.
-            if (tabMain.SelectedIndex == 0)
+            if (Tc.SelectedIndex == 0)
             {
                 lst.Add("ckd_scll_lb");
 				FrmTbSet ftb = new  FrmTbSet(lst,dgvDanList);
@@ -613,7 +612,7 @@ namespace Production.UI
 
         void lnk_colsorder_save_Click(object sender, EventArgs e)
         {
-            if (tabMain.SelectedIndex == 0)
+            if (Tc.SelectedIndex == 0)
             {
                 AppHelper.saveColsOrder("ckd_scll_lb", this.dgvDanList);
             }
@@ -625,7 +624,7 @@ namespace Production.UI
 
         void lnk_colsorder_reset_Click(object sender, EventArgs e)
         {
-            if (tabMain.SelectedIndex == 0)
+            if (Tc.SelectedIndex == 0)
             {
                 AppHelper.resetColsOrder("ckd_scll_lb");
             }
@@ -722,7 +721,7 @@ namespace Production.UI
 				// 1.
 				if(iok==1)
 				{
-					this.Bt_Cz_Click(this.refreshButton, null);
+					this.Bt_Cz_Click(this.Bt_Cz, null);
 					MessageBox.Show(string.Format("操作完成,共成功转移了{0}张单据!",iSum.ToString()), "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				}
 			}

@@ -8,9 +8,9 @@ using System.Text;
 using Shared;
 
 
-namespace Production.UI
+namespace MiNiCK.UI
 {
-    public partial class ProductionRequisitionListForm : Form
+    public partial class FrmC_scll : Form
     {
         public static void WriteNum(ComboBox cb, KeyPressEventArgs e)
         {
@@ -136,9 +136,9 @@ namespace Production.UI
                 try
                 {
                     sw.WriteLine("");
-                    sw.WriteLine("单据号码：" + txtDanID.Text + "    发生日期：" + dateDoc.Value.ToString("yyyy-MM-dd HH:mm:ss") + "    原始单号：" + txtDanIDys.Text);
-                    sw.WriteLine("单据类型：" + _danjuleixing + "    经 办 人：" + handlerLabel.Text + string.Format("    {0}：{1}", lblDdhm.Text, cmbDdhm.Text));
-                    sw.WriteLine("生产部门：" + DepartmentCombo.Text);
+                    sw.WriteLine("单据号码：" + txtDanID.Text + "    发生日期：" + dtRQ.Value.ToString("yyyy-MM-dd HH:mm:ss") + "    原始单号：" + txtDanIDys.Text);
+                    sw.WriteLine("单据类型：" + _danjuleixing + "    经 办 人：" + cmbJbr.Text + string.Format("    {0}：{1}", lblDdhm.Text, cmbDdhm.Text));
+                    sw.WriteLine("生产部门：" + cmbXgdw.Text);
                     sw.WriteLine("");
                     // The last ix columns are never exported; header and rows use the same rule so
                     // the tab-separated fields stay aligned.
@@ -219,10 +219,10 @@ namespace Production.UI
             {
                 // The department name is the first field before AppSettings.ch.
                 string[] zu = _xgdwlst[0].Trim().Split(AppSettings.ch);
-                DepartmentCombo.Text = zu[0].Trim();
+                cmbXgdw.Text = zu[0].Trim();
                 // The change handler is called directly so the combo's dependent state follows the
                 // new text.
-                cmbXgdw_SelectedIndexChanged(DepartmentCombo, null);
+                cmbXgdw_SelectedIndexChanged(cmbXgdw, null);
             }
         }
     }

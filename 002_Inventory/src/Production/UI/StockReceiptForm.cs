@@ -8,9 +8,9 @@ using System.Collections;
 using System.IO.Ports;
 using FastReport;
 
-namespace Production.UI
+namespace MiNiCK.UI
 {
-    public partial class StockReceiptForm : Form
+    public partial class FrmZjd_Sc : Form
     {
         private void cmbRqTjfw_SelectedIndexChanged(object sender, EventArgs e)
         {
