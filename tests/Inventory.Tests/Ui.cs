@@ -1,0 +1,54 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Inventory.Tests
+{
+    /// <summary>Drives screens as a user would: private fields and handlers by name, message boxes answered.</summary>
+    static class Ui
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.FlattenHierarchy;
+
+        public static T Field<T>(object f, string name)
+        {
+            for (Type t = f.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo fi = t.GetField(name, Any);
+                if (fi != null) return (T)fi.GetValue(f);
+            }
+            throw new MissingFieldException(f.GetType().Name, name);
+        }
+
+        public static object Call(object f, string name, params object[] args)
+        {
+            for (Type t = f.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(name, Any, null, Array.ConvertAll(args, a => a == null ? typeof(object) : a.GetType()), null)
+                    ?? (t.GetMethods(Any).Length > 0 ? Array.Find(t.GetMethods(Any), x => x.Name == name && x.GetParameters().Length == args.Length) : null);
+                if (m != null) return m.Invoke(f, args);
+            }
+            throw new MissingMethodException(f.GetType().Name, name);
+        }
+
+        /// <summary>Calls an event handler as a click does.</summary>
+        public static void Click(object f, string handler) { Call(f, handler, null, EventArgs.Empty); }
+
+        /// <summary>Until disposed, answers every message box: Yes where it asks, else OK.</summary>
+        public static IDisposable AnswerMessageBoxes()
+        {
+            var t = new Timer { Interval = 200 };
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        var b = (MessageBoxButtons)f.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                        f.DialogResult = b == MessageBoxButtons.YesNo || b == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
+                        return;
+                    }
+            };
+            t.Start();
+            return t;
+        }
+    }
+}
