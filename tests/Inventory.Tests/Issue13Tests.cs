@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Reflection;
 using System.Windows.Forms;
 using AppData;
 using Xunit;
@@ -12,28 +11,6 @@ namespace Inventory.Tests
     {
         public Issue13Tests(Database db) { }
 
-        static T Field<T>(object f, string n) { return (T)f.GetType().GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f); }
-        static void Call(object f, string n, params object[] a) { f.GetType().GetMethod(n, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, a); }
-        static void Click(object f, string n) { Call(f, n, null, EventArgs.Empty); }
-
-        // 消息框自动按“是/确定”
-        static Timer Answer()
-        {
-            var t = new Timer { Interval = 200 };
-            t.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        var b = (MessageBoxButtons)f.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                        f.DialogResult = b == MessageBoxButtons.YesNo || b == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
-                        return;
-                    }
-            };
-            t.Start();
-            return t;
-        }
-
         static int Item(string bm, decimal kc)
         {
             Sub.ExeSqlNonQuery(new ArrayList { string.Format("insert into tb_01 (s01,s02,s05,d04,d05,d06,i05,i06) values ('{0}','件','个',{1},30,50,0,1)", bm, kc) });
@@ -42,35 +19,37 @@ namespace Inventory.Tests
 
         static void Pick(Form f, int id, string bm, decimal price)
         {
-            Call(f, "selecthp_MyEvnt", id, bm, "件", "", "个", price, price, 0m, price, 0m, "", "", "", "");
+            Ui.Call(f, "selecthp_MyEvnt", id, bm, "件", "", "个", price, price, 0m, price, 0m, "", "", "", "");
         }
 
         [Fact]
-        public void CustomerOrder_IsRefusedWithoutLines_SavedWithLines_AndApproved()
+        public void CustomerOrder_IsRefusedWithoutLines_SavedWithLines_ApprovedAndClosed()
         {
             int hp = Item("KH-13", 0);
-            using (Answer())
+            using (Ui.AnswerMessageBoxes())
             using (var f = new Inventory.UI.FrmKhdd())
             {
                 f.Show();
-                Click(f, "tsbZJ_Click");
-                Field<ComboBox>(f, "cmbddkh").Text = "客户十三";
-                Click(f, "tsbBC_Click");
+                Ui.Click(f, "tsbZJ_Click");
+                Ui.Field<ComboBox>(f, "cmbddkh").Text = "客户十三";
+                Ui.Click(f, "tsbBC_Click");
                 Assert.Equal(0, Sub.GetOneInt("select count(*) from tb_45 where s03='客户十三'"));
                 Pick(f, hp, "KH-13", 50m);
-                var g = Field<DataGridView>(f, "dgvmx");
+                var g = Ui.Field<DataGridView>(f, "dgvmx");
                 g["sl", 0].Value = "4";
-                Call(f, "dgvmx_CellEndEdit", g, new DataGridViewCellEventArgs(5, 0));
-                Click(f, "tsbBC_Click");
+                Ui.Call(f, "dgvmx_CellEndEdit", g, new DataGridViewCellEventArgs(5, 0));
+                Ui.Click(f, "tsbBC_Click");
                 string dh = Sub.GetOneStr("select s01 from tb_45 where s03='客户十三'");
                 Assert.Equal(200m, Convert.ToDecimal(Sub.GetOneStr("select d03 from tb_45b where s10='" + dh + "'")));
-                Click(f, "tsbSh_Click");
+                Ui.Click(f, "tsbSh_Click");
                 Assert.Equal(1, Sub.GetOneInt("select i01 from tb_45 where s01='" + dh + "'"));
+                Ui.Click(f, "tsbJd_Click");
+                Assert.Equal("3|admin", Sub.GetOneStr("select i01 from tb_45 where s01='" + dh + "'") + "|" + Sub.GetOneStr("select s11 from tb_45 where s01='" + dh + "'"));
             }
         }
 
         [Fact]
-        public void OrderAnalysis_TurnsTheShortfallIntoPurchaseAndProductionOrders()
+        public void OrderAnalysis_TurnsTheShortfallIntoPurchaseOrderProductionOrderAndPurchasePlan()
         {
             int hp = Item("MRP-13", 2);
             var g = new DataGridView();
@@ -79,43 +58,57 @@ namespace Inventory.Tests
             g["bm", 0].Tag = hp.ToString();
             BomListBuilder.SaveKhddDanToDB(true, g, "OD13", "", "", "客户MRP", "", "", "", "admin", "-", "", 10m, DateTime.Today, DateTime.Today, 50m);
             Sub.ExeSqlNonQuery(new ArrayList { "update tb_45 set i01=1,s08='admin' where s01='OD13'" });
-            using (Answer())
+            using (Ui.AnswerMessageBoxes())
             using (var f = new Inventory.UI.CustomerOrderAnalysisForm())
             {
                 f.Show();
-                foreach (DataGridViewRow r in Field<DataGridView>(f, "ListGrid").Rows)
+                foreach (DataGridViewRow r in Ui.Field<DataGridView>(f, "ListGrid").Rows)
                     if (!r.IsNewRow) r.Cells["chk"].Value = Convert.ToString(r.Cells["ddhm"].Value) == "OD13";
-                Field<TabControl>(f, "tabControl").SelectedIndex = 1;
-                Click(f, "生成采购单ToolStripMenuItem_Click");
-                Click(f, "生成生产单ToolStripMenuItem_Click");
+                Ui.Field<TabControl>(f, "tabControl").SelectedIndex = 1;
+                Ui.Click(f, "生成采购单ToolStripMenuItem_Click");
+                Ui.Click(f, "生成生产单ToolStripMenuItem_Click");
+                Ui.Field<ComboBox>(f, "AnalysisTypeComboBox").SelectedIndex = 1;
+                Ui.Click(f, "btFx_cp_Click");
+                Ui.Click(f, "btSc_cp_Click");
             }
             Assert.Equal("8.000000", Sub.GetOneStr("select tb_35b.d01 from tb_35,tb_35b where tb_35.s02='OD13' and tb_35b.s10=tb_35.s01 and tb_35b.i01=" + hp));
             Assert.Equal("8.000000", Sub.GetOneStr("select d01 from tb_55 where s02='OD13'"));
+            Assert.Equal("8.000000", Sub.GetOneStr("select tb_75b.d01 from tb_75,tb_75b where tb_75.s02='OD13' and tb_75b.s10=tb_75.s01 and tb_75b.i01=" + hp));
         }
 
         [Fact]
-        public void PurchaseOrder_IsSavedApprovedAndClosed()
+        public void PurchaseOrder_IsSavedPrintedApprovedClosed_AndAnUnapprovedOneDeleted()
         {
             int hp = Item("CG-13", 0);
-            using (Answer())
+            using (Ui.AnswerMessageBoxes())
             using (var f = new Inventory.UI.ListReturnForm())
             {
                 f.Show();
-                Click(f, "tsbZJ_Click");
-                Field<TextBox>(f, "txtddkh").Text = "供应商十三";
+                Ui.Click(f, "tsbZJ_Click");
+                Ui.Field<TextBox>(f, "txtddkh").Text = "供应商十三";
                 Pick(f, hp, "CG-13", 12m);
-                Click(f, "tsbBC_Click");
+                Ui.Click(f, "tsbBC_Click");
                 string dh = Sub.GetOneStr("select s01 from tb_35 where s03='供应商十三'");
                 Assert.Equal("12.000000", Sub.GetOneStr("select d03 from tb_35 where s01='" + dh + "'"));
-                Click(f, "tsbPrint21_24_Click");
+                Ui.Click(f, "tsbPrint21_24_Click");
                 Form p = null;
                 foreach (Form x in Application.OpenForms) if (x is Inventory.UI.ReportPreviewForm) p = x;
                 Assert.NotNull(p);
                 p.Close();
-                Click(f, "tsbSh_Click");
+                Ui.Click(f, "tsbSh_Click");
                 Assert.Equal(1, Sub.GetOneInt("select i01 from tb_35 where s01='" + dh + "'"));
-                Click(f, "tsbJd_Click");
+                Ui.Click(f, "tsbJd_Click");
                 Assert.Equal("3|admin", Sub.GetOneStr("select i01 from tb_35 where s01='" + dh + "'") + "|" + Sub.GetOneStr("select s11 from tb_35 where s01='" + dh + "'"));
+                Ui.Click(f, "tsbZJ_Click");
+                Ui.Field<TextBox>(f, "txtddkh").Text = "供应商删除";
+                Pick(f, hp, "CG-13", 3m);
+                Ui.Click(f, "tsbBC_Click");
+                string dh2 = Sub.GetOneStr("select s01 from tb_35 where s03='供应商删除'");
+                foreach (DataGridViewRow r in Ui.Field<DataGridView>(f, "dgvlb").Rows)
+                    if (!r.IsNewRow) r.Cells["chk"].Value = Convert.ToString(r.Cells["ddhm"].Value) == dh2 || Convert.ToString(r.Cells["ddhm"].Value) == dh;
+                Ui.Field<TabControl>(f, "Tc").SelectedIndex = 0;
+                Ui.Click(f, "tsbSC_Click");
+                Assert.Equal("0|0|1", Sub.GetOneInt("select count(*) from tb_35 where s01='" + dh2 + "'") + "|" + Sub.GetOneInt("select count(*) from tb_35b where s10='" + dh2 + "'") + "|" + Sub.GetOneInt("select count(*) from tb_35 where s01='" + dh + "'"));
             }
         }
 
@@ -123,15 +116,15 @@ namespace Inventory.Tests
         public void DepartmentPurchaseRequest_IsSavedAndApproved()
         {
             int hp = Item("SQ-13", 0);
-            using (Answer())
+            using (Ui.AnswerMessageBoxes())
             using (var f = new Inventory.UI.FrmCgsqd())
             {
                 f.Show();
-                Click(f, "tsbZJ_Click");
-                Field<ComboBox>(f, "cmbddkh").Text = "车间十三";
+                Ui.Click(f, "tsbZJ_Click");
+                Ui.Field<ComboBox>(f, "cmbddkh").Text = "车间十三";
                 Pick(f, hp, "SQ-13", 0m);
-                Click(f, "tsbBC_Click");
-                Click(f, "tsbSh_Click");
+                Ui.Click(f, "tsbBC_Click");
+                Ui.Click(f, "tsbSh_Click");
             }
             Assert.Equal("1|1.000000", Sub.GetOneStr("select i01 from tb_65 where s03='车间十三' and s01 like 'SQ%'") + "|" + Sub.GetOneStr("select tb_65b.d01 from tb_65,tb_65b where tb_65.s03='车间十三' and tb_65b.s10=tb_65.s01 and tb_65b.i01=" + hp));
         }
@@ -153,7 +146,7 @@ namespace Inventory.Tests
                 using (f)
                 {
                     f.Show();
-                    var d = (DataGridView)typeof(Inventory.UI.DanJdForm).GetField("Dgv", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                    var d = Ui.Field<DataGridView>(f, "Dgv");
                     DataGridViewRow r = null;
                     foreach (DataGridViewRow x in d.Rows) if (Convert.ToString(x.Cells["bm"].Value) == "JD-13") r = x;
                     Assert.Equal(f is Inventory.UI.FrmKhddJd ? new[] { 3m, 7m } : new[] { 6m, 4m }, new[] { Convert.ToDecimal(r.Cells["wcsl"].Value), Convert.ToDecimal(r.Cells["wwcsl"].Value) });

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AppData;
 using Inventory.UI;
@@ -24,29 +23,51 @@ namespace Inventory.Tests
             Application.DoEvents();
             return f;
         }
-        static T Get<T>(Form f, string name) { return (T)typeof(ProductForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f); }
-        static void Call(Form f, string name, params object[] a) { typeof(ProductForm).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, a); }
-        static void Click(Form f, string handler) { Call(f, handler, null, EventArgs.Empty); }
         static int Id(string code) { return Sub.GetOneInt("select id from tb_01 where s01='" + code + "'"); }
 
         static void Fill(Form f, string code, string name)
         {
-            Get<ComboBox>(f, "CmbBm").Text = code;
-            Get<ComboBox>(f, "CmbPm").Text = name;
-            Get<ComboBox>(f, "CmbGg").Text = "M6";
-            Get<ComboBox>(f, "CmbLb").Text = "整机";
-            Get<ComboBox>(f, "CmbDw").Text = "台";
-            Get<TextBox>(f, "txtZjckj").Text = "88";
+            Ui.Field<ComboBox>(f, "CmbBm").Text = code;
+            Ui.Field<ComboBox>(f, "CmbPm").Text = name;
+            Ui.Field<ComboBox>(f, "CmbGg").Text = "M6";
+            Ui.Field<ComboBox>(f, "CmbLb").Text = "整机";
+            Ui.Field<ComboBox>(f, "CmbDw").Text = "台";
+            Ui.Field<TextBox>(f, "txtZjckj").Text = "88";
         }
         static void Select(Form f, string code)
         {
-            var g = Get<DataGridView>(f, "DgvXm");
+            var g = Ui.Field<DataGridView>(f, "DgvXm");
             for (int r = 0; r < g.Rows.Count; r++)
                 if (Convert.ToString(g["bm", r].Value) == code)
                 {
                     g.CurrentCell = g["bm", r];
-                    Call(f, "DgvXm_CellClick", g, new DataGridViewCellEventArgs(g.Columns["bm"].Index, r));
+                    Ui.Call(f, "DgvXm_CellClick", g, new DataGridViewCellEventArgs(g.Columns["bm"].Index, r));
                 }
+        }
+        static void Check(Form f, string code)
+        {
+            foreach (DataGridViewRow r in Ui.Field<DataGridView>(f, "DgvXm").Rows) r.Cells["chk"].Value = Convert.ToString(r.Cells["bm"].Value) == code;
+        }
+        // 文件对话框（Mono 里是窗体）：填入 file 并确定；“是否打开该文件”答否
+        static IDisposable FileDialog(string file)
+        {
+            var t = new Timer { Interval = 200 };
+            t.Tick += delegate
+            {
+                foreach (Form o in Application.OpenForms)
+                {
+                    if (o.GetType().Name == "DialogForm")
+                    {
+                        object d = Ui.Field<object>(o, "owner");
+                        Ui.Field<ComboBox>(d, "fileNameComboBox").Text = file;
+                        Ui.Field<Button>(d, "openSaveButton").PerformClick();
+                        return;
+                    }
+                    if (o.GetType().Name == "MessageBoxForm") { o.DialogResult = DialogResult.No; return; }
+                }
+            };
+            t.Start();
+            return t;
         }
         static void Insert(string code, string name) { Sub.ExeSqlNonQuery(new ArrayList { string.Format("insert into tb_01 (s01,s02,s05,d05) values ('{0}','{1}','个',2)", code, name) }); }
 
@@ -54,13 +75,13 @@ namespace Inventory.Tests
         public void AddItem_SavesItToTb01AndLists()
         {
             var f = Open();
-            Click(f, "tsbZJ_Click");
+            Ui.Click(f, "tsbZJ_Click");
             Fill(f, "IM-A1", "电机");
-            Click(f, "tsbBC_Click");
+            Ui.Click(f, "tsbBC_Click");
             Assert.Equal("电机|M6|整机|台", Sub.GetStrLst("select s02,s03,s04,s05 from tb_01 where s01='IM-A1'", 4)[0]);
             Assert.Equal(88m, Sub.GetOneDecimal("select d10 from tb_01 where s01='IM-A1'"));
             Assert.True(Sub.Exist("select id from tb_03 where s01='整机'"));
-            var g = Get<DataGridView>(f, "DgvXm");
+            var g = Ui.Field<DataGridView>(f, "DgvXm");
             Assert.Contains(g.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["bm"].Value) == "IM-A1");
             f.Close();
         }
@@ -71,10 +92,10 @@ namespace Inventory.Tests
             Insert("IM-E1", "旧名");
             var f = Open();
             Select(f, "IM-E1");
-            Click(f, "tsbXG_Click");
-            Get<ComboBox>(f, "CmbPm").Text = "新名";
-            Get<TextBox>(f, "txtZdkc").Text = "5";
-            Click(f, "tsbXgBC_Click");
+            Ui.Click(f, "tsbXG_Click");
+            Ui.Field<ComboBox>(f, "CmbPm").Text = "新名";
+            Ui.Field<TextBox>(f, "txtZdkc").Text = "5";
+            Ui.Click(f, "tsbXgBC_Click");
             Assert.Equal("新名", Sub.GetOneStr("select s02 from tb_01 where s01='IM-E1'"));
             Assert.Equal(5m, Sub.GetOneDecimal("select d07 from tb_01 where s01='IM-E1'"));
             f.Close();
@@ -86,7 +107,7 @@ namespace Inventory.Tests
             Insert("IM-D1", "待删");
             var f = Open();
             Select(f, "IM-D1");
-            Call(f, "ScDB");
+            using (Ui.AnswerMessageBoxes()) Ui.Click(f, "tsbSC_Click");
             Assert.False(Sub.Exist("select id from tb_01 where s01='IM-D1'"));
             f.Close();
         }
@@ -97,9 +118,9 @@ namespace Inventory.Tests
             Insert("IM-S1", "齿轮箱");
             Insert("IM-S2", "皮带");
             var f = Open();
-            Get<TextBox>(f, "txtpmcz").Text = "齿轮箱";
-            Click(f, "Bt_Cz_Click");
-            var g = Get<DataGridView>(f, "DgvXm");
+            Ui.Field<TextBox>(f, "txtpmcz").Text = "齿轮箱";
+            Ui.Click(f, "Bt_Cz_Click");
+            var g = Ui.Field<DataGridView>(f, "DgvXm");
             Assert.Equal(new[] { "IM-S1" }, g.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["bm"].Value)).ToArray());
             f.Close();
         }
@@ -110,18 +131,18 @@ namespace Inventory.Tests
             Insert("IM-B1", "外壳");
             Insert("IM-B2", "螺丝");
             var f = Open();
-            Click(f, "tsbZJ_Click");
+            Ui.Click(f, "tsbZJ_Click");
             Fill(f, "IM-BP", "整机甲");
-            Get<CheckBox>(f, "chkBom").Checked = true;
-            Click(f, "chkBom_Click");
-            var bom = Get<DataGridView>(f, "dgvBom");
+            Ui.Field<CheckBox>(f, "chkBom").Checked = true;
+            Ui.Click(f, "chkBom_Click");
+            var bom = Ui.Field<DataGridView>(f, "dgvBom");
             foreach (string c in new[] { "IM-B1", "IM-B2" })
             {
                 bom.CurrentCell = bom[1, bom.NewRowIndex];
-                Call(f, "selecthp_MyEvnt", Id(c), c, "", "", "个", 0m, 0m, 0m, 2m, 0m, "", "", "", "");
+                Ui.Call(f, "selecthp_MyEvnt", Id(c), c, "", "", "个", 0m, 0m, 0m, 2m, 0m, "", "", "", "");
             }
             bom["pjyl", 1].Value = "4";
-            Click(f, "tsbBC_Click");
+            Ui.Click(f, "tsbBC_Click");
             int id = Id("IM-BP");
             Assert.Equal(1m, Sub.GetOneDecimal("select d01 from tb_04 where i01=" + id + " and i02=" + Id("IM-B1")));
             Assert.Equal(4m, Sub.GetOneDecimal("select d01 from tb_04 where i01=" + id + " and i02=" + Id("IM-B2")));
@@ -133,20 +154,98 @@ namespace Inventory.Tests
         public void ProcessRoute_IsSavedToTb33InOrder()
         {
             var f = Open();
-            Click(f, "tsbZJ_Click");
+            Ui.Click(f, "tsbZJ_Click");
             Fill(f, "IM-G1", "支架");
-            Get<CheckBox>(f, "chkHaveGx").Checked = true;
-            var gx = Get<DataGridView>(f, "dgvgx");
+            Ui.Field<CheckBox>(f, "chkHaveGx").Checked = true;
+            var gx = Ui.Field<DataGridView>(f, "dgvgx");
             foreach (string s in new[] { "切割", "焊接" })
             {
                 gx.CurrentCell = gx[1, gx.NewRowIndex];
-                Call(f, "selectgx_MyEvnt", s, 1.5m, "");
+                Ui.Call(f, "selectgx_MyEvnt", s, 1.5m, "");
             }
-            Click(f, "tsbBC_Click");
+            Ui.Click(f, "tsbBC_Click");
             int id = Id("IM-G1");
             Assert.Equal(new[] { "切割", "焊接" }, Sub.GetStrLst("select s01 from tb_33 where i01=" + id + " order by i02", 1).Cast<object>().Select(o => o.ToString()).ToArray());
             Assert.Equal(1, Sub.GetOneInt("select i06 from tb_01 where id=" + id));
             f.Close();
+        }
+
+        [Fact]
+        public void DisableAndEnable_SetI99OnCheckedItems()
+        {
+            Insert("IM-T1", "停用件");
+            var f = Open();
+            using (Ui.AnswerMessageBoxes())
+            {
+                Check(f, "IM-T1");
+                Ui.Click(f, "反审核停用ToolStripMenuItem_Click");
+                Assert.Equal(1, Sub.GetOneInt("select i99 from tb_01 where s01='IM-T1'"));
+                Ui.Field<ComboBox>(f, "cmbtjfw").SelectedIndex = 5;
+                Ui.Click(f, "Bt_Cz_Click");
+                Check(f, "IM-T1");
+                Ui.Click(f, "审核ToolStripMenuItem_Click");
+            }
+            Assert.Equal(0, Sub.GetOneInt("select i99 from tb_01 where s01='IM-T1'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void DeleteItem_IsRefusedWhenASlipUsesIt()
+        {
+            Insert("IM-R1", "已用件");
+            Sub.ExeSqlNonQuery(new ArrayList { "insert into tb_05b (s01,st,i02) values ('RK-IM1','B20240101',"+ Id("IM-R1") + ")" });
+            var f = Open();
+            Select(f, "IM-R1");
+            using (Ui.AnswerMessageBoxes()) Ui.Click(f, "tsbSC_Click");
+            Assert.True(Sub.Exist("select id from tb_01 where s01='IM-R1'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void AddItem_IsRefusedForADuplicateCode()
+        {
+            Insert("IM-U1", "原有");
+            var f = Open();
+            Ui.Click(f, "tsbZJ_Click");
+            Fill(f, "IM-U1", "重复");
+            using (Ui.AnswerMessageBoxes()) Ui.Click(f, "tsbBC_Click");
+            Assert.Equal(1, Sub.GetOneInt("select count(id) from tb_01 where s01='IM-U1'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void AttachPicture_CopiesItToThePictureFolderAndSavesItsName()
+        {
+            Insert("IM-P1", "带图");
+            var f = Open();
+            string dir = AppCore.AppSettings.AppPath + "货品图片", name = "im-" + Guid.NewGuid().ToString("N") + ".png", src = Path.Combine(Path.GetTempPath(), name);
+            Directory.CreateDirectory(dir);
+            using (var b = new System.Drawing.Bitmap(4, 4)) b.Save(src, System.Drawing.Imaging.ImageFormat.Png);
+            Select(f, "IM-P1");
+            Ui.Click(f, "tsbXG_Click");
+            using (FileDialog(src)) Ui.Click(f, "lkbt_selectPic_Click");
+            Ui.Click(f, "tsbXgBC_Click");
+            Assert.Equal(name, Sub.GetOneStr("select s20 from tb_01 where s01='IM-P1'"));
+            Assert.True(File.Exists(Path.Combine(dir, name)));
+            Assert.NotNull(Ui.Field<PictureBox>(f, "hpPic").Image);
+            f.Close();
+            File.Delete(src);
+            File.Delete(Path.Combine(dir, name));
+        }
+
+        [Fact]
+        public void Export_WritesTheListToAFile()
+        {
+            Insert("IM-X1", "导出件");
+            var f = Open();
+            string file = Path.Combine(Path.GetTempPath(), "im-" + Guid.NewGuid().ToString("N") + ".xls");
+            int zs = AppCore.AppSettings.IntZs;
+            AppCore.AppSettings.IntZs = 1000; // 导出行数上限（程序里没有设定，为 0）
+            try { using (FileDialog(file)) Ui.Click(f, "tsbDC_Click"); }
+            finally { AppCore.AppSettings.IntZs = zs; }
+            Assert.Contains(File.ReadAllLines(file, System.Text.Encoding.GetEncoding(0)), l => l.Contains("\tIM-X1\t导出件\t"));
+            f.Close();
+            File.Delete(file);
         }
     }
 }

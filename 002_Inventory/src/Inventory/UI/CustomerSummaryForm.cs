@@ -74,6 +74,7 @@ namespace Inventory.UI
         public CustomerSummaryForm()
         {
             InitializeComponent();
+            BomListBuilder.KeepNewRowValues(Dgv);
         }
 
         /// <summary>

@@ -12,6 +12,7 @@ namespace Inventory.UI
         public FrmDzmx_Kh()
         {
             InitializeComponent();
+            BomListBuilder.KeepNewRowValues(Dgv);
         }
 
         private void FrmDzmx_Kh_Load(object sender, EventArgs e)

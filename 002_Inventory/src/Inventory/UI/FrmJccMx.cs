@@ -12,6 +12,7 @@ namespace Inventory.UI
         public FrmJccMx()
         {
             InitializeComponent();
+            BomListBuilder.KeepNewRowValues(Dgv);
         }
 
         private void FrmJccMx_Load(object sender, EventArgs e)

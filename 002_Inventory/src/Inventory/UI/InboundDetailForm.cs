@@ -1591,6 +1591,7 @@ namespace Inventory.UI
         public InboundDetailForm()
         {
             this.InitializeComponent();
+            BomListBuilder.KeepNewRowValues(Dgv);
         }
 
         /// <summary>

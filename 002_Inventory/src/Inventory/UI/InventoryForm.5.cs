@@ -9,6 +9,7 @@ namespace Inventory.UI
         public InventoryForm()
         {
             InitializeComponent();
+            BomListBuilder.KeepNewRowValues(InventoryGrid);
         }
 
         // 等待窗体在自己的线程上显示

@@ -23,6 +23,7 @@ namespace Inventory.UI
         public MaterialIssueTrackingForm()
         {
             InitializeComponent();
+            BomListBuilder.KeepNewRowValues(Dgv);
         }
 
         /// <summary>

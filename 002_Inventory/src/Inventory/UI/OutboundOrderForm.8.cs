@@ -522,6 +522,8 @@ namespace Inventory.UI
             dtFrom.Value = DateTime.Today.AddDays(1 - DateTime.Today.Day);
             cmbShzt.SelectedIndex = 2;
             dgvDetail.EditingControlShowing += dgvDetail_EditingControlShowing;
+            BomListBuilder.KeepNewRowValues(dgvDetail);
+            BomListBuilder.KeepNewRowValues(dgvDanList);
             LockUI();
             Bt_Cz_Click(SearchButton, null);
         }

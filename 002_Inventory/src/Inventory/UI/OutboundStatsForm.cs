@@ -19,6 +19,7 @@ namespace Inventory.UI
         public OutboundStatsForm()
         {
             InitializeComponent();
+            BomListBuilder.KeepNewRowValues(Dgv);
         }
         private static Boolean isRuning = false;
         private static Thread TD;

@@ -23,6 +23,7 @@ namespace Inventory.UI
         public OutboundSummaryForm()
         {
             InitializeComponent();
+            BomListBuilder.KeepNewRowValues(Dgv);
         }
         #endregion
         /// <summary>

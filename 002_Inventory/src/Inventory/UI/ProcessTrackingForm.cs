@@ -24,6 +24,7 @@ namespace Inventory.UI
         public ProcessTrackingForm()
         {
             InitializeComponent();
+            BomListBuilder.KeepNewRowValues(Dgv);
         }
 
         #region 订单详情->关联定单处理事件

@@ -353,12 +353,12 @@ namespace Inventory.UI
                     {
                         dir0 = string.Format(@"{0}货品图片", AppCore.AppSettings.AppPath);
                     }
-                    string fname = dlg.FileName.Substring(dlg.FileName.LastIndexOf("\\") + 1);
-                    if (!System.IO.File.Exists(string.Format(@"{0}\{1}", dir0, fname)))
+                    string fname = System.IO.Path.GetFileName(dlg.FileName);
+                    if (!System.IO.File.Exists(System.IO.Path.Combine(dir0, fname)))
                     {
-                        System.IO.File.Copy(dlg.FileName, string.Format(@"{0}\{1}", dir0, fname));
+                        System.IO.File.Copy(dlg.FileName, System.IO.Path.Combine(dir0, fname));
                     }
-                    hpPic.Image = System.Drawing.Image.FromFile(string.Format(@"{0}\{1}", dir0, fname));
+                    hpPic.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(dir0, fname));
                     hpPic.Tag = string.Format(@"{0}", fname);
                 }
             }

@@ -62,7 +62,7 @@ namespace Inventory.UI
             foreach (string s in cols.Split(','))
             {
                 string[] a = s.Split('|');
-                DataGridViewColumn c = a[0][0] == '*' ? new DataGridViewCheckBoxColumn() : a[0][0] == '#' ? (DataGridViewColumn)new DataGridViewLinkColumn() : new DataGridViewTextBoxColumn() { CellTemplate = new NewRowCell() };
+                DataGridViewColumn c = a[0][0] == '*' ? new DataGridViewCheckBoxColumn() : a[0][0] == '#' ? (DataGridViewColumn)new DataGridViewLinkColumn() : new DataGridViewTextBoxColumn();
                 c.Name = a[0].TrimStart('*', '#');
                 c.HeaderText = a[1].TrimStart('!');
                 c.ReadOnly = a[1].StartsWith("!");
@@ -73,19 +73,8 @@ namespace Inventory.UI
                 g.Columns.Add(c);
             }
             p.Controls.Add(g);
+            BomListBuilder.KeepNewRowValues(g);
             return g;
-        }
-        // Mono 的表格不保存新行格子里的值；BOM表、工序表的新行要放“添加配件/添加工序”提示和合计，这里让新行的格子记住它
-        private class NewRowCell : DataGridViewTextBoxCell
-        {
-            private object nv;
-            protected override object GetValue(int r) { return DataGridView != null && r == DataGridView.NewRowIndex ? nv : base.GetValue(r); }
-            protected override bool SetValue(int r, object v)
-            {
-                if (DataGridView == null || r != DataGridView.NewRowIndex) return base.SetValue(r, v);
-                nv = v;
-                return true;
-            }
         }
         private static ComboBox Gxf(Control p, string name, int x, int y, bool num)
         {

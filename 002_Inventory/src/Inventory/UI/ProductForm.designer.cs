@@ -642,7 +642,7 @@ namespace Inventory.UI
                                     { //没有完整路径
                                         if (System.IO.File.Exists(string.Format("{0}\\{1}", paths, hpPic.Tag.ToString())))
                                         {
-                                            hpPic.Image = System.Drawing.Image.FromFile(string.Format("{0}\\{1}", paths, hpPic.Tag.ToString()));
+                                            hpPic.Image = System.Drawing.Image.FromFile(System.IO.Path.Combine(paths, hpPic.Tag.ToString()));
                                             lkbt_filePath.LinkColor = System.Drawing.Color.DimGray;
                                         }
                                         else

@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Management;
-using ToolBar;
-using CnPdf;
 
-using quicklyrep;
 
 namespace Inventory.UI
 {

@@ -10,14 +10,6 @@ namespace Inventory.UI
 {
 	public partial class ProductionOrderForm : Form
 	{
-		/// <summary>
-		/// Doubles each single quote so the value can sit inside a '...' SQL literal, e.g. O'Neil
-		/// becomes O''Neil. Null passes through as null.
-		/// </summary>
-		private static string EscapeSqlLiteral(string value)
-		{
-			return value == null ? null : value.Replace("'", "''");
-		}
 
 		private void tsbSh_Click(object sender, EventArgs e)
 		{

@@ -6,7 +6,6 @@ using System.Security.Cryptography;
 
 using Microsoft.Reporting.WinForms;
 using FastReport;
-using MINICK.DDL.FX;
 
 #endregion
 

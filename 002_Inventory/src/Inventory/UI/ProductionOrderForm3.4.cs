@@ -6,7 +6,6 @@ using AppCore;
 using System.Data.Odbc;
 using System.Management;
 using FastReport;
-using Microsoft.VisualBasic.PowerPacks.Printing;
 
 namespace Inventory.UI
 {

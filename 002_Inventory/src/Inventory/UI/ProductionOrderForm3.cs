@@ -20,41 +20,41 @@ namespace Inventory.UI
         private System.Windows.Forms.ContextMenuStrip rMnu_dandetail;
         private System.Windows.Forms.ToolStripMenuItem rMnu_dgvdandetail_01;
         private System.Windows.Forms.StatusStrip ztl;
-        private System.Windows.Forms.ToolStripStatusLabel ztl_lbl1;
+        private System.Windows.Forms.ToolStripStatusLabel statusLabel;
         /// <summary>
         /// The toolbar buttons and menu items are separate fields. Each one has to be wired to its
         /// own Click handler, and nothing here links one button to another.
         /// </summary>
         private System.Windows.Forms.ToolStrip toolbar;
-        private System.Windows.Forms.ToolStripButton tsbZJ;
+        private System.Windows.Forms.ToolStripButton addButton;
 
-        private System.Windows.Forms.ToolStripButton tsbXG;
+        private System.Windows.Forms.ToolStripButton editButton;
 
-        private System.Windows.Forms.ToolStripButton tsbSC;
-        private System.Windows.Forms.ToolStripButton tsbBC;
+        private System.Windows.Forms.ToolStripButton deleteButton;
+        private System.Windows.Forms.ToolStripButton saveButton;
 
-        private System.Windows.Forms.ToolStripButton tsbQX;
+        private System.Windows.Forms.ToolStripButton cancelButton;
 
         private System.Windows.Forms.ToolStripButton tsbDr;
 
-        private System.Windows.Forms.ToolStripButton tsbDC;
+        private System.Windows.Forms.ToolStripButton exportButton;
 
-        private System.Windows.Forms.ToolStripButton tsbSh;
+        private System.Windows.Forms.ToolStripButton auditButton;
 
-        private System.Windows.Forms.ToolStripButton tsbFs;
+        private System.Windows.Forms.ToolStripButton sendButton;
 
 
 
         private System.Windows.Forms.ToolStripButton tsbGb;
 
         private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn1;
-        private System.Windows.Forms.ToolStripButton tsbJd;
+        private System.Windows.Forms.ToolStripButton closeOrderButton;
 
-        private System.Windows.Forms.ToolStripButton tsbFjd;
+        private System.Windows.Forms.ToolStripButton reopenOrderButton;
 
         private System.Windows.Forms.TabPage Tp02;
 
-        private System.Windows.Forms.DateTimePicker dtyjwcrq;
+        private System.Windows.Forms.DateTimePicker expectedDatePicker;
 
         private System.Windows.Forms.Label label6;
 
@@ -75,17 +75,17 @@ namespace Inventory.UI
 
         private System.Windows.Forms.TabPage Tp01;
 
-        private System.Windows.Forms.GroupBox gplb;
+        private System.Windows.Forms.GroupBox listGroup;
 
-        private System.Windows.Forms.ComboBox gxfshr;
+        private System.Windows.Forms.ComboBox processAuditorFilter;
 
-        private System.Windows.Forms.ComboBox shrcz;
+        private System.Windows.Forms.ComboBox auditorCombo;
 
         private System.Windows.Forms.Label label10;
 
-        private System.Windows.Forms.ComboBox gxfzdr;
+        private System.Windows.Forms.ComboBox processMakerFilter;
 
-        private System.Windows.Forms.ComboBox zdrcz;
+        private System.Windows.Forms.ComboBox makerCombo;
 
         private System.Windows.Forms.Label label5;
 
@@ -94,9 +94,9 @@ namespace Inventory.UI
         /// dtyjwcrqto therefore carry a value even when the user never touched them, and any range
         /// built from the pair has both ends.
         /// </summary>
-        private System.Windows.Forms.DateTimePicker dtyjwcrqto;
+        private System.Windows.Forms.DateTimePicker expectedToPicker;
 
-        private System.Windows.Forms.DateTimePicker dtyjwcrqfrom;
+        private System.Windows.Forms.DateTimePicker expectedFromPicker;
 
         private System.Windows.Forms.Label label8;
 
@@ -106,17 +106,17 @@ namespace Inventory.UI
 
         private System.Windows.Forms.TextBox scslcz;
 
-        private System.Windows.Forms.ComboBox gxfjbr;
+        private System.Windows.Forms.ComboBox processHandlerFilter;
 
-        private System.Windows.Forms.ComboBox gxfscbm;
+        private System.Windows.Forms.ComboBox processDeptFilter;
 
-        private System.Windows.Forms.ComboBox gxfscdh;
+        private System.Windows.Forms.ComboBox processOrderNoFilter;
 
-        private System.Windows.Forms.ComboBox gxfysdh;
+        private System.Windows.Forms.ComboBox processRefNoFilter;
 
-        private System.Windows.Forms.ComboBox gxfdjfz;
+        private System.Windows.Forms.ComboBox processBranchFilter;
 
-        private System.Windows.Forms.ComboBox gxfddkh;
+        private System.Windows.Forms.ComboBox processOrderFilter;
 
         private System.Windows.Forms.ComboBox gxfscsl;
 
@@ -127,17 +127,17 @@ namespace Inventory.UI
         /// pickers themselves makes the range optional, and nothing keeps the start earlier than
         /// the end.
         /// </summary>
-        private System.Windows.Forms.DateTimePicker dtxdrqto;
+        private System.Windows.Forms.DateTimePicker orderDateToPicker;
 
-        private System.Windows.Forms.DateTimePicker dtxdrqfrom;
+        private System.Windows.Forms.DateTimePicker orderDateFromPicker;
 
-        private System.Windows.Forms.Button Bt_Cz;
+        private System.Windows.Forms.Button resetButton;
 
-        private System.Windows.Forms.ComboBox ddkhcz;
+        private System.Windows.Forms.ComboBox orderSearchCombo;
 
-        private System.Windows.Forms.ComboBox scbmcz;
+        private System.Windows.Forms.ComboBox deptSearchCombo;
 
-        private System.Windows.Forms.ComboBox jbrcz;
+        private System.Windows.Forms.ComboBox handlerSearchCombo;
 
         private System.Windows.Forms.Label LblS08cz;
 
@@ -161,30 +161,30 @@ namespace Inventory.UI
 
         private System.Windows.Forms.TextBox ysdhcz;
 
-        private System.Windows.Forms.DataGridView dgvlb;
+        private System.Windows.Forms.DataGridView listGrid;
 
-        private System.Windows.Forms.TabControl Tc;
+        private System.Windows.Forms.TabControl tabControl;
 
-        private System.Windows.Forms.ComboBox gxfjdr;
-        private System.Windows.Forms.ComboBox cmbjdr;
+        private System.Windows.Forms.ComboBox processCloserFilter;
+        private System.Windows.Forms.ComboBox closerCombo;
         private System.Windows.Forms.Label label11;
         private System.Windows.Forms.GroupBox gpmx;
-        private System.Windows.Forms.ComboBox txtscbm;
-        private System.Windows.Forms.ComboBox txtddkh;
-        private System.Windows.Forms.Label lblJdr;
-        private System.Windows.Forms.Label lblGxshr;
-        private System.Windows.Forms.TextBox txtslsum;
+        private System.Windows.Forms.ComboBox deptCombo;
+        private System.Windows.Forms.ComboBox customerBox;
+        private System.Windows.Forms.Label closerLabel;
+        private System.Windows.Forms.Label processAuditorLabel;
+        private System.Windows.Forms.TextBox quantityBox;
         private System.Windows.Forms.Label label7;
-        private System.Windows.Forms.TextBox txtjbr;
+        private System.Windows.Forms.TextBox handlerBox;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label LblS09;
-        private System.Windows.Forms.TextBox txtdjfz;
-        private System.Windows.Forms.DataGridView dgvmx;
-        private System.Windows.Forms.TextBox txtysdh;
+        private System.Windows.Forms.TextBox branchBox;
+        private System.Windows.Forms.DataGridView detailGrid;
+        private System.Windows.Forms.TextBox refNoBox;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.DateTimePicker dtxdrq;
-        private System.Windows.Forms.TextBox txtscdh;
+        private System.Windows.Forms.DateTimePicker orderDatePicker;
+        private System.Windows.Forms.TextBox orderNoBox;
         private System.Windows.Forms.Label LblS02;
         private System.Windows.Forms.Label LblS03;
         private System.Windows.Forms.Label LblS01;
@@ -193,37 +193,37 @@ namespace Inventory.UI
         /// chk straight after a click sees the previous value unless the grid commits the edit
         /// first.
         /// </summary>
-        private System.Windows.Forms.DataGridViewCheckBoxColumn chk;
-        private System.Windows.Forms.DataGridViewTextBoxColumn scdh;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ysdh;
-        private System.Windows.Forms.DataGridViewTextBoxColumn danzdy1;
-        private System.Windows.Forms.DataGridViewTextBoxColumn xdrq;
-        private System.Windows.Forms.DataGridViewTextBoxColumn yjwcrq;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ddkh;
-        private System.Windows.Forms.DataGridViewTextBoxColumn scbm;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn selectColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn orderNoColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn sourceOrderColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn customColumn1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn requestDateColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn expectedFinishColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn customerColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn productionDeptColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvlb_hpbm;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvlb_hppm;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvlb_ggxh;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvlb_dw;
-        private System.Windows.Forms.DataGridViewTextBoxColumn scsl;
+        private System.Windows.Forms.DataGridViewTextBoxColumn quantityColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvlb_zdy1;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvlb_zdy2;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvlb_zdy3;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvlb_zdy4;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvlb_zdy5;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvlb_hpbz;
-        private System.Windows.Forms.DataGridViewTextBoxColumn jbr;
-        private System.Windows.Forms.DataGridViewTextBoxColumn zdr;
-        private System.Windows.Forms.DataGridViewTextBoxColumn shr;
-        private System.Windows.Forms.DataGridViewTextBoxColumn gxshr;
-        private System.Windows.Forms.DataGridViewTextBoxColumn jdr;
-        private System.Windows.Forms.DataGridViewTextBoxColumn djfz;
+        private System.Windows.Forms.DataGridViewTextBoxColumn handlerColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn makerColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn auditorColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn processAuditorColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn closerColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn noteColumn;
         /// <summary>
         /// tsbDY is a drop-down button. The print menu items declared below open from it rather
         /// than standing on the toolbar, so a new print layout is added as a menu item, not as a
         /// toolbar button.
         /// </summary>
-        private System.Windows.Forms.ToolStripDropDownButton tsbDY;
+        private System.Windows.Forms.ToolStripDropDownButton printDropDown;
         private System.Windows.Forms.ToolStripMenuItem tsbPrinDanLb01;
         private System.Windows.Forms.DataGridView dgvmx_Fx;
         private System.Windows.Forms.Label label12;
@@ -253,20 +253,20 @@ namespace Inventory.UI
         /// CellClick alone.
         /// </summary>
         private System.Windows.Forms.DataGridViewLinkColumn del;
-        private System.Windows.Forms.DataGridViewTextBoxColumn bm;
-        private System.Windows.Forms.DataGridViewTextBoxColumn pm;
-        private System.Windows.Forms.DataGridViewTextBoxColumn gg;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dw;
-        private System.Windows.Forms.DataGridViewTextBoxColumn sl;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dgvMx_s01;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dgvMx_s02;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dgvMx_s03;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dgvMx_s04;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dgvMx_s05;
-        private System.Windows.Forms.DataGridViewTextBoxColumn bz;
-        private System.Windows.Forms.DataGridViewTextBoxColumn hpz1;
-        private System.Windows.Forms.DataGridViewTextBoxColumn hpz2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn hpz3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn codeColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn nameColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn specColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn unitColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn itemQuantityColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn extraColumn1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn extraColumn2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn extraColumn3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn extraColumn4;
+        private System.Windows.Forms.DataGridViewTextBoxColumn extraColumn5;
+        private System.Windows.Forms.DataGridViewTextBoxColumn remarkColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn productAttr1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn productAttr2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn productAttr3;
         private System.Windows.Forms.DataGridViewTextBoxColumn szz1;
         private System.Windows.Forms.DataGridViewTextBoxColumn szz2;
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem1;
@@ -298,12 +298,12 @@ namespace Inventory.UI
         private System.Windows.Forms.ToolStripMenuItem 自三A4ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 自四A4ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 自五A4ToolStripMenuItem;
-        private System.Windows.Forms.Label lbldanzdy1;
+        private System.Windows.Forms.Label customLabel1;
         private System.Windows.Forms.CheckBox chkyjwcrq_cz;
-        private System.Windows.Forms.ComboBox gxfdanzdy1;
-        private System.Windows.Forms.Label lbldanzdy1_cz;
-        private System.Windows.Forms.ComboBox txtdanzdy1;
-        private System.Windows.Forms.ComboBox txtdanzdy1_cz;
+        private System.Windows.Forms.ComboBox customFilter1;
+        private System.Windows.Forms.Label customLabel1Text;
+        private System.Windows.Forms.ComboBox customCombo1;
+        private System.Windows.Forms.ComboBox customSearchCombo1;
         private System.Windows.Forms.ToolStripMenuItem tsbPrintNew;
         private System.Windows.Forms.ToolStripMenuItem tsbPrint21_24;
         private System.Windows.Forms.ToolStripMenuItem tsbPrint19;

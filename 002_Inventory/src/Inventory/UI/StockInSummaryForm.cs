@@ -27,6 +27,7 @@ namespace Inventory.UI
         public StockInSummaryForm()
         {
             InitializeComponent();
+            BomListBuilder.KeepNewRowValues(Dgv);
         }
 
         /// <summary>

@@ -209,7 +209,7 @@ namespace MiNiCK.UI
 
                 F.setDbtocmb("select s01 from tb_65 where s08<>'-' order by s01", this.cmbysdh, 1);
                 F.setDbtocmb("select s01 from tb_45 where s08<>'-' order by s01", this.cmbddhm, 1);
-                this.setDbtocmb("select s01 from tb_02 where i01=2 order by s01", this.cmbxgdw);
+                setDbtocmb("select s01 from tb_02 where i01=2 order by s01", this.cmbxgdw);
                 // The text is cleared after filling so that no supplier filter starts out applied.
                 this.cmbxgdw.Text = "";
 

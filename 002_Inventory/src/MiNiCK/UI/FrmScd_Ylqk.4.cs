@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Windows.Forms;
-using MiNiCK.Item;
 using dll;
 
 namespace MiNiCK.UI

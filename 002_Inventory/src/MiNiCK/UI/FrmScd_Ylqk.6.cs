@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using MiNiCK.UI.Properties;
-using MiNiCK.UI.Basics;
 using belbenor;
 
 namespace MiNiCK.UI

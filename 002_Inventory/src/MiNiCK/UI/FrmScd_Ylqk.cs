@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using MiNiCK.dll;
 
 namespace MiNiCK.UI
 {
@@ -274,7 +273,7 @@ namespace MiNiCK.UI
                 dgv[rsl, dgv.NewRowIndex].Value = totalSl.ToString();
                 dgv[rsl, dgv.NewRowIndex].Style.ForeColor = Color.Red;
 
-                dgv[rje, dgv.NewRowIndex].Value = string.Format(MiNiCK.dll.Pub.XswFmtStr_Je, totalJe);
+                dgv[rje, dgv.NewRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Je, totalJe);
                 dgv[rje, dgv.NewRowIndex].Style.ForeColor = Color.Red;
             }
             else

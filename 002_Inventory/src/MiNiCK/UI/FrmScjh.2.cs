@@ -5,12 +5,7 @@ using System.Collections;
 using System.Diagnostics;
 using System.IO;
 using dll;
-using MiNiCK.Bus; 
 using NPOI.SS.UserModel; 
-using MiNiCK.Busines;
-using MiNiCK.UI.Messages;
-using Dao;
-using BLL;
 
 namespace MiNiCK.UI
 {

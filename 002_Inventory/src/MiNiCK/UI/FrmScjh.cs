@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using dll;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using BELBENOR.DZBD.EXECLNPOI;
 
 namespace MiNiCK.UI
 {
@@ -733,11 +732,5 @@ namespace MiNiCK.UI
             dgvlb_CellClick(null, null);
         }
 
-        private static string SqlText(string value)
-        {
-            // Doubles every single quote so user text stays inside the quoted SQL literal it is
-            // placed in; for example O'Neil becomes O''Neil. A null value is returned unchanged.
-            return value == null ? value : value.Replace("'", "''");
-        }
     }
 }

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Data;
 
-using MiNiCK.Subs;
-using MiNiCK.LibSub;
 
 
 namespace MiNiCK.UI
@@ -134,12 +132,12 @@ namespace MiNiCK.UI
                     if (sfkLx == 2)
                     {
                         sqllst.Add(string.Format("insert into tb_99 (s01,s02,s03) values ('{0}','{1}','{2}')",
-                            "删除收款登记", EscapeSqlText(logStr), EscapeSqlText(MiNiCK.dll.Pub.PubCzy.Name)));
+                            "删除收款登记", EscapeSqlText(logStr), EscapeSqlText(dll.Pub.PubCzy.Name)));
                     }
                     else
                     {
                         sqllst.Add(string.Format("insert into tb_99 (s01,s02,s03) values ('{0}','{1}','{2}')",
-                            "删除付款登记", EscapeSqlText(logStr), EscapeSqlText(MiNiCK.dll.Pub.PubCzy.Name)));
+                            "删除付款登记", EscapeSqlText(logStr), EscapeSqlText(dll.Pub.PubCzy.Name)));
                     }
                     dbSub.ExeSqlNonQuery(sqllst);
 
@@ -437,7 +435,7 @@ namespace MiNiCK.UI
             }
             // The result is always reformatted with the system decimal format, so the box never
             // holds unformatted text after focus leaves.
-            txtJe.Text = string.Format(MiNiCK.dll.Pub.XswFmtStr_Je, F.StrToDecimal(txtJe.Text));
+            txtJe.Text = string.Format(dll.Pub.XswFmtStr_Je, F.StrToDecimal(txtJe.Text));
         }
 
         private void gp01_Enter(object sender, EventArgs e)

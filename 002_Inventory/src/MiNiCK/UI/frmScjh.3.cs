@@ -4,8 +4,6 @@ using System.Collections;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
 
-using MiNiCK.Model.Conf;
-using MiNiCK.BLL;
 
 
 namespace MiNiCK.UI

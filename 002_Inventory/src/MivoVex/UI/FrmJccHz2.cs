@@ -114,6 +114,7 @@ namespace MiNiCK.UI
             this.UpdateStyles(); 
 
             InitializeComponent();
+            BomListBuilder.KeepNewRowValues(Dgv);
             // The grid is tuned only after InitializeComponent, because Dgv exists only once that
             // method has run.
             F.YouHuaDgv(Dgv);

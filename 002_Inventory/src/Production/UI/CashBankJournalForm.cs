@@ -3,13 +3,12 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Shared.Deal;
 using Shared;
 
 using belbenor;
-namespace Production.UI
+namespace MiNiCK.UI
 {
-    public partial class CashBankJournalForm : Form
+    public partial class FrmSz : Form
     {
         /// <summary>
         /// 收支摘要代号

@@ -7,7 +7,7 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using Shared;
 
-namespace Production.UI
+namespace MiNiCK.UI
 {
     public partial class FrmScd_Ylqk : Form
     {

@@ -452,7 +452,7 @@ namespace Production.UI
                 int showCount = Shared.AppSettings.IntZs;
                 // When both decoded comparisons hold, every grid row is written. Otherwise the
                 // count is IntZs, lowered to the grid's row count when that is smaller.
-                if (showCount == Convert.ToInt32(StringCipher.jie("omtfwamS7JE=")) && Shared.AppSettings.IsTrial != Convert.ToInt32(StringCipher.jie("f6GWqlISErk=")))
+                if (showCount == Convert.ToInt32(belbenor.StringCipher.jie("omtfwamS7JE=")) && Shared.AppSettings.IsTrial != Convert.ToInt32(belbenor.StringCipher.jie("f6GWqlISErk=")))
                 {
                     showCount = dgv.Rows.Count;//当试用专版时,不按指定记录显示
                 }

@@ -1,4 +1,4 @@
-namespace Production.UI
+namespace Inventory.UI
 {
     using belbenor;
     using Shared;
@@ -17,7 +17,7 @@ namespace Production.UI
     using Microsoft.Win32;
     using System.Data.SqlClient;
 
-    public class ProductionCompletionProgressForm : Form
+    public class FrmScwgJd : Form
     {
         private static bool isRuning = false;
         private static Thread TD;
@@ -137,7 +137,7 @@ namespace Production.UI
         private ToolStripStatusLabel lnk_colsorder_reset;
         private ToolStripStatusLabel tsbSetCol;
 
-        public ProductionCompletionProgressForm()
+        public FrmScwgJd()
         {
             // Double buffering with painting confined to WM_PAINT cuts flicker while the large
             // grid is refilled.
@@ -352,7 +352,7 @@ namespace Production.UI
         }
 
         //要显示的数据库语句
-        public static void ShowDb(RowMergeView dgv, string sqlstr, ProductionCompletionProgressForm frm)
+        public static void ShowDb(RowMergeView dgv, string sqlstr, FrmScwgJd frm)
         {
             // The grid stays hidden while rows are cleared and added, and is shown again only
             // after colouring and totals are done.
@@ -1867,7 +1867,7 @@ namespace Production.UI
 
             // This handler serves menu item 1. The full-column print is menu item 2, which is
             // hidden for operators without cost rights.
-            ReportViewerForm fr = new ReportViewerForm(dtPrint, "cpwgjd.frx", alCs, alVs);
+            Production.UI.ReportViewerForm fr = new Production.UI.ReportViewerForm(dtPrint, "cpwgjd.frx", alCs, alVs);
             fr.Show();
         }
 
@@ -2261,7 +2261,7 @@ namespace Production.UI
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ProductionCompletionProgressForm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmScwgJd));
             DataGridViewCellStyle dataGridViewCellStyle1 = new DataGridViewCellStyle();
             DataGridViewCellStyle dataGridViewCellStyle2 = new DataGridViewCellStyle();
             DataGridViewCellStyle dataGridViewCellStyle3 = new DataGridViewCellStyle();

@@ -5,9 +5,9 @@ using System.Windows.Forms;
 using Shared;
 using FastReport;
 
-namespace Production.UI
+namespace MiNiCK.UI
 {
-    public partial class ProductionPlanForm : Form
+    public partial class FrmScjh : Form
     {
 
 

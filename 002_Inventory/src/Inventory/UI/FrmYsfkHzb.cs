@@ -1,0 +1,53 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+
+namespace Inventory.UI
+{
+    /// <summary>应收/应付款汇总表：0 客户，1 供应商；每个往来单位的期初、本期应收(付)、本期已收(付)、期末欠款</summary>
+    public partial class FrmYsfkHzb : Form
+    {
+        int lx;
+
+        public FrmYsfkHzb(int _lx)
+        {
+            lx = _lx;
+            InitializeComponent();
+            string s = lx == 0 ? "收" : "付";
+            Text = lx == 0 ? "客户欠款汇总表" : "供应商欠款汇总表";
+            foreach (string c in ("xgdw|往来单位,qc|期初欠款,ys|本期应" + s + ",ss|本期已" + s + ",qm|期末欠款").Split(','))
+                Dgv.Columns.Add(c.Split('|')[0], c.Split('|')[1]);
+        }
+
+        private void FrmYsfkHzb_Load(object sender, EventArgs e)
+        {
+            dtFrom.Value = DateTime.Today.AddDays(1 - DateTime.Today.Day);
+            F.setDbtocmb("select s01 from tb_02 where i01=" + lx + " order by s01", cmbXgdw);
+            btSearch_Click(btSearch, null);
+        }
+
+        private void btSearch_Click(object sender, EventArgs e)
+        {
+            Dgv.Rows.Clear();
+            string dw = cmbXgdw.Text.Trim();
+            SortedDictionary<string, decimal[]> h = new SortedDictionary<string, decimal[]>();
+            foreach (DataRow d in FrmYsfkMxb.Moves(lx, dtTo.Value).Rows)
+            {
+                string k = d["xgdw"].ToString();
+                if (dw != "" && k != dw) continue;
+                if (!h.ContainsKey(k)) h[k] = new decimal[3];
+                if ((DateTime)d["rq"] < dtFrom.Value.Date) h[k][0] += (decimal)d["ys"] - (decimal)d["ss"];
+                else { h[k][1] += (decimal)d["ys"]; h[k][2] += (decimal)d["ss"]; }
+            }
+            string f = AppCore.AppSettings.XswFmtStr_Je;
+            foreach (KeyValuePair<string, decimal[]> p in h)
+                Dgv.Rows.Add(p.Key, string.Format(f, p.Value[0]), string.Format(f, p.Value[1]), string.Format(f, p.Value[2]), string.Format(f, p.Value[0] + p.Value[1] - p.Value[2]));
+        }
+
+        private void tsbDC_Click(object sender, EventArgs e)
+        {
+            F.dgvtocsv(Dgv, Text + DateTime.Now.ToString("yyyyMMddHHmm"), 0, string.Format("统计日期：{0} 至 {1}", dtFrom.Value.ToString("yyyy-MM-dd"), dtTo.Value.ToString("yyyy-MM-dd")), string.Empty);
+        }
+    }
+}

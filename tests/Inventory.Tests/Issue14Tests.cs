@@ -1,0 +1,222 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Windows.Forms;
+using AppData;
+using Xunit;
+
+namespace Inventory.Tests
+{
+    [Collection("db")]
+    public class Issue14Tests
+    {
+        public Issue14Tests(Database db) { }
+
+        static int Item(string bm)
+        {
+            Sub.ExeSqlNonQuery(new ArrayList { string.Format("insert into tb_01 (s01,s02,s05,i05,i06) values ('{0}','成品','个',0,1)", bm) });
+            return Sub.GetOneInt("select id from tb_01 where s01='" + bm + "'");
+        }
+
+        static void Pick(Form f, int id, string bm) { Ui.Call(f, "selecthp_MyEvnt", id, bm, "成品", "", "个", 0m, 0m, 0m, 0m, 0m, "", "", "", ""); }
+
+        // 生产单：新增、空单拒存、存盘
+        static string NewOrder(Form f, int hp, string bm, string dept)
+        {
+            Ui.Click(f, "tsbZJ_Click");
+            Ui.Field<ComboBox>(f, "prodDeptBox").Text = dept;
+            Ui.Click(f, "tsbBC_Click");
+            Assert.Equal(0, Sub.GetOneInt("select count(*) from tb_55 where s04='" + dept + "'"));
+            Pick(f, hp, bm);
+            var g = Ui.Field<DataGridView>(f, "detailGrid");
+            g["sl", 0].Value = "5";
+            Ui.Call(f, "dgvmx_CellEndEdit", g, new DataGridViewCellEventArgs(5, 0));
+            Ui.Click(f, "tsbBC_Click");
+            return Sub.GetOneStr("select s01 from tb_55 where s04='" + dept + "'");
+        }
+
+        [Fact]
+        public void ProductionOrder_EmptyOrderIsRefused_OrderWithProductIsSaved()
+        {
+            int hp = Item("SC-14A");
+            using (Ui.AnswerMessageBoxes())
+            using (var f = new Inventory.UI.ProductionOrderForm())
+            {
+                f.Show();
+                string dh = NewOrder(f, hp, "SC-14A", "车间A");
+                Assert.StartsWith("SC", dh);
+                Assert.Equal(5m, Convert.ToDecimal(Sub.GetOneStr("select d01 from tb_55b where s10='" + dh + "'")));
+            }
+        }
+
+        static void Select(Form f, string dh)
+        {
+            var g = Ui.Field<DataGridView>(f, "listGrid");
+            foreach (DataGridViewRow r in g.Rows)
+                if (!r.IsNewRow && r.Cells["scdh"].Value.ToString() == dh) { g.CurrentCell = r.Cells["scdh"]; return; }
+            throw new Exception("not listed: " + dh);
+        }
+
+        static string St(string dh) { return Sub.GetOneStr("select s08 from tb_55 where s01='" + dh + "'") + "/" + Sub.GetOneStr("select s11 from tb_55 where s01='" + dh + "'"); }
+
+        [Fact]
+        public void ProductionOrder_IsEditedApprovedClosedReopenedAndDeleted()
+        {
+            int hp = Item("SC-14B");
+            using (Ui.AnswerMessageBoxes())
+            using (var f = new Inventory.UI.ProductionOrderForm())
+            {
+                f.Show();
+                string dh = NewOrder(f, hp, "SC-14B", "车间B");
+                Select(f, dh);
+                Ui.Click(f, "tsbXG_Click");
+                var g = Ui.Field<DataGridView>(f, "detailGrid");
+                g["sl", 0].Value = "8";
+                Ui.Call(f, "dgvmx_CellEndEdit", g, new DataGridViewCellEventArgs(5, 0));
+                Ui.Click(f, "tsbBC_Click");
+                Assert.Equal(8m, Convert.ToDecimal(Sub.GetOneStr("select d01 from tb_55b where s10='" + dh + "'")));
+                Select(f, dh);
+                Ui.Click(f, "tsbSh_Click");
+                Assert.Equal("admin/-", St(dh));
+                Select(f, dh);
+                Ui.Click(f, "tsbJd_Click");
+                Assert.Equal("admin/admin", St(dh));
+                Select(f, dh);
+                Ui.Click(f, "tsbFjd_Click");
+                Select(f, dh);
+                Ui.Click(f, "tsbFs_Click");
+                Assert.Equal("-/-", St(dh));
+                Select(f, dh);
+                Ui.Field<DataGridView>(f, "listGrid").CurrentRow.Cells["chk"].Value = true;
+                Ui.Click(f, "tsbSC_Click");
+                Assert.Equal(0, Sub.GetOneInt("select count(*) from tb_55b where s10='" + dh + "'"));
+            }
+        }
+
+        [Fact]
+        public void ProductionOrder_IsFoundBySearchAndPrinted()
+        {
+            int hp = Item("SC-14C");
+            using (Ui.AnswerMessageBoxes())
+            using (var f = new Inventory.UI.ProductionOrderForm())
+            {
+                f.Show();
+                string dh = NewOrder(f, hp, "SC-14C", "车间C");
+                Ui.Field<ComboBox>(f, "scbmcz").Text = "车间C";
+                Ui.Field<DateTimePicker>(f, "dtxdrqto").Value = DateTime.Today.AddDays(1);
+                Ui.Click(f, "Bt_Cz_Click");
+                var g = Ui.Field<DataGridView>(f, "listGrid");
+                Assert.Equal(1, g.Rows.Count - 1);
+                Select(f, dh);
+                Ui.Click(f, "tsbPrint19_Click");
+                Form p = null;
+                foreach (Form o in Application.OpenForms) if (o.GetType().Name == "ReportPreviewForm") p = o;
+                Assert.NotNull(p);
+                p.Close();
+            }
+        }
+
+        [Fact]
+        public void RequisitionAnalysis_GeneratesTheRequisitionSlipFromTheBom()
+        {
+            int hp = Item("SC-14D");
+            int part = Item("PJ-14D");
+            Sub.ExeSqlNonQuery(new ArrayList { string.Format("insert into tb_04 (i01,i02,d01) values ({0},{1},2)", hp, part) });
+            using (Ui.AnswerMessageBoxes())
+            using (var f = new Inventory.UI.ProductionOrderForm2())
+            {
+                f.Show();
+                Ui.Click(f, "tsbZJ_Click");
+                Ui.Field<ComboBox>(f, "productionDeptBox").Text = "车间D";
+                Pick(f, hp, "SC-14D");
+                var g = Ui.Field<DataGridView>(f, "detailGrid");
+                g["sl", 0].Value = "5";
+                Ui.Call(f, "dgvmx_CellEndEdit", g, new DataGridViewCellEventArgs(5, 0));
+                Ui.Click(f, "tsbBC_Click");
+                string dh = Sub.GetOneStr("select s01 from tb_55 where s04='车间D'");
+                Select(f, dh);
+                var tc = Ui.Field<TabControl>(f, "mainTabControl");
+                Ui.Call(f, "Tc_Selecting", tc, new TabControlCancelEventArgs(tc.TabPages[1], 1, false, TabControlAction.Selecting));
+                var a = Ui.Field<DataGridView>(f, "analysisGrid");
+                Assert.Equal(10m, Convert.ToDecimal(a["wlsl_Fx", 0].Value));
+                Ui.Click(f, "btn_ckd_Click");
+                Assert.Equal(-10m, Convert.ToDecimal(Sub.GetOneStr("select d01 from tb_05b where i02=" + part)));
+                Assert.Equal(0m, Convert.ToDecimal(a["wlsl_Fx", 0].Value));
+            }
+        }
+
+        [Fact]
+        public void ApprovedOrder_IsTrackedForRequisitionAndProcessCompletion()
+        {
+            int hp = Item("SC-14E");
+            int part = Item("PJ-14E");
+            Sub.ExeSqlNonQuery(new ArrayList { string.Format("insert into tb_04 (i01,i02,d01) values ({0},{1},3)", hp, part), string.Format("insert into tb_33 (s01,i01,i02,d01,i99) values ('装配',{0},1,2,0)", hp) });
+            using (Ui.AnswerMessageBoxes())
+            {
+                using (var f = new Inventory.UI.ProductionOrderForm())
+                {
+                    f.Show();
+                    string dh = NewOrder(f, hp, "SC-14E", "车间E");
+                    Select(f, dh);
+                    Ui.Click(f, "tsbSh_Click");
+                }
+                using (var t = new Inventory.UI.MaterialIssueTrackingForm())
+                {
+                    t.Show();
+                    Ui.Field<DateTimePicker>(t, "dtTo").Value = DateTime.Today.AddDays(1);
+                    Ui.Click(t, "btSearch_Click");
+                    var g = Ui.Field<DataGridView>(t, "Dgv");
+                    Assert.Contains(g.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["bm"].Value) == "PJ-14E" && Convert.ToDecimal(r.Cells["dsl"].Value) == 15m);
+                }
+                string sc = Sub.GetOneStr("select s01 from tb_55 where s04='车间E'");
+                Sub.ExeSqlNonQuery(new ArrayList { string.Format("insert into tb_55d (i01,s10,s07,d01,d03,s05,dt01) values ({0},'{1}','装配',2,4,'工人',{2})", hp, sc, "'" + DateTime.Today.ToString("yyyy-MM-dd") + "'") });
+                using (var t = new Inventory.UI.ProcessTrackingForm())
+                {
+                    t.Show();
+                    Ui.Field<DateTimePicker>(t, "dtTo").Value = DateTime.Today.AddDays(1);
+                    Ui.Click(t, "btSearch_Click");
+                    var g = Ui.Field<DataGridView>(t, "Dgv");
+                    Assert.Contains(g.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["gx"].Value) == "装配" && Convert.ToDecimal(r.Cells["ywcsl"].Value) == 2m);
+                }
+                using (var t = new Inventory.UI.FrmScwgJd())
+                {
+                    t.Show();
+                    Ui.Field<DateTimePicker>(t, "dtTo").Value = DateTime.Today.AddDays(1);
+                    Ui.Click(t, "btSearch_Click");
+                    Assert.Contains(Ui.Field<DataGridView>(t, "Dgv").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["bm"].Value) == "SC-14E");
+                }
+            }
+        }
+
+        [Fact]
+        public void ProductionPlans_OfOneDepartmentAreMergedAndPrinted()
+        {
+            int hp = Item("JH-14F");
+            var sql = new ArrayList();
+            foreach (string dh in new[] { "JH14F1", "JH14F2" })
+            {
+                sql.Add(string.Format("insert into tb_25 (s01,s02,s03,s04,s06,s07,s08,s09,s11,s12,s13,d01,dt01,dt02,st,i01,i02,i99) values ('{0}','','','车间F','','admin','-','','-','-','',3,'{1}','{1}','B{0}',0,0,0)", dh, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")));
+                sql.Add(string.Format("insert into tb_25b (s10,i01,d01,s09,st,i99) values ('{0}',{1},3,'','B{0}0000',0)", dh, hp));
+            }
+            Sub.ExeSqlNonQuery(sql);
+            using (Ui.AnswerMessageBoxes())
+            using (var f = new MiNiCK.UI.FrmScjh())
+            {
+                f.Show();
+                Ui.Field<DateTimePicker>(f, "dtTo").Value = DateTime.Today.AddDays(1);
+                Ui.Click(f, "Bt_Cz_Click");
+                var g = Ui.Field<DataGridView>(f, "dgvlb");
+                foreach (DataGridViewRow r in g.Rows) if (!r.IsNewRow) r.Cells["chk"].Value = true;
+                Ui.Click(f, "tsb_hbScd_Click");
+                Assert.Equal(0, Sub.GetOneInt("select count(*) from tb_25 where s01 like 'JH14F%'"));
+                string dh = Sub.GetOneStr("select s01 from tb_25 where s04='车间F'");
+                Assert.Equal(6m, Convert.ToDecimal(Sub.GetOneStr("select d01 from tb_25b where s10='" + dh + "'")));
+                Ui.Click(f, "tsbPrinDanLb01_Click");
+                Form p = null;
+                foreach (Form o in Application.OpenForms) if (o is Inventory.UI.FrmRptPrint) p = o;
+                Assert.NotNull(p);
+                p.Close();
+            }
+        }
+    }
+}
