@@ -72,7 +72,7 @@ namespace Inventory.Tests
         {
             Sub.ExeSqlNonQuery(List("insert into tb_01 (s01,s02) values ('JC-1','轴承')"));
             int hpid = Sub.GetOneInt("select id from tb_01 where s01='JC-1'");
-            string line = "insert into tb_05b (i02,d01,d03,st,i05,i99) values ({0},{1},{2},'{3}',1,0)";
+            string line = "insert into tb_05b (i02,d01,d03,st,i09,i05,i99) values ({0},{1},{2},'{3}',right('{3}',1),1,0)";
             Sub.ExeSqlNonQuery(List(
                 string.Format(line, hpid, 10, 100, "B20240110000100011"),
                 string.Format(line, hpid, 5, 55, "B20240203000100011"),

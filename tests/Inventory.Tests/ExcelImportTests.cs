@@ -47,14 +47,14 @@ namespace Inventory.Tests
                 Ui.Field<TextBox>(f, "txtFile").Text = file;
                 Ui.Click(f, "btOk_Click");
                 msg = Ui.Field<Label>(f, "lblMsg").Text;
-                f.Close();
+                f.DialogResult = DialogResult.Cancel;
             };
             t.Start();
             try { open(); } finally { t.Stop(); }
             return msg;
         }
 
-        static string[] Col(DataGridView g, string col) { return Enumerable.Range(0, g.NewRowIndex).Select(i => Convert.ToString(g[col, i].Value)).ToArray(); }
+        static string[] Col(DataGridView g, string col) { return Enumerable.Range(0, g.NewRowIndex < 0 ? g.Rows.Count : g.NewRowIndex).Select(i => Convert.ToString(g[col, i].Value)).ToArray(); }
 
         static Inventory.UI.ProductForm Product()
         {
@@ -67,7 +67,8 @@ namespace Inventory.Tests
 
         static Inventory.UI.StockInForm StockIn()
         {
-            Sub.ExeSqlNonQuery(new ArrayList { "insert into tb_01 (s01,s02,s03,s05,d03,d05,i99) values ('XL-2','法兰','DN50','片',1.5,2,0)" });
+            if (Sub.GetOneInt("select count(*) from tb_01 where s01='XL-2'") == 0)
+                Sub.ExeSqlNonQuery(new ArrayList { "insert into tb_01 (s01,s02,s03,s05,d03,d05,i99) values ('XL-2','法兰','DN50','片',1.5,2,0)" });
             var f = new Inventory.UI.StockInForm();
             f.Show();
             Application.DoEvents();
@@ -137,21 +138,18 @@ namespace Inventory.Tests
         }
 
         [Fact]
-        public void CashJournalImport_AsFrmSzOpensIt_WritesTheGoodRowsAndRefreshes()
+        public void FrmSz_CashJournalImport_WritesTheGoodRowsAndTheGridShowsThem()
         {
-            // FrmSz 不在程序中：照它的 tsbDr_Click 打开（收支类型 + e_sxyg 刷新）
-            string b = Book(new[] { "日期", "收支分类", "金额", "账户", "备注" }, new[] { "2031-03-01", "房租", "500", "现金", "三月" }, new[] { "2031-03-02", "", "100", "现金", "" });
-            int refreshed = 0;
-            string msg = Import(() =>
-            {
-                var d = new MiNiCK.UI.FrmExcelDrszMx("支出");
-                d.e_sxyg += () => refreshed++;
-                d.ShowDialog();
-            }, b);
-            Assert.Equal(500m, Sub.GetOneDecimal("select zcje from plist where szfl='房租' and szlx='支出'"));
-            Assert.Equal(1, Sub.GetOneInt("select count(*) from plist where szlx='支出'"));
-            Assert.Equal(1, refreshed);
+            string b = Book(new[] { "日期", "收支分类", "金额", "账户", "备注" }, new[] { "2031-03-01", "XL房租", "500", "现金", "三月" }, new[] { "2031-03-02", "", "100", "现金", "" });
+            var f = new MiNiCK.UI.FrmSz(3);
+            f.Show();
+            Ui.Field<DateTimePicker>(f, "dtFrom").Value = new DateTime(2031, 3, 1);
+            Ui.Field<DateTimePicker>(f, "dtTo").Value = new DateTime(2031, 3, 31);
+            string msg = Import(() => Ui.Click(f, "tsbDr_Click"), b);
+            Assert.Equal(500m, Sub.GetOneDecimal("select zcje from plist where szfl='XL房租' and szlx='支出'"));
+            Assert.Equal(new[] { "XL房租" }, Col(Ui.Field<DataGridView>(f, "Dgv"), "szfl"));
             Assert.Contains("第3行：收支分类为空或金额不对", msg);
+            using (Ui.AnswerMessageBoxes()) f.Close();
         }
     }
 }

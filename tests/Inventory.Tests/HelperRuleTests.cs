@@ -55,7 +55,7 @@ namespace Inventory.Tests
         {
             Sub.ExeSqlNonQuery(new ArrayList { "insert into tb_01 (s01) values ('KC-1')" });
             int hpid = Sub.GetOneInt("select id from tb_01 where s01='KC-1'");
-            string line = "insert into tb_05b (i02,d01,d03,st,i05,i99) values ({0},{1},{2},'{3}',1,0)";
+            string line = "insert into tb_05b (i02,d01,d03,st,i09,i05,i99) values ({0},{1},{2},'{3}',right('{3}',1),1,0)";
             Sub.ExeSqlNonQuery(new ArrayList {
                 string.Format(line, hpid, 10, 50, "B20240301000100011"),
                 string.Format(line, hpid, -4, -20, "B20240302000100010"),

@@ -104,7 +104,7 @@ namespace Inventory.Tests
         {
             f.Show();
             if (customer != null) Ui.Field<Control>(f, "cmbxgdw").Text = customer;
-            Assert.Equal(0, Search(f, new DateTime(2001, 1, 1), new DateTime(2001, 1, 31)).NewRowIndex);
+            Assert.Empty(Rows(Search(f, new DateTime(2001, 1, 1), new DateTime(2001, 1, 31)), col));
             DataGridView g = Search(f, new DateTime(2031, 5, 1), new DateTime(2031, 6, 30));
             string[] got = Rows(g, col);
             AssertTotal(g, sum ?? col);

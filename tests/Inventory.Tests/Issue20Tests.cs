@@ -126,7 +126,8 @@ namespace Inventory.Tests
             int hp = Sub.GetOneInt("select id from tb_01 where s01='SX-20'");
             string l = "insert into tb_05b (s01,st,i02,i09,i99,d01,d02,d03,d04,d05,d06) values ('{0}','{1}'," + hp + ",{2},0,{3},2,{4},{5},2,{6})";
             Sub.ExeSqlNonQuery(new ArrayList { string.Format(l, "SX1", "B20300101000100011", 1, 10, 20, 10, 20), string.Format(l, "SX2", "B20300102000100011", 1, 5, 10, 15, 30),
-                string.Format(l, "SX3", "B20300103000100011", 0, -3, -6, 12, 24), "update tb_05b set d01=7,d03=14 where s01='SX2'" });
+                string.Format(l, "SX3", "B20300103000100011", 0, -3, -6, 12, 24), "update tb_05b set d01=7,d03=14 where s01='SX2'",
+                "update tb_05b set i09=1 where i09 is null" }); // 别的测试直接插入的明细行缺出入库类型，程序写的单据总有 i09
             using (var f = new Inventory.UI.Frmsjwh(0))
             {
                 f.Show();

@@ -193,12 +193,13 @@ namespace Inventory.Tests
         public void DeleteItem_IsRefusedWhenASlipUsesIt()
         {
             Insert("IM-R1", "已用件");
-            Sub.ExeSqlNonQuery(new ArrayList { "insert into tb_05b (s01,st,i02) values ('RK-IM1','B20240101',"+ Id("IM-R1") + ")" });
+            Sub.ExeSqlNonQuery(new ArrayList { "insert into tb_05b (s01,st,i02,i09,i99) values ('RK-IM1','B20240101000001'," + Id("IM-R1") + ",1,0)" });
             var f = Open();
             Select(f, "IM-R1");
             using (Ui.AnswerMessageBoxes()) Ui.Click(f, "tsbSC_Click");
             Assert.True(Sub.Exist("select id from tb_01 where s01='IM-R1'"));
             f.Close();
+            Sub.ExeSqlNonQuery(new ArrayList { "delete from tb_05b where s01='RK-IM1'" });
         }
 
         [Fact]
