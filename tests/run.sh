@@ -8,7 +8,7 @@ export MONO_IOMAP=all
 out=$(mktemp)
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 set +e
-timeout 1800 xvfb-run -a mono "$runner" tests/Inventory.Tests/bin/Release/net48/Inventory.Tests.dll -noshadow -noappdomain | tee "$out"
+xvfb-run -a timeout -k 30 1200 mono "$runner" tests/Inventory.Tests/bin/Release/net48/Inventory.Tests.dll -noshadow -noappdomain | tee "$out"
 rc=${PIPESTATUS[0]}
 set -e
 line=$(grep -E "Total: [0-9]+" "$out" | tail -1)

@@ -10,8 +10,6 @@ using Inventory.UI;
 using System.Management;
 using System.Text.RegularExpressions;
 using FastReport;
-using FastReport.Dialog;
-using FastReport.Data;
 using System.Diagnostics;
 using System.Data.SqlClient;
 

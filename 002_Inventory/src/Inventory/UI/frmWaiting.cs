@@ -16,7 +16,12 @@ namespace Inventory.UI
             t.Start();
         }
 
-        // Mono 的 WinForms 在第二个界面线程上显示窗口会崩溃或死锁：在 Mono 下不显示等待窗口
-        protected override void SetVisibleCore(bool value) { base.SetVisibleCore(value && Type.GetType("Mono.Runtime") == null); }
+        // Mono 的 WinForms 在第二个界面线程上跑消息循环会崩溃或死锁：在 Mono 下不显示，只等到 EndTD 置位或线程被中止
+        public new DialogResult ShowDialog()
+        {
+            if (Type.GetType("Mono.Runtime") == null) return base.ShowDialog();
+            while (!AppCore.AppSettings.EndTD) System.Threading.Thread.Sleep(50);
+            return DialogResult.OK;
+        }
     }
 }

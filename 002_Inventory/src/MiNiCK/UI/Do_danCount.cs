@@ -1,3 +1,4 @@
+global using FrmMDI = Inventory.UI.MainForm;
 using System.Windows.Forms;
 
 namespace MiNiCK.UI
