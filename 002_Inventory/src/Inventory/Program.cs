@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.IO;
 using System.Windows.Forms;
 using AppCore;
 
@@ -10,7 +11,7 @@ namespace Inventory
     static class Program
     {
         /// <summary>
-        /// 程序入口：读设置文件（数据库连接、CnDbType、AppPath、版本名称），按无加密锁的免费版设定授权状态。
+        /// 程序入口：读设置文件（数据库连接、CnDbType、AppPath、版本名称），按无加密锁的免费版设定授权状态，运行主窗体。
         /// </summary>
         [STAThread]
         static void Main()
@@ -18,17 +19,21 @@ namespace Inventory
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             LoadSettings();
+            Application.Run(new Inventory.UI.MainForm());
         }
 
+        /// <summary>设置文件为程序旁的 Inventory.exe.config</summary>
         public static void LoadSettings()
         {
-            var set = ConfigurationManager.AppSettings;
-            AppSettings.CnDbType = Convert.ToInt32(set["CnDbType"] ?? "1");
-            AppSettings.cnStr = ConfigurationManager.ConnectionStrings["inventory"].ConnectionString;
-            AppSettings.AppPath = set["AppPath"] ?? AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "\\";
-            AppSettings.SoftTitle = set["SoftTitle"] ?? "";
-            AppSettings.softSb = set["softSb"] ?? "";
-            AppSettings.zbMc = set["zbMc"] ?? "";
+            string exe = typeof(Program).Assembly.Location;
+            Configuration cfg = ConfigurationManager.OpenExeConfiguration(exe);
+            Func<string, string, string> set = (k, d) => cfg.AppSettings.Settings[k]?.Value ?? d;
+            AppSettings.CnDbType = Convert.ToInt32(set("CnDbType", "1"));
+            AppSettings.cnStr = cfg.ConnectionStrings.ConnectionStrings["inventory"].ConnectionString;
+            AppSettings.AppPath = set("AppPath", Path.GetDirectoryName(exe) + "\\");
+            AppSettings.SoftTitle = set("SoftTitle", "");
+            AppSettings.softSb = set("softSb", "");
+            AppSettings.zbMc = set("zbMc", "");
             AppSettings.IsTrial = 1;
             belbenor.App.getusername2();
         }

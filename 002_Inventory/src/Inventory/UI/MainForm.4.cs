@@ -16,6 +16,11 @@ namespace Inventory.UI
         #region timer1_Tick 认证检测
         private void timer1_Tick(object sender, EventArgs e)
         {
+            //免费版：无授权可复查
+            if (AppCore.AppSettings.IsTrial == Convert.ToInt32(StringCipher.Decode("f6GWqlISErk=")))
+            {
+                return;
+            }
             if (AppCore.AppSettings.IsTrial == Convert.ToInt32(StringCipher.Decode("a+oqr3BsU3s=")))
             {
                 if (App.dogIdIsSame2() != Convert.ToInt32(StringCipher.Decode("f6GWqlISErk=")))
@@ -320,7 +325,7 @@ namespace Inventory.UI
         {
             System.Diagnostics.Process.Start(AppCore.AppSettings.MyQQurl);
         }
-        private void 淘宝旺旺valsazoToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 淘宝旺旺sndntdkjToolStripMenuItem_Click(object sender, EventArgs e)
         {
             System.Diagnostics.Process.Start(BomListBuilder.MyWangWangUrl);
         }

@@ -13,6 +13,8 @@ namespace Inventory.UI
         public ProductionAssemblyForm()
         {
             InitializeComponent();
+            BomListBuilder.KeepNewRowValues(DetailGrid);
+            BomListBuilder.KeepNewRowValues(ListGrid);
         }
 
         ArrayList pendingSqlList = new ArrayList();

@@ -1,8 +1,5 @@
 namespace Inventory.UI
 {
-    using belbenor.Crystal;
-    using belbenor.PubSoftIf;
-    using belbenor.ShareFun;
     using AppCore;
     using System;
     using System.Collections;
@@ -211,6 +208,9 @@ namespace Inventory.UI
         public ProductionAssemblyStockInForm()
         {
             this.InitializeComponent();
+            BomListBuilder.KeepNewRowValues(DetailGrid);
+            BomListBuilder.KeepNewRowValues(DetailFxGrid);
+            BomListBuilder.KeepNewRowValues(ListGrid);
         }
 
         /// <summary>

@@ -160,6 +160,7 @@ namespace MiNiCK.UI
         private void dgvmx_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
         {
             DataGridView dgv = dgvmx;
+            if (dgv.NewRowIndex < 0) return;
             ArrayList arrSum = new ArrayList();
             arrSum.Add(string.Format("sl|1|{0}", dll.Pub.XswFmtStr_Sl));
             arrSum.Add(string.Format("je|1|{0}", dll.Pub.XswFmtStr_Je));

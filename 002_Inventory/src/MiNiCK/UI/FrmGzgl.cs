@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using dll.Model;
 using System;
 using System.Collections;/*Hashtable 和 ArrayList */
 using System.Threading;/*线程类库*/

@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using MiNiCK.UI.Properties;
-using cms.Gfxdt;
 
 namespace MiNiCK.UI
 {

@@ -511,7 +511,7 @@ namespace MiNiCK.UI
                                 string strDb = string.Empty;
                                 ArrayList lstTm = new ArrayList();
                                 string[] TmArr = null;
-                                strDb = string.Format("select tb_01.id as id,tb_01.s01 as bm,tb_01.s02 as pm,tb_01.s03 as gg,tb_01.s05 as dw,tb_01.d09 as rkj,tb_01.d10 as ckj,tb_01.d04 as kcsl,tb_01.d05 as kcjj,tb_01.d03 as zl,tb_01.s11 as z1,tb_01.s12 as z2,tb_01.s13 as z3,tb_01.s04 as lb from tb_01 where tb_01.id={0} order by tb_01.s02", Convert.ToInt32(Arr[0].ToString()));
+                                strDb = string.Format("select tb_01.id as id,tb_01.s01 as bm,tb_01.s02 as pm,tb_01.s03 as gg,tb_01.s05 as dw,tb_01.d09 as rkj,tb_01.d10 as ckj,tb_01.d04 as kcsl,tb_01.d05 as kcjj,tb_01.d03 as zl,tb_01.s11 as z1,tb_01.s12 as z2,tb_01.s13 as z3,tb_01.s04 as lb from tb_01 where tb_01.id={0} order by tb_01.s02", Convert.ToInt32(F.StrToDecimal(Arr[0])));
                                 lstTm = dbSub.GetStrLst(strDb, 14);
                                 for (int I = 0; I < lstTm.Count; I++)
                                 {

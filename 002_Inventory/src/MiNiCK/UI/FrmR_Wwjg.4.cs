@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using system.library;
 using dll;
 
 namespace MiNiCK.UI

@@ -271,7 +271,7 @@ namespace MiNiCK.UI
             decimal ckdj = 0, thisdj = 0, thisje = 0;
             decimal sumsl = 0, sumje = 0;
             int iHpid = -1;
-            dll.Pub.Hpkc kc = new dll.Pub.Hpkc();
+            dll.Pub.ProductStock kc = new dll.Pub.ProductStock();
             dll.Pub.sxdbjdt.min = 0;
             dll.Pub.sxdbjdt.max = hpidlst.Count;
             ArrayList outary = new ArrayList();

@@ -1,6 +1,3 @@
-using MiNiCK.MyUI;
-using MiNiCkRpt;
-using MiNiCkRpt.RPT.Printfrm;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -200,14 +197,6 @@ namespace MiNiCK.UI
                 F.setDbtocmb("select top 100 s01 from tb_205 where s08 <> '-' and s11='-' and s01<>'无' order by st desc,s01", cmbWwdhCz, 1);
             }
             #endregion
-        }
-        private void setCmbDbForDelegate(object obj)
-        {
-            ComboBox cmb = ((ComboBox)obj);
-            if (cmb.Name == "cmbWwdh")
-            {
-                F.setDbtocmb("select top 100 s01 from tb_205 where s08 <> '-' and s11='-' and s01<>'无' order by st desc", cmb, 1);
-            }
         }
 
         #region 解决datagridview的删除按钮不能解决的问题

@@ -176,7 +176,7 @@ namespace MiNiCK.UI {
                             this.dgvDanList.Rows[this.dgvDanList.CurrentRow.Index].Cells["danshr"].Value = this.cmbShr.Text;
                             this.dgvDanList.Rows[this.dgvDanList.CurrentRow.Index].Cells["zdrq"].Value = this.dtRQ.Value.ToString(F.fat_datestr_show);
                             this.dgvDanList.Rows[this.dgvDanList.CurrentRow.Index].Cells["zh"].Value = this.cmbZh.Text;
-                            this.sumDanLst(this.dgvDanList);
+                            sumDanLst(this.dgvDanList);
                             // From here the saved number counts as loaded, so the next save
                             // compares against it.
                             this.txtDanID.Tag = this.txtDanID.Text;
@@ -376,7 +376,7 @@ namespace MiNiCK.UI {
                     // reloaded and the form cleared only on success.
                     dbSub.ExeSqlNonQuery(list2);
                     if (num4 == 1) {
-                        this.ShowDanList(this.dgvDanList, this.sqlstr_DanList);
+                        ShowDanList(this.dgvDanList, this.sqlstr_DanList);
                         this.txtDanID.Text = null;
                         this.txtDanID.Tag = null;
                         this.txtDanIDys.Text = "";
@@ -407,7 +407,7 @@ namespace MiNiCK.UI {
                 // The details are reloaded only when the open document is the one selected in the
                 // list.
                 if (((e.TabPageIndex == 1) && (this.txtDanID.Tag != null)) && ((this.dgvDanList["dandh", this.dgvDanList.CurrentRow.Index].Value != null) && this.dgvDanList["dandh", this.dgvDanList.CurrentRow.Index].Value.ToString().Equals(this.txtDanID.Text))) {
-                    this.ShowDanDetailByAddRows(this.dgvDetail, this.txtDanID.Text, this.cmbXgdw.Text);
+                    ShowDanDetailByAddRows(this.dgvDetail, this.txtDanID.Text, this.cmbXgdw.Text);
                 }
                 // In add mode, leftover rows from the last document are cleared.
                 if (this.tsbQX.Visible && (this.isAdd && (this.dgvDetail.Rows.Count > 0))) {
@@ -531,7 +531,7 @@ namespace MiNiCK.UI {
             // The query is kept, so a later reload after a batch delete uses the same filters.
             str = str + " order by tb_05.st";
             this.sqlstr_DanList = str;
-            this.ShowDanList(this.dgvDanList, this.sqlstr_DanList);
+            ShowDanList(this.dgvDanList, this.sqlstr_DanList);
             if (this.dgvDanList.Rows.Count > 0) {
                 if (this.dgvDanList.CurrentRow == null) {
                     // The count leaves out the new row.

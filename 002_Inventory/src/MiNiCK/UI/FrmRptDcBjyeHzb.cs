@@ -553,6 +553,7 @@ namespace MiNiCK.UI
 
         private void FrmRptDcBjyeHzb_Load(object sender, EventArgs e)
         {
+            F.KeepNewRowValues(dgv);
             // The designer lays the panel out at its full 130 height. Load starts it collapsed at
             // 45, which is simple mode, and sizes the grid to fill the space left between the tool
             // strip, the panel and the status strip.

@@ -1722,6 +1722,7 @@ namespace MiNiCK.UI
         /// </summary>
         private void FrmRptJrBjyeHzb_Load(object sender, EventArgs e)
         {
+            F.KeepNewRowValues(dgv);
             // 45 is the collapsed height that lkgj_Click tests for when toggling modes.
             gpFind.Height = 45;
             // This places the grid just under the collapsed group box, which starts at 26: 26 + 45

@@ -5,9 +5,9 @@ using System.Windows.Forms;
 
 namespace MiNiCK.UI
 {
-	public partial class FrmSfkDengJiNew : Form
+	public partial class FrmSz
 	{
-		private void InitializeComponent()
+		private void InitializeComponentSfk()
 		{
             this.components = new System.ComponentModel.Container();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
@@ -15,7 +15,7 @@ namespace MiNiCK.UI
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmSfkDengJiNew));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmSz));
             this.ztl = new System.Windows.Forms.StatusStrip();
             this.lnk_colsorder_save = new System.Windows.Forms.ToolStripStatusLabel();
             this.lnk_colsorder_reset = new System.Windows.Forms.ToolStripStatusLabel();

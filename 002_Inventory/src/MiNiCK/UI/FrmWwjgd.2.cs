@@ -1,12 +1,9 @@
 using System;
 using System.Windows.Forms;
-using NPOI.HSSF.UserModel;
-using NPOI.SS.UserModel;
 using dll;
 using System.Collections;
 using Microsoft.Reporting.WinForms;
 using FastReport;
-using FastReport.Data;
 using System.Drawing.Printing;
 
 namespace MiNiCK.UI

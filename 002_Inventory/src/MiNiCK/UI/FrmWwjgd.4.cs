@@ -309,7 +309,7 @@ namespace MiNiCK.UI
                         string scdh_one = r.Cells["scdh"].Value.ToString();
                         // An order qualifies only while s08, s11 and s12 in tb_205 are all '-'. If
                         // any checked order fails this test, the merge stops with nothing changed.
-                        if (this.F.Exist(string.Format("select top 1 id from tb_205 where s08='-' and s11='-' and s12='-' and s01='{0}'", scdh_one.Replace("'", "''"))) == true)
+                        if (F.Exist(string.Format("select top 1 id from tb_205 where s08='-' and s11='-' and s12='-' and s01='{0}'", scdh_one.Replace("'", "''"))) == true)
                         {
                             OkIds.Add(scdh_one);
                         }
@@ -329,7 +329,7 @@ namespace MiNiCK.UI
                     {
                         // Each order's detail rows come back as four fields: i01, s01, d01 and
                         // s09, in that order.
-                        ArrayList a = this.dbSub.GetStrLst(string.Format("select i01,s01,d01,s09 from tb_206 where s10='{0}'", OkIds[i].ToString().Replace("'", "''")), 4);
+                        ArrayList a = dbSub.GetStrLst(string.Format("select i01,s01,d01,s09 from tb_206 where s10='{0}'", OkIds[i].ToString().Replace("'", "''")), 4);
                         if (a.Count > 0)
                         {
                             for (int j = 0; j < a.Count; j++)
@@ -419,7 +419,7 @@ namespace MiNiCK.UI
                 // The estimated finish date is the order date plus the number of days the helper
                 // returns. For example, 7 days after 1 March gives 8 March. Any error leaves the
                 // date unchanged.
-                this.dtyjwcrq.Value = this.dtxdrq.Value.AddDays((double)this.F.GetYuJiWcDays(list));
+                this.dtyjwcrq.Value = this.dtxdrq.Value.AddDays((double)F.GetYuJiWcDays(list));
             }
             catch
             {
@@ -428,7 +428,7 @@ namespace MiNiCK.UI
 
         private void tsb_YunDaochu_Click(object sender, EventArgs e)
         {
-            if (this.F.qxpassByDt(52, "i06") == false)
+            if (F.qxpassByDt(52, "i06") == false)
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -565,7 +565,7 @@ namespace MiNiCK.UI
         {
             // Program types B, C and D cannot use automatic stock-out, so the box is cleared again
             // right after the user ticks it.
-            if (this.F.SoftLx == "B" || this.F.SoftLx == "C" || this.F.SoftLx == "D")
+            if (F.SoftLx == "B" || F.SoftLx == "C" || F.SoftLx == "D")
             {
                 this.chkAutoCK.Checked = false;
                 MessageBox.Show("仅ERP系统可以使用这个功能，如有需要，请联系软件开发商咨询！", "智能小机器人肥仔提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -603,7 +603,7 @@ namespace MiNiCK.UI
                     txtysdh.Tag = txtysdh.Text;
                     // Only orders from the chosen customer are listed, and only those whose s08 is
                     // not '-' and whose s11 is '-'.
-                    this.F.setDbtocmb(string.Format("select s01 from tb_45 where s08<>'-' and s11='-' and s03='{0}' order by s01", txtddkh.Text.Replace("'", "''")), txtysdh, 1);
+                    F.setDbtocmb(string.Format("select s01 from tb_45 where s08<>'-' and s11='-' and s03='{0}' order by s01", txtddkh.Text.Replace("'", "''")), txtysdh, 1);
                     txtysdh.Text = txtysdh.Tag.ToString();
                 }
             }
@@ -618,12 +618,12 @@ namespace MiNiCK.UI
 
         private void cmbRqTjfw_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.F.selectRqTjfw(this.cmbRqTjfw, this.dtFrom, this.dtTo);
+            F.selectRqTjfw(this.cmbRqTjfw, this.dtFrom, this.dtTo);
         }
 
         private void 标准格式ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (this.F.qxpassByDt(52, "i07") == false)
+            if (F.qxpassByDt(52, "i07") == false)
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -679,7 +679,7 @@ namespace MiNiCK.UI
 
         private void 仅有数量ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (this.F.qxpassByDt(52, "i07") == false)
+            if (F.qxpassByDt(52, "i07") == false)
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;

@@ -1,18 +1,8 @@
 namespace MiNiCK.UI
 {
     using global::MiNiCK;
-    using global::MiNiCK.dll;
-    using global::MiNiCK.dll.CkyUt;
-    using global::MiNiCK.dll.Settings;
-    using global::MiNiCK.dll.Sql;
-    using global::MiNiCK.dll.Sql.AccSql;
-    using global::MiNiCK.dll.Sql.AccSql.Order.Dal;
+    using global::dll;
     using Microsoft.VisualBasic.CompilerServices;
-    using Microsoft.VisualBasic.PowerPacks.Printing;
-    using NPOI.HPSF;
-    using NPOI.HSSF.Util;
-    using NPOI.HSSF.UserModel;
-    using NPOI.POIFS.FileSystem;
     using System;
     using System.Collections;
     using System.ComponentModel;

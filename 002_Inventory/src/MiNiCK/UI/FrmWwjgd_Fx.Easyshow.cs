@@ -1,9 +1,5 @@
 using System;
 using System.Windows.Forms;
-using MiNiCK.BLL;
-using MiNiCK.Model;
-using MiNiCK.DAL;
-using belbenor.Common.ControlExtender;
 
 namespace MiNiCK.UI
 {

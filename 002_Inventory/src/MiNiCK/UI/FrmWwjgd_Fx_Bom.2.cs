@@ -6,17 +6,10 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Management;
-using Holyrod;
 using System.Web.Services;
-using FinanceAc;
 using dll;
 using Microsoft.Reporting.WinForms;
 using System.Data.OleDb;
-using NPOI.HSSF.UserModel;
-using NPOI.SS.Util;
-using NPOI.HSSF.Util;
-using NPOI.SS.UserModel;
-using dy_bll;
 
 namespace MiNiCK.UI
 {

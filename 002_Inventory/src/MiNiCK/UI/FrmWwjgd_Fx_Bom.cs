@@ -9,6 +9,7 @@ using Microsoft.VisualBasic;            //Interaction
 using dll;
 using FastReport;
 using FastReport.Utils;
+using Production.UI;
 
 namespace MiNiCK.UI
 {

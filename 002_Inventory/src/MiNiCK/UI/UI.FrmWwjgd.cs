@@ -6,16 +6,7 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Data.SqlClient;
 
-using QLDZWXDevice;
-using ShowInListView;
 
-using PagedDataGridView;
-using MiNiCK.fun.device;
-using MiNiCK.dal;
-using 辅助模块;
-using MiNiCK.printGY;
-using MiNiCK.printDZ;
-using MiNiCK.fun;
 using dll;
 
 namespace MiNiCK.UI

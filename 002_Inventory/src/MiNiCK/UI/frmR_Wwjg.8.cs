@@ -6,11 +6,7 @@ using System.Management;
 
 using belbenor;
 using dll;
-using dll.MyList;
-using dll.List;
-using dll.WebDataServices;
 
-using MiNiCK.UI.cngood;
 
 namespace MiNiCK.UI
 {

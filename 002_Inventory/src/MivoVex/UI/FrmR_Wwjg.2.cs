@@ -3,7 +3,7 @@ using System.Collections;
 using System.Windows.Forms;
 using dll;
 using System.Data.SqlClient;
-namespace MivoVex.UI
+namespace MiNiCK.UI
 {
     public partial class FrmR_Wwjg : Form
     {

@@ -12,13 +12,9 @@ using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
 using System.Management;
-using MivoVex.Flk;
 using System.Web.Services;
 using System.Xml.Serialization;
-using MivoVex.Log;
-using MivoVex.Excel.Export;
-using MivoVex.WebPos390;
-namespace MivoVex.UI {
+namespace MiNiCK.UI {
 	public partial class FrmR_Wwjg : Form {
 
 	    string sqlstr_DanList;
@@ -71,6 +67,8 @@ namespace MivoVex.UI {
 			InitializeComponent();
 			F.YouHuaDgv(dgvDanList);
 			F.YouHuaDgv(dgvDetail);
+			F.KeepNewRowValues(dgvDanList);
+			F.KeepNewRowValues(dgvDetail);
 			// When the global setting is on, the form opens at the top-left corner of the screen
 			// instead of its designed position.
 			if (F.frm_Is_Left0_Top0) {

@@ -89,7 +89,7 @@ namespace MivoVex.UI
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            FrmZbbfhf frm = new FrmZbbfhf();
+            Inventory.UI.FrmZbbfhf frm = new Inventory.UI.FrmZbbfhf();
             // Modal, so the backup screen must close before this form can delete.
             frm.ShowDialog();
         }

@@ -3,9 +3,9 @@ using System.Collections;
 using System.Windows.Forms;
 using Shared;
 
-namespace Production.UI
+namespace MiNiCK.UI
 {
-    public partial class OutsourceInboundTransferForm : Form
+    public partial class FrmR_Wwjg : Form
     {
         private void tsb_toLingsanruku_Click(object sender, EventArgs e)
         {

@@ -3,10 +3,11 @@ using System.IO;
 using System.Windows.Forms;
 using Shared;
 using System.Collections;
+using Production.UI;
 
-namespace Production.UI
+namespace MiNiCK.UI
 {
-    public partial class OutsourcedIssueAnalysisForm : Form
+    public partial class FrmWwjgd_Fx_Bom : Form
     {
         private void dtxdrq_ValueChanged(object sender, EventArgs e)
         {

@@ -2,9 +2,10 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-namespace Production.UI
+using Production.UI;
+namespace MiNiCK.UI
 {
-    public partial class QuotationForm : System.Windows.Forms.Form
+    public partial class FrmBjd : System.Windows.Forms.Form
     {
         /// <summary>
         /// 清理所有正在使用的资源。

@@ -1,11 +1,12 @@
 using System;
+using ReportViewerForm = Production.UI.ReportViewerForm;
 using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using Shared;
-namespace Production.UI
+namespace MiNiCK.UI
 {
-    public partial class SalaryManagementForm : System.Windows.Forms.Form
+    public partial class FrmGzgl : System.Windows.Forms.Form
     {
         #region "自定义基本代码"
 

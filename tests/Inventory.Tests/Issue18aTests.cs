@@ -1,0 +1,125 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+using AppData;
+using Xunit;
+
+namespace Inventory.Tests
+{
+    [Collection("db")]
+    public class Issue18aTests
+    {
+        public Issue18aTests(Database db) { }
+
+        static int Item(string bm, decimal kc)
+        {
+            Sub.ExeSqlNonQuery(new ArrayList { string.Format("insert into tb_01 (s01,s02,s05,d04,d05,i05,i06) values ('{0}','件','个',{1},3,0,1)", bm, kc) });
+            return Sub.GetOneInt("select id from tb_01 where s01='" + bm + "'");
+        }
+
+        static void Pick(Form f, int id, string bm) { Ui.Call(f, "selecthp_MyEvnt", id, bm, "件", "", "个", 0m, 0m, 0m, 0m, 0m, "", "", "", "", "", "", "", ""); }
+
+        static Form Preview()
+        {
+            foreach (Form o in Application.OpenForms) if (o is Inventory.UI.ReportPreviewForm) return o;
+            return null;
+        }
+
+        [Fact]
+        public void OutsourcingOrder_IsSavedApprovedAndPrinted()
+        {
+            int hp = Item("WW-18A", 0);
+            int sh = F.Int_AutoSh_Scd;
+            F.Int_AutoSh_Scd = 0;
+            try
+            {
+                using (Ui.AnswerMessageBoxes())
+                using (var f = new MiNiCK.UI.FrmWwjgd())
+                {
+                    f.Show();
+                    Ui.Click(f, "timer1_Tick");
+                    Ui.Click(f, "tsbZJ_Click");
+                    Ui.Field<ComboBox>(f, "txtddkh").Text = "加工厂18";
+                    Ui.Field<ComboBox>(f, "txtscbm").Text = "委外部18";
+                    Pick(f, hp, "WW-18A");
+                    var g = Ui.Field<DataGridView>(f, "dgvmx");
+                    g["sl", 0].Value = "5";
+                    g["dj", 0].Value = "2";
+                    Ui.Call(f, "dgvmx_CellEndEdit", g, new DataGridViewCellEventArgs(6, 0));
+                    Ui.Click(f, "tsbBC_Click");
+                    string dh = Sub.GetOneStr("select s01 from tb_205 where s03='加工厂18' and s04='委外部18' and s08='-'");
+                    Assert.StartsWith("WT", dh);
+                    Assert.Equal(10m, Convert.ToDecimal(Sub.GetOneStr("select d03 from tb_206 where d10=" + hp)));
+                    Ui.Click(f, "tsbSh_Click");
+                    Assert.Equal("admin", Sub.GetOneStr("select s08 from tb_205 where s01='" + dh + "'"));
+                    Ui.Click(f, "toolStripMenuItem68_Click");
+                    Form p = Preview();
+                    Assert.NotNull(p);
+                    p.Close();
+                }
+            }
+            finally { F.Int_AutoSh_Scd = sh; }
+        }
+
+        [Fact]
+        public void IssueAnalysis_IssuesTheOrdersBomMaterials()
+        {
+            int hp = Item("WW-18B", 0), part = Item("WL-18B", 0);
+            Sub.ExeSqlNonQuery(new ArrayList { string.Format("insert into tb_04 (i01,i02,d01) values ({0},{1},2)", hp, part) });
+            using (var d = new DataGridView())
+            {
+                d.Columns.Add("bm", "bm"); d.Columns.Add("sl", "sl");
+                d.Rows.Add("WW-18B", "4"); d["bm", 0].Tag = hp;
+                F.SaveWwjgDanToDB(true, d, "WT18B", "", "", "加工厂18B", "委外部18B", "", "", "admin", "-", "", 4, DateTime.Now, DateTime.Now, "", 0);
+            }
+            Sub.ExeSqlNonQuery(new ArrayList { "update tb_205 set s08='admin' where s01='WT18B'" });
+            using (Ui.AnswerMessageBoxes())
+            using (var f = new MiNiCK.UI.FrmWwjgd_Fx_Bom())
+            {
+                f.Show();
+                var lb = Ui.Field<DataGridView>(f, "dgvlb");
+                Ui.Field<DateTimePicker>(f, "dtTo").Value = DateTime.Today.AddDays(1);
+                Ui.Click(f, "Bt_Cz_Click");
+                lb.CurrentCell = lb["scdh", 0];
+                Ui.Call(f, "dgvlb_CellClick", lb, new DataGridViewCellEventArgs(1, 0));
+                Ui.Field<TabControl>(f, "Tc").SelectedIndex = 1;
+                var fx = Ui.Field<DataGridView>(f, "dgvmx_Fx");
+                Assert.Equal("8", Convert.ToDecimal(fx["wlsl_Fx", 0].Value).ToString("0"));
+                Ui.Click(f, "btn_ckd_Click");
+                Assert.Equal(-8m, Convert.ToDecimal(Sub.GetOneStr("select sum(tb_05b.d01) from tb_05,tb_05b where tb_05.s01=tb_05b.s01 and tb_05.s06='WT18B' and tb_05b.i02=" + part)));
+                Assert.Equal("0", Convert.ToDecimal(fx["wlsl_Fx", 0].Value).ToString("0"));
+            }
+        }
+
+        [Fact]
+        public void Quotation_IsSavedPrintedAndTurnedIntoACustomerOrder()
+        {
+            int hp = Item("BJ-18C", 0);
+            Sub.ExeSqlNonQuery(new ArrayList { "insert into tb_02 (s01,i01,i99) values ('客户18C',1,0)" });
+            using (Ui.AnswerMessageBoxes())
+            using (var f = new MiNiCK.UI.FrmBjd())
+            {
+                f.Show();
+                Ui.Click(f, "timer1_Tick");
+                Ui.Click(f, "tsbZJ_Click");
+                Ui.Field<ComboBox>(f, "txtddkh").Text = "客户18C";
+                Pick(f, hp, "BJ-18C");
+                var g = Ui.Field<DataGridView>(f, "dgvmx");
+                g["sl", 0].Value = "3";
+                g["dj", 0].Value = "7";
+                Ui.Call(f, "dgvmx_CellEndEdit", g, new DataGridViewCellEventArgs(6, 0));
+                Ui.Click(f, "tsbBC_Click");
+                string dh = Sub.GetOneStr("select s01 from tb_207 where s03='客户18C'");
+                Assert.StartsWith("BJ", dh);
+                Assert.Equal(21m, Convert.ToDecimal(Sub.GetOneStr("select d03 from tb_208 where s10='" + dh + "'")));
+                Ui.Click(f, "标准格式ToolStripMenuItem1_Click");
+                Form p = Preview();
+                Assert.NotNull(p);
+                p.Close();
+                Ui.Click(f, "btn_khdd_Click");
+                string dd = Sub.GetOneStr("select s01 from tb_45 where s03='客户18C'");
+                Assert.Equal(3m, Convert.ToDecimal(Sub.GetOneStr("select d01 from tb_45b where s10='" + dd + "'")));
+            }
+        }
+    }
+}
