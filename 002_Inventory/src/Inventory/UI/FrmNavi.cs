@@ -41,9 +41,22 @@ namespace Inventory.UI
             {
                 MenuStrip ms = c as MenuStrip;
                 if (ms == null) continue;
-                ToolStripItem[] it = ms.Items.Find(((Button)sender).Tag.ToString(), true);
-                if (it.Length > 0) { it[0].PerformClick(); return; }
+                ToolStripItem it = Find(ms.Items, ((Button)sender).Tag.ToString());
+                if (it != null) { it.PerformClick(); return; }
             }
+        }
+
+        //Mono 的 Items.Find(key, true) 不查下拉菜单里的项
+        static ToolStripItem Find(ToolStripItemCollection items, string name)
+        {
+            foreach (ToolStripItem i in items)
+            {
+                if (i.Name == name) return i;
+                ToolStripDropDownItem d = i as ToolStripDropDownItem;
+                ToolStripItem r = d == null ? null : Find(d.DropDownItems, name);
+                if (r != null) return r;
+            }
+            return null;
         }
     }
 }
