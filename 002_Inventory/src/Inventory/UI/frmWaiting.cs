@@ -9,6 +9,7 @@ namespace Inventory.UI
     {
         public frmWaiting(string _msg)
         {
+            if (Type.GetType("Mono.Runtime") != null) return; // 不显示（见 ShowDialog），也不在工作线程上建控件
             InitializeComponent();
             lblMsg.Text = _msg;
             Timer t = new Timer { Interval = 100 };
