@@ -7,11 +7,11 @@ using Xunit;
 namespace Inventory.Tests
 {
     [Collection("db")]
-    public class Issue17Tests
+    public class ReceiptPaymentAndProfitTests
     {
         static bool seeded;
 
-        public Issue17Tests(Database db)
+        public ReceiptPaymentAndProfitTests(Database db)
         {
             if (seeded) return;
             seeded = true;

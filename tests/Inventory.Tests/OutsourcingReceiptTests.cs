@@ -9,9 +9,9 @@ namespace Inventory.Tests
 {
     /// <summary>委外加工入库（FrmR_Wwjg）与委外加工入库进度（OutsourceEntryProgressForm）：表单经其处理程序操作，再读数据库</summary>
     [Collection("db")]
-    public class Issue18bTests
+    public class OutsourcingReceiptTests
     {
-        public Issue18bTests(Database db) { AppCore.AppSettings.CurrentOperator = new AppCore.AppSettings.OperatorInfo { Code = "001", Name = "admin", Bm = "001" }; }
+        public OutsourcingReceiptTests(Database db) { AppCore.AppSettings.CurrentOperator = new AppCore.AppSettings.OperatorInfo { Code = "001", Name = "admin", Bm = "001" }; }
 
         static decimal Dec(string sql, params object[] p) { return BomListBuilder.StrToDecimal(BomListBuilder.GetDtByParam(sql, p).Rows[0][0]); }
         static string St(string n) { return "B" + DateTime.Today.ToString("yyyyMMdd") + n; }

@@ -9,9 +9,9 @@ using Xunit;
 namespace Inventory.Tests
 {
     [Collection("db")]
-    public class Issue7Tests
+    public class OutboundSlipPickerTests
     {
-        public Issue7Tests(Database db) { }
+        public OutboundSlipPickerTests(Database db) { }
 
         const BindingFlags NP = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 

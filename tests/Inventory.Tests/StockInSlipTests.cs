@@ -10,9 +10,9 @@ namespace Inventory.Tests
 {
     /// <summary>入库单（StockInForm）：表单按菜单的方式创建，经其按钮处理程序操作，再读数据库</summary>
     [Collection("db")]
-    public class Issue10Tests
+    public class StockInSlipTests
     {
-        public Issue10Tests(Database db) { AppCore.AppSettings.CurrentOperator = new AppCore.AppSettings.OperatorInfo { Code = "001", Name = "admin", Bm = "001" }; }
+        public StockInSlipTests(Database db) { AppCore.AppSettings.CurrentOperator = new AppCore.AppSettings.OperatorInfo { Code = "001", Name = "admin", Bm = "001" }; }
 
         static decimal Dec(string sql, params object[] p) { return BomListBuilder.StrToDecimal(BomListBuilder.GetDtByParam(sql, p).Rows[0][0]); }
 

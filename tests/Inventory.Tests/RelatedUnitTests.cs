@@ -7,9 +7,9 @@ using Xunit;
 namespace Inventory.Tests
 {
     [Collection("db")]
-    public class Issue21XgdwTests
+    public class RelatedUnitTests
     {
-        public Issue21XgdwTests(Database db) { }
+        public RelatedUnitTests(Database db) { }
 
         static void Add(Form f, string mc, string dh)
         {

@@ -12,12 +12,12 @@ using Xunit;
 namespace Inventory.Tests
 {
     [Collection("db")]
-    public class Issue12Tests
+    public class StockReportTests
     {
         static bool seeded;
 
         // 两个货品；2031-05-10 入库单 R12（供应商甲），2031-06-20 出库单 C12（客户乙）
-        public Issue12Tests(Database db)
+        public StockReportTests(Database db)
         {
             if (seeded) return;
             seeded = true;

@@ -9,9 +9,9 @@ using Xunit;
 namespace Inventory.Tests
 {
     [Collection("db")]
-    public class Issue16bTests
+    public class CompletionCostAndWageTests
     {
-        public Issue16bTests(Database db) { }
+        public CompletionCostAndWageTests(Database db) { }
 
         // 审核过的生产单：表头/明细按 P9SaveSc 写法、审核置 i01=1 与 s08，工序分析由审核时的 pass_scd 生成
         static string Order(string bm, decimal sl, decimal dj)

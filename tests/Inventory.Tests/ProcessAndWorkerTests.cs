@@ -8,9 +8,9 @@ using Xunit;
 namespace Inventory.Tests
 {
     [Collection("db")]
-    public class Issue16aTests
+    public class ProcessAndWorkerTests
     {
-        public Issue16aTests(Database db) { }
+        public ProcessAndWorkerTests(Database db) { }
 
         // 货品带两道工序（tb_33），生产单审核后生成工序分析（tb_55c）
         static int ApprovedOrder(string bm, string dh)

@@ -11,9 +11,9 @@ using Xunit;
 namespace Inventory.Tests
 {
     [Collection("db")]
-    public class Issue20Tests
+    public class LoginAndSystemTests
     {
-        public Issue20Tests(Database db) { }
+        public LoginAndSystemTests(Database db) { }
 
         static Inventory.UI.FrmLogin Login(string code, string pwd, Action<AppSettings.OperatorInfo> back)
         {

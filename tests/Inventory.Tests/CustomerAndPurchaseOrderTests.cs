@@ -7,9 +7,9 @@ using Xunit;
 namespace Inventory.Tests
 {
     [Collection("db")]
-    public class Issue13Tests
+    public class CustomerAndPurchaseOrderTests
     {
-        public Issue13Tests(Database db) { }
+        public CustomerAndPurchaseOrderTests(Database db) { }
 
         static int Item(string bm, decimal kc)
         {

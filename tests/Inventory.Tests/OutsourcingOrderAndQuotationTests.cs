@@ -7,9 +7,9 @@ using Xunit;
 namespace Inventory.Tests
 {
     [Collection("db")]
-    public class Issue18aTests
+    public class OutsourcingOrderAndQuotationTests
     {
-        public Issue18aTests(Database db) { }
+        public OutsourcingOrderAndQuotationTests(Database db) { }
 
         static int Item(string bm, decimal kc)
         {

@@ -8,9 +8,9 @@ using Xunit;
 namespace Inventory.Tests
 {
     [Collection("db")]
-    public class Issue14Tests
+    public class ProductionOrderAndPlanTests
     {
-        public Issue14Tests(Database db) { }
+        public ProductionOrderAndPlanTests(Database db) { }
 
         static int Item(string bm)
         {

@@ -10,9 +10,9 @@ using Xunit;
 namespace Inventory.Tests
 {
     [Collection("db")]
-    public class Issue15Tests
+    public class AssemblyOrderTests
     {
-        public Issue15Tests(Database db) { }
+        public AssemblyOrderTests(Database db) { }
 
         // 成品及其 BOM 零配件（用量 2）
         static int Product(string bm, out int part)

@@ -8,9 +8,9 @@ using Xunit;
 namespace Inventory.Tests
 {
     [Collection("db")]
-    public class Issue19Tests
+    public class LoanTests
     {
-        public Issue19Tests(Database db) { }
+        public LoanTests(Database db) { }
 
         static T C<T>(Form f, string n) { return Ui.Field<T>(f, n); }
 

@@ -12,9 +12,9 @@ using Xunit;
 namespace Inventory.Tests
 {
     [Collection("db")]
-    public class Issue21Tests
+    public class MainWindowTests
     {
-        public Issue21Tests(Database db) { }
+        public MainWindowTests(Database db) { }
 
         static string listed;
 
@@ -26,8 +26,8 @@ namespace Inventory.Tests
         static bool InChild(string method)
         {
             if (!AppDomain.CurrentDomain.IsDefaultAppDomain()) return false;
-            var p = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" \"{1}\" -noshadow -appdomains required -method Inventory.Tests.Issue21Tests.{2}",
-                System.Reflection.Assembly.GetEntryAssembly().Location, typeof(Issue21Tests).Assembly.Location, method)) { UseShellExecute = false, RedirectStandardOutput = true });
+            var p = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" \"{1}\" -noshadow -appdomains required -method Inventory.Tests.MainWindowTests.{2}",
+                System.Reflection.Assembly.GetEntryAssembly().Location, typeof(MainWindowTests).Assembly.Location, method)) { UseShellExecute = false, RedirectStandardOutput = true });
             var o = p.StandardOutput.ReadToEndAsync();
             if (!p.WaitForExit(120000)) p.Kill();
             Assert.True(p.HasExited && p.ExitCode == 0, o.Result);

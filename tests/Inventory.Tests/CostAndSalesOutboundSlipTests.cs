@@ -12,9 +12,9 @@ namespace Inventory.Tests
 {
     /// <summary>出库单：成本价出库单（部门）与销售价出库单（客户），每项工作对两张单各跑一次</summary>
     [Collection("db")]
-    public class Issue11Tests
+    public class CostAndSalesOutboundSlipTests
     {
-        public Issue11Tests(Database db)
+        public CostAndSalesOutboundSlipTests(Database db)
         {
             AppCore.AppSettings.CurrentOperator = new AppCore.AppSettings.OperatorInfo { Code = "001", Name = "admin", Bm = "001" };
             BomListBuilder.Int_AutoSh_Ckd_Cbj = BomListBuilder.Int_AutoSh_Ckd_Xsj = 0;
