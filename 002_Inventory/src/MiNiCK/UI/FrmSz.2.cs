@@ -27,7 +27,8 @@ namespace MiNiCK.UI
             this.Text = sfkDj ? (sfkLx == 2 ? "【收款登记】" : "【付款登记】") : string.Format("【{0}】", szlx_pub);
             dtFrom.Value = DateTime.Today.AddDays(1 - DateTime.Today.Day);
             dtTo.Value = DateTime.Today;
-            F.setDbtocmb("select distinct szfl from plist where szlx='" + szlx_pub + "' order by szfl", cmbSzfl);
+            cmbSzfl.Items.Clear();
+            foreach (DataRow r in F.P9Dt("select distinct szfl from plist where szlx=@p0 order by szfl", szlx_pub).Rows) cmbSzfl.Items.Add(r[0].ToString());
             F.setDbtocmb("select zhbm from zhfl order by zhbm", cmbZh);
             setEdit(false);
             loadDgv();
@@ -119,7 +120,7 @@ namespace MiNiCK.UI
 
         void showDetail(string pzhm)
         {
-            DataTable dt = dbSub.GetDt("select * from plist where szbm='" + EscapeSqlText(pzhm) + "'");
+            DataTable dt = F.P9Dt("select * from plist where szbm=@p0", pzhm);
             if (dt.Rows.Count == 0) return;
             DataRow r = dt.Rows[0];
             txtPzhm.Text = r["szbm"].ToString();
