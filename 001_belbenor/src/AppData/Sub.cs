@@ -2720,8 +2720,10 @@ namespace AppData
         // 免费版限制用到的计数与状态：只是库中的行数和试用标志（密文形式，供调用处与其密文比较）
         private static int CountOf(string tb) { return Convert.ToInt32(GetOneStr("select count(*) from " + tb)); }
         public static int tb05out() { return CountOf("tb_05"); }
-        public static int danout80() { return CountOf("tb_05"); }
-        public static int danout200() { return CountOf("tb_05"); }
+        // 免费版单据上限：免费版 tb_05 已有 n 行以上时返回调用处据以中止的值（调用处同一密文，运行时解出），否则 -1
+        private static int DanCap(int n, string guard) { return AppConfig.IsTrial == 1 && CountOf("tb_05") >= n ? Convert.ToInt32(belbenor.Jm.jie(guard)) : -1; }
+        public static int danout80() { return DanCap(80, "97gp+ElzTJw="); }
+        public static int danout200() { return DanCap(200, "f6GWqlISErk="); }
         public static int _yangheng2() { return CountOf("tb_05"); }
         public static int _yangheng3() { return CountOf("tb_05"); }
         public static int plistout80() { return CountOf("plist"); }
