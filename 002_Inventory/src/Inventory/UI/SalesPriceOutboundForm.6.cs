@@ -625,7 +625,10 @@ namespace Inventory.UI
             {
                 if (AppSettings.SoftTitle.IndexOf("ERP") != -1)
                 {
-                    BomListBuilder.setDbtocmb(string.Format("select s01 from tb_55 where s08<>'-' and s11='-' and s03='{0}' order by s01", SqlText(cmbXgdw.Text)), cmbScdh, 1);
+                    cmbScdh.Items.Clear();
+                    foreach (System.Data.DataRow r in BomListBuilder.P9Dt("select s01 from tb_55 where s08<>'-' and s11='-' and s03=@p0 order by s01", cmbXgdw.Text).Rows) cmbScdh.Items.Add(r[0].ToString());
+                    orderNoCombo.Items.Clear();
+                    foreach (System.Data.DataRow r in BomListBuilder.P9Dt("select s01 from tb_45 where s08<>'-' and s11='-' and s03=@p0 order by s01", cmbXgdw.Text).Rows) orderNoCombo.Items.Add(r[0].ToString());
                 }
                 else
                 {

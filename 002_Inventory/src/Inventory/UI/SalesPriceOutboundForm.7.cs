@@ -332,10 +332,10 @@ namespace Inventory.UI
             settlementCombo.SelectedIndex = 0;
             BomListBuilder.setDbtocmb("select s01 from tb_07 where i03=2003 and i01=2 and i99=0 and s02='销售价出库' order by i02", cmbDanLx, 0);
             if (cmbDanLx.Items.Count > 0) cmbDanLx.SelectedIndex = 0;
-            BomListBuilder.setDbtocmb("select s01 from tb_02 where i01=0 order by s01", cmbXgdw);
-            if (cmbXgdw.Items.Count > 0) cmbXgdw.SelectedIndex = 0;
             orderNoCombo.Items.Clear(); orderNoCombo.Text = "";
             cmbScdh.Items.Clear(); cmbScdh.Text = "";
+            BomListBuilder.setDbtocmb("select s01 from tb_02 where i01=0 order by s01", cmbXgdw);
+            if (cmbXgdw.Items.Count > 0) cmbXgdw.SelectedIndex = 0;
         }
 
         private void LockUI()
