@@ -8,11 +8,11 @@ using Xunit;
 
 namespace Inventory.Tests
 {
-    /// <summary>新销售价出库单选客户后选其已审核的客户订单，带出订单货品；客户订单交货进度随之显示已交货数</summary>
+    /// <summary>出库单与其报表：新销售价出库单选客户的已审核订单并带出货品，订单交货进度显示已交货数；出库汇总表与出库明细表合计一致</summary>
     [Collection("db")]
-    public class SalesSlipFromOrderTests
+    public class OutboundSlipReportTests
     {
-        public SalesSlipFromOrderTests(Database db)
+        public OutboundSlipReportTests(Database db)
         {
             AppCore.AppSettings.CurrentOperator = new AppCore.AppSettings.OperatorInfo { Code = "001", Name = "admin", Bm = "001" };
             AppCore.AppSettings.SoftTitle = "ERP"; // 程序从 App.config 读入的版本名
@@ -58,6 +58,40 @@ namespace Inventory.Tests
                 j.Show();
                 var g = Ui.Field<DataGridView>(j, "Dgv");
                 Assert.Equal("4.00", g.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ddhm"].Value.ToString() == "OD-SO1").Cells["wcsl"].Value);
+            }
+        }
+
+        // 报表按默认期间（本月）查询后的合计行：数量 金额
+        static string Total(Form r)
+        {
+            r.Show();
+            Ui.Click(r, "btSearch_Click");
+            var g = Ui.Field<DataGridView>(r, "Dgv");
+            return g["csl", g.NewRowIndex].Value + " " + g["cje", g.NewRowIndex].Value;
+        }
+
+        [Fact]
+        public void SavedSlip_SummaryShowsTheDetailReportsTotals()
+        {
+            Sub.ExeSqlNonQuery(new ArrayList {
+                "insert into tb_01 (s01,s02,s05,d04,d05,d06,d10,i99) values ('SR-1','乙','个',10,5,50,8,0)",
+                "insert into tb_02 (s01,i01,i99) values ('二车间',2,0)",
+                "insert into tb_07 (s01,s02,i01,i02,i03,i99) values ('领用出库','成本价出库',2,2,2003,0)" });
+            using (Ui.AnswerMessageBoxes())
+            using (var f = new OutboundOrderForm())
+            {
+                f.Show();
+                Ui.Click(f, "tsbZJ_Click");
+                Ui.Field<ComboBox>(f, "PartnerCombo").Text = "二车间";
+                Ui.Call(f, "selecthp_MyEvnt_Bom2", Sub.GetOneInt("select id from tb_01 where s01='SR-1'"), "SR-1", "乙", "", "个", 5m, 8m, 0m, 5m, 0m, "", "", "", 3m, "");
+                Ui.Click(f, "tsbBC_Click");
+            }
+            using (var d = new OutboundStatsForm())
+            using (var s = new OutboundSummaryForm())
+            {
+                string t = Total(d);
+                Assert.NotEqual(" ", t);
+                Assert.Equal(t, Total(s));
             }
         }
     }
