@@ -83,4 +83,8 @@ insert into tb_07 (i01,i02,i03) values (99,1,0);
 insert into tb_07 (i01,i02,i03,s01,s02) values (107,0,3,'','');
 insert into tb_07 (i99,i01,s01,s02,s03) values (2001,0,'自己设置','自己设置','自己设置');
 insert into tb_07 (i99,i01,i02,s01,s02,s03) values (2002,0,0,'自己设置','自己设置','自己设置');
+-- 单据类型（单据类型设置写入的形式）：入库一种，出库按成本价、销售价各一种
+insert into tb_07 (s01,i01,i02,i03,i99,s02) values (N'采购入库',1,1,2003,0,'');
+insert into tb_07 (s01,i01,i02,i03,i99,s02) values (N'领用出库',2,1,2003,0,N'成本价出库');
+insert into tb_07 (s01,i01,i02,i03,i99,s02) values (N'销售出库',2,2,2003,0,N'销售价出库');
 go

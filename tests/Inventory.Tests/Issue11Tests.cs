@@ -116,8 +116,8 @@ namespace Inventory.Tests
                 g["sl", 1].Value = "6";
                 Ui.Call(f, "dgvDetail_CellEndEdit", g, new DataGridViewCellEventArgs(g.Columns["sl"].Index, 1));
                 Ui.Click(f, "tsbXgBC_Click");
-                // 修改时日期框重设，单号随之重新生成：原单删去，按新单号存
-                Assert.Equal(0m, Dec("select count(*) from tb_05 where s01=@p0", no));
+                // 修改保存后仍是原单号
+                Assert.Equal(no, No(f));
                 Assert.Equal(2m, Dec("select count(*) from tb_05b where s01=@p0", No(f)));
                 Assert.Equal(-6m, Dec("select d01 from tb_05b where s01=@p0 and i02=@p1", No(f), Hp(p + "-2")));
                 Assert.Equal(14m, Dec("select d04 from tb_01 where s01=@p0", p + "-2"));

@@ -123,6 +123,8 @@ namespace Inventory.UI
                         }
                         // Stock is read fresh from tb_01 for each item, not from the grid.
                         kcsl = BomListBuilder.GetOneDecimal(string.Format("select d04 from tb_01 where i99=0 and id={0}", Convert.ToInt32(arrHp[i])));
+                        // The save already took this order off d04; the check is against the stock before it.
+                        kcsl -= BomListBuilder.P9Dec("select sum(d01) from tb_05b where i99=0 and s01=@p0 and i02=@p1", txtDanID.Text, Convert.ToInt32(arrHp[i]));
                         if (wlsl > kcsl)
                         {
                             showtxt = showtxt+string.Format("系统功能设置里设置了出库数量禁止大于库存数量！所以不允许出库！\r\n货品：{0} 的库存数量为：{1}", wlname, kcsl);
@@ -257,6 +259,8 @@ namespace Inventory.UI
                                             }
                                         }
                                         kcsl = BomListBuilder.GetOneDecimal(string.Format("select d04 from tb_01 where i99=0 and id={0}", hpid));
+                                        // The save already took this order's wlsl off d04; the check is against the stock before it.
+                                        kcsl += wlsl;
                                         // The first short item shows a message and stops the check
                                         // for this order only. zhanxia then keeps the order out of
                                         // every queue.

@@ -28,7 +28,7 @@ namespace Inventory.UI
                 }
                 else
                 {
-                    if (BomListBuilder.Exist(string.Format("select top 1 id from tb_05 where s01='{0}'", txtDanID.Text.Replace("'", "''"))))
+                    if (BomListBuilder.P9Dt("select top 1 id from tb_05 where s01=@p0", txtDanID.Text).Rows.Count > 0)
                     {
                         MessageBox.Show("此单据号码已经存在,为避免产生混淆系统不允许同时存在多张单号相同的单据,请重新输入!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         txtDanID.Focus();
@@ -97,7 +97,7 @@ namespace Inventory.UI
                             }
                         }
 
-                        ddsl = BomListBuilder.GetOneDecimal(string.Format("select sum(d01) from tb_45b where s10='{0}' and i01={1}", OrderNoBox.Text.Replace("'", "''"), Convert.ToInt32(pmid[i])));
+                        ddsl = BomListBuilder.P9Dec("select sum(d01) from tb_45b where s10=@p0 and i01=@p1", OrderNoBox.Text, Convert.ToInt32(pmid[i]));
                         cksl = BomListBuilder.GetCksByKhdd(OrderNoBox.Text, Convert.ToInt32(pmid[i]), "");
                         if (sldb > (ddsl - cksl))
                         {
@@ -196,6 +196,8 @@ namespace Inventory.UI
                 return;
             }
 
+            // The date is set before edit mode, so dtRQ_ValueChanged keeps the order number.
+            OrderDatePicker.Value = Convert.ToDateTime(this.dgvDanList.Rows[dgvDanList.CurrentRow.Index].Cells["danfsrq"].EditedFormattedValue);
             EditUI();
             this.saveEditButton.Visible = true;
             this.saveButton.Visible = false;
@@ -204,7 +206,6 @@ namespace Inventory.UI
             txtDanID.Tag = txtDanID.Text;
             BomListBuilder.setDbtocmb("select distinct s02 from tb_05 where i09=0 order by s02", txtDanIDys, 1);
             txtDanIDys.Text = this.dgvDanList.Rows[dgvDanList.CurrentRow.Index].Cells["danysdh"].EditedFormattedValue.ToString();
-            OrderDatePicker.Value = Convert.ToDateTime(this.dgvDanList.Rows[dgvDanList.CurrentRow.Index].Cells["danfsrq"].EditedFormattedValue);
             VoucherNoteBox.Text = this.dgvDanList.Rows[dgvDanList.CurrentRow.Index].Cells["danfz"].EditedFormattedValue.ToString();
             HandlerBox.Text = AppSettings.CurrentOperator.Name;
             saveEditButton.Tag = dgvDanList.CurrentRow.Index;
@@ -230,7 +231,8 @@ namespace Inventory.UI
             }
             if (AppSettings.SoftTitle.IndexOf("ERP") != -1)
             {
-                BomListBuilder.setDbtocmb(string.Format("select s01 from tb_45 where s08<>'-' and s11='-' and s03='{0}' order by s01", PartnerCombo.Text.Replace("'", "''")), OrderNoBox, 1);
+                OrderNoBox.Items.Clear();
+                foreach (DataRow r in BomListBuilder.P9Dt("select s01 from tb_45 where s08<>'-' and s11='-' and s03=@p0 order by s01", PartnerCombo.Text).Rows) OrderNoBox.Items.Add(r[0].ToString());
                 if (OrderNoBox.Tag != null)
                 {
                     OrderNoBox.Text = OrderNoBox.Tag.ToString();
@@ -403,7 +405,7 @@ namespace Inventory.UI
                 {
                     if (txtDanID.Text != txtDanID.Tag.ToString())
                     {
-                        if (BomListBuilder.Exist(string.Format("select top 1 id from tb_05 where s01='{0}'", txtDanID.Text.Replace("'", "''"))))
+                        if (BomListBuilder.P9Dt("select top 1 id from tb_05 where s01=@p0", txtDanID.Text).Rows.Count > 0)
                         {
                             MessageBox.Show("此单据号码已经存在,为避免产生混淆系统不允许同时存在多张单号相同的单据,请重新输入!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             txtDanID.Focus();
@@ -412,7 +414,7 @@ namespace Inventory.UI
                     }
                     else
                     {
-                        if (!BomListBuilder.Exist(string.Format("select top 1 id from tb_05 where s01='{0}'", txtDanID.Text.Replace("'", "''"))))
+                        if (BomListBuilder.P9Dt("select top 1 id from tb_05 where s01=@p0", txtDanID.Text).Rows.Count == 0)
                         {
                             MessageBox.Show("系统内没有找到要修改的单据!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             txtDanID.Focus();

@@ -249,8 +249,7 @@ namespace Inventory.UI
 
         /// <summary>
         /// Runs on waitThread, not the UI thread, and shows a modal wait dialog on that thread.
-        /// ShowDialog blocks until the dialog closes or the thread is aborted by tdStop, so tdStop
-        /// must always follow tdStart or the dialog stays up.
+        /// A timer on that thread closes the dialog once AppSettings.EndTD is set.
         /// </summary>
         private void ShowWaitFrm()
         {

@@ -281,6 +281,8 @@ namespace Inventory.UI
                 return;
             }
 
+            // The date is set before edit mode, so dtRQ_ValueChanged keeps the voucher number.
+            documentDate.Value = Convert.ToDateTime(this.dgvDanList.Rows[dgvDanList.CurrentRow.Index].Cells["danfsrq"].EditedFormattedValue);
             //先刷新UI
             EditUI();
             this.saveEditButton.Visible = true;
@@ -292,7 +294,6 @@ namespace Inventory.UI
             // item in each.
             BomListBuilder.setDbtocmb("select distinct s02 from tb_05 where i09=0 order by s02", txtDanIDys, 1);
             txtDanIDys.Text = this.dgvDanList.Rows[dgvDanList.CurrentRow.Index].Cells["danysdh"].EditedFormattedValue.ToString();
-            documentDate.Value = Convert.ToDateTime(this.dgvDanList.Rows[dgvDanList.CurrentRow.Index].Cells["danfsrq"].EditedFormattedValue);
             documentRemark.Text = this.dgvDanList.Rows[dgvDanList.CurrentRow.Index].Cells["danfz"].EditedFormattedValue.ToString();
             txtOperator.Text = AppSettings.CurrentOperator.Name;
             saveEditButton.Tag = dgvDanList.CurrentRow.Index;

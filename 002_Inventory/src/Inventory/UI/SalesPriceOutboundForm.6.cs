@@ -7,6 +7,8 @@ using System.Drawing.Printing;
 using FastReport;
 using System.IO;
 using System.Collections;
+using System.Collections.Generic;
+using System.Data;
 using System.Management;
 using System.Data.OleDb;
 using System.Diagnostics;
@@ -16,6 +18,14 @@ namespace Inventory.UI
 {
     public partial class SalesPriceOutboundForm : Form
     {
+
+        /// <summary>带参数查询的各行，列以 AppSettings.ch 连接（同 GetStrLst）</summary>
+        private static ArrayList StrLst(string sql, params object[] v)
+        {
+            ArrayList l = new ArrayList();
+            foreach (DataRow r in BomListBuilder.P9Dt(sql, v).Rows) l.Add(string.Join(AppSettings.ch.ToString(), r.ItemArray));
+            return l;
+        }
 
         #region 按钮－审核单据
         private void tsbSh_Click(object sender, EventArgs e)
@@ -41,7 +51,7 @@ namespace Inventory.UI
                     return;
                 }
 
-                ArrayList arrDan = new ArrayList();
+                List<object[]> arrDan = new List<object[]>();
                 ArrayList arrHp = new ArrayList();
 
                 bool fla;
@@ -91,7 +101,8 @@ namespace Inventory.UI
                                 }
                             }
                         }
-                        kcsl = BomListBuilder.GetOneDecimal(string.Format("select d04 from tb_01 where i99=0 and id={0}", Convert.ToInt32(arrHp[i])));
+                        // 保存时本单已从库存减去：按本单之前的库存校验
+                        kcsl = BomListBuilder.P9Dec("select d04 from tb_01 where i99=0 and id=@p0", Convert.ToInt32(arrHp[i])) - BomListBuilder.P9Dec("select sum(d01) from tb_05b where i99=0 and s01=@p0 and i02=@p1", txtDanID.Text, Convert.ToInt32(arrHp[i]));
                         if (wlsl > kcsl)
                         {
                             showtxt = showtxt+string.Format("系统功能设置里设置了出库数量禁止大于库存数量！所以不允许出库！\r\n货品：{0} 的库存数量为：{1}", wlname, kcsl);
@@ -106,8 +117,8 @@ namespace Inventory.UI
                 #endregion
 
                 #region 单据
-                arrDan.Add(string.Format("update tb_05b set i05=1 where i99=0 and s01='{0}'", SqlText(txtDanID.Text)));
-                arrDan.Add(string.Format("update tb_05 set s05='{0}' where i99=0 and s01='{1}'", SqlText(AppSettings.CurrentOperator.Name), SqlText(txtDanID.Text)));
+                BomListBuilder.P9Add(arrDan, "update tb_05b set i05=1 where i99=0 and s01=@p0", txtDanID.Text);
+                BomListBuilder.P9Add(arrDan, "update tb_05 set s05=@p0 where i99=0 and s01=@p1", AppSettings.CurrentOperator.Name, txtDanID.Text);
                 ArrayList arrKuan = new ArrayList();
                 arrKuan.Add(string.Format("{0}|{1}|{2}", cmbXgdw.Text, lblSt.Text, "T"));
                 #endregion
@@ -115,8 +126,7 @@ namespace Inventory.UI
                 #region Thread
                 if (arrDan.Count > 0)
                 {
-                    SqlBatchRunner dodan = new SqlBatchRunner(arrDan);
-                    Thread td = new Thread(new ThreadStart(dodan.ExeSqlNonQuery));
+                    Thread td = new Thread(() => BomListBuilder.P9Exec(arrDan));
                     td.IsBackground = true;
                     td.Start();
                     Thread.Sleep(1);
@@ -166,7 +176,7 @@ namespace Inventory.UI
             {
                 #region 批量审核
                 int shsl = 0;
-                ArrayList arrDan = new ArrayList();
+                List<object[]> arrDan = new List<object[]>();
                 ArrayList arrHp = new ArrayList();
                 ArrayList arrKuan = new ArrayList();
                 ArrayList arrDaninfo = new ArrayList();
@@ -183,8 +193,8 @@ namespace Inventory.UI
                                 #region
                                 bool zhanxia = true;
                                 #region 校验库存
-                                ArrayList arrhp = BomListBuilder.GetStrLst(string.Format("select i02,st,-d01 from tb_05b where i99=0 and s01='{0}'", SqlText(dgr.Cells["dandh"].EditedFormattedValue.ToString())), 3);
-                                ArrayList arrhpid = BomListBuilder.GetStrLst(string.Format("select distinct i02 from tb_05b where i99=0 and s01='{0}'", SqlText(dgr.Cells["dandh"].EditedFormattedValue.ToString())), 1);
+                                ArrayList arrhp = StrLst("select i02,st,-d01 from tb_05b where i99=0 and s01=@p0", dgr.Cells["dandh"].EditedFormattedValue.ToString());
+                                ArrayList arrhpid = StrLst("select distinct i02 from tb_05b where i99=0 and s01=@p0", dgr.Cells["dandh"].EditedFormattedValue.ToString());
 
                                 if (AppSettings.INoOut == 1)
                                 {
@@ -201,7 +211,8 @@ namespace Inventory.UI
                                                 wlsl = wlsl + Convert.ToDecimal(strarr[2]);
                                             }
                                         }
-                                        kcsl = BomListBuilder.GetOneDecimal(string.Format("select d04 from tb_01 where i99=0 and id={0}", hpid));
+                                        // 保存时本单的 wlsl 已从库存减去：按本单之前的库存校验
+                                        kcsl = BomListBuilder.P9Dec("select d04 from tb_01 where i99=0 and id=@p0", hpid) + wlsl;
                                         if (wlsl > kcsl)
                                         {
                                             zhanxia = false;
@@ -253,8 +264,8 @@ namespace Inventory.UI
                                     }
 
                                     arrHp.Add(dgr.Cells["dandh"].EditedFormattedValue.ToString());
-                                    arrDan.Add(string.Format("update tb_05b set i05=1 where i99=0 and s01='{0}'", SqlText(dgr.Cells["dandh"].EditedFormattedValue.ToString())));
-                                    arrDan.Add(string.Format("update tb_05 set s05='{0}' where i99=0 and s01='{1}'", SqlText(AppSettings.CurrentOperator.Name), SqlText(dgr.Cells["dandh"].EditedFormattedValue.ToString())));
+                                    BomListBuilder.P9Add(arrDan, "update tb_05b set i05=1 where i99=0 and s01=@p0", dgr.Cells["dandh"].EditedFormattedValue.ToString());
+                                    BomListBuilder.P9Add(arrDan, "update tb_05 set s05=@p0 where i99=0 and s01=@p1", AppSettings.CurrentOperator.Name, dgr.Cells["dandh"].EditedFormattedValue.ToString());
                                     shsl = shsl + 1;
                                 }
                                 #endregion
@@ -266,8 +277,7 @@ namespace Inventory.UI
                 #region Thread
                 if (arrDan.Count > 0)
                 {
-                    SqlBatchRunner dodan = new SqlBatchRunner(arrDan);
-                    Thread td = new Thread(new ThreadStart(dodan.ExeSqlNonQuery));
+                    Thread td = new Thread(() => BomListBuilder.P9Exec(arrDan));
                     td.IsBackground = true;
                     td.Start();
                     Thread.Sleep(1);
@@ -333,7 +343,7 @@ namespace Inventory.UI
                     return;
                 }
 
-                ArrayList arrDan = new ArrayList();
+                List<object[]> arrDan = new List<object[]>();
                 ArrayList arrHp = new ArrayList();
 
                 bool fla;
@@ -360,8 +370,8 @@ namespace Inventory.UI
                     }
                 }
                 #region 单据
-                arrDan.Add(string.Format("update tb_05b set i05=0 where i99=0 and s01='{0}'", SqlText(txtDanID.Text)));
-                arrDan.Add(string.Format("update tb_05 set s05='-' where i99=0 and s01='{0}'", SqlText(txtDanID.Text)));
+                BomListBuilder.P9Add(arrDan, "update tb_05b set i05=0 where i99=0 and s01=@p0", txtDanID.Text);
+                BomListBuilder.P9Add(arrDan, "update tb_05 set s05='-' where i99=0 and s01=@p0", txtDanID.Text);
                 ArrayList arrKuan = new ArrayList();
                 arrKuan.Add(string.Format("{0}|{1}|{2}", cmbXgdw.Text, lblSt.Text, "T"));
                 #endregion
@@ -369,8 +379,7 @@ namespace Inventory.UI
                 #region Thread
                 if (arrDan.Count > 0)
                 {
-                    SqlBatchRunner dodan = new SqlBatchRunner(arrDan);
-                    Thread td = new Thread(new ThreadStart(dodan.ExeSqlNonQuery));
+                    Thread td = new Thread(() => BomListBuilder.P9Exec(arrDan));
                     td.IsBackground = true;
                     td.Start();
                     Thread.Sleep(1);
@@ -406,7 +415,7 @@ namespace Inventory.UI
             {
                 #region 批量反审核
                 int shsl = 0;
-                ArrayList arrDan = new ArrayList();
+                List<object[]> arrDan = new List<object[]>();
                 ArrayList arrHp = new ArrayList();
                 ArrayList arrDaninfo = new ArrayList();
                 foreach (DataGridViewRow dgr in dgvDanList.Rows)
@@ -416,7 +425,7 @@ namespace Inventory.UI
                         DataGridViewCheckBoxCell chk = (DataGridViewCheckBoxCell)dgr.Cells["chk"];
                         if (Convert.ToBoolean(chk.EditedFormattedValue) && dgr.Cells["danshr"].EditedFormattedValue.ToString().Length >= 1 && dgr.Cells["danshr"].EditedFormattedValue.ToString() != "-")
                         {
-                            ArrayList arrhp = BomListBuilder.GetStrLst(string.Format("select i02,st from tb_05b where i99=0 and s01='{0}'", SqlText(dgr.Cells["dandh"].EditedFormattedValue.ToString())), 2);
+                            ArrayList arrhp = StrLst("select i02,st from tb_05b where i99=0 and s01=@p0", dgr.Cells["dandh"].EditedFormattedValue.ToString());
                             for (int m = 0; m < arrhp.Count; m++)
                             {
                                 string[] strarr = arrhp[m].ToString().Split(AppSettings.ch);
@@ -454,8 +463,8 @@ namespace Inventory.UI
                             {
                                 arrDaninfo.Add(string.Format("{0}|{1}|{2}", dgr.Cells["danxgdw"].EditedFormattedValue.ToString(), dgr.Cells["st"].EditedFormattedValue.ToString(), "T"));
                             }
-                            arrDan.Add(string.Format("update tb_05b set i05=0 where i99=0 and s01='{0}'", SqlText(dgr.Cells["dandh"].EditedFormattedValue.ToString())));
-                            arrDan.Add(string.Format("update tb_05 set s05='-' where i99=0 and s01='{0}'", SqlText(dgr.Cells["dandh"].EditedFormattedValue.ToString())));
+                            BomListBuilder.P9Add(arrDan, "update tb_05b set i05=0 where i99=0 and s01=@p0", dgr.Cells["dandh"].EditedFormattedValue.ToString());
+                            BomListBuilder.P9Add(arrDan, "update tb_05 set s05='-' where i99=0 and s01=@p0", dgr.Cells["dandh"].EditedFormattedValue.ToString());
                             shsl = shsl + 1;
                         }
                     }
@@ -464,8 +473,7 @@ namespace Inventory.UI
                 #region Thread
                 if (arrDan.Count > 0)
                 {
-                    SqlBatchRunner dodan = new SqlBatchRunner(arrDan);
-                    Thread td = new Thread(new ThreadStart(dodan.ExeSqlNonQuery));
+                    Thread td = new Thread(() => BomListBuilder.P9Exec(arrDan));
                     td.IsBackground = true;
                     td.Start();
                     Thread.Sleep(1);
