@@ -30,7 +30,7 @@ namespace Inventory
             Func<string, string, string> set = (k, d) => cfg.AppSettings.Settings[k]?.Value ?? d;
             AppSettings.CnDbType = Convert.ToInt32(set("CnDbType", "1"));
             AppSettings.cnStr = cfg.ConnectionStrings.ConnectionStrings["inventory"].ConnectionString;
-            AppSettings.AppPath = set("AppPath", Path.GetDirectoryName(exe) + "\\");
+            AppSettings.AppPath = set("AppPath", Path.GetDirectoryName(exe) + Path.DirectorySeparatorChar);
             AppSettings.SoftTitle = set("SoftTitle", "");
             AppSettings.softSb = set("softSb", "");
             AppSettings.zbMc = set("zbMc", "");

@@ -362,7 +362,8 @@ namespace Inventory.UI
             this.chkBom.Click += new EventHandler(this.chkBom_Click);
             this.chkHaveGx.Click += new EventHandler(this.chkHaveGx_Click);
             this.chkHaveGx.CheckedChanged += new EventHandler(this.chkHaveGx_CheckedChanged);
-            this.gp01.EnabledChanged += new EventHandler(this.gp01_EnabledChanged);
+            // Mono 的 ShowDialog 停用其它窗体（Enabled 改变，Windows 不改）：窗体停用时新行的“添加配件/添加工序”不清掉
+            this.gp01.EnabledChanged += (s, e) => { if (this.Enabled) this.gp01_EnabledChanged(s, e); };
             this.hpPic.DoubleClick += new EventHandler(this.hpPic_DoubleClick);
             this.lkbt_selectPic.Click += new EventHandler(this.lkbt_selectPic_Click);
             this.lkbt_delPic.Click += new EventHandler(this.lkbt_delPic_Click);
