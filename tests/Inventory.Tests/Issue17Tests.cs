@@ -19,14 +19,14 @@ namespace Inventory.Tests
                 "insert into tb_02 (s01,i01) values (N'客户十七',0)", "insert into tb_02 (s01,i01) values (N'供应商十七',1)", "insert into tb_02 (s01,i01) values (N'客户十七乙',0)",
                 "insert into tb_01 (s01,s02,s05,d04,d05,d06,i99) values ('I17',N'轴承',N'个',10,5,50,0)" });
             int a = Sub.GetOneInt("select id from tb_01 where s01='I17'");
-            string h = "insert into tb_05 (s01,s03,s20,dt01,st,i09,i99) values ('{0}',N'{1}',N'{2}','{3}','{4}',{5},0)";
+            string h = "insert into tb_05 (s01,s03,s20,dt01,st,i09,i99,s05,d07) values ('{0}',N'{1}',N'{2}','{3}','{4}',{5},0,'admin',{6})";
             string l = "insert into tb_05b (st,s01,i02,i05,i09,i99,d01,d02,d03,d07,d08,d09) values ('{0}','{1}',{2},1,{3},0,{4},{5},{6},{7},{8},{9})";
             Sub.ExeSqlNonQuery(new ArrayList {
-                string.Format(h, "R17", "供应商十七", "采购入库", "2032-02-10", "B203202100001", 1),
+                string.Format(h, "R17", "供应商十七", "采购入库", "2032-02-10", "B203202100001", 1, 50),
                 string.Format(l, "B20320210000100011", "R17", a, 1, 10, 5, 50, 10, 5, 50),
-                string.Format(h, "C17A", "客户十七", "销售出库", "2032-02-20", "B203202200001", 0),
+                string.Format(h, "C17A", "客户十七", "销售出库", "2032-02-20", "B203202200001", 0, 16),
                 string.Format(l, "B20320220000100010", "C17A", a, 0, -2, 5, -10, 2, 8, 16),
-                string.Format(h, "C17B", "客户十七", "销售出库", "2032-03-20", "B203203200001", 0),
+                string.Format(h, "C17B", "客户十七", "销售出库", "2032-03-20", "B203203200001", 0, 36),
                 string.Format(l, "B20320320000100010", "C17B", a, 0, -4, 5, -20, 4, 9, 36) });
         }
 

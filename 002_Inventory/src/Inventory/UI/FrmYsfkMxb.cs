@@ -6,7 +6,7 @@ namespace Inventory.UI
 {
     /// <summary>
     /// 应收/应付款明细表：0 客户（出库单金额，收款冲减），1 供应商（入库单金额，付款冲减）。
-    /// 单据取已审核的出/入库明细 tb_05b.d09；收付款取 plist 中相关单位为该类往来单位的收入/支出。
+    /// 从往来单位期初款（tb_02.d01）起；单据取已审核的出/入库单表头应收付 tb_05.d07（折扣后）与现收付 d02；收付款取 plist 中相关单位为该类往来单位的收入/支出。
     /// </summary>
     public partial class FrmYsfkMxb : Form
     {
@@ -24,13 +24,15 @@ namespace Inventory.UI
         /// <summary>截至 dt 的往来：rq,djhm,xgdw,zy,ys,ss，按日期排序</summary>
         internal static DataTable Moves(int lx, DateTime dt)
         {
-            DataTable t = BomListBuilder.P9Dt("select left(b.st,9) as st,a.s01 as djhm,a.s03 as xgdw,a.s20 as zy,sum(b.d09) as ys from tb_05b b,tb_05 a where b.s01=a.s01 and b.i99=0 and b.i05=1 and b.s01<>'-1' and b.i09=@p0 and left(b.st,9)<=@p1 group by left(b.st,9),a.s01,a.s03,a.s20",
+            DataTable t = BomListBuilder.P9Dt("select left(st,9) as st,s01 as djhm,s03 as xgdw,s20 as zy,d07 as ys,d02 as ss from tb_05 where i99=0 and s05<>'-' and s01<>'-1' and i09=@p0 and left(st,9)<=@p1",
                 lx == 0 ? 0 : 1, "B" + dt.ToString("yyyyMMdd"));
             DataTable r = new DataTable();
             r.Columns.Add("rq", typeof(DateTime)); r.Columns.Add("djhm"); r.Columns.Add("xgdw"); r.Columns.Add("zy");
             r.Columns.Add("ys", typeof(decimal)); r.Columns.Add("ss", typeof(decimal));
+            foreach (DataRow d in BomListBuilder.P9Dt("select s01,d01 from tb_02 where i01=@p0 and d01<>0", lx).Rows)
+                r.Rows.Add(DateTime.MinValue, "", d["s01"], "期初款", F.StrToDecimal(d["d01"]), 0m);
             foreach (DataRow d in t.Rows)
-                r.Rows.Add(DateTime.ParseExact(d["st"].ToString().Substring(1, 8), "yyyyMMdd", null), d["djhm"], d["xgdw"], d["zy"], F.StrToDecimal(d["ys"]), 0m);
+                r.Rows.Add(DateTime.ParseExact(d["st"].ToString().Substring(1, 8), "yyyyMMdd", null), d["djhm"], d["xgdw"], d["zy"], F.StrToDecimal(d["ys"]), F.StrToDecimal(d["ss"]));
             foreach (DataRow d in BomListBuilder.P9Dt("select fsrq,szbm,xgry,szfl,srje,zcje from plist where szlx=@p0 and fsrq<=@p1 and xgry in (select s01 from tb_02 where i01=@p2)",
                 lx == 0 ? "收入" : "支出", dt.Date.AddDays(1).AddSeconds(-1), lx).Rows)
                 r.Rows.Add(Convert.ToDateTime(d["fsrq"]).Date, d["szbm"], d["xgry"], d["szfl"], 0m, F.StrToDecimal(d[lx == 0 ? "srje" : "zcje"]));
@@ -59,6 +61,7 @@ namespace Inventory.UI
                 if (Dgv.Rows.Count == 0) Dgv.Rows.Add("", "", dw, "上期结余", "", "", string.Format(AppCore.AppSettings.XswFmtStr_Je, ye - je));
                 Dgv.Rows.Add(((DateTime)d["rq"]).ToString("yyyy-MM-dd"), d["djhm"], d["xgdw"], d["zy"], string.Format(AppCore.AppSettings.XswFmtStr_Je, d["ys"]), string.Format(AppCore.AppSettings.XswFmtStr_Je, d["ss"]), string.Format(AppCore.AppSettings.XswFmtStr_Je, ye));
             }
+            if (Dgv.Rows.Count == 0) Dgv.Rows.Add("", "", dw, "上期结余", "", "", string.Format(AppCore.AppSettings.XswFmtStr_Je, ye));
         }
 
         private void tsbDC_Click(object sender, EventArgs e)

@@ -39,7 +39,10 @@ namespace Inventory.UI
                 if (MessageBox.Show("您确定要清除全部单据吗?", "小贴士", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK) return;
                 BomListBuilder.autoBakDb();
                 ArrayList lst = new ArrayList();
-                foreach (string tb in danTb) lst.Add("delete from " + tb);
+                foreach (string tb in danTb) lst.Add("delete from " + tb + (tb == "tb_05b" ? " where s01<>'-1'" : ""));
+                //货品库存回到期初行（货品保存时写入的 s01='-1'）
+                lst.Add("update tb_01 set d04=0,d05=0,d06=0");
+                lst.Add("update tb_01 set d04=(select d04 from tb_05b where s01='-1' and i02=tb_01.id),d05=(select d05 from tb_05b where s01='-1' and i02=tb_01.id),d06=(select d06 from tb_05b where s01='-1' and i02=tb_01.id) where id in (select i02 from tb_05b where s01='-1')");
                 lst.Add("update tb_02 set d02=0,d03=0");
                 Sub.ExeSqlNonQuery(lst);
                 BomListBuilder.doWriteLog("数据清除", "清除全部单据");

@@ -391,6 +391,7 @@ namespace Inventory.UI
         {
             FrmGnset frm = new FrmGnset();
             frm.ShowDialog();
+            getSysSet();
         }
         #endregion
         #region 关于软件

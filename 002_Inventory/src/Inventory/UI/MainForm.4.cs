@@ -75,6 +75,7 @@ namespace Inventory.UI
             }
             FrmGnset frm = new FrmGnset();
             frm.ShowDialog();
+            getSysSet();
         }
         #endregion
         #region 客户管理
