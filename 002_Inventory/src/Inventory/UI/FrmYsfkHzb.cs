@@ -23,7 +23,8 @@ namespace Inventory.UI
         private void FrmYsfkHzb_Load(object sender, EventArgs e)
         {
             dtFrom.Value = DateTime.Today.AddDays(1 - DateTime.Today.Day);
-            F.setDbtocmb("select s01 from tb_02 where i01=" + lx + " order by s01", cmbXgdw);
+            cmbXgdw.Items.Clear();
+            foreach (DataRow r in F.P9Dt("select s01 from tb_02 where i01=@p0 order by s01", lx).Rows) cmbXgdw.Items.Add(r[0].ToString());
             btSearch_Click(btSearch, null);
         }
 

@@ -38,7 +38,7 @@ namespace Inventory.UI
                 gg = jg[3].ToString();
                 dw = jg[4].ToString();
                 sl = Convert.ToDecimal(Convert.ToDouble(jg[5].ToString()));
-                dj = BomListBuilder.GetOneDecimal(string.Format("select d05 from tb_01 where id={0}", id));
+                dj = BomListBuilder.P9Dec("select d05 from tb_01 where id=@p0", id);
                 je = sl * dj;
                 bz = jg[8].ToString();
                 dz = Convert.ToDecimal(Convert.ToDouble(jg[9].ToString()));
