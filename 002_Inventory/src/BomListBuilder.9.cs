@@ -232,7 +232,7 @@ public partial class BomListBuilder
         List<object[]> l = new List<object[]>();
         if (!isNew) P9Del(l, tb, tb + "b", oldId);
         string st = P9St(xdrq);
-        P9Ins(l, tb, "s01,s02,s03,s04,s06,s07,s08,s09,s11,s12,s13,d01,dt01,dt02,st,i01,i99" + (tb == "tb_25" ? ",i02" : ""), danId, ysdh, ddkh, scbm, jbr, zdr, shr, djfz, "-", "-", zdy1 ?? "", sl, xdrq, yjrq, st, 0, 0, 0);
+        P9Ins(l, tb, "s01,s02,s03,s04,s06,s07,s08,s09,s11,s12,s13,d01,dt01,dt02,st,i01,i99" + (tb == "tb_25" ? ",i02" : ""), danId, ysdh, ddkh, scbm, jbr, zdr, shr, djfz, "-", "-", zdy1 ?? "", sl, xdrq.Date, yjrq.Date, st, 0, 0, 0);
         for (int i = 0; i < rows.Count; i++)
         {
             object[] r = rows[i];
@@ -246,7 +246,7 @@ public partial class BomListBuilder
         List<object[]> l = new List<object[]>();
         if (!isNew) P9Del(l, tb, tb + "b", oldId);
         string st = P9St(xdrq);
-        P9Ins(l, tb, "s01,s02,s03,s04,s06,s07,s08,s09,s11,s12,d01,d03,dt01,dt02,st,i01,i99", danId, ysdh, ddkh, ywry, jbr, zdr, shr, djfz, "-", "-", sl, je, xdrq, yjrq, st, 0, 0);
+        P9Ins(l, tb, "s01,s02,s03,s04,s06,s07,s08,s09,s11,s12,d01,d03,dt01,dt02,st,i01,i99", danId, ysdh, ddkh, ywry, jbr, zdr, shr, djfz, "-", "-", sl, je, xdrq.Date, yjrq.Date, st, 0, 0);
         for (int i = 0; i < rows.Count; i++)
         {
             object[] r = rows[i];

@@ -435,12 +435,13 @@ namespace Inventory.UI
             listGrid.Enabled = true;
             gplb.Enabled = true;
 
-            tsbXG.Visible = false;
-            tsbSC.Visible = false;
+            tsbXG.Visible = true;
+            tsbSC.Visible = true;
+            tsbDY.Visible = true;
             tsbDC.Visible = true;
-            tsbZJ.Visible = false;
-            auditButton.Visible = false;
-            tsbFs.Visible = false;
+            tsbZJ.Visible = true;
+            auditButton.Visible = true;
+            tsbFs.Visible = true;
             tsbJd.Visible = true;
             tsbFjd.Visible = true;
 
@@ -563,10 +564,10 @@ namespace Inventory.UI
             if (string.IsNullOrEmpty(s02))
             {
                 s02 = "自己设置";
-                ArrayList sqlList_t1 = new ArrayList();
-                sqlList_t1.Add(string.Format("delete from tb_07 where i99=1901"));
-                sqlList_t1.Add(string.Format("insert into tb_07 (s02,i99) values ('{0}',1901)", s02));
-                Sub.ExeSqlNonQuery(sqlList_t1);
+                List<object[]> sqlList_t1 = new List<object[]>();
+                BomListBuilder.P9Add(sqlList_t1, "delete from tb_07 where i99=1901");
+                BomListBuilder.P9Add(sqlList_t1, "insert into tb_07 (s02,i99) values (@p0,1901)", s02);
+                BomListBuilder.P9Exec(sqlList_t1);
             }
             this.lbldanzdy1.Text = s02;
             this.lbldanzdy1_cz.Text = this.lbldanzdy1.Text;

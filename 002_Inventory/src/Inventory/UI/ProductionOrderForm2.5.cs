@@ -235,8 +235,7 @@ namespace Inventory.UI
                 MessageBox.Show("要先点击需要修改的货品所在的行，然后再点击上方的【修改】按钮！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            String s_sqlstr = String.Format("select top 1 id from tb_55 where (s08<>'{0}' or s11<>'{0}' or s12<>'{0}') and s01='{1}'", "-", productionNoTextBox.Text.Replace("'", "''"));
-            if (BomListBuilder.Exist(s_sqlstr))
+            if (BomListBuilder.P9Obj("select top 1 id from tb_55 where (s08<>'-' or s11<>'-' or s12<>'-') and s01=@p0", productionNoTextBox.Text) != null)
             {
                 MessageBox.Show("单据已经被审核或者已经被结单，不允许修改！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -292,7 +291,6 @@ namespace Inventory.UI
                 return;
             }
             remarkBox.Focus();
-            String s_sqlstr = String.Empty;
             if (isAdd == true)
             {
                 if (productionNoTextBox.Text.Trim() == "系统自动生成")
@@ -303,8 +301,7 @@ namespace Inventory.UI
                 {
                     productionNoTextBox.Text = BomListBuilder.ToBanJiao(productionNoTextBox.Text);
                 }
-                s_sqlstr = String.Format("select count(s01) from tb_55 where i99=0 and s01='{0}'", productionNoTextBox.Text.Replace("'", "''"));
-                if (Sub.Exist(s_sqlstr))
+                if (BomListBuilder.P9Dec("select count(s01) from tb_55 where i99=0 and s01=@p0", productionNoTextBox.Text) > 0)
                 {
                     MessageBox.Show(String.Format("系统中已经有一张号码为[{0}]的生产单了，单号是不能重复的哦，请重输入一个新的单号！", productionNoTextBox.Text), "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     productionNoTextBox.Focus();
@@ -384,8 +381,7 @@ namespace Inventory.UI
                     MessageBox.Show("单据号码TAG信息不能为空,请将信息填写完整!", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                s_sqlstr = String.Format("select count(s01) from tb_55 where i99=0 and s01='{0}'", productionNoTextBox.Tag.ToString().Replace("'", "''"));
-                if (Sub.Exist(s_sqlstr) == false)
+                if (BomListBuilder.P9Dec("select count(s01) from tb_55 where i99=0 and s01=@p0", productionNoTextBox.Tag.ToString()) == 0)
                 {
                     MessageBox.Show(String.Format("系统里都没有号码为[{0}]的生产单，不能进行修改哦！", productionNoTextBox.Text), "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
@@ -434,16 +430,16 @@ namespace Inventory.UI
                 }
             }
 
-            pendingSqlList.Clear();
-            if (BomListBuilder.Exist(string.Format("select top 1 id from tb_02 where s01='{0}'", this.customerBox.Text.Replace("'", "''"))) == false)
+            List<object[]> xgdwSql = new List<object[]>();
+            if (BomListBuilder.P9Obj("select top 1 id from tb_02 where s01=@p0", this.customerBox.Text) == null)
             {
-                pendingSqlList.Add(string.Format("insert into tb_02 (s01,i01) values ('{0}',0)", this.customerBox.Text.Replace("'", "''")));
+                BomListBuilder.P9Add(xgdwSql, "insert into tb_02 (s01,i01) values (@p0,0)", this.customerBox.Text);
             }
-            if (BomListBuilder.Exist(string.Format("select top 1 id from tb_02 where s01='{0}'", this.productionDeptBox.Text.Replace("'", "''"))) == false)
+            if (BomListBuilder.P9Obj("select top 1 id from tb_02 where s01=@p0", this.productionDeptBox.Text) == null)
             {
-                pendingSqlList.Add(string.Format("insert into tb_02 (s01,i01) values ('{0}',2)", this.productionDeptBox.Text.Replace("'", "''")));
+                BomListBuilder.P9Add(xgdwSql, "insert into tb_02 (s01,i01) values (@p0,2)", this.productionDeptBox.Text);
             }
-            Sub.ExeSqlNonQuery(pendingSqlList);
+            BomListBuilder.P9Exec(xgdwSql);
 
 
             BomListBuilder.ShowDanDetail_scd(detailGrid, this.productionNoTextBox.Text);
@@ -788,12 +784,13 @@ namespace Inventory.UI
             listGrid.Enabled = true;
             gplb.Enabled = true;
 
-            editButton.Visible = false;
-            deleteButton.Visible = false;
+            editButton.Visible = true;
+            deleteButton.Visible = true;
+            printDropDownButton.Visible = true;
             tsbDC.Visible = true;
-            addButton.Visible = false;
-            auditButton.Visible = false;
-            unauditButton.Visible = false;
+            addButton.Visible = true;
+            auditButton.Visible = true;
+            unauditButton.Visible = true;
             closeOrderButton.Visible = true;
             reopenOrderButton.Visible = true;
 
@@ -916,10 +913,10 @@ namespace Inventory.UI
             if (string.IsNullOrEmpty(s02))
             {
                 s02 = "自己设置";
-                ArrayList sqlList_t1 = new ArrayList();
-                sqlList_t1.Add(string.Format("delete from tb_07 where i99=1901"));
-                sqlList_t1.Add(string.Format("insert into tb_07 (s02,i99) values ('{0}',1901)", s02));
-                Sub.ExeSqlNonQuery(sqlList_t1);
+                List<object[]> sqlList_t1 = new List<object[]>();
+                BomListBuilder.P9Add(sqlList_t1, "delete from tb_07 where i99=1901");
+                BomListBuilder.P9Add(sqlList_t1, "insert into tb_07 (s02,i99) values (@p0,1901)", s02);
+                BomListBuilder.P9Exec(sqlList_t1);
             }
             this.orderPrintStatusLabel.Text = s02;
             this.lbldanzdy1_cz.Text = this.orderPrintStatusLabel.Text;
