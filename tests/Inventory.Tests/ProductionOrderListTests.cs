@@ -39,9 +39,10 @@ namespace Inventory.Tests
             return Ui.Field<DataGridView>(f, "listGrid").Rows.Cast<DataGridViewRow>().FirstOrDefault(r => !r.IsNewRow && Convert.ToString(r.Cells["scdh"].Value) == dh);
         }
 
+        // 按钮显示在工具条上（不在溢出菜单里）
         static void Shown(Form f, params string[] buttons)
         {
-            foreach (string b in buttons) Assert.True(Ui.Field<ToolStripItem>(f, b).Available, b);
+            foreach (string b in buttons) Assert.True(Ui.Field<ToolStripItem>(f, b).Available && Ui.Field<ToolStripItem>(f, b).Placement == ToolStripItemPlacement.Main, b);
         }
 
         [Fact]

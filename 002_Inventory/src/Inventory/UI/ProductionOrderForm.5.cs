@@ -192,8 +192,6 @@ namespace Inventory.UI
         private DataGridViewTextBoxColumn remarkColumn;
         private TabControl Tc;
         private DataGridViewImageColumn dataGridViewImageColumn1;
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
         private bool isAdd;
         private int exesqlreturn;
         private System.Collections.ArrayList pendingSqlList = new System.Collections.ArrayList();

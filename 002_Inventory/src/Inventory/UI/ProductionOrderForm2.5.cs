@@ -210,8 +210,6 @@ namespace Inventory.UI
         private DataGridViewTextBoxColumn djfz;
         private TabControl mainTabControl;
         private DataGridViewImageColumn dataGridViewImageColumn1;
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
         private bool isAdd;
         private int exesqlreturn;
         private ArrayList pendingSqlList = new ArrayList();
