@@ -64,8 +64,8 @@ public partial class BomListBuilder
     public static string zbDir { get { string p = AppCore.AppSettings.zbPath ?? ""; return p.Substring(0, p.LastIndexOf('\\') + 1); } }
     /// <summary>货品图片文件夹：Access 在账套目录下，SQL Server 在程序目录下</summary>
     public static string picPath { get { return (AppCore.AppSettings.CnDbType == 0 ? zbDir : AppCore.AppSettings.AppPath) + "pic\\"; } }
-    /// <summary>忙碌光标图片（GDI+ 按本机的路径分隔符读文件）</summary>
-    public static string sMousePic { get { return (AppCore.AppSettings.AppPath + "mouse.png").Replace('\\', System.IO.Path.DirectorySeparatorChar); } }
+    /// <summary>忙碌光标图片</summary>
+    public static string sMousePic { get { return AppCore.AppSettings.AppPath + "mouse.png"; } }
     /// <summary>忙碌时鼠标移到的位置：主屏中央</summary>
     public static int[] iMouseNew { get { Rectangle r = Screen.PrimaryScreen.Bounds; return new int[] { r.Width / 2, r.Height / 2 }; } }
     #endregion

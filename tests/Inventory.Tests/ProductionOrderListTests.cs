@@ -104,11 +104,11 @@ namespace Inventory.Tests
         public void FinishedGoodsStockIn_AgainstTheOrder_RaisesStock_AndIsTracked()
         {
             Sub.ExeSqlNonQuery(new ArrayList { "insert into tb_07 (s01,i01,i02,i03,i99) values ('生产入库',1,1,2003,0)" });
-            // 程序目录按 Program.Main 的写法（末尾 \），忙碌光标图片在其中
+            // 程序目录按 Program.LoadSettings 的写法（末尾是本机的路径分隔符），忙碌光标图片在其中
             string app = AppCore.AppSettings.AppPath, dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             using (var bmp = new System.Drawing.Bitmap(16, 16)) bmp.Save(Path.Combine(dir, "mouse.png"));
-            AppCore.AppSettings.AppPath = dir + "\\";
+            AppCore.AppSettings.AppPath = dir + Path.DirectorySeparatorChar;
             try
             {
                 using (Ui.AnswerMessageBoxes())
