@@ -157,26 +157,10 @@ namespace Inventory.Tests
                 f.Show();
                 string dh = NewOrder(f, hp, "ZZ-15E", "装配E");
                 Ui.Field<TabControl>(f, "MainTabs").SelectedIndex = 0;
-                var t = new Timer { Interval = 200 };
-                t.Tick += delegate
-                {
-                    foreach (Form o in Application.OpenForms)
-                    {
-                        if (o.GetType().Name == "DialogForm")
-                        {
-                            object d = Ui.Field<object>(o, "owner");
-                            Ui.Field<ComboBox>(d, "fileNameComboBox").Text = file;
-                            Ui.Field<Button>(d, "openSaveButton").PerformClick();
-                            return;
-                        }
-                        if (o.GetType().Name == "MessageBoxForm") { o.DialogResult = DialogResult.No; return; }
-                    }
-                };
                 int zs = AppCore.AppSettings.IntZs;
                 AppCore.AppSettings.IntZs = 1000;
-                t.Start();
-                try { Ui.Click(f, "tsbDC_Click"); }
-                finally { t.Stop(); t.Dispose(); AppCore.AppSettings.IntZs = zs; }
+                try { using (Ui.FileDialog(file)) Ui.Click(f, "tsbDC_Click"); }
+                finally { AppCore.AppSettings.IntZs = zs; }
                 Assert.Contains(dh, File.ReadAllText(file, Encoding.GetEncoding(0)));
                 File.Delete(file);
             }

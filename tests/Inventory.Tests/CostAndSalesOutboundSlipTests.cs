@@ -218,28 +218,11 @@ namespace Inventory.Tests
             string p = sales ? "X9" : "C9", file = Path.Combine(Path.GetTempPath(), "ck-" + Guid.NewGuid().ToString("N") + ".xls");
             using (Form f = Saved(sales, p))
             {
-                // 保存对话框里填文件名并保存，“是否打开该文件”答否
-                var t = new Timer { Interval = 200 };
-                t.Tick += delegate
-                {
-                    foreach (Form o in Application.OpenForms)
-                    {
-                        if (o.GetType().Name == "DialogForm")
-                        {
-                            object d = Ui.Field<object>(o, "owner");
-                            Ui.Field<ComboBox>(d, "fileNameComboBox").Text = file;
-                            Ui.Field<Button>(d, "openSaveButton").PerformClick();
-                            return;
-                        }
-                        if (o.GetType().Name == "MessageBoxForm") { o.DialogResult = DialogResult.No; return; }
-                    }
-                };
                 int zs = AppCore.AppSettings.IntZs;
                 AppCore.AppSettings.IntZs = 1000; // 导出行数上限（程序里没有设定，为 0）
                 Ui.Field<TabControl>(f, N(f, "MainTabs", "detailTabs")).SelectedIndex = 1;
-                t.Start();
-                try { Ui.Click(f, "tsbDC_Click"); }
-                finally { t.Stop(); t.Dispose(); AppCore.AppSettings.IntZs = zs; }
+                try { using (Ui.FileDialog(file)) Ui.Click(f, "tsbDC_Click"); }
+                finally { AppCore.AppSettings.IntZs = zs; }
                 string[] lines = File.ReadAllLines(file, System.Text.Encoding.GetEncoding(0));
                 File.Delete(file);
                 Assert.Contains(No(f), lines[1]);

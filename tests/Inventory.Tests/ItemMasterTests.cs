@@ -48,27 +48,6 @@ namespace Inventory.Tests
         {
             foreach (DataGridViewRow r in Ui.Field<DataGridView>(f, "DgvXm").Rows) r.Cells["chk"].Value = Convert.ToString(r.Cells["bm"].Value) == code;
         }
-        // 文件对话框（Mono 里是窗体）：填入 file 并确定；“是否打开该文件”答否
-        static IDisposable FileDialog(string file)
-        {
-            var t = new Timer { Interval = 200 };
-            t.Tick += delegate
-            {
-                foreach (Form o in Application.OpenForms)
-                {
-                    if (o.GetType().Name == "DialogForm")
-                    {
-                        object d = Ui.Field<object>(o, "owner");
-                        Ui.Field<ComboBox>(d, "fileNameComboBox").Text = file;
-                        Ui.Field<Button>(d, "openSaveButton").PerformClick();
-                        return;
-                    }
-                    if (o.GetType().Name == "MessageBoxForm") { o.DialogResult = DialogResult.No; return; }
-                }
-            };
-            t.Start();
-            return t;
-        }
         static void Insert(string code, string name) { Sub.ExeSqlNonQuery(new ArrayList { string.Format("insert into tb_01 (s01,s02,s05,d05) values ('{0}','{1}','个',2)", code, name) }); }
 
         [Fact]
@@ -215,26 +194,6 @@ namespace Inventory.Tests
         }
 
         [Fact]
-        public void AttachPicture_CopiesItToThePictureFolderAndSavesItsName()
-        {
-            Insert("IM-P1", "带图");
-            var f = Open();
-            string dir = AppCore.AppSettings.AppPath + "货品图片", name = "im-" + Guid.NewGuid().ToString("N") + ".png", src = Path.Combine(Path.GetTempPath(), name);
-            Directory.CreateDirectory(dir);
-            using (var b = new System.Drawing.Bitmap(4, 4)) b.Save(src, System.Drawing.Imaging.ImageFormat.Png);
-            Select(f, "IM-P1");
-            Ui.Click(f, "tsbXG_Click");
-            using (FileDialog(src)) Ui.Click(f, "lkbt_selectPic_Click");
-            Ui.Click(f, "tsbXgBC_Click");
-            Assert.Equal(name, Sub.GetOneStr("select s20 from tb_01 where s01='IM-P1'"));
-            Assert.True(File.Exists(Path.Combine(dir, name)));
-            Assert.NotNull(Ui.Field<PictureBox>(f, "hpPic").Image);
-            f.Close();
-            File.Delete(src);
-            File.Delete(Path.Combine(dir, name));
-        }
-
-        [Fact]
         public void Export_WritesTheListToAFile()
         {
             Insert("IM-X1", "导出件");
@@ -242,7 +201,7 @@ namespace Inventory.Tests
             string file = Path.Combine(Path.GetTempPath(), "im-" + Guid.NewGuid().ToString("N") + ".xls");
             int zs = AppCore.AppSettings.IntZs;
             AppCore.AppSettings.IntZs = 1000; // 导出行数上限（程序里没有设定，为 0）
-            try { using (FileDialog(file)) Ui.Click(f, "tsbDC_Click"); }
+            try { using (Ui.FileDialog(file)) Ui.Click(f, "tsbDC_Click"); }
             finally { AppCore.AppSettings.IntZs = zs; }
             Assert.Contains(File.ReadAllLines(file, System.Text.Encoding.GetEncoding(0)), l => l.Contains("\tIM-X1\t导出件\t"));
             f.Close();

@@ -41,20 +41,7 @@ namespace Inventory.Tests
             using (var b = new System.Drawing.Bitmap(4, 4)) b.Save(src, System.Drawing.Imaging.ImageFormat.Png);
             var f = OpenItem("PF-P");
             Ui.Click(f, "tsbXG_Click");
-            var t = new Timer { Interval = 200 };
-            t.Tick += delegate
-            {
-                foreach (Form o in Application.OpenForms)
-                    if (o.GetType().Name == "DialogForm")
-                    {
-                        object d = Ui.Field<object>(o, "owner");
-                        Ui.Field<ComboBox>(d, "fileNameComboBox").Text = src;
-                        Ui.Field<Button>(d, "openSaveButton").PerformClick();
-                        return;
-                    }
-            };
-            t.Start();
-            using (t) Ui.Click(f, "lkbt_selectPic_Click");
+            using (Ui.FileDialog(src)) Ui.Click(f, "lkbt_selectPic_Click");
             Assert.NotNull(Ui.Field<PictureBox>(f, "hpPic").Image);
             Ui.Click(f, "tsbXgBC_Click");
             f.Close();

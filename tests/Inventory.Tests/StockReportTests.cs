@@ -66,26 +66,10 @@ namespace Inventory.Tests
         static string[][] Export(Form f)
         {
             string file = Path.Combine(Path.GetTempPath(), "i12-" + Guid.NewGuid().ToString("N") + ".xls");
-            var t = new Timer { Interval = 200 };
-            t.Tick += delegate
-            {
-                foreach (Form o in Application.OpenForms)
-                {
-                    if (o.GetType().Name == "DialogForm")
-                    {
-                        object d = Ui.Field<object>(o, "owner");
-                        Ui.Field<ComboBox>(d, "fileNameComboBox").Text = file;
-                        Ui.Field<Button>(d, "openSaveButton").PerformClick();
-                        return;
-                    }
-                    if (o.GetType().Name == "MessageBoxForm") { o.DialogResult = DialogResult.No; return; }
-                }
-            };
             int zs = AppCore.AppSettings.IntZs;
             AppCore.AppSettings.IntZs = 1000; // 导出行数上限（程序里没有设定，为 0）
-            t.Start();
-            try { Ui.Click(f, "tsbDC_Click"); }
-            finally { t.Stop(); t.Dispose(); AppCore.AppSettings.IntZs = zs; }
+            try { using (Ui.FileDialog(file)) Ui.Click(f, "tsbDC_Click"); }
+            finally { AppCore.AppSettings.IntZs = zs; }
             string[][] s = File.ReadAllLines(file, Encoding.GetEncoding(0)).Select(l => l.Split('\t')).ToArray();
             File.Delete(file);
             return s;

@@ -50,5 +50,27 @@ namespace Inventory.Tests
             t.Start();
             return t;
         }
+
+        /// <summary>Until disposed, fills the file dialog with file and presses its button; a message box after it is answered No.</summary>
+        public static IDisposable FileDialog(string file)
+        {
+            var t = new Timer { Interval = 200 };
+            t.Tick += delegate
+            {
+                foreach (Form o in Application.OpenForms)
+                {
+                    if (o.GetType().Name == "DialogForm")
+                    {
+                        object d = Field<object>(o, "owner");
+                        Field<ComboBox>(d, "fileNameComboBox").Text = file;
+                        Field<Button>(d, "openSaveButton").PerformClick();
+                        return;
+                    }
+                    if (o.GetType().Name == "MessageBoxForm") { o.DialogResult = DialogResult.No; return; }
+                }
+            };
+            t.Start();
+            return t;
+        }
     }
 }
