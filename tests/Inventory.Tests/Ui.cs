@@ -51,6 +51,31 @@ namespace Inventory.Tests
             return t;
         }
 
+        /// <summary>Through the main window's 系统功能设置, as a user does: ticks or unticks the slips' discount and
+        /// pay-on-the-spot options (入库单折扣, 入库单现付款, 出库单折扣, 出库单现收款), saves, and the main window reads them again.</summary>
+        public static void SlipOptions(bool zkRk, bool fkRk, bool zkCk, bool skCk)
+        {
+            var t = new Timer { Interval = 200 };
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f is Inventory.UI.FrmGnset && f.Visible)
+                    {
+                        t.Stop();
+                        Field<CheckBox>(f, "chkZkRk").Checked = zkRk;
+                        Field<CheckBox>(f, "chkFkRk").Checked = fkRk;
+                        Field<CheckBox>(f, "chkZkCk").Checked = zkCk;
+                        Field<CheckBox>(f, "chkSkCk").Checked = skCk;
+                        Field<Button>(f, "btbc_tp01").PerformClick();
+                        return;
+                    }
+            };
+            t.Start();
+            using (t)
+            using (var main = new Inventory.UI.MainForm())
+                Field<ToolStripMenuItem>(main, "系统功能设置ToolStripMenuItem").PerformClick();
+        }
+
         /// <summary>Until disposed, fills the file dialog with file and presses its button; a message box after it is answered No.</summary>
         public static IDisposable FileDialog(string file)
         {
