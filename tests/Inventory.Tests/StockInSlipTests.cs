@@ -98,6 +98,25 @@ namespace Inventory.Tests
         }
 
         [Fact]
+        public void NewSlip_DiscountAndPaidBoxes_OpenOnlyAsTheFunctionSettingsAllow()
+        {
+            using (Ui.AnswerMessageBoxes())
+            using (var f = new Inventory.UI.StockInForm())
+            {
+                f.Show();
+                Ui.SlipOptions(false, false, true, false);
+                Ui.Click(f, "tsbZJ_Click");
+                Assert.False(Ui.Field<ComboBox>(f, "DiscountCombo").Enabled);
+                Assert.False(Ui.Field<TextBox>(f, "PaidAmountText").Enabled);
+                Ui.Click(f, "tsbQX_Click");
+                Ui.SlipOptions(true, true, true, false);
+                Ui.Click(f, "tsbZJ_Click");
+                Assert.True(Ui.Field<ComboBox>(f, "DiscountCombo").Enabled);
+                Assert.True(Ui.Field<TextBox>(f, "PaidAmountText").Enabled);
+            }
+        }
+
+        [Fact]
         public void SavedSlip_EditedAndResaved_ReplacesLinesAndStock()
         {
             using (Ui.AnswerMessageBoxes()) using (Pickers("RK2"))

@@ -84,7 +84,9 @@ namespace Inventory.UI
         {
             DetailGroup.Enabled = true;
             dgvDetail.ReadOnly = false;
-            payableAmountBox.Enabled = DiscountCombo.Enabled = PaidAmountText.Enabled = SettlementCombo.Enabled = RemarkText.Enabled = chkScan.Enabled = txtScan.Enabled = true;
+            payableAmountBox.Enabled = SettlementCombo.Enabled = RemarkText.Enabled = chkScan.Enabled = txtScan.Enabled = true;
+            DiscountCombo.Enabled = AppSettings.zkRk == 1;
+            PaidAmountText.Enabled = AppSettings.fkRk == 1;
             CancelToolButton.Visible = true;
             tsbZJ.Visible = tsbXG.Visible = tsbSC.Visible = tsbSh.Visible = tsbFs.Visible = false;
             if (dgvDetail.NewRowIndex >= 0) dgvDetail["bm", dgvDetail.NewRowIndex].Value = "点击这里添加货品";
