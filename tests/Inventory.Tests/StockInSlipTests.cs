@@ -170,6 +170,35 @@ namespace Inventory.Tests
             }
         }
 
+        // 第一张 RK11-1 ×5、RK11-2 ×1（已审核）；之后建的 RK11-3 只在第二张（各 ×1）里。第二张反审核后删除，
+        // 现有存货点“全部”：只剩一行的货品取该行结存（5、1），一行不剩的为 0
+        [Fact]
+        public void SlipDeleted_ItemsLeftWithOneRowOrNone_ShowThatRowsStockOrZeroUnderAll()
+        {
+            using (Ui.AnswerMessageBoxes()) using (Pickers("RK11"))
+            {
+                using (var f = NewSlip("RK11"))
+                {
+                    Ui.Click(f, "tsbBC_Click");
+                    Sub.ExeSqlNonQuery(new ArrayList { "insert into tb_01 (s01,s02,s05,d09,i99) values ('RK11-3','垫片','个',3,0)" });
+                    Lines(f);
+                    Ui.Click(f, "tsbBC_Click");
+                    Assert.Equal(6m, Dec("select d04 from tb_01 where s01='RK11-1'"));
+                    Ui.Click(f, "tsbFs_Click");
+                    Ui.Click(f, "tsbSC_Click");
+                }
+                using (var k = new Inventory.UI.InventoryForm())
+                {
+                    k.Show();
+                    Ui.Click(k, "btFindAll_Click");
+                    var g = Ui.Field<DataGridView>(k, "InventoryGrid");
+                    Func<string, object> kc = bm => g.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["bm"].Value) == bm).Cells["kcsl"].Value;
+                    Assert.Equal(new object[] { "5.00", "1.00", "0.00" }, new[] { kc("RK11-1"), kc("RK11-2"), kc("RK11-3") });
+                }
+                Assert.Equal(0m, Dec("select d04 from tb_01 where s01='RK11-3'"));
+            }
+        }
+
         [Fact]
         public void NewSlip_WithoutLinesOrWithoutUnit_IsRefused()
         {

@@ -1522,7 +1522,11 @@ namespace AppData
                     hpid = Convert.ToInt32(hpidlst[i]);
                     ArrayList stLst = new ArrayList();
                     stLst = GetStrLst(string.Format("select st from tb_05b where i99=0 and i02={0} order by st", hpid));
-                    if (stLst.Count > 1)
+                    // 一行明细时库存即该行结存，没有明细时为 0（不沿用上一个货品的值）
+                    sl1 = 0;
+                    dj1 = 0;
+                    je1 = 0;
+                    if (stLst.Count > 0)
                     {
 
                         hpku = getkcByst(hpid, stLst[0].ToString(), 1, 0);
@@ -1586,11 +1590,11 @@ namespace AppData
                             dj1 = dj;
                             je1 = zjje;
                         }
-
-                        sqlStrLst.Clear();
-                        sqlStrLst.Add(string.Format("update tb_01 set d04={0},d05={1},d06={2} where id={3}", sl1, dj1, je1, hpid));
-                        Sub.ExeSqlNonQuery(sqlStrLst);
                     }
+
+                    sqlStrLst.Clear();
+                    sqlStrLst.Add(string.Format("update tb_01 set d04={0},d05={1},d06={2} where id={3}", sl1, dj1, je1, hpid));
+                    Sub.ExeSqlNonQuery(sqlStrLst);
                 }
                 if (AppConfig.SxDbProgress.cur != AppConfig.SxDbProgress.max)
                 {
