@@ -231,6 +231,29 @@ namespace Inventory.Tests
             }
         }
 
+        // 系统功能设置里出库单的折扣率与现收款：关着时新单的两个框不可用，开着时可用
+        [Fact]
+        public void SlipOptions_OffThenOn_NewSlipsDiscountAndReceivedBoxesFollow()
+        {
+            using (Ui.AnswerMessageBoxes())
+            using (Form c = Make(false))
+            using (Form s = Make(true))
+            {
+                c.Show();
+                s.Show();
+                foreach (bool on in new[] { false, true })
+                {
+                    Ui.SlipOptions(true, false, on, on);
+                    foreach (Form f in new[] { c, s })
+                    {
+                        Ui.Click(f, "tsbZJ_Click");
+                        Assert.Equal(on, Ui.Field<ComboBox>(f, N(f, "DiscountBox", "discountCombo")).Enabled);
+                        Assert.Equal(on, Ui.Field<TextBox>(f, N(f, "txtXsje", "salesAmountBox")).Enabled);
+                    }
+                }
+            }
+        }
+
         [Fact]
         public void ApprovedSalesSlip_ShowsInTheCustomerStatement()
         {

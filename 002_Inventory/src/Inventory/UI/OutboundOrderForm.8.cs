@@ -583,6 +583,8 @@ namespace Inventory.UI
         {
             MainTabs.SelectedIndex = 1;
             optionGroup.Enabled = true;
+            DiscountBox.Enabled = AppSettings.zkCk == 1;
+            txtXsje.Enabled = AppSettings.skCk == 1;
             foreach (DataGridViewColumn c in dgvDetail.Columns) c.ReadOnly = !(c.Name == "sl" || c.Name == "dj" || c.Name == "je" || c.Name == "bz" || c.Name == "z1" || c.Name == "z2" || c.Name == "z3");
             GpbXm.Enabled = dgvDanList.Enabled = false;
             addButton.Visible = editButton.Visible = deleteButton.Visible = tsbDY.Visible = tsbSh.Visible = tsbFs.Visible = false;

@@ -352,6 +352,8 @@ namespace Inventory.UI
         {
             detailTabs.SelectedIndex = 1;
             groupHeader.Enabled = true;
+            discountCombo.Enabled = AppSettings.zkCk == 1;
+            salesAmountBox.Enabled = AppSettings.skCk == 1;
             foreach (DataGridViewColumn c in dgvDetail.Columns) c.ReadOnly = !(c.Name == "sl" || c.Name == "dj" || c.Name == "je" || c.Name == "bz" || c.Name == "z1" || c.Name == "z2" || c.Name == "z3");
             groupItems.Enabled = dgvDanList.Enabled = false;
             tsbZJ.Visible = tsbXG.Visible = tsbSC.Visible = tsbDY.Visible = tsbSh.Visible = tsbFs.Visible = false;
