@@ -130,6 +130,32 @@ namespace Inventory.Tests
         }
 
         [Fact]
+        public void BomFooter_TotalsQuantityAndAmountWhileEditing()
+        {
+            Insert("IM-F1", "面板");
+            Insert("IM-F2", "垫片");
+            var f = Open();
+            Ui.Click(f, "tsbZJ_Click");
+            Fill(f, "IM-FP", "整机乙");
+            Ui.Field<CheckBox>(f, "chkBom").Checked = true;
+            Ui.Click(f, "chkBom_Click");
+            var bom = Ui.Field<DataGridView>(f, "dgvBom");
+            foreach (string c in new[] { "IM-F1", "IM-F2" })
+            {
+                bom.CurrentCell = bom[1, bom.NewRowIndex];
+                Ui.Call(f, "selecthp_MyEvnt", Id(c), c, "", "", "个", 0m, 0m, 0m, 2m, 0m, "", "", "", "");
+            }
+            for (int r = 0; r < 2; r++)
+            {
+                bom["pjyl", r].Value = (r + 2).ToString();
+                Ui.Call(f, "dgvBom_CellEndEdit", bom, new DataGridViewCellEventArgs(bom.Columns["pjyl"].Index, r));
+            }
+            // 合计行：用量 2+3，金额 2×2+3×2；单位、单价下无合计
+            Assert.Equal(new[] { "", "5.00", "", "10.00" }, new[] { "pjdw", "pjyl", "dj", "je" }.Select(c => Convert.ToString(bom[c, bom.NewRowIndex].Value)).ToArray());
+            f.Close();
+        }
+
+        [Fact]
         public void ProcessRoute_IsSavedToTb33InOrder()
         {
             var f = Open();

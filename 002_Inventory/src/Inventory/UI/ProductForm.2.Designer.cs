@@ -127,7 +127,7 @@ namespace Inventory.UI
                     dgv1["dj", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Dj, Convert.ToDecimal(txt1));
                 }
                 dgv1["je", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Je, Convert.ToDecimal(txt0) * Convert.ToDecimal(txt1));
-                BomListBuilder.dgvsum(true, dgv1, 3, AppCore.AppSettings.XswFmtStr_Sl, 5, AppCore.AppSettings.XswFmtStr_Je);
+                BomListBuilder.dgvsum(true, dgv1, 4, AppCore.AppSettings.XswFmtStr_Sl, 6, AppCore.AppSettings.XswFmtStr_Je);
             }
             else if (dgv1.Columns[e.ColumnIndex].Name == "je")
             {
@@ -154,7 +154,7 @@ namespace Inventory.UI
                     dgv1["je", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Je, Convert.ToDecimal(txt1));
                 }
                 dgv1["dj", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Dj, Convert.ToDecimal(txt1) / Convert.ToDecimal(txt0));
-                BomListBuilder.dgvsum(true, dgv1, 3, AppCore.AppSettings.XswFmtStr_Sl, 5, AppCore.AppSettings.XswFmtStr_Je);
+                BomListBuilder.dgvsum(true, dgv1, 4, AppCore.AppSettings.XswFmtStr_Sl, 6, AppCore.AppSettings.XswFmtStr_Je);
             }
         }
         private void dgvBom_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)

@@ -118,7 +118,7 @@ namespace Inventory.UI {
                 dgv["pjbz", dgv.NewRowIndex - 1].Value = bz;
                 dgv["delBom", dgv.NewRowIndex - 1].Value = "X";
             }
-            BomListBuilder.dgvsum(dgv, 3, AppCore.AppSettings.XswFmtStr_Sl);
+            BomListBuilder.dgvsum(dgv, 4, AppCore.AppSettings.XswFmtStr_Sl);
         }
 
         //复制bom
@@ -166,7 +166,7 @@ namespace Inventory.UI {
             }
             // Totals are skipped when the grid holds one row or none.
             if (dgvBom.Rows.Count > 1) {
-                BomListBuilder.dgvsum(dgvBom, 3, AppCore.AppSettings.XswFmtStr_Sl);
+                BomListBuilder.dgvsum(dgvBom, 4, AppCore.AppSettings.XswFmtStr_Sl);
             }
         }
 
