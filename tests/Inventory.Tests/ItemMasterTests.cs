@@ -50,6 +50,22 @@ namespace Inventory.Tests
         }
         static void Insert(string code, string name) { Sub.ExeSqlNonQuery(new ArrayList { string.Format("insert into tb_01 (s01,s02,s05,d05) values ('{0}','{1}','个',2)", code, name) }); }
 
+        // 新增货品并勾选有BOM，配件从货品选择框依次加入（单价 2）；返回 BOM 表格
+        static DataGridView NewBomItem(Form f, string code, string name, params string[] parts)
+        {
+            Ui.Click(f, "tsbZJ_Click");
+            Fill(f, code, name);
+            Ui.Field<CheckBox>(f, "chkBom").Checked = true;
+            Ui.Click(f, "chkBom_Click");
+            var bom = Ui.Field<DataGridView>(f, "dgvBom");
+            foreach (string c in parts)
+            {
+                bom.CurrentCell = bom[1, bom.NewRowIndex];
+                Ui.Call(f, "selecthp_MyEvnt", Id(c), c, "", "", "个", 0m, 0m, 0m, 2m, 0m, "", "", "", "");
+            }
+            return bom;
+        }
+
         [Fact]
         public void AddItem_SavesItToTb01AndLists()
         {
@@ -110,16 +126,7 @@ namespace Inventory.Tests
             Insert("IM-B1", "外壳");
             Insert("IM-B2", "螺丝");
             var f = Open();
-            Ui.Click(f, "tsbZJ_Click");
-            Fill(f, "IM-BP", "整机甲");
-            Ui.Field<CheckBox>(f, "chkBom").Checked = true;
-            Ui.Click(f, "chkBom_Click");
-            var bom = Ui.Field<DataGridView>(f, "dgvBom");
-            foreach (string c in new[] { "IM-B1", "IM-B2" })
-            {
-                bom.CurrentCell = bom[1, bom.NewRowIndex];
-                Ui.Call(f, "selecthp_MyEvnt", Id(c), c, "", "", "个", 0m, 0m, 0m, 2m, 0m, "", "", "", "");
-            }
+            var bom = NewBomItem(f, "IM-BP", "整机甲", "IM-B1", "IM-B2");
             bom["pjyl", 1].Value = "4";
             Ui.Click(f, "tsbBC_Click");
             int id = Id("IM-BP");
@@ -135,16 +142,7 @@ namespace Inventory.Tests
             Insert("IM-F1", "面板");
             Insert("IM-F2", "垫片");
             var f = Open();
-            Ui.Click(f, "tsbZJ_Click");
-            Fill(f, "IM-FP", "整机乙");
-            Ui.Field<CheckBox>(f, "chkBom").Checked = true;
-            Ui.Click(f, "chkBom_Click");
-            var bom = Ui.Field<DataGridView>(f, "dgvBom");
-            foreach (string c in new[] { "IM-F1", "IM-F2" })
-            {
-                bom.CurrentCell = bom[1, bom.NewRowIndex];
-                Ui.Call(f, "selecthp_MyEvnt", Id(c), c, "", "", "个", 0m, 0m, 0m, 2m, 0m, "", "", "", "");
-            }
+            var bom = NewBomItem(f, "IM-FP", "整机乙", "IM-F1", "IM-F2");
             for (int r = 0; r < 2; r++)
             {
                 bom["pjyl", r].Value = (r + 2).ToString();
