@@ -9,6 +9,8 @@ dotnet build tests/Inventory.Tests/Inventory.Tests.csproj -c Release -v q -nolog
 export MONO_IOMAP=all MONO_DEBUG=no-gdb-backtrace
 out=$(mktemp)
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+# Mono's file dialog keeps its last folder in ~/.mono; a folder since removed leaves the dialog unable to save, so the runs get a home of their own
+export HOME=$(mktemp -d)
 passed=0; failed=0
 set +e
 for c in $(grep -l "\[Fact\]" tests/Inventory.Tests/*.cs | xargs grep -ho "^    public class [A-Za-z0-9_]*" | awk '{print $3}'); do
