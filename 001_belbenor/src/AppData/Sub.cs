@@ -2241,12 +2241,15 @@ namespace AppData
             decimal qczsl = 0, qczje = 0, jhsl = 0, jhje = 0, chsl = 0, chje = 0, jczsl = 0, jczje = 0;
             string ret = string.Empty;
             string csDt = "B" + dtFrom.ToString("yyyyMMdd"), zzDt = "B" + dtTo.ToString("yyyyMMdd");
-            qczsl = Convert.ToDecimal(Convert.ToDouble(dt.Compute("sum(d01)", string.Format("i02={0} and left(st,9)<'{1}", hpid, csDt))));
-            qczje = Convert.ToDecimal(Convert.ToDouble(dt.Compute("sum(d03)", string.Format("i02={0} and left(st,9)<'{1}", hpid, csDt))));
-            jhsl = Convert.ToDecimal(Convert.ToDouble(dt.Compute("sum(d01)", string.Format("i02={0} and (left(st,9)>='{1}' and left(st,9)<='{2}') and right(st,1)='1'", hpid, csDt, zzDt))));
-            jhje = Convert.ToDecimal(Convert.ToDouble(dt.Compute("sum(d03)", string.Format("i02={0} and (left(st,9)>='{1}' and left(st,9)<='{2}') and right(st,1)='1'", hpid, csDt, zzDt))));
-            chsl = Convert.ToDecimal(Convert.ToDouble(dt.Compute("sum(d01)", string.Format("i02={0} and (left(st,9)>='{1}' and left(st,9)<='{2}') and right(st,1)='0'", hpid, csDt, zzDt))));
-            chje = Convert.ToDecimal(Convert.ToDouble(dt.Compute("sum(d03)", string.Format("i02={0} and (left(st,9)>='{1}' and left(st,9)<='{2}') and right(st,1)='0'", hpid, csDt, zzDt))));
+            // DataTable expressions know substring and len but not left or right; a sum over no rows is
+            // DBNull and counts as 0.
+            Func<string, string, decimal> sum = (c, f) => { object o = dt.Compute(c, f); return Convert.IsDBNull(o) ? 0 : Convert.ToDecimal(Convert.ToDouble(o)); };
+            qczsl = sum("sum(d01)", string.Format("i02={0} and substring(st,1,9)<'{1}'", hpid, csDt));
+            qczje = sum("sum(d03)", string.Format("i02={0} and substring(st,1,9)<'{1}'", hpid, csDt));
+            jhsl = sum("sum(d01)", string.Format("i02={0} and (substring(st,1,9)>='{1}' and substring(st,1,9)<='{2}') and substring(st,len(st),1)='1'", hpid, csDt, zzDt));
+            jhje = sum("sum(d03)", string.Format("i02={0} and (substring(st,1,9)>='{1}' and substring(st,1,9)<='{2}') and substring(st,len(st),1)='1'", hpid, csDt, zzDt));
+            chsl = sum("sum(d01)", string.Format("i02={0} and (substring(st,1,9)>='{1}' and substring(st,1,9)<='{2}') and substring(st,len(st),1)='0'", hpid, csDt, zzDt));
+            chje = sum("sum(d03)", string.Format("i02={0} and (substring(st,1,9)>='{1}' and substring(st,1,9)<='{2}') and substring(st,len(st),1)='0'", hpid, csDt, zzDt));
             jczsl = qczsl + jhsl - chsl;
             jczje = qczje + jhje - chje;
             ret = string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}", hpid, qczsl, qczje, jhsl, jhje, chsl, chje, jczsl, jczje);
