@@ -82,8 +82,8 @@ using System.Data;
 from tb_01,tb_04 where tb_04.i01={0} and tb_01.id=tb_04.i02", phpid));
 					// Children are processed in query order. Because quantities accumulate, a part
 					// that appears under several parents ends up with the sum of all of its
-					// contributions. A parent's later occurrence passes a larger total down to its
-					// own children.
+					// contributions. Each occurrence passes only its own quantity down to its own
+					// children.
 					for (int j = 0; j < zdt.Rows.Count; j++)
 					{
 						int zhpid = Convert.ToInt32(zdt.Rows[j]["id"]);
@@ -111,9 +111,9 @@ from tb_01,tb_04 where tb_04.i01={0} and tb_01.id=tb_04.i02", phpid));
 						// parent total of 5 with usage 2 and 3 already listed gives 5 * 2 + 3 =
 						// 13.
 						zhpsl = csl * zyl + zhcksl;
-						// zcsl carries this child's merged total down as the multiplier for its
-						// own children.
-						zcsl = zhpsl;
+						// zcsl carries this occurrence's own quantity down as the multiplier for
+						// its own children.
+						zcsl = csl * zyl;
 						bool zupd_flag = false;
 						for (int z = 0; z < grids.Count; z++)
 						{
@@ -156,10 +156,10 @@ from tb_01,tb_04 where tb_04.i01={0} and tb_01.id=tb_04.i02", zhpid));
 										zhcksl2 += Convert.ToDecimal(zinfo[1].Trim());
 									}
 								}
-								// Level three uses the same rule, with the level-two merged total
-								// zcsl as the multiplier.
+								// Level three uses the same rule, with the level-two occurrence
+								// quantity zcsl as the multiplier.
 								zhpsl2 = zcsl * zyl2 + zhcksl2;
-								zcsl2 = zhpsl2;
+								zcsl2 = zcsl * zyl2;
 								bool zupd_flag2 = false;
 								for (int x = 0; x < grids.Count; x++)
 								{
@@ -203,10 +203,10 @@ from tb_01,tb_04 where tb_04.i01={0} and tb_01.id=tb_04.i02", zhpid2));
 												zhcksl3 += Convert.ToDecimal(zinfo[1].Trim());
 											}
 										}
-										// Level four multiplies by the level-three merged total
-										// zcsl2.
+										// Level four multiplies by the level-three occurrence
+										// quantity zcsl2.
 										zhpsl3 = zcsl2 * zyl3 + zhcksl3;
-										zcsl3 = zhpsl3;
+										zcsl3 = zcsl2 * zyl3;
 										bool zupd_flag3 = false;
 										for (int y = 0; y < grids.Count; y++)
 										{
@@ -250,10 +250,10 @@ from tb_01,tb_04 where tb_04.i01={0} and tb_01.id=tb_04.i02", zhpid3));
 														zcheksl4 += Convert.ToDecimal(zinfo[1].Trim());
 													}
 												}
-												// Level five's parent total is zcsl3, the merged
-												// total from level four.
+												// Level five's parent total is zcsl3, the occurrence
+												// quantity from level four.
 												zhpsl4 = zcsl3 * zyl4 + zcheksl4;
-												zcsl4 = zhpsl4;
+												zcsl4 = zcsl3 * zyl4;
 												bool zupd_flag4 = false;
 												for (int ya = 0; ya < grids.Count; ya++)
 												{
@@ -301,8 +301,8 @@ from tb_01,tb_04 where tb_04.i01={0} and tb_01.id=tb_04.i02", zhpid4));
 															}
 														}
 														// The last level uses the same formula as the levels
-														// above it, with the level-four merged total zcsl4
-														// as the multiplier.
+														// above it, with the level-four occurrence quantity
+														// zcsl4 as the multiplier.
 														zhpsl5 = zcsl4 * zyl5 + zcheksl5;
 														bool zupd_flag5 = false;
 														for (int yb = 0; yb < grids.Count; yb++)
