@@ -109,9 +109,9 @@ public partial class BomListBuilder {
                     // what was already recorded. For example, a shortfall of 6 times 2 per unit
                     // plus 5 already recorded gives d0 = 17.
                     decimal d0 = t2 * yl + d1;
-                    // d2 is this component's own shortfall, and it drives the level below it. It
-                    // can be negative.
-                    d2 = d0 - kcsl1;
+                    // d2 is the part of this component's shortfall not yet passed down, and it
+                    // drives the level below it. It can be negative.
+                    d2 = d0 - Math.Max(d1, kcsl1);
                     bool jd2 = false;
                     for (int j = 0; j < list.Count; j++)
                     {
@@ -162,7 +162,7 @@ public partial class BomListBuilder {
                             // because a negative shortfall multiplied by the quantity lowers the
                             // total.
                             decimal e0 = d2 * e3 + e1;
-                            e2 = e0 - kcsl2;
+                            e2 = e0 - Math.Max(e1, kcsl2);
                             bool jd3 = false;
                             for (int j = 0; j < list.Count; j++)
                             {
@@ -179,10 +179,9 @@ public partial class BomListBuilder {
                             {
                                 list.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}", id2.ToString(), e0, kcsl2.ToString(), bm2, pm2, gg2,dw2, havebom2, lb2));
                             }
-                            // From this level down, only havebom is checked. An item is expanded
-                            // even when its stock covers the requirement, and its shortfall e2 may
-                            // then be zero or negative.
-                            if (havebom2 == 1)
+                            // Same rule as the levels above: expand only when the requirement
+                            // exceeds stock and the item has a bill.
+                            if (e0 > kcsl2 && havebom2 == 1)
                             {
                                 DataTable dt2 = Sub.GetDt(String.Format("select tb_04.i02 as id,tb_04.d01 as yl,tb_01.d04 as kcsl,tb_01.i05 as havebom,tb_01.s01 as bm,tb_01.s02 as pm,tb_01.s03 as gg,tb_01.s05 as dw,tb_01.s04 as lb from tb_01,tb_04 where tb_04.i01={0} and tb_01.id=tb_04.i02", id2));
                                 for (int k2 = 0; k2 < dt2.Rows.Count; k2++)
@@ -211,8 +210,9 @@ public partial class BomListBuilder {
                                     // e2 times the per-unit quantity k6, plus the amount already
                                     // recorded.
                                     decimal s0 = e2 * k6 + s2;
-                                    // k5 is the shortfall passed to the fourth component level.
-                                    k5 = s0 - kcsl3;
+                                    // k5 is the part of the shortfall not yet passed to the fourth
+                                    // component level.
+                                    k5 = s0 - Math.Max(s2, kcsl3);
                                     bool jd4 = false;
                                     for (int j = 0; j < list.Count; j++)
                                     {
@@ -229,9 +229,9 @@ public partial class BomListBuilder {
                                     {
                                         list.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}", id3.ToString(), s0, kcsl3.ToString(), bm3, pm3, gg3,dw3, havebom3, lb3));
                                     }
-                                    // As with the level above, expansion depends only on havebom
-                                    // and not on stock.
-                                    if (havebom3 == 1)
+                                    // As with the level above, expansion needs a bill and a
+                                    // requirement above stock.
+                                    if (s0 > kcsl3 && havebom3 == 1)
                                     {
                                         DataTable dt3 = Sub.GetDt(String.Format("select tb_04.i02 as id,tb_04.d01 as yl,tb_01.d04 as kcsl,tb_01.i05 as havebom,tb_01.s01 as bm,tb_01.s02 as pm,tb_01.s03 as gg,tb_01.s05 as dw,tb_01.s04 as lb from tb_01,tb_04 where tb_04.i01={0} and tb_01.id=tb_04.i02", id3));
                                         for (int k3 = 0; k3 < dt3.Rows.Count; k3++)
@@ -256,9 +256,10 @@ public partial class BomListBuilder {
                                                     h1 += Convert.ToDecimal(ts[1].Trim());
                                                 }
                                             }
-                                            // h2 is the shortfall used by the deepest level.
+                                            // h2 is the part of the shortfall not yet passed to the
+                                            // deepest level.
                                             decimal h0 = k5 * h3 + h1;
-                                            h2 = h0 - kcsl4;
+                                            h2 = h0 - Math.Max(h1, kcsl4);
                                             bool jd5 = false;
                                             for (int j = 0; j < list.Count; j++)
                                             {
