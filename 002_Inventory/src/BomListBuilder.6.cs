@@ -109,15 +109,14 @@ public partial class BomListBuilder
                             _yjz = _yjz + Convert.ToDecimal(vs[1].Trim());
                         }
                     }
-                    // Only the parent's shortfall drives component demand, scaled by usage and
-                    // added to what the component already has. For example, a shortfall of 6 with
-                    // usage 2 and 3 already listed gives 15. Against 5 in stock, the shortfall is
-                    // 10.
-                    _fyl = _cha * _ylz + _yjz;
-                    // This shortfall becomes the multiplier for the next level down. If it is zero
-                    // or negative, that level's demand is only what was already accumulated, or
-                    // less.
-                    _chaz = _fyl - _kcslz;
+                    // Only the part of the parent's shortfall not already expanded by earlier demand
+                    // drives component demand, scaled by usage and added to what the component
+                    // already has. For example, a shortfall of 6 with usage 2 and 3 already listed
+                    // gives 15. Against 5 in stock, the shortfall is 10.
+                    _fyl = (_cha - Math.Max(_yj - _kcsl, 0)) * _ylz + _yjz;
+                    // The part of this shortfall not already passed down by earlier demand becomes
+                    // the multiplier for the next level down.
+                    _chaz = _fyl - Math.Max(_yjz, _kcslz);
 
                     bool flagz = false;
                     for (int r = 0; r < list.Count; r++)
@@ -168,7 +167,7 @@ public partial class BomListBuilder
                             // The pattern is the same as one level up. For example, a parent
                             // shortfall of 10 with usage 0.5 and nothing listed yet gives 5.
                             _fyl1 = _chaz * _ylz1 + _yjz1;
-                            _chaz1 = _fyl1 - _kcslz1;
+                            _chaz1 = _fyl1 - Math.Max(_yjz1, _kcslz1);
 
                             bool flagz1 = false;
                             for (int r = 0; r < list.Count; r++)
@@ -188,10 +187,10 @@ public partial class BomListBuilder
                             }
 
                             #region bom孙子递归
-                            // From this level on, expansion is gated only by the bill-of-materials
-                            // flag, not by whether the component falls short. Components below may
-                            // then receive a zero or negative multiplier.
-                            if (_flagz1_bom == 1)
+                            // At this level, expansion requires a shortfall and a bill of materials.
+                            // Below this level, expansion is gated only by the bill-of-materials
+                            // flag, so components there may receive a zero or negative multiplier.
+                            if (_fyl1 > _kcslz1 && _flagz1_bom == 1)
                             {
                                 DataTable tx_pz1 = AppCore.Sub.GetDt("select tb_04.i02 as id,tb_04.d01 as yl,tb_01.d04 as kcsl,tb_01.i05 as havebom,tb_01.i06 as havegx,tb_01.s01 as bm,tb_01.s02 as pm,tb_01.s03 as gg,tb_01.s05 as dw from tb_01,tb_04 where tb_04.i01=" + _idz1 + " and tb_01.id=tb_04.i02");
                                 for (int sc1z1 = 0; sc1z1 < tx_pz1.Rows.Count; sc1z1++)
@@ -216,11 +215,11 @@ public partial class BomListBuilder
                                             _yjz1z1 = _yjz1z1 + Convert.ToDecimal(vs[1].Trim());
                                         }
                                     }
-                                    // A negative parent shortfall scales down here and can lower
-                                    // the total already recorded for this id. For example, -2 × 3
-                                    // + 10 gives 4.
+                                    // The parent shortfall scales by usage and adds to the total
+                                    // already recorded for this id. For example, 2 × 3 + 10
+                                    // gives 16.
                                     _fyl1z1 = _chaz1 * _ylz1z1 + _yjz1z1;
-                                    _chaz1z1 = _fyl1z1 - _kcslz1z1;
+                                    _chaz1z1 = _fyl1z1 - Math.Max(_yjz1z1, _kcslz1z1);
 
                                     bool flagz1z1 = false;
                                     for (int r = 0; r < list.Count; r++)
@@ -271,7 +270,7 @@ public partial class BomListBuilder
                                             // parent shortfall times usage, plus the amount
                                             // already recorded for the id.
                                             _fyl11 = _chaz1z1 * _yl11 + _yj11;
-                                            _cha11 = _fyl11 - _kcsl11;
+                                            _cha11 = _fyl11 - Math.Max(_yj11, _kcsl11);
 
                                             bool flag11 = false;
                                             for (int r = 0; r < list.Count; r++)
