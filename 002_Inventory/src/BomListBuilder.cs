@@ -28,7 +28,7 @@ public partial class BomListBuilder
         // steps.
         if (AppCore.AppSettings.CnDbType == 0)//access
         {
-            OleDbDataReader dr = AppCore.Sub.GetOleDbReader(sqlstr);
+            using (OleDbDataReader dr = AppCore.Sub.GetOleDbReader(sqlstr))
 
             while (dr.Read())
             {
@@ -49,12 +49,12 @@ public partial class BomListBuilder
                 cell.Value = dr["ysdh"].ToString();
                 row.Cells.Add(cell);
                 cell = new DataGridViewTextBoxCell();
-                // Dates go through their string form, so a null date gives an empty string and
-                // Convert.ToDateTime throws; the column shows only yyyy-MM-dd, dropping the time.
-                cell.Value = Convert.ToDateTime(dr["xdrq"].ToString()).ToString("yyyy-MM-dd");//开单日期
+                // Dates go through their string form and a null date shows as an empty cell; the
+                // column shows only yyyy-MM-dd, dropping the time.
+                cell.Value = Convert.IsDBNull(dr["xdrq"]) ? string.Empty : Convert.ToDateTime(dr["xdrq"].ToString()).ToString("yyyy-MM-dd");//开单日期
                 row.Cells.Add(cell);
                 cell = new DataGridViewTextBoxCell();
-                cell.Value = Convert.ToDateTime(dr["yjjhrq"].ToString()).ToString("yyyy-MM-dd");
+                cell.Value = Convert.IsDBNull(dr["yjjhrq"]) ? string.Empty : Convert.ToDateTime(dr["yjjhrq"].ToString()).ToString("yyyy-MM-dd");
                 row.Cells.Add(cell);
                 cell = new DataGridViewTextBoxCell();
                 cell.Value = dr["ddkh"].ToString();
@@ -124,7 +124,7 @@ public partial class BomListBuilder
 
         else if (AppCore.AppSettings.CnDbType == 1)//sql server
         {
-            SqlDataReader dr = AppCore.Sub.GetSqlReader(sqlstr);
+            using (SqlDataReader dr = AppCore.Sub.GetSqlReader(sqlstr))
 
             while (dr.Read())
             {
@@ -227,7 +227,7 @@ public partial class BomListBuilder
         dgv.Visible = false;
         if (AppCore.AppSettings.CnDbType == 0)//access
         {
-            OleDbDataReader dr = AppCore.Sub.GetOleDbReader(sqlstr);
+            using (OleDbDataReader dr = AppCore.Sub.GetOleDbReader(sqlstr))
 
             while (dr.Read())
             {
@@ -311,7 +311,7 @@ public partial class BomListBuilder
 
         else if (AppCore.AppSettings.CnDbType == 1)//sql server
         {
-            SqlDataReader dr = AppCore.Sub.GetSqlReader(sqlstr);
+            using (SqlDataReader dr = AppCore.Sub.GetSqlReader(sqlstr))
 
             while (dr.Read())
             {
@@ -536,6 +536,7 @@ public partial class BomListBuilder
                 Application.DoEvents();
 
             }
+            dr.Close();
             // Column 5 is the quantity column in the order the cells are added above (X, code,
             // name, spec, unit, quantity); moving a column means changing this index.
             dgvsum(dgv, 5, AppCore.AppSettings.XswFmtStr_Sl);
@@ -646,6 +647,7 @@ public partial class BomListBuilder
                 Application.DoEvents();
 
             }
+            dr.Close();
             dgvsum(dgv, 5, AppCore.AppSettings.XswFmtStr_Sl);
 
         }
@@ -653,8 +655,8 @@ public partial class BomListBuilder
         // Puts the current cell in the new-row line at column 1, which assumes AllowUserToAddRows
         // is on; otherwise NewRowIndex is -1 and the indexer throws.
         dgv.CurrentCell = dgv[1, dgv.NewRowIndex];
-        // Forces a collection after building many cell objects; the readers here are not closed or
-        // disposed in this method.
+        // Forces a collection after building many cell objects; the readers here are closed once
+        // their rows are read.
         GC.Collect();
     }
     #endregion
