@@ -93,6 +93,8 @@ namespace Inventory.UI
                 else
                 {
                     ResultMsg = string.Format("单号为【{0}】的单据处于已审核或者已结单状态，不可以删除！", danho);
+                    MessageBox.Show(ResultMsg, "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
                 }
 
             }
