@@ -436,7 +436,7 @@ namespace Inventory.UI
         {
             DataGridView dgv = (DataGridView)sender;
 
-            if (e.ColumnIndex != -1)
+            if (e.ColumnIndex != -1 && e.RowIndex != -1)
             {
                 if (dgv.Columns[e.ColumnIndex].Name == "del_fx")
                 {
