@@ -244,7 +244,7 @@ namespace Inventory.UI
             // totals and current-cell steps below still run.
             if (AppCore.AppSettings.CnDbType == 0)
             {
-                OleDbDataReader dr = AppCore.Sub.GetOleDbReader(sqlstr);
+                using (OleDbDataReader dr = AppCore.Sub.GetOleDbReader(sqlstr))
                 //取值并绑定数据
                 //加载数据
                 while (dr.Read())
@@ -378,7 +378,7 @@ namespace Inventory.UI
             }
             else if (AppCore.AppSettings.CnDbType == 1)
             {
-                SqlDataReader dr = AppCore.Sub.GetSqlReader(sqlstr);
+                using (SqlDataReader dr = AppCore.Sub.GetSqlReader(sqlstr))
                 //取值并绑定数据
                 while (dr.Read())
                 {
