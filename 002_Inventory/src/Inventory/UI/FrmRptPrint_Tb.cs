@@ -22,8 +22,8 @@ namespace Inventory.UI
         private ArrayList cslst = new ArrayList();   //参数列表
         private string DsName = string.Empty;        //数据集名称
         /// <summary>
-        /// Leaves Dt null, so the Load handler throws when it reads Dt.TableName. Use the
-        /// four-argument constructor to show a report.
+        /// Leaves Dt null, so the report gets no data. Use the four-argument constructor to show
+        /// a report.
         /// </summary>
         public FrmRptPrint_Tb()
         {
@@ -121,7 +121,7 @@ namespace Inventory.UI
             // "rpt\\jccmxb.rdlc".
             rptview.LocalReport.ReportPath = AppCore.AppSettings.AppPath + rptfilename + ".rdlc";
             //绑定数据
-            ReportDataSource myreportsource = new ReportDataSource(string.Format("printds_{0}", DsName), Dt.TableName);
+            ReportDataSource myreportsource = new ReportDataSource(string.Format("printds_{0}", DsName), Dt);
             // Clearing first keeps only this one source. Its name "printds_" + DsName must match
             // the data set name inside the .rdlc layout.
             rptview.LocalReport.DataSources.Clear();
