@@ -80,6 +80,7 @@ namespace Inventory.UI
                     // This lets the title update repaint between rows.
                     Application.DoEvents();
                 }
+                dr.Close();
             }
             else if (AppSettings.CnDbType == 1)
             {
@@ -105,6 +106,7 @@ namespace Inventory.UI
                     frm.Text = string.Format("{0}-正在生成数据，请稍等【{1}】", mm, k.ToString());
                     Application.DoEvents();
                 }
+                dr.Close();
             }
             // With no rows, lbl1 keeps whatever text it had before.
             if (dgv.Rows.Count > 0)
@@ -161,7 +163,7 @@ namespace Inventory.UI
             }
             // The last column is the add button. Clicking it runs the same return-and-close path
             // as a double-click.
-            if (e.ColumnIndex == Dgv.ColumnCount - 1)
+            if (e.RowIndex != -1 && e.ColumnIndex == Dgv.ColumnCount - 1)
             {
                 DgvHP_CellDoubleClick(Dgv, null);
             }
