@@ -2432,6 +2432,8 @@ namespace Inventory.UI
             // every row, which would otherwise let a second search start while the first is still
             // filling the grid.
             this.gp.Enabled = false;
+            try
+            {
 
             string _dj_yesterday = string.Empty, _dj_today = string.Empty;
             string sqlstr;
@@ -2852,9 +2854,13 @@ namespace Inventory.UI
                 ztl_lbl1.Text = "";
             }
 
-            this.gp.Enabled = true;
-            this.Cursor = Cursors.Default;
-            AppSettings.EndTD = true;
+            }
+            finally
+            {
+                this.gp.Enabled = true;
+                this.Cursor = Cursors.Default;
+                AppSettings.EndTD = true;
+            }
         }
 
         /// <summary>
@@ -3151,13 +3157,13 @@ namespace Inventory.UI
             //双击查看货品图片，
             if (e.RowIndex != -1 && dgv.CurrentRow.Index != -1 && dgv.CurrentRow.Index != dgv.NewRowIndex)
             {
-                // When picNameUseHpid is 1 the picture is the item code plus ".jpg" under zbDir,
-                // and nothing is shown if it is missing. Otherwise the file name comes from the
-                // hidden s20 column.
+                // When picNameUseHpid is 1 the picture is the item code plus ".jpg" under zbDir
+                // for OleDb and under AppPath otherwise, and nothing is shown if it is missing.
+                // Otherwise the file name comes from the hidden s20 column.
                 if (BomListBuilder.picNameUseHpid == 1)
                 {
                     string _hppic = "";
-                    _hppic = string.Format(@"{0}货品图片\{1}.jpg", BomListBuilder.zbDir, dgv["bm", e.RowIndex].Value.ToString());
+                    _hppic = string.Format(@"{0}货品图片\{1}.jpg", AppSettings.CnDbType == 0 ? BomListBuilder.zbDir : AppSettings.AppPath, dgv["bm", e.RowIndex].Value.ToString());
 
                     if (File.Exists(_hppic))
                     {
