@@ -66,7 +66,7 @@ AppCore.AppSettings.EndTD = false;
 			switch (StockFilter)
 			{
 				case 1:
-					mrows += " AND (d04 > d07 or d04 < d08)";
+					mrows += " AND (d04 > d07 and d04 < d08)";
 					break;
 				case 2:
 					mrows += " AND (d04 < d07)";
