@@ -29,6 +29,7 @@ namespace Inventory.UI
             // box.
             if (this.Tc.SelectedIndex == 0)
             {
+                tmpsqlstrlst.Clear();
                 foreach (DataGridViewRow item in this.dgvlb.Rows)
                 {
                     DataGridViewCheckBoxCell chk = (DataGridViewCheckBoxCell)item.Cells["chk"];
@@ -63,9 +64,9 @@ namespace Inventory.UI
                     }
                 }
 
-                // tmpsqlstrlst is not cleared before this batch, unlike the single-row branch
-                // below, so the batch runs whatever the list already holds. The grid is reloaded
-                // only when the call returns 1.
+                // tmpsqlstrlst is cleared before this batch, as in the single-row branch below,
+                // so the batch runs only the updates built above. The grid is reloaded only when
+                // the call returns 1.
                 exesqlreturn = AppCore.Sub.ExeSqlNonQuery(tmpsqlstrlst);
                 if (exesqlreturn == 1)
                 {
@@ -173,6 +174,12 @@ namespace Inventory.UI
                 // Full-width digits are converted to half-width before the number test, so input
                 // such as "１２" is accepted as 12.
                 if (BomListBuilder.IsQuanJiao(sl)) { sl = BomListBuilder.ToBanJiao(sl); }
+                if (BomListBuilder.IsQuanJiao(dj)) { dj = BomListBuilder.ToBanJiao(dj); }
+                if (string.IsNullOrEmpty(dj) || !BomListBuilder.IsNumberByRegex(dj))
+                {
+                    d["dj", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Dj, 0);
+                    dj = string.Format(AppCore.AppSettings.XswFmtStr_Dj, 0);
+                }
 
                 // An empty or non-numeric quantity falls back to 1 and an invalid price falls back
                 // to 0, so the product is always computable. For example, a quantity of "abc" with
@@ -278,13 +285,13 @@ namespace Inventory.UI
                 }
             }
 
-            // The quantity total is read from the new-row cell. This assumes dgvsum keeps totals
-            // on that row.
-            txtslsum.Text = d["sl", d.NewRowIndex].Value.ToString();
-
             // Columns 5 and 7 are totalled with the quantity and amount formats, so those column
             // positions must stay fixed.
             BomListBuilder.dgvsum(true, d, 5, AppCore.AppSettings.XswFmtStr_Sl, 7, AppCore.AppSettings.XswFmtStr_Je);
+
+            // The quantity total is read from the new-row cell. This assumes dgvsum keeps totals
+            // on that row.
+            txtslsum.Text = d["sl", d.NewRowIndex].Value.ToString();
         }
 
         /// <summary>
