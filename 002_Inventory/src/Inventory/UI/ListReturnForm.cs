@@ -284,6 +284,7 @@ namespace Inventory.UI
             //询问
             if (MessageBox.Show("单据删除后将不可恢复，您确定真的要删除吗？", "小贴士", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
             {
+                tmpsqlstrlst.Clear();
                 return;
             }
             // A return value of 1 is treated as success for the whole queued batch.
