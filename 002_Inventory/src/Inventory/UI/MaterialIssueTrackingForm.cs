@@ -185,7 +185,7 @@ namespace Inventory.UI
             // Both branches build identical rows.
             if (AppSettings.CnDbType == 0)
             {
-                OleDbDataReader rd = Sub.GetOleDbReader(sqlstr);
+                using (OleDbDataReader rd = Sub.GetOleDbReader(sqlstr))
                 while (rd.Read())
                 {
                     // DoEvents keeps the window painting and the progress title updating during a
@@ -496,7 +496,7 @@ namespace Inventory.UI
                 // The SQL Server branch mirrors the OleDb branch line for line, except that fields
                 // are converted from their string form. Changes to one branch need the same change
                 // in the other.
-                SqlDataReader rd = Sub.GetSqlReader(sqlstr);
+                using (SqlDataReader rd = Sub.GetSqlReader(sqlstr))
                 while (rd.Read())
                 {
                     Application.DoEvents();
@@ -1004,8 +1004,7 @@ namespace Inventory.UI
             {
                 bts1 = "自己设置" ;
                 ArrayList strSql = new ArrayList();
-                strSql.Add("delete from tb_07 where i99=1901");
-                strSql.Add(string.Format("insert into tb_07 (s02,i99) values ('{0}',1901)", bts1));
+                strSql.Add(string.Format("update tb_07 set s02='{0}' where i99=1901", bts1));
                 Sub.ExeSqlNonQuery(strSql);
             }
             lbldanzdy1.Text = bts1;
