@@ -269,9 +269,15 @@ namespace Inventory.UI
                         string kcdetailstr = AppCore.Sub.GetNewDanDetailSortStr(txtDanIDys.Tag.ToString().Trim(), dgvDetail.CurrentRow.Index);
                         kc = BomListBuilder.GetKcBySt(hpID, kcdetailstr, -1);
                     }
-                    // Only stock that is already zero or negative blocks the issue here. The
-                    // quantity already on other rows is not subtracted.
-                    if (kc[0] <= 0)
+                    // The quantity already on other rows of this item is subtracted from stock,
+                    // and the issue is blocked when nothing is left for this row.
+                    decimal qtyOther = sl;
+                    if (dgvDetail.CurrentCell.RowIndex < dgvDetail.Rows.Count - 1 && System.Convert.ToInt32(dgvDetail["bm", dgvDetail.CurrentCell.RowIndex].Tag.ToString()) == hpID)
+                    {
+                        qtyOther -= System.Convert.ToDecimal(dgvDetail["sl", dgvDetail.CurrentCell.RowIndex].EditedFormattedValue.ToString());
+                    }
+                    decimal qtyLeft = kc[0] - qtyOther;
+                    if (qtyLeft <= 0)
                     {
                         MessageBox.Show(String.Format("由于您在系统功能设置中开启了【货品库存数量不足时，禁止出库】\r\n\r\n并且货品：【{0}】在【{1}】日的库存数量为：【{2}】，所以不允许出库！", hpPM, OrderDatePicker.Value.ToString("yyyy-MM-dd"), string.Format(AppCore.AppSettings.XswFmtStr_Sl, kc[0])), "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
@@ -284,15 +290,14 @@ namespace Inventory.UI
                     dgvDetail["lb", dgvDetail.CurrentCell.RowIndex].Value = hpLb;
                     dgvDetail["dw", dgvDetail.CurrentCell.RowIndex].Value = hpDW;
                     dgvDetail["zl", dgvDetail.CurrentCell.RowIndex].Tag = hpDz.ToString();
-                    // The whole stock quantity becomes the row's quantity, and the weight is that
-                    // quantity times the unit weight. Example: kc[0]=4 and hpDz=2.5 gives zl=10.
-                    dgvDetail["sl", dgvDetail.CurrentCell.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Sl, kc[0]);
-                    dgvDetail["zl", dgvDetail.CurrentCell.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Sl, kc[0] * hpDz);
+                    // The stock left after the other rows becomes the row's quantity, and the weight
+                    // is that quantity times the unit weight. Example: 4 left and hpDz=2.5 gives zl=10.
+                    dgvDetail["sl", dgvDetail.CurrentCell.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Sl, qtyLeft);
+                    dgvDetail["zl", dgvDetail.CurrentCell.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Sl, qtyLeft * hpDz);
                     if (System.Convert.ToDecimal(OrderDatePicker.Value.ToString("yyyyMMdd")) >= System.Convert.ToDecimal(System.DateTime.Now.ToString("yyyyMMdd")))
                     {
-                        // je is set to the unit price even though sl was set to the full stock
-                        // quantity. The line amount then relies on whatever recalculation later
-                        // code performs.
+                        // je is set to the unit price here and is multiplied by the row quantity
+                        // once the price has been chosen.
                         if (AppCore.AppSettings.mrCkj == 0 && (!chkCbjck.Checked))
                         {
                             dgvDetail["dj", dgvDetail.CurrentCell.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Dj, hpCkj);
@@ -349,6 +354,10 @@ namespace Inventory.UI
                             dgvDetail["je", dgvDetail.CurrentCell.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Je, System.Convert.ToDecimal(dgvDetail["dj", dgvDetail.CurrentCell.RowIndex].Value.ToString()));
                         }
                         hpKcsl = hpcb[0]; hpKcjj = hpcb[1];
+                    }
+                    if (dgvDetail["dj", dgvDetail.CurrentCell.RowIndex].Value != null)
+                    {
+                        dgvDetail["je", dgvDetail.CurrentCell.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Je, System.Convert.ToDecimal(dgvDetail["dj", dgvDetail.CurrentCell.RowIndex].Value.ToString()) * qtyLeft);
                     }
                     // Only the Value of bz is cleared, so an overwritten row keeps its previous bz
                     // Tag.
