@@ -646,7 +646,7 @@ namespace Inventory.UI
         {
             DataGridView dgv = (DataGridView)sender;
             //在鼠标右击的这一点弹出一个菜单（菜单相对于Control客户区的绝对坐标） 
-            if (e.Button == MouseButtons.Right && dgv.CurrentCell != null && !string.IsNullOrEmpty(dgv.CurrentCell.Value.ToString()))
+            if (e.Button == MouseButtons.Right && dgv.CurrentCell != null && dgv.CurrentCell.Value != null && !string.IsNullOrEmpty(dgv.CurrentCell.Value.ToString()))
             {
                 menu01.Text = "复制【" + dgv.CurrentCell.Value.ToString() + "】";
             }
