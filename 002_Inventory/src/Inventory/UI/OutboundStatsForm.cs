@@ -136,7 +136,7 @@ namespace Inventory.UI
             // 验证实数： 
             String str1 = @"^([-]|[.]|[-.]|[0-9])[0-9]*[.]*[0-9]+$";
             // 验证整数： 
-            String str2 = @"^([-]|[0-9])[0-9]*$";
+            String str2 = @"^[-]?[0-9]+$";
             Regex NumRex = new Regex(@"(" + str1 + @")|(" + str2 + @")");
 
             // The text passes only if it contains no stray characters, no repeated dot or hyphen,
@@ -383,6 +383,7 @@ namespace Inventory.UI
                     frm.Text = String.Format("{0}-正在生成数据，请稍等【{1}】", tempFromStr, RowNum.ToString());
                     Application.DoEvents();
                 }
+                dr.Close();
             }
             else if (AppCore.AppSettings.CnDbType == 1)
             {
@@ -546,6 +547,7 @@ namespace Inventory.UI
                     frm.Text = String.Format("{0}-正在生成数据，请稍等【{1}】", tempFromStr, RowNum.ToString());
                     Application.DoEvents();
                 }
+                dr.Close();
             }
             // Columns 13 and 15 are csl and cje in the grid's column order (dh is 0 … dw is 12).
             // Adding, removing or reordering columns before them shifts which columns get
@@ -1556,7 +1558,7 @@ namespace Inventory.UI
                 if (BomListBuilder.picNameUseHpid == 1)
                 {
                     string PicPath = "";
-                    PicPath = String.Format("{0}货品图片\\{1}.jpg", BomListBuilder.zbDir, dgv["bm", e.RowIndex].Value.ToString());
+                    PicPath = String.Format("{0}货品图片\\{1}.jpg", AppCore.AppSettings.CnDbType == 0 ? BomListBuilder.zbDir : AppCore.AppSettings.AppPath, dgv["bm", e.RowIndex].Value.ToString());
                     
                     if (File.Exists(PicPath))
                     {
