@@ -300,6 +300,7 @@ namespace Inventory.UI
                     frm.Text = string.Format("{0}-正在生成数据，请稍等【{1}】", strBak, iRow.ToString());
                     System.Windows.Forms.Application.DoEvents();
                 }
+                objOdbcReader.Close();
             }
             else if (AppSettings.CnDbType == 1)
             {
@@ -412,6 +413,7 @@ namespace Inventory.UI
                     frm.Text = string.Format("{0}-正在生成数据，请稍等【{1}】", strBak, iRow.ToString());
                     System.Windows.Forms.Application.DoEvents();
                 }
+                objSqlReader.Close();
             }
             // Columns 9 and 11 are csl and cje in the designer order (xgdw=0 … dw=8, csl=9,
             // cdj=10, cje=11, s20=12). Cells above are added in exactly that order, so adding,
@@ -1013,7 +1015,7 @@ namespace Inventory.UI
                 if (BomListBuilder.picNameUseHpid == 1)
                 {
                     string strPicPath = "";
-                    strPicPath = string.Format("{0}货品图片\\{1}.jpg", BomListBuilder.zbDir, objDgv["bm", e.RowIndex].Value.ToString());
+                    strPicPath = string.Format("{0}货品图片\\{1}.jpg", AppSettings.CnDbType == 0 ? BomListBuilder.zbDir : AppSettings.AppPath, objDgv["bm", e.RowIndex].Value.ToString());
                     if (System.IO.File.Exists(strPicPath))
                     {
                         System.Diagnostics.Process.Start(strPicPath);
