@@ -84,11 +84,11 @@ namespace Inventory.UI
         private void dgvBom_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             DataGridView dgv1 = dgvBom;
-            if (dgv1.CurrentCell != null && dgv1.CurrentCell.Value.ToString().Trim().Length > 0 && dgv1.CurrentRow.Index != dgv1.NewRowIndex)
+            if (dgv1.CurrentCell != null && dgv1.CurrentCell.Value != null && dgv1.CurrentCell.Value.ToString().Trim().Length > 0 && dgv1.CurrentRow.Index != dgv1.NewRowIndex)
             {
                 dgv1.CurrentCell.ContextMenuStrip = mnuBom;
             }
-            if (dgv1.Columns[e.ColumnIndex].Name == "delBom")
+            if (e.ColumnIndex >= 0 && dgv1.Columns[e.ColumnIndex].Name == "delBom")
             {
                 mnuDelPj_Click(null, null);
             }
@@ -153,7 +153,10 @@ namespace Inventory.UI
                 {
                     dgv1["je", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Je, Convert.ToDecimal(txt1));
                 }
-                dgv1["dj", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Dj, Convert.ToDecimal(txt1) / Convert.ToDecimal(txt0));
+                if (Convert.ToDecimal(txt0) != 0)
+                {
+                    dgv1["dj", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Dj, Convert.ToDecimal(txt1) / Convert.ToDecimal(txt0));
+                }
                 BomListBuilder.dgvsum(true, dgv1, 4, AppCore.AppSettings.XswFmtStr_Sl, 6, AppCore.AppSettings.XswFmtStr_Je);
             }
         }
@@ -566,7 +569,7 @@ namespace Inventory.UI
             int rIndex = -1;
             if (DgvXm.Rows.Count > 0)
             {
-                if (DgvXm.CurrentRow.Index != -1)
+                if (DgvXm.CurrentRow != null && DgvXm.CurrentRow.Index != -1)
                 {
                     rIndex = DgvXm.CurrentRow.Index;
                 }
@@ -593,7 +596,7 @@ namespace Inventory.UI
             int rIndex = -1;
             if (DgvXm.Rows.Count > 0)
             {
-                if (DgvXm.CurrentRow.Index != -1)
+                if (DgvXm.CurrentRow != null && DgvXm.CurrentRow.Index != -1)
                 {
                     rIndex = DgvXm.CurrentRow.Index;
                 }
