@@ -553,6 +553,7 @@ namespace Inventory.UI
                 if (tsbQX.Visible)
                 {
                     TcXM.SelectedIndex = 1;
+                    e.Cancel = true;
                 }
             }
             else if (e.TabPageIndex == 1)
@@ -609,7 +610,7 @@ namespace Inventory.UI
             if (e.Button == MouseButtons.Right)
             {
                 // The menu texts are only updated for a right-click on a non-empty cell.
-                if (dgv.CurrentCell != null && !string.IsNullOrEmpty(dgv.CurrentCell.Value.ToString()))
+                if (dgv.CurrentCell != null && !string.IsNullOrEmpty(Convert.ToString(dgv.CurrentCell.Value)))
                 {
                     //显示鼠标右键菜单  
                     menu01.Text = "复制【" + dgv.CurrentCell.Value.ToString() + "】";
@@ -758,11 +759,11 @@ namespace Inventory.UI
         {
             DataGridView dgv = dgvgx;
             // The process context menu is only attached to non-empty cells of saved rows.
-            if (dgv.CurrentCell != null && dgv.CurrentCell.Value.ToString().Trim().Length > 0 && dgv.CurrentRow.Index != dgv.NewRowIndex)
+            if (dgv.CurrentCell != null && Convert.ToString(dgv.CurrentCell.Value).Trim().Length > 0 && dgv.CurrentRow.Index != dgv.NewRowIndex)
                 dgv.CurrentCell.ContextMenuStrip = mnuGx;
 
             // A click in the delGx column runs the delete-process menu action directly.
-            if (dgv.Columns[e.ColumnIndex].Name == "delGx")
+            if (e.ColumnIndex >= 0 && dgv.Columns[e.ColumnIndex].Name == "delGx")
             {
                 mnuGx_002_Click(null, null);
             }
@@ -773,7 +774,7 @@ namespace Inventory.UI
             if (tsbQX.Visible && e.RowIndex != -1)
             {
                 //在第二列显示工序选择窗口
-                if (dgvgx.Columns[e.ColumnIndex].Name == "gxmc")
+                if (e.ColumnIndex >= 0 && dgvgx.Columns[e.ColumnIndex].Name == "gxmc")
                 {
                     // A click in the gxmc column opens the process picker. The chosen process
                     // comes back through selectgx_MyEvnt.
