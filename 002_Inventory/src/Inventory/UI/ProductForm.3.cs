@@ -114,7 +114,7 @@ namespace Inventory.UI
 
                 // NewRowIndex is the grid's blank entry row. Stopping one above it keeps a real
                 // step from being swapped into the placeholder.
-                if (this.dgvgx.CurrentRow.Index == this.dgvgx.NewRowIndex - 1)
+                if (this.dgvgx.CurrentRow.Index + 1 >= this.dgvgx.Rows.Count || this.dgvgx.CurrentRow.Index + 1 == this.dgvgx.NewRowIndex)
                 {
                     MessageBox.Show("已经是最后一道工序了！不能再往下移了！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
