@@ -641,8 +641,8 @@ namespace Inventory.UI {
             }
 
             if (e.RowIndex != -1 && dgv.CurrentCell != null && dgv.Rows.Count > 0) {
-                LblID.Text = dgv.Rows[e.RowIndex].Cells["id"].Value.ToString();
-                CmbBm.Text = dgv.Rows[e.RowIndex].Cells["bm"].Value.ToString();
+                LblID.Text = Convert.ToString(dgv.Rows[e.RowIndex].Cells["id"].Value);
+                CmbBm.Text = Convert.ToString(dgv.Rows[e.RowIndex].Cells["bm"].Value);
                 // Tag records the code of the clicked row, which tsbXG_Click checks before
                 // allowing an edit.
                 CmbBm.Tag = CmbBm.Text;
