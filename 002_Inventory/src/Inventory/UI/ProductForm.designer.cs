@@ -12,7 +12,7 @@ namespace Inventory.UI
               
                 if (AppCore.AppSettings.CnDbType == 0)
                 {
-                    System.Data.OleDb.OleDbDataReader rds = AppCore.Sub.GetOleDbReader(string.Format("SELECT top 1 * FROM TB_01 where id={0}", hpid));
+                    using (System.Data.OleDb.OleDbDataReader rds = AppCore.Sub.GetOleDbReader(string.Format("SELECT top 1 * FROM TB_01 where id={0}", hpid)))
 
                     while (rds.Read())
                     {
@@ -166,7 +166,7 @@ namespace Inventory.UI
                                 rw.Cells.Add(cel);
 
                                 cel = new System.Windows.Forms.DataGridViewTextBoxCell();
-                                cel.Value = string.Format(AppCore.AppSettings.XswFmtStr_Sl, Convert.ToDecimal(strs[7]));
+                                cel.Value = string.Format(AppCore.AppSettings.XswFmtStr_Sl, kcs);
                                 rw.Cells.Add(cel);
 
                                 cel = new System.Windows.Forms.DataGridViewTextBoxCell();
@@ -183,11 +183,11 @@ namespace Inventory.UI
                                 if (xy.Count > 0)
                                 {
                                     xy.Sort();
-                                    lblBom.Text = string.Format("{0} 的现有成品库存数为：{1} 当前库存零配件可组装数为：{2}", CmbBm.Text, string.Format(AppCore.AppSettings.XswFmtStr_Sl, Convert.ToDecimal(rds["D01"])), string.Format(AppCore.AppSettings.XswFmtStr_Sl, Convert.ToDecimal(xy[0])));
+                                    lblBom.Text = string.Format("{0} 的现有成品库存数为：{1} 当前库存零配件可组装数为：{2}", CmbBm.Text, string.Format(AppCore.AppSettings.XswFmtStr_Sl, Convert.ToDecimal(rds["D04"])), string.Format(AppCore.AppSettings.XswFmtStr_Sl, Convert.ToDecimal(xy[0])));
                                 }
                                 else
                                 {
-                                    lblBom.Text = string.Format("{0} 的现有成品库存数为：{1} 当前库存零配件可组装数为：0", CmbBm.Text, string.Format(AppCore.AppSettings.XswFmtStr_Sl, Convert.ToDecimal(rds["D01"])));
+                                    lblBom.Text = string.Format("{0} 的现有成品库存数为：{1} 当前库存零配件可组装数为：0", CmbBm.Text, string.Format(AppCore.AppSettings.XswFmtStr_Sl, Convert.ToDecimal(rds["D04"])));
                                 }
                                 lblBom.Visible = true;
                             }
@@ -405,7 +405,7 @@ namespace Inventory.UI
                 }
                 else
                 {
-                    System.Data.SqlClient.SqlDataReader rds = AppCore.Sub.GetSqlReader(string.Format("SELECT top 1 * FROM TB_01 where id={0}", hpid));
+                    using (System.Data.SqlClient.SqlDataReader rds = AppCore.Sub.GetSqlReader(string.Format("SELECT top 1 * FROM TB_01 where id={0}", hpid)))
 
                     while (rds.Read())
                     {
