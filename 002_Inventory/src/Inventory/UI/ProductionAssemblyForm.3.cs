@@ -137,7 +137,8 @@ namespace Inventory.UI
                 }
                 // NewRowIndex - 1 is the last data row, which is the row just added when the quick
                 // list is shown.
-                ListGrid.CurrentCell = ListGrid[0, ListGrid.NewRowIndex - 1];
+                if (chkEasyShow.Checked)
+                    ListGrid.CurrentCell = ListGrid[0, ListGrid.NewRowIndex - 1];
             }
             else
             {
