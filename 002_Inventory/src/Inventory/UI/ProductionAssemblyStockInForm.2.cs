@@ -251,9 +251,8 @@ namespace Inventory.UI
                         this.ListGrid.Rows.Add(dgvr); Application.DoEvents();
                     }
                     // This selects the row just added, which is the last row before the new row.
-                    // It throws if the list has no real rows, and the outer catch then silently
-                    // skips everything after it.
-                    ListGrid.CurrentCell = ListGrid[0, ListGrid.NewRowIndex - 1];
+                    // It is skipped if the list has no real rows.
+                    if (ListGrid.NewRowIndex > 0) { ListGrid.CurrentCell = ListGrid[0, ListGrid.NewRowIndex - 1]; }
                 }
                 else
                 {
@@ -340,8 +339,9 @@ namespace Inventory.UI
                     tsbSh_Click(null,null);
                 }
             }
-            catch 
+            catch (Exception ee)
             {
+                MessageBox.Show(ee.Message);
             }
             #endregion
             
@@ -454,8 +454,10 @@ namespace Inventory.UI
                     }
                 }
             }
-            catch 
+            catch (Exception ee)
             {
+                this.ProductionNo.Text = ""; this.ProductionNo.Tag = string.Empty;
+                MessageBox.Show(ee.Message);
             }
         }
 
@@ -475,11 +477,11 @@ namespace Inventory.UI
         /// <summary>明细列表编辑框按键事件/// </summary>
         private void txtEditBoxByOne_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // The editing TextBox's parent is taken to be the grid. Column 4 accepts digits only.
+            // The editing TextBox's parent is taken to be the grid. Column 5 accepts digits only.
             DataGridView dgv=(DataGridView)((TextBox)sender).Parent;
             if(dgv.CurrentCell!=null)
             {
-                if(dgv.CurrentCell.ColumnIndex==4)
+                if(dgv.CurrentCell.ColumnIndex==5)
                 {
                     BomListBuilder.OnlyEnterNumber(sender, e);
                 }
