@@ -615,6 +615,7 @@ namespace Inventory.UI
             
             // On the list tab, every ticked row is handled. On the detail tab, only the order
             // currently open is handled.
+            pendingSqlList.Clear();
             if (Tc.SelectedIndex==0)
             {
                 foreach (DataGridViewRow dgvx in listGrid.Rows)
