@@ -191,7 +191,10 @@ namespace Inventory.UI
                 }
                 // NewRowIndex - 1 is the last real row, which after an add is the order just
                 // saved.
-                listGrid.CurrentCell = listGrid[0, listGrid.NewRowIndex - 1];
+                if (listGrid.NewRowIndex > 0)
+                {
+                    listGrid.CurrentCell = listGrid[0, listGrid.NewRowIndex - 1];
+                }
 
             }
             else        //修改
