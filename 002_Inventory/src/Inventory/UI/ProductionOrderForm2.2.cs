@@ -34,6 +34,8 @@ namespace Inventory.UI
 
             if (mainTabControl.SelectedIndex == 0)//批量审核
             {
+                pendingSqlList.Clear();
+                System.Collections.ArrayList mylist = new System.Collections.ArrayList();
                 foreach (DataGridViewRow row in listGrid.Rows)
                 {
                     DataGridViewCheckBoxCell chk = (DataGridViewCheckBoxCell)row.Cells["chk"];
@@ -50,6 +52,7 @@ namespace Inventory.UI
                             // The audit sets i01 to 1 and records the operator's name in s08. It
                             // is keyed by the order number in s01.
                             pendingSqlList.Add(string.Format("update tb_55 set i01=1, s08='{0}' where s01='{1}'", SqlText(AppSettings.CurrentOperator.Name), SqlText(scd)));
+                            mylist.Add(scd);
                             sh_ok_count++;
                         }
                         else
@@ -63,8 +66,6 @@ namespace Inventory.UI
                 exesqlreturn = Sub.ExeSqlNonQuery(pendingSqlList);
                 if (exesqlreturn == 1)
                 {
-                    System.Collections.ArrayList mylist = new System.Collections.ArrayList();
-                    mylist.Add(productionNoTextBox.Text);
 
                     bool issuccess = BomListBuilder.pass_scd(mylist);
                     if (issuccess)
@@ -150,6 +151,7 @@ namespace Inventory.UI
             string str_msg = string.Empty;
             if (mainTabControl.SelectedIndex == 0)//批量反审
             {
+                pendingSqlList.Clear();
                 foreach (DataGridViewRow row in listGrid.Rows)
                 {
                     DataGridViewCheckBoxCell chk = (DataGridViewCheckBoxCell)row.Cells["chk"];
@@ -191,9 +193,9 @@ namespace Inventory.UI
                     return;
                 }
                 string scd = productionNoTextBox.Text;
-                // Any text other than "审核人：-" means the order is audited. Here the
-                // process-analysis audit state is not checked.
-                if (lblright.Text.Trim() != "审核人：-")
+                // Any text other than "审核人：-" means the order is audited. The
+                // process-analysis audit state must still be "-".
+                if (lblright.Text.Trim() != "审核人：-" && listGrid["gxshr", listGrid.CurrentRow.Index].Value.ToString().Trim() == "-")
                 {
                     pendingSqlList.Clear();
                     pendingSqlList.Add(string.Format("update tb_55 set i01=0, s08='{0}' where s01='{1}'", "-", SqlText(scd)));
@@ -288,6 +290,7 @@ namespace Inventory.UI
             string str_msg = string.Empty;
             if (mainTabControl.SelectedIndex == 0)//批量结单
             {
+                pendingSqlList.Clear();
                 foreach (DataGridViewRow row in listGrid.Rows)
                 {
                     DataGridViewCheckBoxCell chk = (DataGridViewCheckBoxCell)row.Cells["chk"];
@@ -366,6 +369,7 @@ namespace Inventory.UI
             string str_msg = string.Empty;
             if (mainTabControl.SelectedIndex == 0)//批量反结
             {
+                pendingSqlList.Clear();
                 foreach (DataGridViewRow row in listGrid.Rows)
                 {
                     DataGridViewCheckBoxCell chk = (DataGridViewCheckBoxCell)row.Cells["chk"];
