@@ -148,7 +148,7 @@ namespace Inventory.UI
             DataGridView dvg4 = (DataGridView)sender;
             // The new row holds the totals and must never be deleted, so a click on its delete
             // cell is ignored.
-            if ((e.ColumnIndex != -1) && dvg4.Columns[e.ColumnIndex].Name == "del_Fx" && dvg4.CurrentRow.Index != dvg4.NewRowIndex)
+            if ((e.RowIndex != -1) && (e.ColumnIndex != -1) && dvg4.Columns[e.ColumnIndex].Name == "del_Fx" && dvg4.CurrentRow.Index != dvg4.NewRowIndex)
             {
                 dvg4.Rows.RemoveAt(dvg4.CurrentRow.Index);
                 // A count above one means data rows remain besides the totals row, so every
