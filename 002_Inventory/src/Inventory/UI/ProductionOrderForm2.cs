@@ -21,8 +21,9 @@ namespace Inventory.UI
             {//简洁模式
                 // An s08 value of '-' is what the delete check treats as "not audited", so this
                 // compact list leaves out those orders. The dates are written as yyyy-MM-dd
-                // between AppSettings.dateStr delimiters, with no time part.
-                lbshowsql = string.Format("select s01 as scdh,s02 as ysdh,s03 as ddkh,s04 as scbm,s06 as jbr,s07 as zdr,s08 as shr,s09 as djfz,i01 as sczt,dt01 as xdrq,dt02 as yjwcrq,d01 as scsl,st,s11 as jdr,s12 as gxshr,s13 as danzdy1 from tb_55 where i99=0 and s08<>'-' and (dt01 between {0}{1}{0} and {0}{2}{0})", AppSettings.dateStr, orderDateFromPicker.Value.ToString("yyyy-MM-dd"), orderDateToPicker.Value.ToString("yyyy-MM-dd"));
+                // between AppSettings.dateStr delimiters, with 00:00:00 on the start date and
+                // 23:59:59 on the end date.
+                lbshowsql = string.Format("select s01 as scdh,s02 as ysdh,s03 as ddkh,s04 as scbm,s06 as jbr,s07 as zdr,s08 as shr,s09 as djfz,i01 as sczt,dt01 as xdrq,dt02 as yjwcrq,d01 as scsl,st,s11 as jdr,s12 as gxshr,s13 as danzdy1 from tb_55 where i99=0 and s08<>'-' and (dt01 between {0}{1}{0} and {0}{2}{0})", AppSettings.dateStr, orderDateFromPicker.Value.ToString("yyyy-MM-dd 00:00:00"), orderDateToPicker.Value.ToString("yyyy-MM-dd 23:59:59"));
                 if (chkyjwcrq_cz.Checked)
                 {
                     sczendsql += string.Format(" and (dt02 between {0}{1}{0} and {0}{2}{0})", AppSettings.dateStr, dtyjwcrqfrom.Value.ToString("yyyy-MM-dd"), dtyjwcrqto.Value.ToString("yyyy-MM-dd"));
@@ -454,6 +455,29 @@ namespace Inventory.UI
                         sczendsql += string.Format(" and (tb_55.s09 <> '{0}')", EscapeSql(djfzcz.Text));
                     }
                 }
+                if (chkyjwcrq_cz.Checked)
+                {
+                    sczendsql += string.Format(" and (tb_55.dt02 between {0}{1}{0} and {0}{2}{0})", AppSettings.dateStr, dtyjwcrqfrom.Value.ToString("yyyy-MM-dd"), dtyjwcrqto.Value.ToString("yyyy-MM-dd"));
+                }
+                if (!string.IsNullOrEmpty(txtdanzdy1_cz.Text))
+                {
+                    if (string.IsNullOrEmpty(gxfdanzdy1.Text) || gxfdanzdy1.Text == "包含")
+                    {
+                        sczendsql += string.Format(" and (tb_55.s13 like '{0}{1}{0}')", AppSettings.likeStr, EscapeSql(txtdanzdy1_cz.Text));
+                    }
+                    else if (gxfdanzdy1.Text == "不包含")
+                    {
+                        sczendsql += string.Format(" and (tb_55.s13 not like '{0}{1}{0}')", AppSettings.likeStr, EscapeSql(txtdanzdy1_cz.Text));
+                    }
+                    else if (gxfdanzdy1.Text == "等于")
+                    {
+                        sczendsql += string.Format(" and (tb_55.s13 = '{0}')", EscapeSql(txtdanzdy1_cz.Text));
+                    }
+                    else if (gxfdanzdy1.Text == "不等于")
+                    {
+                        sczendsql += string.Format(" and (tb_55.s13 <> '{0}')", EscapeSql(txtdanzdy1_cz.Text));
+                    }
+                }
                 // Same rule as the compact branch: an invalid quantity is cleared and adds no
                 // condition.
                 if (!string.IsNullOrEmpty(scslcz.Text) && BomListBuilder.IsNumberByRegex(scslcz.Text))
@@ -624,12 +648,6 @@ namespace Inventory.UI
                         pendingSqlList.Add(string.Format("delete from tb_55 where s01='{0}'", EscapeSql(djh)));
                         pendingSqlList.Add(string.Format("delete from tb_55b where s10='{0}'", EscapeSql(djh)));
                         resultstr = string.Format("单号为【{0}】的生产单已经成功删除了！", djh);
-                        if (listGrid.CurrentRow != null)
-                        {
-                            // The row is dropped from the grid directly, so the list does not have
-                            // to be reloaded from the database.
-                            listGrid.Rows.RemoveAt(listGrid.CurrentRow.Index); //将当前选以初的移走，节约大量的数据重新加载时间
-                        }
                     }
                     else
                     {//已经被审核、已经被结单
@@ -657,6 +675,12 @@ namespace Inventory.UI
                     // On the list tab the query is run again, so deleted orders disappear and the
                     // refused ones stay visible.
                     Bt_Cz_Click(null, null);//重新执行查询
+                }
+                else if (pendingSqlList.Count > 0 && listGrid.CurrentRow != null)
+                {
+                    // The deleted order's row is dropped from the grid directly, so the list
+                    // does not have to be reloaded from the database.
+                    listGrid.Rows.RemoveAt(listGrid.CurrentRow.Index); //将当前选以初的移走，节约大量的数据重新加载时间
                 }
                 MessageBox.Show(string.Format(resultstr, i.ToString()), "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
