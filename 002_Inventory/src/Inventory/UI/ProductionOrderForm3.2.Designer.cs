@@ -23,6 +23,14 @@ namespace Inventory.UI
 
 					//用量
 					string ylsl = dgvmx_Fx.Rows[e.RowIndex].Cells["ylsl_Fx"].EditedFormattedValue.ToString();
+					if (BomListBuilder.IsQuanJiao(ylsl))
+					{
+						ylsl = BomListBuilder.ToBanJiao(ylsl);
+					}
+					if (string.IsNullOrEmpty(ylsl) || !BomListBuilder.IsNumberByRegex(ylsl))
+					{
+						ylsl = string.Format(AppCore.AppSettings.XswFmtStr_Sl, 0);
+					}
 					//数量出入库量
 					string sl = dgvmx_Fx.Rows[e.RowIndex].Cells["sl_Fx"].EditedFormattedValue.ToString();
 					if (BomListBuilder.IsQuanJiao(sl))
