@@ -160,7 +160,10 @@ namespace Inventory.UI
 
                     // NewRowIndex - 1 is the last real row, which is the one just appended when
                     // easy show is on.
-                    listGrid.CurrentCell = listGrid[0, listGrid.NewRowIndex - 1];
+                    if (listGrid.NewRowIndex > 0)
+                    {
+                        listGrid.CurrentCell = listGrid[0, listGrid.NewRowIndex - 1];
+                    }
                 }
                 else
                 {
@@ -256,8 +259,9 @@ namespace Inventory.UI
                     tsbSh_Click(null, null);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
 
