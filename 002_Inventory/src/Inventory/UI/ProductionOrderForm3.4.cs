@@ -29,11 +29,11 @@ namespace Inventory.UI
                     // CnDbType 0 takes Access-style date literals wrapped in '#'; any other value
                     // takes quoted strings. Both branches must keep the same select list, because
                     // the grid binds to these aliases (scdh, sczt, scsl and so on).
-                    strSql = string.Format(@"select s01 as scdh,s02 as ysdh,s03 as ddkh,s04 as scbm,s06 as jbr,s07 as zdr,s08 as shr,s09 as djfz,i01 as sczt,dt01 as xdrq,dt02 as yjwcrq,d01 as scsl,st,s11 as jdr,s12 as gxshr,s13 as danzdy1 from tb_55 where i99=0 and i01=1 and (dt01 between #{0}# and #{1}#)", orderDateFromPicker.Value.ToString("yyyy-MM-dd"), orderDateToPicker.Value.ToString("yyyy-MM-dd"));
+                    strSql = string.Format(@"select s01 as scdh,s02 as ysdh,s03 as ddkh,s04 as scbm,s06 as jbr,s07 as zdr,s08 as shr,s09 as djfz,i01 as sczt,dt01 as xdrq,dt02 as yjwcrq,d01 as scsl,st,s11 as jdr,s12 as gxshr,s13 as danzdy1 from tb_55 where i99=0 and i01=1 and (dt01 between #{0}# and #{1}#)", orderDateFromPicker.Value.ToString("yyyy-MM-dd 00:00:00"), orderDateToPicker.Value.ToString("yyyy-MM-dd 23:59:59"));
                 }
                 else
                 {
-                    strSql = string.Format(@"select s01 as scdh,s02 as ysdh,s03 as ddkh,s04 as scbm,s06 as jbr,s07 as zdr,s08 as shr,s09 as djfz,i01 as sczt,dt01 as xdrq,dt02 as yjwcrq,d01 as scsl,st,s11 as jdr,s12 as gxshr,s13 as danzdy1 from tb_55 where i99=0 and i01=1 and (dt01 between '{0}' and '{1}')", orderDateFromPicker.Value.ToString("yyyy-MM-dd"), orderDateToPicker.Value.ToString("yyyy-MM-dd"));
+                    strSql = string.Format(@"select s01 as scdh,s02 as ysdh,s03 as ddkh,s04 as scbm,s06 as jbr,s07 as zdr,s08 as shr,s09 as djfz,i01 as sczt,dt01 as xdrq,dt02 as yjwcrq,d01 as scsl,st,s11 as jdr,s12 as gxshr,s13 as danzdy1 from tb_55 where i99=0 and i01=1 and (dt01 between '{0}' and '{1}')", orderDateFromPicker.Value.ToString("yyyy-MM-dd 00:00:00"), orderDateToPicker.Value.ToString("yyyy-MM-dd 23:59:59"));
                 }
                 //预计完成日期
                 if (chkyjwcrq_cz.Checked == true)
@@ -332,8 +332,8 @@ namespace Inventory.UI
                 if (AppCore.AppSettings.CnDbType == 0)
                 {
                     // The detail query uses full-day bounds (00:00:00 to 23:59:59), so orders
-                    // placed at any time on the last day are included. The summary query passes
-                    // bare dates instead.
+                    // placed at any time on the last day are included. The summary query uses
+                    // the same bounds.
                     strSql = string.Format(@"select tb_55.s01 as scdh,tb_55.s02 as ysdh,tb_55.s03 as ddkh,tb_55.s04 as scbm,tb_55.s06 as jbr,tb_55.s07 as zdr,tb_55.s08 as shr,tb_55.s09 as djfz,tb_55.s13 as danzdy1,tb_55.st as st,tb_55.i01 as sczt,tb_55.dt01 as xdrq,tb_55.dt02 as yjwcrq,tb_55.s11 as jdr,tb_55.s12 as gxshr,tb_01.s01 as hpbm,tb_01.s02 as hppm,tb_01.s03 as ggxh,tb_01.s05 as dw,tb_55b.d01 as scsl,tb_55b.s04 as zdy1,tb_55b.s05 as zdy2,tb_55b.s06 as zdy3,tb_55b.s07 as zdy4,tb_55b.s08 as zdy5,tb_55b.s09 as hpbz from tb_01,tb_55,tb_55b where tb_55b.i99=0 and (tb_55.dt01 between #{0}# and #{1}#) and tb_55.s01=tb_55b.s10 and tb_55b.i01=tb_01.id", orderDateFromPicker.Value.ToString("yyyy-MM-dd 00:00:00"), orderDateToPicker.Value.ToString("yyyy-MM-dd 23:59:59"));
                 }
                 else
@@ -540,6 +540,41 @@ namespace Inventory.UI
                     }
                 }
                 #endregion
+
+                #region 单据自定义1
+                if (!string.IsNullOrEmpty(customSearchCombo1.Text))
+                {
+                    if (string.IsNullOrEmpty(customFilter1.Text) || customFilter1.Text == "包含")
+                    {
+                        strWhere += string.Format(" and (tb_55.s13 like '%{0}%')", QuoteSqlText(customSearchCombo1.Text));
+                    }
+                    else if (customFilter1.Text == "不包含")
+                    {
+                        strWhere += string.Format(" and (tb_55.s13 not like '%{0}%')", QuoteSqlText(customSearchCombo1.Text));
+                    }
+                    else if (customFilter1.Text == "等于")
+                    {
+                        strWhere += string.Format(" and (tb_55.s13 = '{0}')", QuoteSqlText(customSearchCombo1.Text));
+                    }
+                    else if (customFilter1.Text == "不等于")
+                    {
+                        strWhere += string.Format(" and (tb_55.s13 <> '{0}')", QuoteSqlText(customSearchCombo1.Text));
+                    }
+                }
+                #endregion
+
+                //预计完成日期
+                if (chkyjwcrq_cz.Checked == true)
+                {
+                    if (AppCore.AppSettings.CnDbType == 0)
+                    {
+                        strWhere += string.Format(" and (tb_55.dt02 between #{0}# and #{1}#)", expectedFromPicker.Value.ToString("yyyy-MM-dd"), expectedToPicker.Value.ToString("yyyy-MM-dd"));
+                    }
+                    else
+                    {
+                        strWhere += string.Format(" and (tb_55.dt02 between '{0}' and '{1}')", expectedFromPicker.Value.ToString("yyyy-MM-dd"), expectedToPicker.Value.ToString("yyyy-MM-dd"));
+                    }
+                }
 
                 #region 条目数量
                 if (!(string.IsNullOrEmpty(scslcz.Text)) && BomListBuilder.IsNumberByRegex(scslcz.Text))
