@@ -55,6 +55,7 @@ namespace Inventory.UI
 
                 // EditedFormattedValue is read rather than Value so that a tick still being edited
                 // in the current cell is counted.
+                pendingSqlList.Clear();
                 foreach (DataGridViewRow myrow in listGrid.Rows)
                 {
                     DataGridViewCheckBoxCell checkCell = (DataGridViewCheckBoxCell)myrow.Cells["chk"];
@@ -67,8 +68,8 @@ namespace Inventory.UI
                         // rows get an update, every other ticked row adds to the failure count.
                         if (myrow.Cells["shr"].Value.ToString().Trim() == "-" && myrow.Cells["scdh"].Value.ToString() != "请选择生产部门")
                         {
-                            // pendingSqlList is a form field and is not cleared on this path, so
-                            // whatever it already holds runs again with this batch.
+                            // pendingSqlList is a form field and is cleared before the loop, so
+                            // only this batch runs.
                             pendingSqlList.Add(string.Format("update tb_55 set i01=1, s08='{0}' where s01='{1}'", SqlText(AppCore.AppSettings.CurrentOperator.Name), SqlText(mydh)));
 
                             sum1 += 1;
@@ -240,9 +241,9 @@ namespace Inventory.UI
                 string mydh = orderNoBox.Text;
 
 
-                // Any label text other than "审核人：-" counts as audited. This path does not look at
-                // gxshr, unlike the list path.
-                if (lblright.Text.Trim() != "审核人：-")
+                // Any label text other than "审核人：-" counts as audited. As on the list path, the
+                // gxshr column must still hold "-".
+                if (lblright.Text.Trim() != "审核人：-" && listGrid["gxshr", listGrid.CurrentRow.Index].Value.ToString().Trim() == "-")
                 {
                     pendingSqlList.Clear();
                     pendingSqlList.Add(string.Format("update tb_55 set i01=0, s08='{0}' where s01='{1}'", "-", SqlText(mydh)));
