@@ -570,6 +570,31 @@ namespace Inventory.UI
                     fz = 1;
                 }
 
+                if (AppSettings.INoOutDj == 1)
+                {
+                    if (dgvDetail.Rows.Count > 1)
+                    {
+                        int c = 0;
+                        // The loop stops before the last row because that is the new-row slot.
+                        for (int i = 0; i < dgvDetail.Rows.Count - 1; i++)
+                        {
+                            decimal pmsccbj = BomListBuilder.GetSccbj(Convert.ToInt32(dgvDetail.Rows[i].Cells["bm"].Tag.ToString()));
+                            // A cost price of 0 counts as unknown and never blocks the save.
+                            if (pmsccbj != 0 && pmsccbj > Convert.ToDecimal(dgvDetail.Rows[i].Cells["dj"].Value.ToString()))
+                            {
+                                c++;
+                            }
+                        }
+
+                        if (c > 0)
+                        {
+                            MessageBox.Show(string.Format("有{0}个货品的出库单价低于了该货品的生产成本价，禁止出库！", c), "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            return;
+                        }
+                    }
+
+                }
+
                 this.Cursor = Cursors.WaitCursor;
                 //以下开始以线程方式启动进度条
                 AppSettings.EndTD = false;
