@@ -76,6 +76,8 @@ namespace Inventory.UI
             // SQL runs. Every exit after this point has to re-enable it.
             this.Cursor = Cursors.WaitCursor;
             this.Enabled = false;
+            try
+            {
 
             //创建"出库单号"列表
             ArrayList ckdlst = new ArrayList();
@@ -327,8 +329,8 @@ namespace Inventory.UI
                 }
                 else
                 {
-                    // This path returns early, so it restores the cursor and re-enables the form
-                    // itself instead of reaching the shared restore at the end of the method.
+                    // This path returns early and restores the cursor and re-enables the form
+                    // itself; the shared restore at the end of the method runs as well.
                     this.Cursor = Cursors.Default;
                     MessageBox.Show("请先勾选要删除的数据,再点击上方的[删除]按钮!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     this.Enabled = true;
@@ -338,9 +340,13 @@ namespace Inventory.UI
                 #endregion
             }
 
+            }
+            finally
+            {
             // This is reached after a single delete, after a batch delete, and also when the
             // single-document condition was not met, so the form is always re-enabled here.
             this.Enabled = true; this.Cursor = Cursors.Default;
+            }
         }
 
         //列表行增加时
