@@ -250,13 +250,13 @@ namespace Inventory.UI
                             decimal ixl_ckj = Math.Round(Convert.ToDecimal(sitem[13]), AppCore.AppSettings.XswDj, MidpointRounding.AwayFromZero);
                             decimal ixl_kcsl = Math.Round(Convert.ToDecimal(sitem[7]), AppCore.AppSettings.XswSl, MidpointRounding.AwayFromZero);
                             decimal ixl_kcjj = Math.Round(Convert.ToDecimal(sitem[8]), AppCore.AppSettings.XswDj, MidpointRounding.AwayFromZero);
-                            decimal ixl_kcje_all = Math.Round(Convert.ToDecimal(sitem[9]), AppCore.AppSettings.XswSl, MidpointRounding.AwayFromZero);
-                            string ixl_bz = sitem[10];
-                            // These two values are taken from fields 11 and 12, which in the
-                            // select list are the weight and the first custom field.
-                            string sthp_zl = sitem[11];
-                            string sthp_z1 = sitem[12];
-                            selecthp_MyEvnt(ixl_id_hp, ixl_bm, ixl_pm, ixl_gg, ixl_dw, ixl_rkj, ixl_ckj, ixl_kcsl, ixl_kcjj, ixl_kcje_all, ixl_bz, sthp_zl, sthp_z1, ixl_lb);
+                            // The weight and the three custom fields are fields 14 to 17 of the
+                            // select list.
+                            decimal ixl_zl = Math.Round(Convert.ToDecimal(sitem[14]), AppCore.AppSettings.XswSl, MidpointRounding.AwayFromZero);
+                            string sthp_z1 = sitem[15];
+                            string sthp_z2 = sitem[16];
+                            string sthp_z3 = sitem[17];
+                            selecthp_MyEvnt(ixl_id_hp, ixl_bm, ixl_pm, ixl_gg, ixl_dw, ixl_rkj, ixl_ckj, ixl_kcsl, ixl_kcjj, ixl_zl, sthp_z1, sthp_z2, sthp_z3, ixl_lb);
                         }
                         else
                         {
