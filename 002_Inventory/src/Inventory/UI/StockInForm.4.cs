@@ -476,10 +476,10 @@ namespace Inventory.UI
 							decimal DCKJ = Math.Round(Convert.ToDecimal(g[13]), AppSettings.XswDj, MidpointRounding.AwayFromZero);
 							decimal DKCSL = Math.Round(Convert.ToDecimal(g[7]), AppSettings.XswSl, MidpointRounding.AwayFromZero);
 							decimal DKCJJ = Math.Round(Convert.ToDecimal(g[8]), AppSettings.XswDj, MidpointRounding.AwayFromZero);
-							decimal DKCJE = Math.Round(Convert.ToDecimal(g[9]), AppSettings.XswSl, MidpointRounding.AwayFromZero);
-							string SDZ = g[10];
-							string S11 = g[11];
-							string S12 = g[12];
+							decimal DZL = Math.Round(Convert.ToDecimal(g[14]), AppSettings.XswSl, MidpointRounding.AwayFromZero);
+							string S11 = g[15];
+							string S12 = g[16];
+							string S13 = g[17];
 							bool yhp = true;
 							// The scan stops one row short of the last row, because the last row
 							// is the grid's new-row placeholder.
@@ -543,10 +543,10 @@ namespace Inventory.UI
 									DCKJ,
 									DKCSL,
 									DKCJJ,
-									DKCJE,
-									SDZ,
+									DZL,
 									S11,
 									S12,
+									S13,
 									SLB);
 							}
 						}
@@ -743,7 +743,7 @@ namespace Inventory.UI
 						else
 						{
 							strSql = string.Format("select tb_01.id as id,tb_01.s01 as bm,tb_01.s02 as pm,tb_01.s03 as gg,tb_01.s05 as dw,tb_01.d09 as rkj,tb_01.d10 as ckj,tb_01.d04 as kcsl,tb_01.d05 as kcjj,1 as sl,tb_01.d03 as dz,tb_01.s11 as z1,tb_01.s12 as z2,tb_01.s13 as z3,tb_01.s04 as lb from tb_01 where (tb_01.id={0}) order by tb_01.s02",Convert.ToInt32(g[0].ToString()));
-							arr = BomListBuilder.GetStrLst(strSql, 14);
+							arr = BomListBuilder.GetStrLst(strSql, 15);
 							for (int row = 0; row < arr.Count; row++)
 							{
                                 n = arr[row].ToString().Split(SplitChars);
@@ -764,7 +764,7 @@ namespace Inventory.UI
 									"",
 									"",
 									2,
-									n[13].ToString()
+									n[14].ToString()
 									);
 							}
 						}
