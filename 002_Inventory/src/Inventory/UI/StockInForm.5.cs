@@ -226,7 +226,7 @@ namespace Inventory.UI
 
                         sql = "select tb_01.id as id,tb_01.s01 as bm,tb_01.s02 as pm,tb_01.s03 as gg,tb_01.s05 as dw,tb_01.d09 as rkj,tb_01.d10 as ckj,tb_01.d04 as kcsl,tb_01.d05 as kcjj,1 as sl,tb_01.d03 as dz,tb_01.s11 as z1,tb_01.s12 as z2,tb_01.s13 as z3,tb_01.s04 as lb from tb_01 where (tb_01.id=" + Convert.ToInt32(strDtl[0].ToString()) + ") order by tb_01.s02";
 
-                        arrHp = BomListBuilder.GetStrLst(sql, 14);
+                        arrHp = BomListBuilder.GetStrLst(sql, 15);
                         for (int ll = 0; ll < arrHp.Count; ll++)
                         {
                             strHp = arrHp[ll].ToString().Split(SplitChars);
@@ -238,7 +238,7 @@ namespace Inventory.UI
                                 strHp[4].ToString(), Convert.ToDecimal(strHp[5].ToString()), Convert.ToDecimal(strHp[6].ToString()),
                                 Convert.ToDecimal(strHp[7].ToString()), Convert.ToDecimal(strHp[8].ToString()), Convert.ToDecimal(strHp[9].ToString()) * Convert.ToDecimal(strDtl[1].ToString()),
                                 Convert.ToDecimal(strHp[10].ToString()), strHp[11].ToString(), "",
-                                "", 1, strHp[13].ToString());
+                                "", 1, strHp[14].ToString());
                         }
                     }
                     else
