@@ -255,7 +255,7 @@ namespace Inventory.UI
             Regex twoDotRegex = new Regex(@"[0-9]*[.][0-9]*[.][0-9]*");
             Regex twoMinusRegex = new Regex(@"[0-9]*[-][0-9]*[-][0-9]*");
             string ff = @"^([-]|[.]|[-.]|[0-9])[0-9]*[.]*[0-9]+$";// -0. -. .0 0. 最多可能有一个小数点和负号，不包含-
-            string gg = @"^([-]|[0-9])[0-9]*$"; //负整数 正整数
+            string gg = @"^[-]?[0-9]+$"; //负整数 正整数
 
             // The accepted shapes are an integer with an optional leading '-', or a number ending
             // in a digit. So "-.5" passes, while "5." and a lone "-" fail.
