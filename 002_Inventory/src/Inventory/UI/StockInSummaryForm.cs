@@ -352,7 +352,7 @@ namespace Inventory.UI
             }
             else if (AppSettings.CnDbType == 1)
             {
-                SqlDataReader dr = Sub.GetSqlReader(sqlstr);
+                using (SqlDataReader dr = Sub.GetSqlReader(sqlstr))
                 while (dr.Read())
                 {
                     // This branch must fill the same columns in the same order as the OleDb branch
@@ -1002,8 +1002,16 @@ namespace Inventory.UI
             // added to the SELECT, add it to this GROUP BY as well, or the query fails. Each
             // result row is one unit and item pair.
             Sqlstr += " group by TB_05.S03,TB_01.S01,TB_01.S02, TB_01.S03, TB_01.S04, TB_01.S05,tb_01.s11,tb_01.s12,tb_01.s13,tb_01.s20";
-            ShowDb(Dgv, Sqlstr, this);
-            this.Cursor = Cursors.Default;
+            try
+            {
+                ShowDb(Dgv, Sqlstr, this);
+            }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+                gp.Enabled = true;
+                AppSettings.EndTD = true;//线程结束
+            }
 
             //汇总显示
             if (Dgv.Rows.Count > 1)
@@ -1014,10 +1022,6 @@ namespace Inventory.UI
             {
                 ztl_lbl1.Text = "";
             }
-
-            gp.Enabled = true;
-
-            AppSettings.EndTD = true;//线程结束
         }
 
         private void cmbSearch_KeyPress(object sender, KeyPressEventArgs e)
