@@ -440,10 +440,9 @@ namespace Inventory.UI
             {
                 bstr = "自己设置";
                 ArrayList Lst = new ArrayList();
-                // The row is recreated with only s02 set, so s01 and s03 of row 1901 are empty
-                // afterwards. The s03 check further down then writes its default.
-                Lst.Add("delete from tb_07 where i99=1901");
-                Lst.Add(string.Format("insert into tb_07 (s02,i99) values ('{0}',1901)",bstr));
+                // Only s02 is set here; s01 and s03 of an existing row 1901 are kept, and the row
+                // is created if missing. The s03 check further down writes its default if empty.
+                Lst.Add(string.Format(AppCore.Sub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s02='{0}' where i99=1901" : "insert into tb_07 (s02,i99) values ('{0}',1901)", bstr));
                 AppCore.Sub.ExeSqlNonQuery(Lst);
             }
 
