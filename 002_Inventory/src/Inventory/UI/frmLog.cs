@@ -34,7 +34,7 @@ namespace Inventory.UI
             // grid empty.
             if(AppSettings.CnDbType==0)
             {
-                OleDbDataReader m_reader = Sub.GetOleDbReader(sqlstr);
+                using (OleDbDataReader m_reader = Sub.GetOleDbReader(sqlstr))
                 while (m_reader.Read())
                 {
                     DataGridViewRow row = new DataGridViewRow();
@@ -56,7 +56,7 @@ namespace Inventory.UI
             }
             else if (AppSettings.CnDbType == 1)
             {
-                SqlDataReader m_reader = Sub.GetSqlReader(sqlstr); 
+                using (SqlDataReader m_reader = Sub.GetSqlReader(sqlstr))
                 while (m_reader.Read())
                 {
                     DataGridViewRow row = new DataGridViewRow();
@@ -106,8 +106,11 @@ namespace Inventory.UI
             return value.Replace("'", "''");
         }
 
+        private bool m_loading = false;
+
         private void Bt_Cz_Click(object sender, EventArgs e)
         { 
+            if (m_loading) return;
             string sqlstr = "";
             string sqlstr2 = "";
             if(AppSettings.CnDbType==0)
@@ -161,7 +164,15 @@ namespace Inventory.UI
                 sqlstr += sqlstr2;
             }
             sqlstr += " order by dt99 DESC";
-            ShowDB(this.dgvLog, sqlstr, this);
+            m_loading = true;
+            try
+            {
+                ShowDB(this.dgvLog, sqlstr, this);
+            }
+            finally
+            {
+                m_loading = false;
+            }
         }
     }
 }
