@@ -568,6 +568,7 @@ namespace MiNiCK.UI
             int istz=0;
             int isNotTz = 0;
             string strmsg = string.Empty;
+            tmpsqlstrlst.Clear();
             if (Tc.SelectedIndex == 0)
             {
                 foreach (DataGridViewRow dr in dgvlb.Rows)
@@ -653,8 +654,8 @@ namespace MiNiCK.UI
             }
             
             // Deletion runs as one batch from tmpsqlstrlst, and a return value of 1 is taken as
-            // success. The list is cleared only in the single-row path above. The bulk path
-            // appends to whatever the list already holds.
+            // success. The list is cleared before anything above is queued, so only this
+            // action's statements run.
             exesqlreturn = dbSub.ExeSqlNonQuery(tmpsqlstrlst);
             if (exesqlreturn == 1)
             {
@@ -704,6 +705,7 @@ namespace MiNiCK.UI
             string strmsg = string.Empty;
             if (Tc.SelectedIndex == 0)
             {
+                tmpsqlstrlst.Clear();
                 foreach (DataGridViewRow dr in dgvlb.Rows)
                 {
                     DataGridViewCheckBoxCell chk = (DataGridViewCheckBoxCell)dr.Cells["chk"];
