@@ -26,6 +26,7 @@ namespace MiNiCK.UI
             // reviewed.
             if (this.Tc.SelectedIndex == 0)//s08=‘-’时，为未审核状态；s08=‘一位数字’，一位数字表示某一行修改的次数！
             {
+                tmpsqlstrlst.Clear();
                 foreach (DataGridViewRow dr in this.dgvlb.Rows)
                 {
                     DataGridViewCheckBoxCell ck = (DataGridViewCheckBoxCell)dr.Cells["chk"];
@@ -183,6 +184,7 @@ namespace MiNiCK.UI
             // closed; rows already closed are counted as skipped.
             if (this.Tc.SelectedIndex == 0)
             {
+                tmpsqlstrlst.Clear();
                 foreach (DataGridViewRow dr in this.dgvlb.Rows)
                 {
                     DataGridViewCheckBoxCell ck = (DataGridViewCheckBoxCell)dr.Cells["chk"];
@@ -271,6 +273,7 @@ namespace MiNiCK.UI
             string sendstr = string.Empty;
             if (this.Tc.SelectedIndex == 0)
             {
+                tmpsqlstrlst.Clear();
                 foreach (DataGridViewRow dr in this.dgvlb.Rows)
                 {
                     DataGridViewCheckBoxCell ck = (DataGridViewCheckBoxCell)dr.Cells["chk"];
@@ -498,11 +501,11 @@ namespace MiNiCK.UI
                             if (hj_sl != 0)
                             {
                                 dgv["dj", e.RowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgv["je", e.RowIndex].EditedFormattedValue) / hj_sl);
-                                // With a list price of zero, the discount cell is set to the
-                                // derived price itself, not to a ratio.
+                                // With a list price of zero, the discount cell is set to 1,
+                                // not to a ratio.
                                 if (F.StrToDecimal(dgv["dj_zq", e.RowIndex].EditedFormattedValue) == 0)
                                 {
-                                    dgv["zk", e.RowIndex].Value = string.Format(F.XswFmtStr_zkl, F.StrToDecimal(dgv["dj", e.RowIndex].EditedFormattedValue));
+                                    dgv["zk", e.RowIndex].Value = string.Format(F.XswFmtStr_zkl, 1);
                                 }
                                 else
                                 {
