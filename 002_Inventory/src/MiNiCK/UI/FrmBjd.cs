@@ -301,7 +301,7 @@ namespace MiNiCK.UI
             {
                 for (int _x = 0; _x < this.dgvlb.Rows.Count; ++_x)
                 {
-                    if (this.dgvlb[1, _x].Value.ToString() == this.txtddhm.Text)
+                    if (Convert.ToString(this.dgvlb[1, _x].Value) == this.txtddhm.Text)
                     {
                         this.dgvlb.CurrentCell = this.dgvlb[1, _x];
                         break;
