@@ -76,9 +76,8 @@ namespace MiNiCK.UI
                         else
                         {
                             // This query has no BOM usage column, so category moves to index 13
-                            // and only 14 columns exist, yet 16 are requested and indexes 14 and
-                            // 15 are read below.
-                            strSql = string.Format("select tb_01.id as id,tb_01.s01 as bm,tb_01.s02 as pm,tb_01.s03 as gg,tb_01.s05 as dw,tb_01.d09 as rkj,tb_01.d10 as ckj,tb_01.d04 as kcsl,tb_01.d05 as kcjj,tb_01.d03 as zl,tb_01.s11 as z1,tb_01.s12 as z2,tb_01.s13 as z3,tb_01.s04 as lb from tb_01 where tb_01.id={0} order by tb_01.s02", Convert.ToInt32(strSub[0].ToString()));
+                            // and the two numeric fields to 14 and 15, 16 columns in all.
+                            strSql = string.Format("select tb_01.id as id,tb_01.s01 as bm,tb_01.s02 as pm,tb_01.s03 as gg,tb_01.s05 as dw,tb_01.d09 as rkj,tb_01.d10 as ckj,tb_01.d04 as kcsl,tb_01.d05 as kcjj,tb_01.d03 as zl,tb_01.s11 as z1,tb_01.s12 as z2,tb_01.s13 as z3,tb_01.s04 as lb,tb_01.d11 as hpsz1,tb_01.d12 as hpsz2 from tb_01 where tb_01.id={0} order by tb_01.s02", Convert.ToInt32(strSub[0].ToString()));
                             lstSub = dbSub.GetStrLst(strSql, 16);
                             for (int j = 0; j < lstSub.Count; j++)
                             {
