@@ -433,9 +433,9 @@ namespace MiNiCK.UI
                 }
 
             }
-            // This assumes the list has at least one row. With an empty list, row 0 does not exist
-            // and the indexer throws.
-            dgvDanList.CurrentCell = dgvDanList["dandh", 0];
+            // The first row is selected only when the list has at least one row.
+            if (dgvDanList.Rows.Count > 0)
+                dgvDanList.CurrentCell = dgvDanList["dandh", 0];
 
 
 
@@ -856,7 +856,7 @@ namespace MiNiCK.UI
                         // Stock is still looked up per item, not per batch, so each batch-group
                         // total is compared with the item's full stock.
                         dc1 = F.GetKcByDt(_iHpId, _danRq);
-                        if (dSl > dc1[0])
+                        if (dSl > dc1[0] || SumItemQty(hplst, _iHpId) > dc1[0])
                         { iretuns = 1; return iretuns; }
 
                     }
@@ -900,7 +900,7 @@ namespace MiNiCK.UI
                             }
                         }
                         dc1 = F.GetKcByDt(_iHpId, _danRq);
-                        if (dSl > dc1[0])
+                        if (dSl > dc1[0] || SumItemQty(hplst, _iHpId) > dc1[0])
                         { iretuns = 1; return iretuns; }
 
                     }
@@ -939,7 +939,7 @@ namespace MiNiCK.UI
                             }
                         }
                         dc1 = F.GetKcByDt(_iHpId, _danRq);
-                        if (dSl > dc1[0])
+                        if (dSl > dc1[0] || SumItemQty(hplst, _iHpId) > dc1[0])
                         { iretuns = 1; return iretuns; }
 
                     }
@@ -948,6 +948,18 @@ namespace MiNiCK.UI
             return iretuns;
         }
         #endregion
+
+        private static decimal SumItemQty(ArrayList rows, int itemId)
+        {
+            decimal total = 0;
+            for (int x = 0; x < rows.Count; x++)
+            {
+                string[] arr = rows[x].ToString().Trim().Split(Pub.ch);
+                if (itemId == Convert.ToInt32(arr[0]))
+                    total += F.StrToDecimal(arr[2]);
+            }
+            return total;
+        }
 
         private static string SqlText(string value)
         {
