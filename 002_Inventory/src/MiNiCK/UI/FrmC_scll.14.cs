@@ -68,8 +68,8 @@ namespace MiNiCK.UI
                     // the returned array are not read here.
                     if (dCksl > dSL[ 0 ])
                     {
-                        // iChkMark is not reset between groups. Once one group exceeds its figure,
-                        // the auto-cut test below is also true for every later group.
+                        // iChkMark is not reset between groups. The auto-cut test below checks
+                        // only this group's own total.
                         iChkMark = 1;
                         _dgv.CurrentRow.Cells["sl"].Style.ForeColor = Color.Red;
                         if (bChkOnly)
@@ -82,7 +82,7 @@ namespace MiNiCK.UI
                     // breaks. It receives the figure less the sum of the group's other rows.
                     // Example: a figure of 10 with rows of 8 and 6 (total 14) sets the first row
                     // to 10 - (14 - 8) = 4, so the group totals 10.
-                    if (_iAutoXgsl == 1 && iChkMark == 1)
+                    if (_iAutoXgsl == 1 && dCksl > dSL[ 0 ])
                     {
                         foreach (DataGridViewRow row in dgvDetail.Rows)
                         {
@@ -170,7 +170,7 @@ namespace MiNiCK.UI
                                 // whose attributes match this key, and only dCksl1 is checked
                                 // against the figure.
                                 dCksl = dCksl + F.StrToDecimal(row.Cells["sl"].EditedFormattedValue);
-                                if (row.Cells["z1"].EditedFormattedValue.ToString().Trim() == str1 && row.Cells["z2"].EditedFormattedValue.ToString().Trim() == str2 && row.Cells["z3"].EditedFormattedValue.ToString().Trim() == str3)
+                                if (GetPhKey(row.Cells["z1"].EditedFormattedValue) == str1 && GetPhKey(row.Cells["z2"].EditedFormattedValue) == str2 && GetPhKey(row.Cells["z3"].EditedFormattedValue) == str3)
                                 {
                                     dCksl1 = dCksl1 + F.StrToDecimal(row.Cells["sl"].EditedFormattedValue);
                                 }
@@ -189,11 +189,11 @@ namespace MiNiCK.UI
                             }
                         }
 
-                        if (_iAutoXgsl == 1 && iChkMark == 1)
+                        if (_iAutoXgsl == 1 && dCksl1 > dSL[ 0 ])
                         {
                             foreach (DataGridViewRow row in dgvDetail.Rows)
                             {
-                                if (row.Index != dgvDetail.NewRowIndex && Convert.ToInt32(row.Cells["bm"].Tag) == iBm && row.Cells["z1"].EditedFormattedValue.ToString().Trim() == str1 && row.Cells["z2"].EditedFormattedValue.ToString().Trim() == str2 && row.Cells["z3"].EditedFormattedValue.ToString().Trim() == str3)
+                                if (row.Index != dgvDetail.NewRowIndex && Convert.ToInt32(row.Cells["bm"].Tag) == iBm && GetPhKey(row.Cells["z1"].EditedFormattedValue) == str1 && GetPhKey(row.Cells["z2"].EditedFormattedValue) == str2 && GetPhKey(row.Cells["z3"].EditedFormattedValue) == str3)
                                 {
                                     // Same cut as the plain case, but limited to rows matching
                                     // this attribute key. Example: a figure of 5 with matching
@@ -256,7 +256,7 @@ namespace MiNiCK.UI
                             if (row.Index != dgvDetail.NewRowIndex && Convert.ToInt32(row.Cells["bm"].Tag) == iBm)
                             {
                                 dCksl = dCksl + F.StrToDecimal(row.Cells["sl"].EditedFormattedValue);
-                                if (row.Cells["z1"].EditedFormattedValue.ToString().Trim() == str1 && row.Cells["z2"].EditedFormattedValue.ToString().Trim() == str2)
+                                if (GetPhKey(row.Cells["z1"].EditedFormattedValue) == str1 && GetPhKey(row.Cells["z2"].EditedFormattedValue) == str2)
                                 {
                                     dCksl1 = dCksl1 + F.StrToDecimal(row.Cells["sl"].EditedFormattedValue);
                                 }
@@ -275,11 +275,11 @@ namespace MiNiCK.UI
                             }
                         }
 
-                        if (_iAutoXgsl == 1 && iChkMark == 1)
+                        if (_iAutoXgsl == 1 && dCksl1 > dSL[ 0 ])
                         {
                             foreach (DataGridViewRow row in dgvDetail.Rows)
                             {
-                                if (row.Index != dgvDetail.NewRowIndex && Convert.ToInt32(row.Cells["bm"].Tag) == iBm && row.Cells["z1"].EditedFormattedValue.ToString().Trim() == str1 && row.Cells["z2"].EditedFormattedValue.ToString().Trim() == str2)
+                                if (row.Index != dgvDetail.NewRowIndex && Convert.ToInt32(row.Cells["bm"].Tag) == iBm && GetPhKey(row.Cells["z1"].EditedFormattedValue) == str1 && GetPhKey(row.Cells["z2"].EditedFormattedValue) == str2)
                                 {
                                     row.Cells["sl"].Value = string.Format(dll.Pub.XswFmtStr_Sl, dSL[ 0 ] - (dCksl1 - F.StrToDecimal(row.Cells["sl"].EditedFormattedValue)));
                                     row.Cells["sl"].Style.ForeColor = Color.Blue;
@@ -333,7 +333,7 @@ namespace MiNiCK.UI
                             if (row.Index != dgvDetail.NewRowIndex && Convert.ToInt32(row.Cells["bm"].Tag) == iBm)
                             {
                                 dCksl = dCksl + F.StrToDecimal(row.Cells["sl"].EditedFormattedValue);
-                                if (row.Cells["z1"].EditedFormattedValue.ToString().Trim() == str1)
+                                if (GetPhKey(row.Cells["z1"].EditedFormattedValue) == str1)
                                 {
                                     dCksl1 = dCksl1 + F.StrToDecimal(row.Cells["sl"].EditedFormattedValue);
                                 }
@@ -352,11 +352,11 @@ namespace MiNiCK.UI
                             }
                         }
 
-                        if (_iAutoXgsl == 1 && iChkMark == 1)
+                        if (_iAutoXgsl == 1 && dCksl1 > dSL[ 0 ])
                         {
                             foreach (DataGridViewRow row in dgvDetail.Rows)
                             {
-                                if (row.Index != dgvDetail.NewRowIndex && Convert.ToInt32(row.Cells["bm"].Tag) == iBm && row.Cells["z1"].EditedFormattedValue.ToString().Trim() == str1)
+                                if (row.Index != dgvDetail.NewRowIndex && Convert.ToInt32(row.Cells["bm"].Tag) == iBm && GetPhKey(row.Cells["z1"].EditedFormattedValue) == str1)
                                 {
                                     row.Cells["sl"].Value = string.Format(dll.Pub.XswFmtStr_Sl, dSL[ 0 ] - (dCksl1 - F.StrToDecimal(row.Cells["sl"].EditedFormattedValue)));
                                     row.Cells["sl"].Style.ForeColor = Color.Blue;
@@ -442,7 +442,7 @@ namespace MiNiCK.UI
                             if (row.Index != dgvDetail.NewRowIndex && Convert.ToInt32(row.Cells["bm"].Tag) == iBm)
                             {
                                 dCksl = dCksl + F.StrToDecimal(row.Cells["sl"].EditedFormattedValue);
-                                if (row.Cells["z1"].EditedFormattedValue.ToString().Trim() == str1 && row.Cells["z2"].EditedFormattedValue.ToString().Trim() == str2 && row.Cells["z3"].EditedFormattedValue.ToString().Trim() == str3)
+                                if (GetPhKey(row.Cells["z1"].EditedFormattedValue) == str1 && GetPhKey(row.Cells["z2"].EditedFormattedValue) == str2 && GetPhKey(row.Cells["z3"].EditedFormattedValue) == str3)
                                 {
                                     dCksl1 = dCksl1 + F.StrToDecimal(row.Cells["sl"].EditedFormattedValue);
                                 }
@@ -491,12 +491,12 @@ namespace MiNiCK.UI
                         {
                             foreach (DataGridViewRow row in dgvDetail.Rows)
                             {
-                                if (row.Index != dgvDetail.NewRowIndex && Convert.ToInt32(row.Cells["bm"].Tag) == iBm && row.Cells["z1"].EditedFormattedValue.ToString().Trim() == str1 && row.Cells["z2"].EditedFormattedValue.ToString().Trim() == str2 && row.Cells["z3"].EditedFormattedValue.ToString().Trim() == str3)
+                                if (row.Index != dgvDetail.NewRowIndex && Convert.ToInt32(row.Cells["bm"].Tag) == iBm && GetPhKey(row.Cells["z1"].EditedFormattedValue) == str1 && GetPhKey(row.Cells["z2"].EditedFormattedValue) == str2 && GetPhKey(row.Cells["z3"].EditedFormattedValue) == str3)
                                 {
                                     // In this branch only a stock excess changes the quantity. An
                                     // order excess alone leaves the rows untouched and is reported
                                     // only through the returned flag.
-                                    if (isKcNot)
+                                    if (dll.Pub.INoOut == 1 && dCksl1 > dSL[ 0 ])
                                     {
                                         row.Cells["sl"].Value = string.Format(dll.Pub.XswFmtStr_Sl, dSL[ 0 ] - (dCksl1 - F.StrToDecimal(row.Cells["sl"].EditedFormattedValue)));
                                         // Here the cell background is painted red, unlike the
@@ -545,6 +545,8 @@ namespace MiNiCK.UI
                     decimal[] dSL = new decimal[ 3 ];
                     decimal dCksl = 0M;
                     decimal dDdCksl = 0M;
+                    bool isDdNotBm = false;
+                    bool isKcNotBm = false;
                     foreach (DataGridViewRow row in dgvDetail.Rows)
                     {
                         if (row.Index != dgvDetail.NewRowIndex && Convert.ToInt32(row.Cells["bm"].Tag) == iBm)
@@ -563,6 +565,7 @@ namespace MiNiCK.UI
                         if (dCksl > dDdCksl)
                         {
                             isDdNot = true;
+                            isDdNotBm = true;
                         }
                     }
 
@@ -582,9 +585,10 @@ namespace MiNiCK.UI
                     if (dll.Pub.INoOut == 1 && dCksl > dSL[ 0 ])
                     {
                         isKcNot = true;
+                        isKcNotBm = true;
                     }
 
-                    if (_iAutoXgsl == 1 && (isDdNot || isKcNot))
+                    if (_iAutoXgsl == 1 && (isDdNotBm || isKcNotBm))
                     {
                         foreach (DataGridViewRow row in dgvDetail.Rows)
                         {
@@ -593,9 +597,9 @@ namespace MiNiCK.UI
                                 // When both limits are exceeded, the smaller of the two is used as
                                 // the cap. Example: an open order quantity of 8 against a figure
                                 // of 6 uses 6. Against a figure of 9 it uses 8.
-                                if (isDdNot)
+                                if (isDdNotBm)
                                 {
-                                    if (isKcNot)
+                                    if (isKcNotBm)
                                     {
                                         if (dDdCksl > dSL[ 0 ])
                                         {
@@ -613,7 +617,7 @@ namespace MiNiCK.UI
                                         row.Cells[ "sl" ].Value = string.Format(dll.Pub.XswFmtStr_Sl, dDdCksl - (dCksl - F.StrToDecimal(row.Cells[ "sl" ].EditedFormattedValue)));
                                     }
                                 }
-                                else if (isKcNot)
+                                else if (isKcNotBm)
                                 {
                                     row.Cells[ "sl" ].Value = string.Format(dll.Pub.XswFmtStr_Sl, dSL[ 0 ] - (dCksl - F.StrToDecimal(row.Cells[ "sl" ].EditedFormattedValue)));
                                 }
@@ -635,6 +639,12 @@ namespace MiNiCK.UI
             lstChk.Add(Convert.ToInt32(isKcNot));
             lstChk.Add(Convert.ToInt32(isDdNot));
             return lstChk;
+        }
+
+        private static string GetPhKey(object v)
+        {
+            string s = v.ToString().Trim();
+            return string.IsNullOrEmpty(s) ? "-" : s;
         }
 
         private void tsbPrintMyself_Mx_Click(object sender, EventArgs e)
