@@ -234,7 +234,6 @@ namespace MiNiCK.UI
                 txtYsje.Text = "0";
             }
 
-            txtYsje.Text = dgvDetail.Rows[dgvDetail.NewRowIndex].Cells["je"].EditedFormattedValue.ToString();
             strYsje = string.Format("{0}({1}元)", F.ToDaXie(txtYsje.Text), txtYsje.Text);
 
             if (dll.Pub.iPrintZbMc == 1)
@@ -472,7 +471,6 @@ namespace MiNiCK.UI
                 txtYsje.Text = "0";
             }
 
-            txtYsje.Text = dgvDetail.Rows[dgvDetail.NewRowIndex].Cells["je"].EditedFormattedValue.ToString();
             strYsje = string.Format("{0}({1}元)", F.ToDaXie(txtYsje.Text), txtYsje.Text);
 
             if (dll.Pub.iPrintZbMc == 1)
@@ -754,6 +752,7 @@ namespace MiNiCK.UI
 
 
                         dgvDetail["dj",rowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj,dj);
+                        je = sl * dj;
                         dgvDetail["je",rowIndex].Value =string.Format(dll.Pub.XswFmtStr_Je,je);
                         dgvDetail["bz", rowIndex].Value = bz;
                         dgvDetail["z1", rowIndex].Value = s13;
