@@ -212,6 +212,7 @@ namespace MiNiCK.UI
                 {
                     // In scan mode a scan adds 1, but never past stock. For example, with stock
                     // 10: sl 8 leaves 2 and gives 9; sl 9.5 leaves 0.5 and gives 10.
+                    sl = F.StrToDecimal(dgvDetail["sl", ExistsPos].EditedFormattedValue.ToString());
                     decimal decRemain = hpKcsl - sl;
                     if (decRemain >= 1)
                     {
