@@ -249,9 +249,9 @@ namespace MiNiCK.UI
 
                     int id01 = Convert.ToInt32(hpidlst[i].ToString());
 
-                    // Row 0 in st order is taken as the opening balance. It is never recalculated,
-                    // and the loop starts at k=1.
-                    DataSet ds1 = dbSub.GetDs(string.Format("select id,i02,i03,i09,d01,d02,d03,d04,d05,d06,d07,d08,d09 from tb_05b where i02={0} order by st", id01), "tb_05b");
+                    // The opening row (s01='-1') is sorted first and taken as the opening balance,
+                    // the rest follow in st order. It is never recalculated, and the loop starts at k=1.
+                    DataSet ds1 = dbSub.GetDs(string.Format("select id,i02,i03,i09,d01,d02,d03,d04,d05,d06,d07,d08,d09 from tb_05b where i02={0} and (i99=0 or s01='-1') order by case when s01='-1' then 0 else 1 end,st", id01), "tb_05b");
 
                     decimal cssl = 0;
                     decimal csdj = 0;
@@ -319,7 +319,7 @@ namespace MiNiCK.UI
                                     je = Math.Round(F.StrToDecimal(dt.Rows[j]["d01"].ToString()) * (Math.Abs(dj)), dll.Pub.XswJe, MidpointRounding.AwayFromZero);
 
                                     cssl = 1;
-                                    csje += je;
+                                    csje = Math.Round(ysje + je, dll.Pub.XswJe, MidpointRounding.AwayFromZero);
                                     csdj = csje;
                                 }
                                 else
@@ -341,7 +341,7 @@ namespace MiNiCK.UI
                                 if (Convert.ToInt32(dt.Rows[j]["i03"].ToString()) == 1)
                                 {
                                     dt.Rows[j]["d08"] = dj.ToString();
-                                    dt.Rows[j]["d09"] = je.ToString();
+                                    dt.Rows[j]["d09"] = (-je).ToString();
                                 }
 
                                 yssl = cssl;
