@@ -450,13 +450,14 @@ namespace MiNiCK.UI
                     MessageBox.Show("该单据还没有审核，不需要进行此操作！", "小提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                // Unapproving sets x2=1 and sets z2 back to the "-" marker, which the approve
-                // checks treat as not yet approved.
-                sqlArr.Add(string.Format("update plist set x2=1,z2='-' where szbm='{0}'", SqlEsc(txtPzhm.Text)));
+                // Unapproving sets x2=1, clears z1 (settled) as a new record has it, and sets z2
+                // back to the "-" marker, which the approve checks treat as not yet approved.
+                sqlArr.Add(string.Format("update plist set x2=1,z1=null,z2='-' where szbm='{0}'", SqlEsc(txtPzhm.Text)));
                 if (dbSub.ExeSqlNonQuery(sqlArr) == 1)
                 {
                     txtShr.Text = "-";
                     Dgv.CurrentRow.Cells["shr"].Value = "-";
+                    Dgv.CurrentRow.Cells["yjz"].Value = "";
                     MessageBox.Show("数据反审核完成！", "小提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
@@ -474,7 +475,7 @@ namespace MiNiCK.UI
                         // count toward i.
                         if (!string.IsNullOrEmpty(dr.Cells["shr"].EditedFormattedValue.ToString())&& dr.Cells["shr"].EditedFormattedValue.ToString() != "-")
                         {
-                            sqlArr.Add(string.Format("update plist set x2=1,z2='-' where szbm='{0}'", SqlEsc(dr.Cells["pzhm"].EditedFormattedValue.ToString())));
+                            sqlArr.Add(string.Format("update plist set x2=1,z1=null,z2='-' where szbm='{0}'", SqlEsc(dr.Cells["pzhm"].EditedFormattedValue.ToString())));
                             i++;
                         }
 
