@@ -157,22 +157,22 @@ namespace MiNiCK.UI {
                     if (!string.IsNullOrEmpty(txthpbz.Text) && !string.IsNullOrEmpty(gxfhpbz.Text)) {
                         switch (gxfhpbz.Text) {
                             case "等于": {
-                                sql += string.Format(" AND (TB_01.S03 ='{0}')", SqlEsc(txthpbz.Text));
+                                sql += string.Format(" AND (TB_01.S09 ='{0}')", SqlEsc(txthpbz.Text));
                                 break;
                             }
 
                             case "不等于": {
-                                sql += string.Format(" AND (TB_01.S03 <>'{0}')", SqlEsc(txthpbz.Text));
+                                sql += string.Format(" AND (TB_01.S09 <>'{0}')", SqlEsc(txthpbz.Text));
                                 break;
                             }
 
                             case "包含": {
-                                sql += string.Format(" AND (TB_01.S03 like '%{0}%')", SqlEsc(txthpbz.Text));
+                                sql += string.Format(" AND (TB_01.S09 like '%{0}%')", SqlEsc(txthpbz.Text));
                                 break;
                             }
 
                             case "不包含": {
-                                sql += string.Format(" AND (TB_01.S03 not like '%{0}%')", SqlEsc(txthpbz.Text));
+                                sql += string.Format(" AND (TB_01.S09 not like '%{0}%')", SqlEsc(txthpbz.Text));
                                 break;
                             }
                         }
@@ -328,6 +328,8 @@ namespace MiNiCK.UI {
                         bool flag2 = false;//是否所有数为0
                         if (string.IsNullOrEmpty(s2)) {
                             flag = false;
+                            _dgv.Rows.RemoveAt(ii);
+                            continue;
                         }
                         // The split fields used are 1..8: opening quantity and amount, received
                         // quantity and amount, issued quantity and amount, closing quantity and
@@ -506,22 +508,22 @@ namespace MiNiCK.UI {
                     if (!string.IsNullOrEmpty(txthpbz.Text) && !string.IsNullOrEmpty(gxfhpbz.Text)) {
                         switch (gxfhpbz.Text) {
                             case "等于": {
-                                where = where.Substring(0, where.Length - 1) + string.Format(" AND (TB_01.S03 =''{0}'')'", SqlEsc2(txthpbz.Text));
+                                where = where.Substring(0, where.Length - 1) + string.Format(" AND (TB_01.S09 =''{0}'')'", SqlEsc2(txthpbz.Text));
                                 break;
                             }
 
                             case "不等于": {
-                                where = where.Substring(0, where.Length - 1) + string.Format(" AND (TB_01.S03 <>''{0}'')'", SqlEsc2(txthpbz.Text));
+                                where = where.Substring(0, where.Length - 1) + string.Format(" AND (TB_01.S09 <>''{0}'')'", SqlEsc2(txthpbz.Text));
                                 break;
                             }
 
                             case "包含": {
-                                where = where.Substring(0, where.Length - 1) + string.Format(" AND (TB_01.S03 like ''%{0}%'')'", SqlEsc2(txthpbz.Text));
+                                where = where.Substring(0, where.Length - 1) + string.Format(" AND (TB_01.S09 like ''%{0}%'')'", SqlEsc2(txthpbz.Text));
                                 break;
                             }
 
                             case "不包含": {
-                                where = where.Substring(0, where.Length - 1) + string.Format(" AND (TB_01.S03 not like ''%{0}%'')'", SqlEsc2(txthpbz.Text));
+                                where = where.Substring(0, where.Length - 1) + string.Format(" AND (TB_01.S09 not like ''%{0}%'')'", SqlEsc2(txthpbz.Text));
                                 break;
                             }
                         }
@@ -601,6 +603,10 @@ namespace MiNiCK.UI {
                 int intJc = dbSub.ExeSqlNonQuery(al);
                 if (intJc != 1) {
                     // The later steps all depend on the temporary table, so they are not run here.
+                    _dgv.Visible = true;
+                    btSearch.Text = btSearch.Tag.ToString();
+                    this.Cursor = System.Windows.Forms.Cursors.Default;
+                    System.Windows.Forms.Cursor.Position = new Point(FrmPointer[0], FrmPointer[1]);
                     return;
                 }
                 #endregion
