@@ -107,11 +107,14 @@ namespace MiNiCK.UI
                         blnZdy1Vislay = false;
                     if (int.Parse(strArray[1]) == 0)
                         blnZdy2Vislay = false;
-                    if (int.Parse(strArray[2]) == 0)
+                    if (strArray.Length > 2 && int.Parse(strArray[2]) == 0)
                         blnZdy3Vislay = false;
 
-                    int zdy1Cd = int.Parse(strArray[3]);
-                    int zdy2Cd = int.Parse(strArray[4]);
+                    if (strArray.Length > 4)
+                    {
+                        int zdy1Cd = int.Parse(strArray[3]);
+                        int zdy2Cd = int.Parse(strArray[4]);
+                    }
 
                     Dgv.Columns["zdy1"].Visible = blnZdy1Vislay;
                     lblzdy1cz.Visible = blnZdy1Vislay;
