@@ -304,7 +304,7 @@ namespace MiNiCK.UI
 
                         // Each checked box hides rows whose matching quantity is zero. Index 7 is
                         // closing, 1 is opening, 3 is inbound and 5 is outbound.
-                        if (lkgj.Text == "【简单模式】↑")
+                        if (bPd1 && lkgj.Text == "【简单模式】↑")
                         {
                             if (chkQmis0NoShow.Checked && F.StrToDecimal(_array[7].ToString()) == 0)
                             {
@@ -329,7 +329,7 @@ namespace MiNiCK.UI
 
                         // Independent of the mode, this hides items whose four quantities are all
                         // zero.
-                        if (chkAll0.Checked)
+                        if (bPd1 && chkAll0.Checked)
                         {
                             if (F.StrToDecimal(_array[1].ToString()) == 0 && F.StrToDecimal(_array[3].ToString()) == 0 && F.StrToDecimal(_array[5].ToString()) == 0 && F.StrToDecimal(_array[7].ToString()) == 0)
                             {
@@ -739,10 +739,15 @@ namespace MiNiCK.UI
                     {
                         sqlAL.Add(string.Format("pro_jcchz 0,{0},{1},{2},{3},{4}", dtFrom.Value.ToString("ByyyyMMdd"), dtTo.Value.ToString("ByyyyMMdd"), dll.Pub.XswSl, dll.Pub.XswJe, sql));
                     }
-                    // Anything other than 1 stops the handler at this point. The grid-filling and
-                    // UI restoring steps below then do not run.
+                    // Anything other than 1 stops the handler at this point, after the panel,
+                    // caption and cursor are put back. The grid-filling steps below then do not run.
                     if (dbSub.ExeSqlNonQuery(sqlAL) != 1)
                     {
+                        gp.Enabled = true;
+                        btSearch.Text = btSearch.Tag.ToString();
+                        Text = sOldText;
+                        Cursor = System.Windows.Forms.Cursors.Default;
+                        Cursor.Position = new Point(iPoint[0], iPoint[1]);
                         return;
                     }
                 }
