@@ -15,11 +15,13 @@ namespace MiNiCK.UI
         private void btSearchBak_Click(object sender, EventArgs e)
         {
             // The group box is disabled and the button text swapped while the query runs. Both are
-            // restored at the end, so they stay changed if an exception escapes.
+            // restored at the end, even if an exception escapes.
             this.Cursor = Cursors.WaitCursor;
             string btsearchstr = btSearch.Text;
             btSearch.Text = "执行中,请稍等!";
             gp.Enabled = false;
+            try
+            {
             DateTime dt = DateTime.Now;
 
             decimal tj_sl1 = 0;
@@ -146,16 +148,16 @@ namespace MiNiCK.UI
                     switch (gxfhpbz.Text)
                     {
                         case "等于":
-                            strsql += string.Format(" AND (TB_01.S03 ='{0}')", SqlText(txthpbz.Text));
+                            strsql += string.Format(" AND (TB_01.S09 ='{0}')", SqlText(txthpbz.Text));
                             break;
                         case "不等于":
-                            strsql += string.Format(" AND (TB_01.S03 <>'{0}')", SqlText(txthpbz.Text));
+                            strsql += string.Format(" AND (TB_01.S09 <>'{0}')", SqlText(txthpbz.Text));
                             break;
                         case "包含":
-                            strsql += string.Format(" AND (TB_01.S03 like '%{0}%')", SqlText(txthpbz.Text));
+                            strsql += string.Format(" AND (TB_01.S09 like '%{0}%')", SqlText(txthpbz.Text));
                             break;
                         case "不包含":
-                            strsql += string.Format(" AND (TB_01.S03 not like '%{0}%')", SqlText(txthpbz.Text));
+                            strsql += string.Format(" AND (TB_01.S09 not like '%{0}%')", SqlText(txthpbz.Text));
                             break;
                     }
                 }
@@ -222,6 +224,8 @@ namespace MiNiCK.UI
                 // Both reader branches build identical rows. A change to columns, filters or
                 // totals must be made in both.
                 OleDbDataReader dr = dbSub.GetOleDbReader(strsql);
+                try
+                {
                 while (dr.Read())
                 {
                     _i02 = dr["id"].ToString();
@@ -251,7 +255,7 @@ namespace MiNiCK.UI
                     // The per-column zero filters apply only while the mode link shows the
                     // simple-mode text. In that mode each ticked box hides a row on its own, so
                     // two ticks hide rows where either value is zero.
-                    if (lkgj.Text == "【简单模式】↑")
+                    if (isAdd && lkgj.Text == "【简单模式】↑")
                     {
                         if (chkQmis0NoShow.Checked && F.StrToDecimal(_s01s[7].ToString()) == 0)
                         {
@@ -273,7 +277,7 @@ namespace MiNiCK.UI
 
                     // This rule applies in both modes. It hides a row only when opening, inbound,
                     // outbound and closing quantities are all zero. Amounts are not checked.
-                    if (chkAll0.Checked && F.StrToDecimal(_s01s[1].ToString()) == 0 && F.StrToDecimal(_s01s[3].ToString()) == 0 && F.StrToDecimal(_s01s[5].ToString()) == 0 && F.StrToDecimal(_s01s[7].ToString()) == 0)
+                    if (isAdd && chkAll0.Checked && F.StrToDecimal(_s01s[1].ToString()) == 0 && F.StrToDecimal(_s01s[3].ToString()) == 0 && F.StrToDecimal(_s01s[5].ToString()) == 0 && F.StrToDecimal(_s01s[7].ToString()) == 0)
                     {
                         iscc0 = true;
                     }
@@ -419,12 +423,18 @@ namespace MiNiCK.UI
 
                     #endregion
                 }
+                }
+                finally
+                {
                 dr.Close();
+                }
             }
             else
             {
                 //sqlserver
                 SqlDataReader dr1 = dbSub.GetSqlReader(strsql);
+                try
+                {
                 while (dr1.Read())
                 {
                     _i02 = dr1["id"].ToString();
@@ -447,7 +457,7 @@ namespace MiNiCK.UI
 
                     string[] _s01s = _s01.Split(chArray);
 
-                    if (lkgj.Text == "【简单模式】↑")
+                    if (isAdd && lkgj.Text == "【简单模式】↑")
                     {
                         if (chkQmis0NoShow.Checked && F.StrToDecimal(_s01s[7].ToString()) == 0)
                         {
@@ -470,7 +480,7 @@ namespace MiNiCK.UI
                         }
                     }
 
-                    if (chkAll0.Checked && F.StrToDecimal(_s01s[1].ToString()) == 0 && F.StrToDecimal(_s01s[3].ToString()) == 0 && F.StrToDecimal(_s01s[5].ToString()) == 0 && F.StrToDecimal(_s01s[7].ToString()) == 0)
+                    if (isAdd && chkAll0.Checked && F.StrToDecimal(_s01s[1].ToString()) == 0 && F.StrToDecimal(_s01s[3].ToString()) == 0 && F.StrToDecimal(_s01s[5].ToString()) == 0 && F.StrToDecimal(_s01s[7].ToString()) == 0)
                     {
                         iscc0 = true;
                     }
@@ -609,7 +619,11 @@ namespace MiNiCK.UI
 
                     #endregion
                 }
+                }
+                finally
+                {
                 dr1.Close();
+                }
             }
 
             // More than one row means at least one product was added. The totals go into the
@@ -650,6 +664,14 @@ namespace MiNiCK.UI
             // decimals.
             TimeSpan ts = DateTime.Now - dt;
             ztl_runtime.Text = string.Format("执行时间：{0}秒", ts.TotalSeconds.ToString("F3"));
+            }
+            finally
+            {
+                gp.Enabled = true;
+                Dgv.Visible = true;
+                btSearch.Text = btsearchstr;
+                this.Cursor = Cursors.Default;
+            }
         }
 
         /// <summary>
