@@ -682,7 +682,12 @@ namespace MiNiCK.UI
                 // Anything other than 1 from the batch stops the run here. The query below reads
                 // tmpTb_jcchz, which the procedure fills, so it must not run when the procedure
                 // has not.
-                if (dbSub.ExeSqlNonQuery(al) != 1) { return; }
+                if (dbSub.ExeSqlNonQuery(al) != 1)
+                {
+                    gp.Enabled = true; Dgv.Visible = true; btSearch.Text = btSearch.Tag.ToString(); this.Text = tt;
+                    this.Cursor = Cursors.Default; Cursor.Position = new Point(CurPos[0], CurPos[1]); Runtime.Stop();
+                    return;
+                }
                 var jccHpId = string.Empty;
 
                 #region 商品条件
