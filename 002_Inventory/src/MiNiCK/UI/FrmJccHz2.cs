@@ -175,16 +175,16 @@ namespace MiNiCK.UI
                         switch (gxfhpbz.Text)
                         {
                             case "等于":
-                                sql += string.Format(" AND (TB_01.S03 ='{0}')", EscapeSql(txthpbz.Text));
+                                sql += string.Format(" AND (TB_01.S09 ='{0}')", EscapeSql(txthpbz.Text));
                                 break;
                             case "不等于":
-                                sql += string.Format(" AND (TB_01.S03 <>'{0}')", EscapeSql(txthpbz.Text));
+                                sql += string.Format(" AND (TB_01.S09 <>'{0}')", EscapeSql(txthpbz.Text));
                                 break;
                             case "包含":
-                                sql += string.Format(" AND (TB_01.S03 like '%{0}%')", EscapeSql(txthpbz.Text));
+                                sql += string.Format(" AND (TB_01.S09 like '%{0}%')", EscapeSql(txthpbz.Text));
                                 break;
                             case "不包含":
-                                sql += string.Format(" AND (TB_01.S03 not like '%{0}%')", EscapeSql(txthpbz.Text));
+                                sql += string.Format(" AND (TB_01.S09 not like '%{0}%')", EscapeSql(txthpbz.Text));
                                 break;
                             default:
                                 break;
@@ -285,7 +285,7 @@ namespace MiNiCK.UI
                         string nowStr = F.GetJccHzByDt(sDate, eDate, myhpid, dt_05);
                         #endregion
 
-                        if (string.IsNullOrEmpty(nowStr)) isok = false;
+                        if (string.IsNullOrEmpty(nowStr)) { isok = false; continue; }
                         // The same '|' separator must be used by F.GetJccHzByDt.
                         string[] strs = nowStr.Split(myc);
 
@@ -591,16 +591,16 @@ namespace MiNiCK.UI
                         switch (gxfhpbz.Text)
                         {
                             case "等于":
-                                tmpWhere = tmpWhere.Substring(0, tmpWhere.Length - 1) + string.Format(" AND (TB_01.S03 =''{0}'')'", EscapeSql(EscapeSql(txthpbz.Text)));
+                                tmpWhere = tmpWhere.Substring(0, tmpWhere.Length - 1) + string.Format(" AND (TB_01.S09 =''{0}'')'", EscapeSql(EscapeSql(txthpbz.Text)));
                                 break;
                             case "不等于":
-                                tmpWhere = tmpWhere.Substring(0, tmpWhere.Length - 1) + string.Format(" AND (TB_01.S03 <>''{0}'')'", EscapeSql(EscapeSql(txthpbz.Text)));
+                                tmpWhere = tmpWhere.Substring(0, tmpWhere.Length - 1) + string.Format(" AND (TB_01.S09 <>''{0}'')'", EscapeSql(EscapeSql(txthpbz.Text)));
                                 break;
                             case "包含":
-                                tmpWhere = tmpWhere.Substring(0, tmpWhere.Length - 1) + string.Format(" AND (TB_01.S03 like ''%{0}%'')'", EscapeSql(EscapeSql(txthpbz.Text)));
+                                tmpWhere = tmpWhere.Substring(0, tmpWhere.Length - 1) + string.Format(" AND (TB_01.S09 like ''%{0}%'')'", EscapeSql(EscapeSql(txthpbz.Text)));
                                 break;
                             case "不包含":
-                                tmpWhere = tmpWhere.Substring(0, tmpWhere.Length - 1) + string.Format(" AND (TB_01.S03 not like ''%{0}%'')'", EscapeSql(EscapeSql(txthpbz.Text)));
+                                tmpWhere = tmpWhere.Substring(0, tmpWhere.Length - 1) + string.Format(" AND (TB_01.S09 not like ''%{0}%'')'", EscapeSql(EscapeSql(txthpbz.Text)));
                                 break;
                             default:
                                 break;
@@ -668,7 +668,16 @@ namespace MiNiCK.UI
                 }
                 // The grid is read from tmpTb_jcchz, which the procedure fills. If the call does
                 // not report 1, the method stops before reading.
-                if (dbSub.ExeSqlNonQuery(sqlArray) != 1) return;
+                if (dbSub.ExeSqlNonQuery(sqlArray) != 1)
+                {
+                    gp.Enabled = true;
+                    _dgv.Visible = true;
+                    btSearch.Text = btSearch.Tag.ToString();
+                    this.Text = myFormText;
+                    this.Cursor = Cursors.Default;
+                    Cursor.Position = new Point(m_CursorSet[0], m_CursorSet[1]);
+                    return;
+                }
                 string myhpid = string.Empty;
                 // Columns d01 to d08 are the same opening, received, issued and closing pairs as
                 // indices 1 to 8 on the other path.
