@@ -293,33 +293,40 @@ namespace MiNiCK.UI
 
                 for (int i = 0; i < dtDb.Rows.Count; i++)
                 {
-                    datasource.Rows.Add();
+                    int ri = datasource.Rows.Add();
                     int iid = Convert.ToInt32(dtDb.Rows[i]["id"]);
          		#region 
-                    // The returned string is indexed one character at a time, at positions 1 to 8.
-                    // Opening, incoming, outgoing and closing values are each read as a quantity
-                    // and amount pair.
-                    string ss = F.GetJccHzByDt(date1, date2, iid.ToString(), dt002);
+                    // The returned string is split on '|'; fields 1 to 8 hold opening, incoming,
+                    // outgoing and closing values, each read as a quantity and amount pair.
+                    string[] ss = F.GetJccHzByDt(date1, date2, iid.ToString(), dt002).Split(dll.Pub.ch);
                     {
-                        datasource["bm", datasource.Rows.Count - 1].Tag = dtDb.Rows[i]["id"];
-                        datasource["bm", datasource.Rows.Count - 1].Value = dtDb.Rows[i]["bm"];
-                        datasource["pm", datasource.Rows.Count - 1].Value = dtDb.Rows[i]["pm"];
-                        datasource["gg", datasource.Rows.Count - 1].Value = dtDb.Rows[i]["gg"];
-                        datasource["lb", datasource.Rows.Count - 1].Value = dtDb.Rows[i]["lb"];
-                        datasource["dw", datasource.Rows.Count - 1].Value = dtDb.Rows[i]["dw"];
-                        datasource["sqsl", datasource.Rows.Count - 1].Value = string.Format(dll.Pub.XswFmtStr_Sl, F.StrToDecimal(ss[1]));
-                        datasource["rsl", datasource.Rows.Count - 1].Value = string.Format(dll.Pub.XswFmtStr_Sl, F.StrToDecimal(ss[3]));
-                        datasource["csl", datasource.Rows.Count - 1].Value = string.Format(dll.Pub.XswFmtStr_Sl, F.StrToDecimal(ss[5]));
-                        datasource["jcsl", datasource.Rows.Count - 1].Value = string.Format(dll.Pub.XswFmtStr_Sl, F.StrToDecimal(ss[7]));
-                        datasource["sqje", datasource.Rows.Count - 1].Value = string.Format(dll.Pub.XswFmtStr_Je, F.StrToDecimal(ss[2]));
-                        datasource["rje", datasource.Rows.Count - 1].Value = string.Format(dll.Pub.XswFmtStr_Je, F.StrToDecimal(ss[4]));
-                        datasource["cje", datasource.Rows.Count - 1].Value = string.Format(dll.Pub.XswFmtStr_Je, F.StrToDecimal(ss[6]));
-                        datasource["jcje", datasource.Rows.Count - 1].Value = string.Format(dll.Pub.XswFmtStr_Je, F.StrToDecimal(ss[8]));
-                        datasource["bz", datasource.Rows.Count - 1].Value = dtDb.Rows[i]["bz"];
-                        datasource["zdy1", datasource.Rows.Count - 1].Value = dtDb.Rows[i]["zdy1"];
-                        datasource["zdy2", datasource.Rows.Count - 1].Value = dtDb.Rows[i]["zdy2"];
-                        datasource["zdy3", datasource.Rows.Count - 1].Value = dtDb.Rows[i]["zdy3"];
-                        datasource["s20", datasource.Rows.Count - 1].Value = dtDb.Rows[i]["s20"];
+                        datasource["bm", ri].Tag = dtDb.Rows[i]["id"];
+                        datasource["bm", ri].Value = dtDb.Rows[i]["bm"];
+                        datasource["pm", ri].Value = dtDb.Rows[i]["pm"];
+                        datasource["gg", ri].Value = dtDb.Rows[i]["gg"];
+                        datasource["lb", ri].Value = dtDb.Rows[i]["lb"];
+                        datasource["dw", ri].Value = dtDb.Rows[i]["dw"];
+                        datasource["sqsl", ri].Value = string.Format(dll.Pub.XswFmtStr_Sl, F.StrToDecimal(ss[1]));
+                        datasource["rsl", ri].Value = string.Format(dll.Pub.XswFmtStr_Sl, F.StrToDecimal(ss[3]));
+                        datasource["csl", ri].Value = string.Format(dll.Pub.XswFmtStr_Sl, F.StrToDecimal(ss[5]));
+                        datasource["jcsl", ri].Value = string.Format(dll.Pub.XswFmtStr_Sl, F.StrToDecimal(ss[7]));
+                        datasource["sqje", ri].Value = string.Format(dll.Pub.XswFmtStr_Je, F.StrToDecimal(ss[2]));
+                        datasource["rje", ri].Value = string.Format(dll.Pub.XswFmtStr_Je, F.StrToDecimal(ss[4]));
+                        datasource["cje", ri].Value = string.Format(dll.Pub.XswFmtStr_Je, F.StrToDecimal(ss[6]));
+                        datasource["jcje", ri].Value = string.Format(dll.Pub.XswFmtStr_Je, F.StrToDecimal(ss[8]));
+                        datasource["bz", ri].Value = dtDb.Rows[i]["bz"];
+                        datasource["zdy1", ri].Value = dtDb.Rows[i]["zdy1"];
+                        datasource["zdy2", ri].Value = dtDb.Rows[i]["zdy2"];
+                        datasource["zdy3", ri].Value = dtDb.Rows[i]["zdy3"];
+                        datasource["s20", ri].Value = dtDb.Rows[i]["s20"];
+                        sqsl_z += F.StrToDecimal(ss[1]);
+                        sqje_z += F.StrToDecimal(ss[2]);
+                        rsl_z += F.StrToDecimal(ss[3]);
+                        rje_z += F.StrToDecimal(ss[4]);
+                        csl_z += F.StrToDecimal(ss[5]);
+                        cje_z += F.StrToDecimal(ss[6]);
+                        jcsl_z += F.StrToDecimal(ss[7]);
+                        jcje_z += F.StrToDecimal(ss[8]);
                     }
         		#endregion 
 
@@ -545,10 +552,14 @@ namespace MiNiCK.UI
                 }
 
                 // The procedure is expected to fill tmpTb_jcchz, which the next select joins
-                // against. If the call does not report 1, this returns before gp, the button text,
-                // the cursor and Dgv.Visible are restored.
+                // against. If the call does not report 1, gp, the button text and the cursor are
+                // restored before returning.
                 if (dbSub.ExeSqlNonQuery(strSqls) != 1)
                 {
+                    gp.Enabled = true;
+                    btSearch.Text = btSearch.Tag.ToString();
+                    this.Cursor = Cursors.Default;
+                    Cursor.Position = new Point(p[0], p[1]);
                     return;
                 }
 
