@@ -95,8 +95,8 @@ namespace MiNiCK.UI
             // d08 the value aliased zgkc. Any Tjfw value other than 1 to 4 adds no condition.
             if (Tjfw == 1)
             {
-                // Range 1 keeps rows where d04 is greater than d07 or less than d08.
-                sSql += " AND (d04 > d07 or d04 < d08)";
+                // Range 1 keeps rows where d04 is greater than d07 and less than d08.
+                sSql += " AND (d04 > d07 and d04 < d08)";
             }
             else if(Tjfw==2)
             {
@@ -766,10 +766,10 @@ namespace MiNiCK.UI
                                             dgc1.Value = string.Format(dll.Pub.XswFmtStr_Je, kcsl1 * zjckj - kcsl1 * zjrkj);
                                             dgr1.Cells.Add(dgc1);
                                             dgc1 = new DataGridViewTextBoxCell();
-                                            // This margin subtracts kcje1, the item-level stock
-                                            // amount read from the query, not the combination
-                                            // amount in column 11.
-                                            dgc1.Value = string.Format(dll.Pub.XswFmtStr_Je, kcsl1 * zjckj - kcje1);
+                                            // This margin subtracts the combination amount in
+                                            // column 11, not kcje1, the item-level stock amount
+                                            // read from the query.
+                                            dgc1.Value = string.Format(dll.Pub.XswFmtStr_Je, kcsl1 * zjckj - kcsl1 * kcjj1);
                                             dgr1.Cells.Add(dgc1);
 
                                             dgc1 = new DataGridViewTextBoxCell();
@@ -1128,6 +1128,7 @@ namespace MiNiCK.UI
                     }
                    
                 }
+                dr.Close();
             }
             else
             {
@@ -1674,6 +1675,7 @@ namespace MiNiCK.UI
                     }
                     
                 }
+                dr.Close();
             }
           
             // Called with null sender and args, so that handler must not depend on either.
