@@ -63,12 +63,12 @@ namespace MiNiCK.UI
             {
                 stmp = String.Format("select top {0} id,s01 as bm,s02 as pm,s03 as gg,s04 as lb,s05 as dw,s09 as bz,d04 as kcsl,d05 as kcjj,d06 as kcje,d07 as zdkc,d08 as zgkc,d09 as zjrkj,d10 as zjckj,s11 as zdy1,s12 as zdy2,s13 as zdy3,d11 as szz1,d12 as szz2,s20 from tb_01 where id<>-1", Convert.ToInt32(cmbRowCount.Text));
             }
-            // Tjfw compares stock d04 against d07 and d08. Mode 1 keeps items outside the open
+            // Tjfw compares stock d04 against d07 and d08. Mode 1 keeps items inside the open
             // band between them, mode 2 items below d07, mode 3 items above d08, and mode 4 items
             // below d07 or above d08. Any other value adds no range filter.
             if (Tjfw == 1)
             {
-                stmp += " AND (d04 > d07 or d04 < d08)";
+                stmp += " AND (d04 > d07 and d04 < d08)";
             }
             else if (Tjfw == 2)
             {
