@@ -81,7 +81,7 @@ namespace MiNiCK.UI
             //设置查询上下限范围
             if (Tjfw == 1)
             {
-                Temp = Temp + string.Format(" AND (d04 > d07 or d04 < d08)");//超限
+                Temp = Temp + string.Format(" AND (d04 > d07 and d04 < d08)");//超限
             }
             else if (Tjfw == 2)
             {
@@ -671,11 +671,10 @@ namespace MiNiCK.UI
                                     dgc.Value = string.Format(dll.Pub.XswFmtStr_Je, kcsl * zjckj - kcsl * zjrkj);
                                     dgr.Cells.Add(dgc);
                                     dgc = new DataGridViewTextBoxCell();
-                                    // This profit subtracts kcje, the product's stored cost amount
-                                    // read from the query, from the combination's sale amount.
-                                    // When a product has several combinations, each row uses that
-                                    // same product-level kcje.
-                                    dgc.Value = string.Format(dll.Pub.XswFmtStr_Je, kcsl * zjckj - kcje);
+                                    // This profit subtracts the combination's cost amount, its
+                                    // quantity times the cost price, from the combination's sale
+                                    // amount.
+                                    dgc.Value = string.Format(dll.Pub.XswFmtStr_Je, kcsl * zjckj - kcsl * kcjj);
                                     dgr.Cells.Add(dgc);
                                     dgc = new DataGridViewTextBoxCell();
                                     dgc.Value = string.Format(dll.Pub.XswFmtStr_Sl, zdkc);
@@ -702,6 +701,7 @@ namespace MiNiCK.UI
                         }
                     }
                 }
+                rd.Close();
             }
             else
             {
@@ -888,7 +888,7 @@ namespace MiNiCK.UI
                                     dgc.Value = string.Format(dll.Pub.XswFmtStr_Je, kcsl * zjckj - kcsl * zjrkj);
                                     dgr.Cells.Add(dgc);
                                     dgc = new DataGridViewTextBoxCell();
-                                    dgc.Value = string.Format(dll.Pub.XswFmtStr_Je, kcsl * zjckj - kcje);
+                                    dgc.Value = string.Format(dll.Pub.XswFmtStr_Je, kcsl * zjckj - kcsl * kcjj);
                                     dgr.Cells.Add(dgc);
                                     dgc = new DataGridViewTextBoxCell();
                                     dgc.Value = string.Format(dll.Pub.XswFmtStr_Sl, zdkc);
@@ -915,6 +915,7 @@ namespace MiNiCK.UI
                         }
                     }
                 }
+                drs.Close();
             }
             // This runs after all rows exist and before the totals are added, so whatever it
             // changes applies to the full row set.
