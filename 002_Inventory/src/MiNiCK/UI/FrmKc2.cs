@@ -79,11 +79,11 @@ namespace MiNiCK.UI
                 strSql = string.Format("select top {0} id,s01 as bm,s02 as pm,s03 as gg,s04 as lb,s05 as dw,s09 as bz,d04 as kcsl,d05 as kcjj,d06 as kcje,d07 as zdkc,d08 as zgkc,d09 as zjrkj,d10 as zjckj,s11 as zdy1,s12 as zdy2,s13 as zdy3,d11 as szz1,d12 as szz2,s20 from tb_01 where id<>-1",
                                 Convert.ToInt32(cmbRowCount.Text));
             }
-            // Stock range filter. Value 1 keeps d04 > d07 or d04 < d08, 2 keeps d04 < d07, 3 keeps
+            // Stock range filter. Value 1 keeps d04 > d07 and d04 < d08, 2 keeps d04 < d07, 3 keeps
             // d04 > d08, and 4 keeps d04 < d07 or d04 > d08. Any other value adds no condition.
             if (Tjfw == 1) //全超欠
             {
-                strSql += " AND (d04 > d07 or d04 < d08)";
+                strSql += " AND (d04 > d07 and d04 < d08)";
             }
             else if (Tjfw == 2)//欠量
             {
@@ -758,11 +758,11 @@ namespace MiNiCK.UI
                                             dgvc = new DataGridViewTextBoxCell(); dgvc.Value = string.Format(Pub.XswFmtStr_Je, (dKcsl * dZjckj) - (dKcsl * dZjrkj));
                                             dgvr.Cells.Add(dgvc);
 
-                                            // Sale valuation minus dKcje. dKcje comes from the
-                                            // tb_01 row for the whole goods and is not scaled to
-                                            // the combination. With quantity 3, sale price 5.00
-                                            // and kcje 10.00, the result is 5.00.
-                                            dgvc = new DataGridViewTextBoxCell(); dgvc.Value = string.Format(Pub.XswFmtStr_Je, (dKcsl * dZjckj) - dKcje);
+                                            // Sale valuation minus the cost amount, both taken
+                                            // for this combination. With quantity 3, sale price
+                                            // 5.00 and unit cost 2.50, this gives 15.00 − 7.50 =
+                                            // 7.50.
+                                            dgvc = new DataGridViewTextBoxCell(); dgvc.Value = string.Format(Pub.XswFmtStr_Je, (dKcsl * dZjckj) - (dKcsl * dKcjj));
                                             dgvr.Cells.Add(dgvc);
 
                                             dgvc = new DataGridViewTextBoxCell(); dgvc.Value = string.Format(Pub.XswFmtStr_Sl, dZdkc);
@@ -909,7 +909,7 @@ namespace MiNiCK.UI
                                         dgvc = new DataGridViewTextBoxCell(); dgvc.Value = string.Format(Pub.XswFmtStr_Je, (dKcsl * dZjckj) - (dKcsl * dZjrkj));
                                         dgvr.Cells.Add(dgvc);
 
-                                        dgvc = new DataGridViewTextBoxCell(); dgvc.Value = string.Format(Pub.XswFmtStr_Je, (dKcsl * dZjckj) - dKcje);
+                                        dgvc = new DataGridViewTextBoxCell(); dgvc.Value = string.Format(Pub.XswFmtStr_Je, (dKcsl * dZjckj) - (dKcsl * dKcjj));
                                         dgvr.Cells.Add(dgvc);
 
                                         dgvc = new DataGridViewTextBoxCell(); dgvc.Value = string.Format(Pub.XswFmtStr_Sl, dZdkc);
@@ -1055,7 +1055,7 @@ namespace MiNiCK.UI
                                 dgvc = new DataGridViewTextBoxCell(); dgvc.Value = string.Format(Pub.XswFmtStr_Je, (dKcsl * dZjckj) - (dKcsl * dZjrkj));
                                 dgvr.Cells.Add(dgvc);
 
-                                dgvc = new DataGridViewTextBoxCell(); dgvc.Value = string.Format(Pub.XswFmtStr_Je, (dKcsl * dZjckj) - dKcje);
+                                dgvc = new DataGridViewTextBoxCell(); dgvc.Value = string.Format(Pub.XswFmtStr_Je, (dKcsl * dZjckj) - (dKcsl * dKcjj));
                                 dgvr.Cells.Add(dgvc);
 
                                 dgvc = new DataGridViewTextBoxCell(); dgvc.Value = string.Format(Pub.XswFmtStr_Sl, dZdkc);
@@ -1281,7 +1281,7 @@ namespace MiNiCK.UI
                                             dgvc = new DataGridViewTextBoxCell(); dgvc.Value = string.Format(Pub.XswFmtStr_Je, (dKcsl * dZjckj) - (dKcsl * dZjrkj));
                                             dgvr.Cells.Add(dgvc);
 
-                                            dgvc = new DataGridViewTextBoxCell(); dgvc.Value = string.Format(Pub.XswFmtStr_Je, (dKcsl * dZjckj) - dKcje);
+                                            dgvc = new DataGridViewTextBoxCell(); dgvc.Value = string.Format(Pub.XswFmtStr_Je, (dKcsl * dZjckj) - (dKcsl * dKcjj));
                                             dgvr.Cells.Add(dgvc);
 
                                             dgvc = new DataGridViewTextBoxCell(); dgvc.Value = string.Format(Pub.XswFmtStr_Sl, dZdkc);
@@ -1424,7 +1424,7 @@ namespace MiNiCK.UI
                                         dgvc = new DataGridViewTextBoxCell(); dgvc.Value = string.Format(Pub.XswFmtStr_Je, (dKcsl * dZjckj) - (dKcsl * dZjrkj));
                                         dgvr.Cells.Add(dgvc);
 
-                                        dgvc = new DataGridViewTextBoxCell(); dgvc.Value = string.Format(Pub.XswFmtStr_Je, (dKcsl * dZjckj) - dKcje);
+                                        dgvc = new DataGridViewTextBoxCell(); dgvc.Value = string.Format(Pub.XswFmtStr_Je, (dKcsl * dZjckj) - (dKcsl * dKcjj));
                                         dgvr.Cells.Add(dgvc);
 
                                         dgvc = new DataGridViewTextBoxCell(); dgvc.Value = string.Format(Pub.XswFmtStr_Sl, dZdkc);
@@ -1568,7 +1568,7 @@ namespace MiNiCK.UI
                                 dgvc = new DataGridViewTextBoxCell(); dgvc.Value = string.Format(Pub.XswFmtStr_Je, (dKcsl * dZjckj) - (dKcsl * dZjrkj));
                                 dgvr.Cells.Add(dgvc);
 
-                                dgvc = new DataGridViewTextBoxCell(); dgvc.Value = string.Format(Pub.XswFmtStr_Je, (dKcsl * dZjckj) - dKcje);
+                                dgvc = new DataGridViewTextBoxCell(); dgvc.Value = string.Format(Pub.XswFmtStr_Je, (dKcsl * dZjckj) - (dKcsl * dKcjj));
                                 dgvr.Cells.Add(dgvc);
 
                                 dgvc = new DataGridViewTextBoxCell(); dgvc.Value = string.Format(Pub.XswFmtStr_Sl, dZdkc);
