@@ -218,6 +218,13 @@ namespace MiNiCK.UI
                     return;
                 }
 
+                if (F.Exist(string.Format("select top 1 id from tb_900 where s01='{0}' and d10={1} and not (s01='{2}' and d10={3})", cmbS01.Text.Trim().Replace("'", "''"), d10, cmbS01.Tag.ToString().Trim().Replace("'", "''"), d10j)))
+                {
+                    MessageBox.Show(string.Format("系统中已经存在名称为：{0} 的客户信息，请检查并重新录入！", cmbS01.Text.Trim()), "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    cmbS01.Focus();
+                    return;
+                }
+
 
                 // The list holds the new and the original type and name at positions 0 to 3, then
                 // the detail fields. Positions 10 and 12 stay empty, so every entry keeps a fixed
