@@ -494,7 +494,7 @@ namespace MiNiCK.UI
                 {
                     if (!System.IO.File.Exists(dll.Pub.AppPath + "wwjgd_rkdmxz1.frx"))
                     {
-                        if (System.IO.File.Exists(dll.Pub.AppPath + "wwjgd_rkdmx240x140.frx"))
+                        if (System.IO.File.Exists(dll.Pub.AppPath + "wwjgd_rkdmx.frx"))
                         {
                             System.IO.File.Copy(dll.Pub.AppPath + "wwjgd_rkdmx.frx", dll.Pub.AppPath + "wwjgd_rkdmxz1.frx");
                         }
