@@ -573,10 +573,9 @@ namespace MiNiCK.UI
                     //复制标准格式
                     if (File.Exists(Pub.AppPath + "wwjgd_rkdmx240x140.frx"))
                     {
-                        // The file checked for existence differs from the file being copied, so
-                        // the copy can still throw. Any exception is swallowed and nothing is
-                        // printed.
-                        File.Copy(Pub.AppPath + "wwjgd_rkdmx.frx", Pub.AppPath + "wwjgd_rkdmxz1.frx");
+                        // The checked file is copied as the custom template. Any exception is
+                        // swallowed and nothing is printed.
+                        File.Copy(Pub.AppPath + "wwjgd_rkdmx240x140.frx", Pub.AppPath + "wwjgd_rkdmxz1.frx");
                     }
                     else
                     {
@@ -661,7 +660,7 @@ namespace MiNiCK.UI
                             if (Convert.ToInt32(dgvDetail["bm", gr].Tag) == iSphpid && dgvDetail["_s10", gr].EditedFormattedValue.ToString().ToLower() == spd10.ToLower())
                             {
                                 // The amounts are recomputed from the combined quantity. For
-                                // example, an existing 5 plus 3 gives 8, so je = cost × 8.
+                                // example, an existing 5 plus 3 gives 8, so je = unit price × 8.
                                 dCkSl += F.StrToDecimal(dgvDetail["sl", gr].EditedFormattedValue);
                                 dgvDetail["sl", gr].Value = string.Format(Pub.XswFmtStr_Sl, dCkSl);
                                 // Weight is updated only when a unit weight is known. Otherwise
@@ -670,7 +669,7 @@ namespace MiNiCK.UI
                                 {
                                     dgvDetail["zl", gr].Value = string.Format(F.XswFmtStr_Zl, dCkSl * dKcsl);
                                 }
-                                dgvDetail["je", gr].Value =string.Format(Pub.XswFmtStr_Je,sqdj* dCkSl);
+                                dgvDetail["je", gr].Value =string.Format(Pub.XswFmtStr_Je,F.StrToDecimal(dgvDetail["dj", gr].EditedFormattedValue)* dCkSl);
                                 dgvDetail["jgdj", gr].Value = string.Format(Pub.XswFmtStr_Dj, dJgdj);
                                 dgvDetail["jgje", gr].Value = string.Format(Pub.XswFmtStr_Je, dJgdj * dCkSl);
                                 founded = true; continue;
@@ -700,7 +699,7 @@ namespace MiNiCK.UI
 
                             // A price for this item from the selected unit overrides the fallback
                             // cost when it is greater than zero. It is applied only to new rows;
-                            // merged rows keep the cost found above.
+                            // merged rows keep their shown unit price.
                             decimal dZjJyj = F.GetZjjyj (iSphpid,cmbXgdw.Text);
                             sqdj = dZjJyj <= 0 ? sqdj : dZjJyj;
                             dgvDetail["dj", rowIndex].Value = string.Format(Pub.XswFmtStr_Dj, sqdj);
