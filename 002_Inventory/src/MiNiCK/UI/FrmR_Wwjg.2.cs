@@ -33,7 +33,9 @@ namespace MiNiCK.UI
                             dgvDetail["sl", i].Value = string.Format(dll.Pub.XswFmtStr_Sl, sl);
                             // Amount is recomputed from the row's current price. For example, a
                             // quantity going from 2 to 3 at price 2.50 gives 7.50. The weight cell
-                            // is left as it was.
+                            // follows the quantity when a unit weight is known.
+                            if (hpDz != 0)
+                                dgvDetail["zl", i].Value = string.Format(F.XswFmtStr_Zl, hpDz * sl);
                             dgvDetail["je", i].Value = string.Format(dll.Pub.XswFmtStr_Je, sl * dj);
 
                             // Totals and scan focus are handled inside the loop because the early
