@@ -111,6 +111,7 @@ namespace MiNiCK.UI
                     dgv.Rows.Add(dgvr);
                     i++;
                 }
+                sdr.Close();
             }
             else
             {
@@ -191,6 +192,7 @@ namespace MiNiCK.UI
                     dgv.Rows.Add(dgvr);
                     i++;
                 }
+                sdr.Close();
             }
             // Each entry has the form "column|1|format" and is handed to dgvSumOrAvg. Quantity,
             // amount and weight are always totalled. The z1 to z3 columns are totalled only when
