@@ -289,7 +289,7 @@ namespace MiNiCK.UI {
                     // row stays as it was.
                     if (!string.IsNullOrEmpty(this.txtDanID.Text) && (this.txtDanID.Text.IndexOf("自动") < 0)) {
                         for (int i = 0; i < this.dgvDanList.Rows.Count; i++) {
-                            if (this.dgvDanList[1, i].Value.ToString() == this.txtDanID.Text) {
+                            if ((this.dgvDanList[1, i].Value != null) && (this.dgvDanList[1, i].Value.ToString() == this.txtDanID.Text)) {
                                 this.dgvDanList.CurrentCell = this.dgvDanList[1, i];
                                 break;
                             }
