@@ -1,3 +1,5 @@
+using System;
+using System.Data;
 using AppData;
 using Xunit;
 
@@ -39,6 +41,17 @@ namespace Inventory.Tests
             Assert.Equal("not like", Sub.GetCompareOperator("不包含"));
             Assert.Equal(">=", Sub.GetCompareOperator("大于等于"));
             Assert.Equal("", Sub.GetCompareOperator("?"));
+        }
+
+        [Fact]
+        public void JccHzByDt_SumsOpeningAndReceiptsFromMovementRows()
+        {
+            var dt = new DataTable();
+            dt.Columns.Add("d01", typeof(decimal)); dt.Columns.Add("d03", typeof(decimal)); dt.Columns.Add("i02", typeof(int)); dt.Columns.Add("st", typeof(string));
+            dt.Rows.Add(3m, 30m, 7, "B00000000000000001");
+            dt.Rows.Add(5m, 50m, 7, "B20240105000100011");
+            dt.Rows.Add(-2m, -20m, 7, "B20240301000100010");
+            Assert.Equal("7|3|30|5|50|0|0|8|80", Sub.GetJccHzByDt(new DateTime(2024, 1, 1), new DateTime(2024, 1, 31), "7", dt));
         }
     }
 }
