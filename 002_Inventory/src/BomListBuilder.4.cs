@@ -278,8 +278,9 @@ public partial class BomListBuilder {
                                             }
                                             // The fifth level is the last one. Items found there
                                             // are recorded but never expanded, even when their
-                                            // havebom is 1.
-                                            if (havebom4 == 1)
+                                            // havebom is 1. Their parent is expanded, as at the
+                                            // other levels, only when its requirement exceeds stock.
+                                            if (h0 > kcsl4 && havebom4 == 1)
                                             {
                                                 DataTable dt4 = Sub.GetDt(String.Format("select tb_04.i02 as id,tb_04.d01 as yl,tb_01.d04 as kcsl,tb_01.i05 as havebom,tb_01.s01 as bm,tb_01.s02 as pm,tb_01.s03 as gg,tb_01.s05 as dw,tb_01.s04 as lb from tb_01,tb_04 where tb_04.i01={0} and tb_01.id=tb_04.i02", id4));
                                                 for (int k4 = 0; k4 < dt4.Rows.Count; k4++)

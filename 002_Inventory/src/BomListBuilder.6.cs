@@ -187,9 +187,8 @@ public partial class BomListBuilder
                             }
 
                             #region bom孙子递归
-                            // At this level, expansion requires a shortfall and a bill of materials.
-                            // Below this level, expansion is gated only by the bill-of-materials
-                            // flag, so components there may receive a zero or negative multiplier.
+                            // At this level and below, expansion requires a shortfall and a bill of
+                            // materials.
                             if (_fyl1 > _kcslz1 && _flagz1_bom == 1)
                             {
                                 DataTable tx_pz1 = AppCore.Sub.GetDt("select tb_04.i02 as id,tb_04.d01 as yl,tb_01.d04 as kcsl,tb_01.i05 as havebom,tb_01.i06 as havegx,tb_01.s01 as bm,tb_01.s02 as pm,tb_01.s03 as gg,tb_01.s05 as dw from tb_01,tb_04 where tb_04.i01=" + _idz1 + " and tb_01.id=tb_04.i02");
@@ -241,7 +240,7 @@ public partial class BomListBuilder
                                     #region bom曾孙子递归
                                     // The fourth level follows the same scheme, using this item's
                                     // shortfall.
-                                    if (_flagz1z1_bom == 1)
+                                    if (_fyl1z1 > _kcslz1z1 && _flagz1z1_bom == 1)
                                     {
                                         DataTable tx_pz1z1 = AppCore.Sub.GetDt("select tb_04.i02 as id,tb_04.d01 as yl,tb_01.d04 as kcsl,tb_01.i05 as havebom,tb_01.i06 as havegx,tb_01.s01 as bm,tb_01.s02 as pm,tb_01.s03 as gg,tb_01.s05 as dw from tb_01,tb_04 where tb_04.i01=" + _idz1z1 + " and tb_01.id=tb_04.i02");
                                         for (int sc11 = 0; sc11 < tx_pz1z1.Rows.Count; sc11++)
@@ -293,7 +292,7 @@ public partial class BomListBuilder
                                             // The fifth level is the last. Components found here
                                             // are recorded, but their own bills of materials are
                                             // never read.
-                                            if (_flag11_bom == 1)
+                                            if (_fyl11 > _kcsl11 && _flag11_bom == 1)
                                             {
                                                 DataTable tx_pz11 = AppCore.Sub.GetDt("select tb_04.i02 as id,tb_04.d01 as yl,tb_01.d04 as kcsl,tb_01.i05 as havebom,tb_01.i06 as havegx,tb_01.s01 as bm,tb_01.s02 as pm,tb_01.s03 as gg,tb_01.s05 as dw from tb_01,tb_04 where tb_04.i01=" + _id11 + " and tb_01.id=tb_04.i02");
                                                 for (int sc111 = 0; sc111 < tx_pz11.Rows.Count; sc111++)
