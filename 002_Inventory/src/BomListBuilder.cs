@@ -142,10 +142,10 @@ public partial class BomListBuilder
                 row.Cells.Add(cell);
                 cell = new DataGridViewTextBoxCell();
 
-                cell.Value = Convert.ToDateTime(dr["xdrq"].ToString()).ToString("yyyy-MM-dd");//开单日期
+                cell.Value = Convert.IsDBNull(dr["xdrq"]) ? string.Empty : Convert.ToDateTime(dr["xdrq"].ToString()).ToString("yyyy-MM-dd");//开单日期
                 row.Cells.Add(cell);
                 cell = new DataGridViewTextBoxCell();
-                cell.Value = Convert.ToDateTime(dr["yjjhrq"].ToString()).ToString("yyyy-MM-dd");
+                cell.Value = Convert.IsDBNull(dr["yjjhrq"]) ? string.Empty : Convert.ToDateTime(dr["yjjhrq"].ToString()).ToString("yyyy-MM-dd");
                 row.Cells.Add(cell);
                 cell = new DataGridViewTextBoxCell();
                 cell.Value = dr["ddkh"].ToString();
@@ -245,10 +245,10 @@ public partial class BomListBuilder
                 cell.Value = dr["ysdh"].ToString();
                 row.Cells.Add(cell);
                 cell = new DataGridViewTextBoxCell();
-                cell.Value = Convert.ToDateTime(dr["xdrq"].ToString()).ToString("yyyy-MM-dd");//开单日期
+                cell.Value = Convert.IsDBNull(dr["xdrq"]) ? string.Empty : Convert.ToDateTime(dr["xdrq"].ToString()).ToString("yyyy-MM-dd");//开单日期
                 row.Cells.Add(cell);
                 cell = new DataGridViewTextBoxCell();
-                cell.Value = Convert.ToDateTime(dr["yjjhrq"].ToString()).ToString("yyyy-MM-dd");
+                cell.Value = Convert.IsDBNull(dr["yjjhrq"]) ? string.Empty : Convert.ToDateTime(dr["yjjhrq"].ToString()).ToString("yyyy-MM-dd");
                 row.Cells.Add(cell);
                 cell = new DataGridViewTextBoxCell();
                 cell.Value = dr["ddkh"].ToString();
@@ -329,10 +329,10 @@ public partial class BomListBuilder
                 row.Cells.Add(cell);
                 cell = new DataGridViewTextBoxCell();
 
-                cell.Value = Convert.ToDateTime(dr["xdrq"].ToString()).ToString("yyyy-MM-dd");//开单日期
+                cell.Value = Convert.IsDBNull(dr["xdrq"]) ? string.Empty : Convert.ToDateTime(dr["xdrq"].ToString()).ToString("yyyy-MM-dd");//开单日期
                 row.Cells.Add(cell);
                 cell = new DataGridViewTextBoxCell();
-                cell.Value = Convert.ToDateTime(dr["yjjhrq"].ToString()).ToString("yyyy-MM-dd");
+                cell.Value = Convert.IsDBNull(dr["yjjhrq"]) ? string.Empty : Convert.ToDateTime(dr["yjjhrq"].ToString()).ToString("yyyy-MM-dd");
                 row.Cells.Add(cell);
                 cell = new DataGridViewTextBoxCell();
                 cell.Value = dr["ddkh"].ToString();
