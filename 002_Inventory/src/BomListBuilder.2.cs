@@ -425,6 +425,7 @@ public partial class BomListBuilder
                         dgv.Rows.Add(item); //注意这里是添加到具体行
                     }
                 }
+                dr.Close();
             }
             else
             {
@@ -613,6 +614,7 @@ public partial class BomListBuilder
                         dgv.Rows.Add(item); //注意这里是添加到具体行
                     }
                 }
+                sdr.Close();
             }
         }
 
