@@ -178,6 +178,7 @@ public partial class BomListBuilder
                 // filled.
                 Application.DoEvents();
             }
+            dr.Close();
 
             // Column 5 is the quantity column: after the delete link, code, name, spec and unit at
             // 0 to 4. It is totaled in the quantity format.
@@ -324,6 +325,7 @@ public partial class BomListBuilder
 
                 Application.DoEvents();
             }
+            dr.Close();
 
             // The quantity total is taken again at column 5.
             dgvsum(dgv, 5, AppCore.AppSettings.XswFmtStr_Sl);
@@ -416,6 +418,7 @@ public partial class BomListBuilder
 
                 Application.DoEvents();
             }
+            dr.Close();
 
             // Column 5 is the quantity column, as in the layout above.
             dgvsum(dgv, 5, AppCore.AppSettings.XswFmtStr_Sl);
@@ -485,6 +488,7 @@ public partial class BomListBuilder
 
                 Application.DoEvents();
             }
+            dr.Close();
 
             // The quantity total is taken at column 5.
             dgvsum(dgv, 5, AppCore.AppSettings.XswFmtStr_Sl);

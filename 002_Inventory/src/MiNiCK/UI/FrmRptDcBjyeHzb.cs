@@ -142,6 +142,7 @@ namespace MiNiCK.UI
                     // long read.
                     Application.DoEvents();
                 }
+                dr.Close();
             }
             else if (dll.Pub.CnDbType == 1)
             {
@@ -224,6 +225,7 @@ namespace MiNiCK.UI
                     this.Text = string.Format("{0}-正在生成第{1}条数据，请稍等......", tempStr, rowAdd.ToString());
                     Application.DoEvents();
                 }
+                dr.Close();
             }
             // The grid keeps its blank new row, so Rows.Count is one more than the data rows. For
             // example, 5 customers give a count of 6, so the label shows 5. The count and the d01

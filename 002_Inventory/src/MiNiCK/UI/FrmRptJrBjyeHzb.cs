@@ -1314,6 +1314,7 @@ namespace MiNiCK.UI
                     // runs.
                     System.Windows.Forms.Application.DoEvents();
                 }
+                Reader.Close();
             }
             else if (Pub.CnDbType == 1)
             {
@@ -1398,6 +1399,7 @@ namespace MiNiCK.UI
                     this.Text = string.Format("{0}-正在生成第{1}条数据，请稍等......", titString, nn.ToString());
                     System.Windows.Forms.Application.DoEvents();
                 }
+                Reader.Close();
             }
 
             // Rows.Count includes the new-row placeholder, so more than 1 means at least one data

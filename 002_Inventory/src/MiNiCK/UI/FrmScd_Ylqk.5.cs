@@ -334,6 +334,7 @@ namespace MiNiCK.UI
                         i++;
                     }
                 }
+                odr.Close();
             }
             else
                 if (dll.Pub.CnDbType == 1)
@@ -593,6 +594,7 @@ namespace MiNiCK.UI
                         i++;
                     }
                 }
+                odr.Close();
             }
 
             // Adds a totals row over columns 7, 10 and 11, which are ordered, stock and open

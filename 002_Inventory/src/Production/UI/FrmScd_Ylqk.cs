@@ -320,6 +320,7 @@ namespace MiNiCK.UI
                         dgv_zs++;
                     }
                 }
+                dr.Close();
             }
             else if (AppSettings.CnDbType == 1)
             {
@@ -521,6 +522,7 @@ namespace MiNiCK.UI
                         dgv_zs++;
                     }
                 }
+                dr.Close();
             }
 
             //重新计算出成数

@@ -1098,6 +1098,7 @@ namespace Production.UI {
                         dgv.Rows.Add(dr);
                     }
                 }
+                rd.Close();
             }
 
             AppHelper.dgvsum(true, dgv, 7, AppSettings.XswFmtStr_Sl, 10, AppSettings.XswFmtStr_Sl, 11, AppSettings.XswFmtStr_Sl);
@@ -1515,6 +1516,7 @@ namespace Production.UI {
                         iRows += 1;
                     }
                 }
+                rd.Close();
             }
             else if (AppSettings.CnDbType == 1) {
                 System.Data.SqlClient.SqlDataReader rd;
@@ -1841,6 +1843,7 @@ namespace Production.UI {
 
                     }
                 }
+                rd.Close();
             }
             // Each entry is a column name, a middle field passed to dgvSumOrAvg unchanged, and the
             // display format. All four use the quantity format.
