@@ -113,6 +113,22 @@ namespace Inventory.Tests
         }
 
         [Fact]
+        public void PurchaseOrderList_ShowsAnOrderWithoutExpectedDeliveryDate()
+        {
+            Sub.ExeSqlNonQuery(new ArrayList { "insert into tb_35 (s01,s03,s06,s07,s08,s11,i01,dt01,d01,d03,st,i99) values ('CG-ND13','供应商无交期','admin','admin','-','-',0,'2024-05-02',4,40,'B2024050200011',0)" });
+            using (Ui.AnswerMessageBoxes())
+            using (var f = new Inventory.UI.ListReturnForm())
+            {
+                f.Show();
+                Ui.Field<DateTimePicker>(f, "dtxdrqfrom").Value = new DateTime(2024, 5, 1);
+                Ui.Field<DateTimePicker>(f, "dtxdrqto").Value = new DateTime(2024, 5, 3);
+                Ui.Click(f, "Bt_Cz_Click");
+                var g = Ui.Field<DataGridView>(f, "dgvlb");
+                Assert.Equal("CG-ND13|", Convert.ToString(g["ddhm", 0].Value) + "|" + Convert.ToString(g[4, 0].Value));
+            }
+        }
+
+        [Fact]
         public void DepartmentPurchaseRequest_IsSavedAndApproved()
         {
             int hp = Item("SQ-13", 0);
