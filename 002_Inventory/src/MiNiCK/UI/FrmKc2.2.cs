@@ -933,7 +933,7 @@ namespace MiNiCK.UI
                                         dgc1.Value = string.Format(dll.Pub.XswFmtStr_Je, kcsl1 * zjckj - kcsl1 * zjrkj);
                                         dgr1.Cells.Add(dgc1);
                                         dgc1 = new DataGridViewTextBoxCell();
-                                        dgc1.Value = string.Format(dll.Pub.XswFmtStr_Je, kcsl1 * zjckj - kcje1);
+                                        dgc1.Value = string.Format(dll.Pub.XswFmtStr_Je, kcsl1 * zjckj - kcsl1 * kcjj1);
                                         dgr1.Cells.Add(dgc1);
 
                                         dgc1 = new DataGridViewTextBoxCell();
@@ -1095,7 +1095,7 @@ namespace MiNiCK.UI
                                 dgc1.Value = string.Format(dll.Pub.XswFmtStr_Je, kcsl1 * zjckj - kcsl1 * zjrkj);
                                 dgr1.Cells.Add(dgc1);
                                 dgc1 = new DataGridViewTextBoxCell();
-                                dgc1.Value = string.Format(dll.Pub.XswFmtStr_Je, kcsl1 * zjckj - kcje1);
+                                dgc1.Value = string.Format(dll.Pub.XswFmtStr_Je, kcsl1 * zjckj - kcsl1 * kcjj1);
                                 dgr1.Cells.Add(dgc1);
 
                                 dgc1 = new DataGridViewTextBoxCell();
@@ -1323,7 +1323,7 @@ namespace MiNiCK.UI
                                             dgc1.Value = string.Format(dll.Pub.XswFmtStr_Je, kcsl1 * zjckj - kcsl1 * zjrkj);
                                             dgr1.Cells.Add(dgc1);
                                             dgc1 = new DataGridViewTextBoxCell();
-                                            dgc1.Value = string.Format(dll.Pub.XswFmtStr_Je, kcsl1 * zjckj - kcje1);
+                                            dgc1.Value = string.Format(dll.Pub.XswFmtStr_Je, kcsl1 * zjckj - kcsl1 * kcjj1);
                                             dgr1.Cells.Add(dgc1);
 
                                             dgc1 = new DataGridViewTextBoxCell();
@@ -1482,7 +1482,7 @@ namespace MiNiCK.UI
                                         dgc1.Value = string.Format(dll.Pub.XswFmtStr_Je, kcsl1 * zjckj - kcsl1 * zjrkj);
                                         dgr1.Cells.Add(dgc1);
                                         dgc1 = new DataGridViewTextBoxCell();
-                                        dgc1.Value = string.Format(dll.Pub.XswFmtStr_Je, kcsl1 * zjckj - kcje1);
+                                        dgc1.Value = string.Format(dll.Pub.XswFmtStr_Je, kcsl1 * zjckj - kcsl1 * kcjj1);
                                         dgr1.Cells.Add(dgc1);
 
                                         dgc1 = new DataGridViewTextBoxCell();
@@ -1642,7 +1642,7 @@ namespace MiNiCK.UI
                                 dgc1.Value = string.Format(dll.Pub.XswFmtStr_Je, kcsl1 * zjckj - kcsl1 * zjrkj);
                                 dgr1.Cells.Add(dgc1);
                                 dgc1 = new DataGridViewTextBoxCell();
-                                dgc1.Value = string.Format(dll.Pub.XswFmtStr_Je, kcsl1 * zjckj - kcje1);
+                                dgc1.Value = string.Format(dll.Pub.XswFmtStr_Je, kcsl1 * zjckj - kcsl1 * kcjj1);
                                 dgr1.Cells.Add(dgc1);
 
                                 dgc1 = new DataGridViewTextBoxCell();

@@ -644,10 +644,9 @@ namespace MiNiCK.UI
                                     row.Cells.Add(cell);
 
                                     cell = new DataGridViewTextBoxCell();
-                                    // This profit uses the item-level kcje, not kcsl * kcdj. Once
-                                    // kcsl has been replaced by one combination's stock, the two
-                                    // can differ.
-                                    cell.Value = string.Format(Pub.XswFmtStr_Je, kcsl * zjckj - kcje);
+                                    // This profit subtracts the combination's cost amount, its
+                                    // quantity times the unit cost, as in the amount column.
+                                    cell.Value = string.Format(Pub.XswFmtStr_Je, kcsl * zjckj - kcsl * kcdj);
                                     row.Cells.Add(cell);
 
                                     cell = new DataGridViewTextBoxCell();
