@@ -415,6 +415,7 @@ namespace Inventory.UI
                     Application.DoEvents();
                   
                 }
+                dr.Close();
             }
             else
             {
@@ -525,6 +526,7 @@ namespace Inventory.UI
                     this.Text = string.Format("{0}-正在生成数据，请稍等【{1}】", WithText, num.ToString());
                     Application.DoEvents();
                 }
+                dr.Close();
             }
             // Totals are added for columns 9, 11, 13, 15, 16 and 17, which are quantity, stock
             // amount and the four derived amounts; these indexes count the leading checkbox
