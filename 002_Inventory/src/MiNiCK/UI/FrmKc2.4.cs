@@ -366,6 +366,7 @@ namespace MiNiCK.UI
                     #endregion
                     numb += 1;
                 }
+                dr.Close();
             }
             else//pm
             {
@@ -450,6 +451,7 @@ namespace MiNiCK.UI
                     #endregion
                     numb += 1;
                 }
+                dr.Close();
             }
 
             // Adds totals for quantity (column 9) and the amount columns 11, 13, 15, 16 and 17,

@@ -680,6 +680,7 @@ namespace MiNiCK.UI
                         }
                     }
                 }
+                dr.Close();
             }
             else
             {
@@ -849,6 +850,7 @@ namespace MiNiCK.UI
                     Dgv.Rows.Add(row);
                     rowsNum++;
                 }
+                dr.Close();
             }            
             // This runs before the totals are computed, with null sender and arguments, so
             // tsbshow_Click must not rely on either.

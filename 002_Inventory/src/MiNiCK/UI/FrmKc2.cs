@@ -1082,6 +1082,7 @@ namespace MiNiCK.UI
                         }
                     }
                 }
+                dr.Close();
             }
             else
             {
@@ -1595,6 +1596,7 @@ namespace MiNiCK.UI
                         }
                     }
                 }
+                dr.Close();
             }
             // The toolbar handler is called with null arguments, so it must not depend on sender
             // or e.
