@@ -197,5 +197,23 @@ namespace Inventory.Tests
             Assert.Contains(dt.Rows.Cast<DataRow>(), r => (string)r["bm"] == "I12-1");
             Assert.Contains(xls, l => l.Contains("I12-1") && l.Contains("6.00"));
         }
+
+        [Fact]
+        public void FrmJccHz_FiltersByItemNote()
+        {
+            string app = AppCore.AppSettings.AppPath;
+            AppCore.AppSettings.AppPath = Path.GetTempPath();
+            using (var bmp = new System.Drawing.Bitmap(16, 16)) bmp.Save(AppCore.AppSettings.AppPath + "mouse.png");
+            Sub.ExeSqlNonQuery(new ArrayList { "update tb_01 set s09=N'镀锌' where s01='I12-1'" });
+            var f = new Inventory.UI.FrmJccHz();
+            f.Show();
+            Ui.Click(f, "lkgj_Click"); // 高级模式：按货品备注
+            Ui.Field<TextBox>(f, "txthpbz").Text = "镀锌";
+            Ui.Field<ComboBox>(f, "gxfhpbz").Text = "等于";
+            string[] got = Rows(Search(f, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)), "bz");
+            f.Dispose();
+            AppCore.AppSettings.AppPath = app;
+            Assert.Equal(new[] { "I12-1:镀锌" }, got);
+        }
     }
 }
