@@ -240,10 +240,10 @@ namespace Inventory.UI
                             decimal ml4 = Math.Round(System.Convert.ToDecimal(strhpinfo[13]), AppCore.AppSettings.XswDj, MidpointRounding.AwayFromZero);
                             decimal ml6 = Math.Round(System.Convert.ToDecimal(strhpinfo[7]), AppCore.AppSettings.XswSl, MidpointRounding.AwayFromZero);
                             decimal ml7 = Math.Round(System.Convert.ToDecimal(strhpinfo[8]), AppCore.AppSettings.XswDj, MidpointRounding.AwayFromZero);
-                            decimal ml9 = Math.Round(System.Convert.ToDecimal(strhpinfo[9]), AppCore.AppSettings.XswSl, MidpointRounding.AwayFromZero);
-                            string st11 = strhpinfo[10];
-                            string st12 = strhpinfo[11];
-                            string str13 = strhpinfo[12];
+                            decimal ml9 = Math.Round(System.Convert.ToDecimal(strhpinfo[14]), AppCore.AppSettings.XswSl, MidpointRounding.AwayFromZero);
+                            string st11 = strhpinfo[15];
+                            string st12 = strhpinfo[16];
+                            string str13 = strhpinfo[17];
                             selecthp_MyEvnt(i1, st1, st2, st3, st8, ml3, ml4, ml6, ml7, ml9, st11, st12, str13, st9);
                         }
                         else
