@@ -22,7 +22,7 @@ namespace Inventory.UI
                 if (BomListBuilder.picNameUseHpid == 1)
                 {
                     string s = "";
-                    s = string.Format("{0}货品图片\\{1}.jpg", BomListBuilder.zbDir, dg["bm", e.RowIndex].Value.ToString());
+                    s = string.Format("{0}货品图片\\{1}.jpg", AppSettings.CnDbType == 0 ? BomListBuilder.zbDir : AppSettings.AppPath, dg["bm", e.RowIndex].Value.ToString());
                     if (System.IO.File.Exists(s))
                     {
                         Process.Start(s);

@@ -1150,7 +1150,7 @@ namespace Inventory.UI
                 if (BomListBuilder.picNameUseHpid == 1)
                 {
                     string picName = "";
-                    picName = BomListBuilder.zbDir + "货品图片\\" + dgv["bm", e.RowIndex].Value.ToString() + ".jpg";
+                    picName = (AppSettings.CnDbType == 0 ? BomListBuilder.zbDir : AppSettings.AppPath) + "货品图片\\" + dgv["bm", e.RowIndex].Value.ToString() + ".jpg";
                     if (File.Exists(picName))
                     {
                         System.Diagnostics.Process.Start(picName);
