@@ -220,7 +220,7 @@ namespace Inventory.UI
             Regex noMather2 = new Regex(@"[0-9]*[.][0-9]*[.][0-9]*");
             Regex noMather3 = new Regex(@"[0-9]*[-][0-9]*[-][0-9]*");
             string one = @"^([-]|[.]|[-.]|[0-9])[0-9]*[.]*[0-9]+$";
-            string two = @"^([-]|[0-9])[0-9]*$";
+            string two = @"^[-]?[0-9]+$";
             Regex regexPoint = new Regex("(" + one + ")|(" + two + ")");
             // Text is rejected if it has any character besides digits, '.' or '-', contains two
             // dots or two minus signs, or fails the overall pattern.
