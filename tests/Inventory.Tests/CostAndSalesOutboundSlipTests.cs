@@ -88,6 +88,26 @@ namespace Inventory.Tests
             }
         }
 
+        // 扫描货品编码回车：新行的重量取货品单重，销售价出库单的自定义项 1 取货品的 s11
+        [Theory, InlineData(false), InlineData(true)]
+        public void NewSlip_ItemCodeScanned_LineTakesTheItemsWeight(bool sales)
+        {
+            string p = sales ? "X9" : "C9";
+            using (Ui.AnswerMessageBoxes())
+            using (Form f = NewSlip(sales, p))
+            {
+                Sub.ExeSqlNonQuery(new ArrayList { string.Format("update tb_01 set d03=2.5,s11='蓝' where s01='{0}-1'", p) });
+                Ui.Field<CheckBox>(f, "chkScan").Checked = true;
+                var t = Ui.Field<TextBox>(f, "txtScan");
+                t.Text = p + "-1";
+                Ui.Call(f, "txtScan_KeyPress", t, new KeyPressEventArgs('\r'));
+                var g = Ui.Field<DataGridView>(f, "dgvDetail");
+                Assert.Equal(p + "-1", g["bm", 0].Value);
+                Assert.Equal(2.5m, BomListBuilder.StrToDecimal(g["zl", 0].Value));
+                if (sales) Assert.Equal("蓝", g["z1", 0].Value);
+            }
+        }
+
         [Theory, InlineData(false), InlineData(true)]
         public void StockCheckOn_LineOverStock_IsRefused(bool sales)
         {
@@ -121,6 +141,27 @@ namespace Inventory.Tests
                 Assert.Equal(2m, Dec("select count(*) from tb_05b where s01=@p0", No(f)));
                 Assert.Equal(-6m, Dec("select d01 from tb_05b where s01=@p0 and i02=@p1", No(f), Hp(p + "-2")));
                 Assert.Equal(14m, Dec("select d04 from tb_01 where s01=@p0", p + "-2"));
+            }
+        }
+
+        // 设了“出库单价低于生产成本价时禁止出库”：修改保存时把单价改到成本价 12 以下，也不存
+        [Fact]
+        public void SalesSlip_EditedBelowProductionCost_IsNotSaved()
+        {
+            int old = AppCore.AppSettings.INoOutDj;
+            using (Ui.AnswerMessageBoxes())
+            using (Form f = Saved(true, "X8"))
+            {
+                string no = No(f);
+                Sub.ExeSqlNonQuery(new ArrayList { string.Format("insert into tb_33 (i01,d01,i99) values ({0},7,0)", Hp("X8-1")) });
+                Ui.Click(f, "tsbXG_Click");
+                var g = Ui.Field<DataGridView>(f, "dgvDetail");
+                g["dj", 0].Value = "6";
+                Ui.Call(f, "dgvDetail_CellEndEdit", g, new DataGridViewCellEventArgs(g.Columns["dj"].Index, 0));
+                AppCore.AppSettings.INoOutDj = 1;
+                try { Ui.Click(f, "tsbXgBC_Click"); }
+                finally { AppCore.AppSettings.INoOutDj = old; }
+                Assert.Equal(8m, Dec("select d08 from tb_05b where s01=@p0 and i02=@p1", no, Hp("X8-1")));
             }
         }
 

@@ -97,6 +97,27 @@ namespace Inventory.Tests
             }
         }
 
+        // 扫描货品编码回车：新行的重量取货品单重
+        [Fact]
+        public void NewSlip_ItemCodeScanned_LineTakesTheItemsWeight()
+        {
+            Seed("RK9");
+            Sub.ExeSqlNonQuery(new ArrayList { "update tb_01 set d03=2.5,d06=9 where s01='RK9-1'" });
+            using (Ui.AnswerMessageBoxes())
+            using (var f = new Inventory.UI.StockInForm())
+            {
+                f.Show();
+                Ui.Click(f, "tsbZJ_Click");
+                Ui.Field<CheckBox>(f, "chkScan").Checked = true;
+                var t = Ui.Field<TextBox>(f, "txtScan");
+                t.Text = "RK9-1";
+                Ui.Call(f, "txtScan_KeyPress", t, new KeyPressEventArgs('\r'));
+                var g = Ui.Field<DataGridView>(f, "dgvDetail");
+                Assert.Equal(new[] { "RK9-1" }, Col(g, "bm"));
+                Assert.Equal(2.5m, BomListBuilder.StrToDecimal(g["zl", 0].Value));
+            }
+        }
+
         [Fact]
         public void NewSlip_DiscountAndPaidBoxes_OpenOnlyAsTheFunctionSettingsAllow()
         {
