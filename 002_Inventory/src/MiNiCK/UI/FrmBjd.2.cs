@@ -608,7 +608,7 @@ namespace MiNiCK.UI
                     {
                         // Column index 1 is assumed to hold the quotation number, the same value
                         // as the "ddhm" column read below.
-                        if (dgvlb[1, i].Value.ToString() == txtddhm.Text)
+                        if (Convert.ToString(dgvlb[1, i].Value) == txtddhm.Text)
                         {
                             dgvlb.CurrentCell = dgvlb[1, i];
                             break;
@@ -741,7 +741,7 @@ namespace MiNiCK.UI
                 {
                     for (int i = 0; i < dgvlb.Rows.Count; i++)
                     {
-                        if (dgvlb[1, i].Value.ToString() == txtddhm.Text)
+                        if (Convert.ToString(dgvlb[1, i].Value) == txtddhm.Text)
                         {
                             dgvlb.CurrentCell = dgvlb[1, i];
                             break;

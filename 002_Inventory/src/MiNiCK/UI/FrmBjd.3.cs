@@ -67,7 +67,7 @@ namespace MiNiCK.UI
                 {
                     for (int i = 0; i < dgvlb.Rows.Count; i += 1)
                     {
-                        if (dgvlb[1, i].Value.ToString() == this.txtddhm.Text)
+                        if (Convert.ToString(dgvlb[1, i].Value) == this.txtddhm.Text)
                         {
                             dgvlb.CurrentCell = dgvlb[1, i];
                             break;
@@ -219,7 +219,7 @@ namespace MiNiCK.UI
                 {
                     for (int i = 0; i < dgvlb.Rows.Count; i += 1)
                     {
-                        if (dgvlb[1, i].Value.ToString() == this.txtddhm.Text)
+                        if (Convert.ToString(dgvlb[1, i].Value) == this.txtddhm.Text)
                         {
                             dgvlb.CurrentCell = dgvlb[1, i];
                             break;
@@ -316,7 +316,7 @@ namespace MiNiCK.UI
                 {
                     for (int i = 0; i < dgvlb.Rows.Count; i += 1)
                     {
-                        if (dgvlb[1, i].Value.ToString() == this.txtddhm.Text)
+                        if (Convert.ToString(dgvlb[1, i].Value) == this.txtddhm.Text)
                         {
                             dgvlb.CurrentCell = dgvlb[1, i];
                             break;

@@ -500,7 +500,7 @@ namespace MiNiCK.UI
                     {
                         // Column 1 is matched against the voucher number so the list row of the
                         // open voucher becomes current before it is removed.
-                        if (dgvDanList[1, i].Value.ToString() == txtDanID.Text)
+                        if (dgvDanList[1, i].Value != null && dgvDanList[1, i].Value.ToString() == txtDanID.Text)
                         {
                             dgvDanList.CurrentCell = dgvDanList[1, i];
                             break;
