@@ -520,10 +520,6 @@ namespace MiNiCK.UI
             {
                 txtYsje.Text = "0";
             }
-            // This line overwrites the discounted value computed above with the plain amount
-            // total. The slip therefore prints the undiscounted total, both in words and in
-            // figures.
-            txtYsje.Text = dgvDetail.Rows[dgvDetail.NewRowIndex].Cells["je"].EditedFormattedValue.ToString();
             // The amount in Chinese words is followed by the figure in brackets. For example, 180
             // gives the words for 180 and then "(180元)".
             _jedx = string.Format("{0}({1}元)", F.ToDaXie(txtYsje.Text), txtYsje.Text);
