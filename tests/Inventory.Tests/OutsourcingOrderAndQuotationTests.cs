@@ -121,5 +121,72 @@ namespace Inventory.Tests
                 Assert.Equal(3m, Convert.ToDecimal(Sub.GetOneStr("select d01 from tb_45b where s10='" + dd + "'")));
             }
         }
+
+        static string SaveQuote(Form f, int hp, string kh)
+        {
+            Ui.Click(f, "tsbZJ_Click");
+            Ui.Field<ComboBox>(f, "txtddkh").Text = kh;
+            Pick(f, hp, "BJ-18D");
+            var g = Ui.Field<DataGridView>(f, "dgvmx");
+            g["sl", 0].Value = "1";
+            g["dj", 0].Value = "5";
+            Ui.Call(f, "dgvmx_CellEndEdit", g, new DataGridViewCellEventArgs(6, 0));
+            Ui.Click(f, "tsbBC_Click");
+            return Ui.Field<TextBox>(f, "txtddhm").Text;
+        }
+
+        /// <summary>Answers the first message box with Cancel, every later one with OK.</summary>
+        static IDisposable CancelFirstBox()
+        {
+            int n = 0;
+            var t = new Timer { Interval = 200 };
+            t.Tick += delegate
+            {
+                foreach (Form o in Application.OpenForms)
+                    if (o.GetType().Name == "MessageBoxForm") { o.DialogResult = n++ == 0 ? DialogResult.Cancel : DialogResult.OK; return; }
+            };
+            t.Start();
+            return t;
+        }
+
+        [Fact]
+        public void Quotation_DeleteRunsOnlyTheConfirmedDelete()
+        {
+            int hp = Item("BJ-18D", 0);
+            Sub.ExeSqlNonQuery(new ArrayList { "insert into tb_02 (s01,i01,i99) values ('客户18D',1,0)" });
+            int sh = F.Int_AutoSh_Khdd;
+            F.Int_AutoSh_Khdd = 0;
+            try
+            {
+                using (var f = new MiNiCK.UI.FrmBjd())
+                {
+                    f.Show();
+                    string a, b;
+                    using (Ui.AnswerMessageBoxes())
+                    {
+                        Ui.Click(f, "timer1_Tick");
+                        a = SaveQuote(f, hp, "客户18D");
+                        b = SaveQuote(f, hp, "客户18D");
+                    }
+                    Assert.NotEqual(a, b);
+                    var lb = Ui.Field<DataGridView>(f, "dgvlb");
+                    Ui.Field<TabControl>(f, "Tc").SelectedIndex = 0;
+                    using (CancelFirstBox())
+                    {
+                        foreach (DataGridViewRow r in lb.Rows) if (!r.IsNewRow) r.Cells["chk"].Value = Convert.ToString(r.Cells["ddhm"].Value) == a;
+                        Ui.Click(f, "tsbSC_Click");
+                        Assert.Equal(1, Sub.GetOneInt("select count(*) from tb_207 where s01='" + a + "'"));
+                        foreach (DataGridViewRow r in lb.Rows) if (!r.IsNewRow) r.Cells["chk"].Value = Convert.ToString(r.Cells["ddhm"].Value) == b;
+                        Ui.Click(f, "tsbSC_Click");
+                    }
+                    Assert.Equal(0, Sub.GetOneInt("select count(*) from tb_207 where s01='" + b + "'"));
+                    Assert.Equal(1, Sub.GetOneInt("select count(*) from tb_207 where s01='" + a + "'"));
+                    Assert.Equal(1, Sub.GetOneInt("select count(*) from tb_208 where s10='" + a + "'"));
+                    Ui.Field<TextBox>(f, "txtddhm").Text = b;
+                    using (Ui.AnswerMessageBoxes()) Ui.Click(f, "tsbXG_Click");
+                }
+            }
+            finally { F.Int_AutoSh_Khdd = sh; }
+        }
     }
 }
