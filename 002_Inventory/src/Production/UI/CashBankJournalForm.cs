@@ -205,12 +205,13 @@ namespace MiNiCK.UI
                     return;
                 }
 
-                sql.Add(string.Format("update plist set x2=1,z2='-' where szbm='{0}'", SqlText(txtPzhm.Text)));
+                sql.Add(string.Format("update plist set x2=1,z1=null,z2='-' where szbm='{0}'", SqlText(txtPzhm.Text)));
 
                 if (dbSub.ExeSqlNonQuery(sql) == 1)
                 {
                     txtShr.Text = "-";
                     Dgv.CurrentRow.Cells["shr"].Value = "-";
+                    Dgv.CurrentRow.Cells["yjz"].Value = "";
                     MessageBox.Show("数据反审核完成！", "小提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
@@ -227,7 +228,7 @@ namespace MiNiCK.UI
                         b = (bool)ck.EditedFormattedValue;
                         if (b && !string.IsNullOrEmpty(dr.Cells["shr"].EditedFormattedValue.ToString()) && dr.Cells["shr"].EditedFormattedValue.ToString() != "-")
                         {
-                            sql.Add(string.Format(@"update plist set x2=1,z2='-' where szbm='{0}'", SqlText(dr.Cells["pzhm"].EditedFormattedValue.ToString())));
+                            sql.Add(string.Format(@"update plist set x2=1,z1=null,z2='-' where szbm='{0}'", SqlText(dr.Cells["pzhm"].EditedFormattedValue.ToString())));
                             j++;
                         }
                     }
