@@ -374,8 +374,8 @@ namespace Inventory.UI
         private void txtEditBoxByOne_KeyPress(object sender, KeyPressEventArgs e)
         {
             DataGridView dgv = (DataGridView)((TextBox)sender).Parent;
-            // Only the quantity column (index 4) limits typing to numbers.
-            if (dgv.CurrentCell != null && dgv.CurrentCell.ColumnIndex == 4) //数量
+            // Only the quantity column (index 5) limits typing to numbers.
+            if (dgv.CurrentCell != null && dgv.CurrentCell.ColumnIndex == 5) //数量
                 BomListBuilder.OnlyEnterNumber(sender, e);
         }
 
