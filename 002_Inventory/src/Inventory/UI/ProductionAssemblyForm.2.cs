@@ -514,14 +514,13 @@ namespace Inventory.UI
 
             string zdy1 = "";
             // When the custom field has no caption, a default caption is written to tb_07 under
-            // key 1901; the delete runs first so only one row with that key remains.
+            // key 1901; an existing row only gets s02, so only one row with that key remains.
             zdy1 = AppCore.Sub.GetOneStr("select s02 from tb_07 where i99=1901");
             if (string.IsNullOrEmpty(zdy1))
             {
                 zdy1 = "自己设置";
                 ArrayList sqlStr = new ArrayList();
-                sqlStr.Add("delete from tb_07 where i99=1901");
-                sqlStr.Add(string.Format("insert into tb_07 (s02,i99) values ('{0}',1901)", zdy1));
+                sqlStr.Add(string.Format(AppCore.Sub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s02='{0}' where i99=1901" : "insert into tb_07 (s02,i99) values ('{0}',1901)", zdy1));
                 AppCore.Sub.ExeSqlNonQuery(sqlStr);
             }
             CustomFieldLabel.Text = zdy1;

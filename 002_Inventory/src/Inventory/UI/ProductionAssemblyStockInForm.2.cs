@@ -95,10 +95,9 @@ namespace Inventory.UI
             {
                 danzdy1 = "自己设置";
                 ArrayList s = new ArrayList();
-                // The delete runs before the insert so the insert can never leave two caption rows
-                // for 1901.
-                s.Add("delete from tb_07 where i99=1901");
-                s.Add(string.Format("insert into tb_07 (s02,i99) values ('{0}',1901)", danzdy1));
+                // An existing row 1901 only gets s02, so its other settings are kept; the row is
+                // inserted only when there is none, so there is never a second one.
+                s.Add(string.Format(AppCore.Sub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s02='{0}' where i99=1901" : "insert into tb_07 (s02,i99) values ('{0}',1901)", danzdy1));
                 AppCore.Sub.ExeSqlNonQuery(s);
             }
             customField1Label.Text = danzdy1;

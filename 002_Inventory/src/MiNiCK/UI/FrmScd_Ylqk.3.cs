@@ -82,11 +82,8 @@ namespace MiNiCK.UI
             {
                 sTemp = "自定义一|1|自定义二|1|自定义三|1|自定义四|1|自定义五|1";
                 ArrayList sNy = new ArrayList();
-                // The row is deleted and then inserted with only s01 set. Any s02 already in that
-                // row is lost, so the s02 check below then finds it empty and writes its own
-                // default.
-                sNy.Add("delete from tb_07 where i99=1901");
-                sNy.Add(string.Format("insert into tb_07 (s01,i99) values ('{0}',1901)", sTemp));
+                // Only s01 is written; s02 of an existing row is kept.
+                sNy.Add(string.Format(dbSub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s01='{0}' where i99=1901" : "insert into tb_07 (s01,i99) values ('{0}',1901)", sTemp));
                 dbSub.ExeSqlNonQuery(sNy);
             }
 
@@ -150,12 +147,8 @@ namespace MiNiCK.UI
             {
                 sTemp = "自己设置";
                 ArrayList sNy = new ArrayList();
-                // This also deletes and re-inserts the row with only s02 set. On a first run, the
-                // s01 default written just above is lost. The next load finds s01 empty and
-                // rewrites it, so the two defaults keep replacing each other until something else
-                // stores both columns.
-                sNy.Add("delete from tb_07 where i99=1901");
-                sNy.Add(string.Format("insert into tb_07 (s02,i99) values ('{0}',1901)", sTemp));
+                // Only s02 is written; the s01 default written just above is kept.
+                sNy.Add(string.Format(dbSub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s02='{0}' where i99=1901" : "insert into tb_07 (s02,i99) values ('{0}',1901)", sTemp));
                 dbSub.ExeSqlNonQuery(sNy);
             }
             lbldanzdy1.Text = sTemp;

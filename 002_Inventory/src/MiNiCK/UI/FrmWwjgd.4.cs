@@ -477,12 +477,11 @@ namespace MiNiCK.UI
             zdyname = dbSub.GetOneStr("select s01 from tb_07 where i99=1901");
             if (string.IsNullOrEmpty(zdyname))
             {
-                // The default names all five columns visibly. Deleting before inserting keeps only
+                // The default names all five columns visibly. Writing into an existing row keeps only
                 // one settings row.
                 zdyname = "自定义一|1|自定义二|1|自定义三|1|自定义四|1|自定义五|1";
                 ArrayList at = new System.Collections.ArrayList();
-                at.Add("delete from tb_07 where i99=1901");
-                at.Add(string.Format("insert into tb_07 (s01,i99) values ('{0}',1901)", zdyname));
+                at.Add(string.Format(dbSub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s01='{0}' where i99=1901" : "insert into tb_07 (s01,i99) values ('{0}',1901)", zdyname));
                 dbSub.ExeSqlNonQuery(at);
             }
             // Even indexes hold header text and odd indexes hold flags. A flag of "1" shows the

@@ -358,13 +358,12 @@ namespace MiNiCK.UI
 
             if (string.IsNullOrEmpty(_ddylisthead))
             {
-                 // Seeds a default setting with five titles, all visible, when none is stored. The
-                 // delete runs first so only one tb_07 row with i99=1901 remains.
+                 // Seeds a default setting with five titles, all visible, when none is stored. An
+                 // existing row only gets s01, so only one tb_07 row with i99=1901 remains.
                  _ddylisthead = "自定义一|1|自定义二|1|自定义三|1|自定义四|1|自定义五|1";
 
                  ArrayList tmpsqlstrlst = new ArrayList();
-                 tmpsqlstrlst.Add(string.Format("delete from tb_07 where i99=1901"));
-                 tmpsqlstrlst.Add(string.Format("insert into tb_07 (s01,i99) values ('{0}',1901)", _ddylisthead));
+                 tmpsqlstrlst.Add(string.Format(dbSub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s01='{0}' where i99=1901" : "insert into tb_07 (s01,i99) values ('{0}',1901)", _ddylisthead));
                  dbSub.ExeSqlNonQuery(tmpsqlstrlst);
             }
          

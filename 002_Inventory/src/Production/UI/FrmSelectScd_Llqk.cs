@@ -214,8 +214,7 @@ namespace Production.UI {
             if (string.IsNullOrEmpty(s)) {
                 s = "自定义一|1|自定义二|1|自定义三|1|自定义四|1|自定义五|1";
                 var arlist = new ArrayList();
-                arlist.Add(string.Format(@"delete from tb_07 where i99=1901"));
-                arlist.Add(string.Format(@"insert into tb_07 (s01,i99) values ('{0}',1901)", s));
+                arlist.Add(string.Format(dbSub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s01='{0}' where i99=1901" : "insert into tb_07 (s01,i99) values ('{0}',1901)", s));
                 dbSub.ExeSqlNonQuery(arlist);
             }
 
@@ -259,8 +258,7 @@ namespace Production.UI {
             if (string.IsNullOrEmpty(s)) {
                 s = "自己设置";
                 var arlist = new ArrayList();
-                arlist.Add(string.Format(@"delete from tb_07 where i99=1901"));
-                arlist.Add(string.Format(@"insert into tb_07 (s02,i99) values ('{0}',1901)", s));
+                arlist.Add(string.Format(dbSub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s02='{0}' where i99=1901" : "insert into tb_07 (s02,i99) values ('{0}',1901)", s));
                 dbSub.ExeSqlNonQuery(arlist);
             }
             // The filter label and the danzdy1 column header use the same configured name, so they

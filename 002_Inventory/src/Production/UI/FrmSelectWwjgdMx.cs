@@ -342,14 +342,13 @@ namespace Production.UI
             // Headers of the five line custom columns are stored in one tb_07 row keyed by i99
             // 1901, as name and flag pairs. A flag of '1' shows the column.
             ss = dbSub.GetOneStr("select s01 from tb_07 where i99=1901");
-            // When nothing is stored yet, a default with five visible columns is written. The
-            // delete before the insert keeps a single row for key 1901.
+            // When nothing is stored yet, a default with five visible columns is written. An
+            // existing row for key 1901 only gets s01, so a single row is kept.
             if (string.IsNullOrEmpty(ss))
             {
                 ss = "自定义一|1|自定义二|1|自定义三|1|自定义四|1|自定义五|1";
                 ArrayList sl = new ArrayList();
-                sl.Add("delete from tb_07 where i99=1901");
-                sl.Add(string.Format("insert into tb_07 (s01,i99) values ('{0}',1901)", ss));
+                sl.Add(string.Format(dbSub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s01='{0}' where i99=1901" : "insert into tb_07 (s01,i99) values ('{0}',1901)", ss));
                 dbSub.ExeSqlNonQuery(sl);
             }
             // Split by AppSettings.ch, the stored text must give at least ten parts: even

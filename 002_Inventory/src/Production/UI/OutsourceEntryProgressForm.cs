@@ -1141,15 +1141,14 @@ namespace Production.UI
             }
             string str = "";
             // The custom-column setup lives in tb_07 where i99 is 1901. When it is missing, a
-            // default is written; the delete runs first so only one row remains.
+            // default is written into s01, into a new row only when there is none.
             str = dbSub.GetOneStr("select s01 from tb_07 where i99=1901");
             if (string.IsNullOrEmpty(str))
             {
                 str = "自定义一|1|自定义二|1|自定义三|1|自定义四|1|自定义五|1";
                 ArrayList sqllist = new ArrayList
 				        {
-				            "delete from tb_07 where i99=1901",
-				            string.Format("insert into tb_07 (s01,i99) values ('{0}',1901)", str)
+				            string.Format(dbSub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s01='{0}' where i99=1901" : "insert into tb_07 (s01,i99) values ('{0}',1901)", str)
 				        };
                 dbSub.ExeSqlNonQuery(sqllist);
             }

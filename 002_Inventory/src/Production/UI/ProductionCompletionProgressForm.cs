@@ -1241,8 +1241,7 @@ namespace Inventory.UI
                 // five columns start visible.
                 zdyMc = "自定义一|1|自定义二|1|自定义三|1|自定义四|1|自定义五|1";
                 ArrayList lst1 = new ArrayList();
-                lst1.Add("delete from tb_07 where i99=1901");
-                lst1.Add(string.Format("insert into tb_07 (s01,i99) values ('{0}',1901)", zdyMc));
+                lst1.Add(string.Format(dbSub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s01='{0}' where i99=1901" : "insert into tb_07 (s01,i99) values ('{0}',1901)", zdyMc));
                 dbSub.ExeSqlNonQuery(lst1);
             }
             string[] zdy = zdyMc.Trim().Split(AppSettings.ch);
@@ -1307,8 +1306,7 @@ namespace Inventory.UI
             {
                 zdyMc = "自己设置";
                 ArrayList lst1 = new ArrayList();
-                lst1.Add("delete from tb_07 where i99=1901");
-                lst1.Add(string.Format("insert into tb_07 (s02,i99) values ('{0}',1901)", zdyMc));
+                lst1.Add(string.Format(dbSub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s02='{0}' where i99=1901" : "insert into tb_07 (s02,i99) values ('{0}',1901)", zdyMc));
                 dbSub.ExeSqlNonQuery(lst1);
             }
             lbldanzdy1.Text = zdyMc;
