@@ -564,7 +564,7 @@ namespace Inventory.UI
                                 rw.Cells.Add(cel);
 
                                 cel = new System.Windows.Forms.DataGridViewTextBoxCell();
-                                cel.Value = string.Format(AppCore.AppSettings.XswFmtStr_Sl, Convert.ToDecimal(strs[7]));
+                                cel.Value = string.Format(AppCore.AppSettings.XswFmtStr_Sl, kcs);
                                 rw.Cells.Add(cel);
 
                                 cel = new System.Windows.Forms.DataGridViewTextBoxCell();
@@ -581,11 +581,11 @@ namespace Inventory.UI
                                 if (xy.Count > 0)
                                 {
                                     xy.Sort();
-                                    lblBom.Text = string.Format("{0} 的现有成品库存数为：{1} 当前库存零配件可组装数为：{2}", CmbBm.Text, string.Format(AppCore.AppSettings.XswFmtStr_Sl, Convert.ToDecimal(rds["D01"])), string.Format(AppCore.AppSettings.XswFmtStr_Sl, Convert.ToDecimal(xy[0])));
+                                    lblBom.Text = string.Format("{0} 的现有成品库存数为：{1} 当前库存零配件可组装数为：{2}", CmbBm.Text, string.Format(AppCore.AppSettings.XswFmtStr_Sl, Convert.ToDecimal(rds["D04"])), string.Format(AppCore.AppSettings.XswFmtStr_Sl, Convert.ToDecimal(xy[0])));
                                 }
                                 else
                                 {
-                                    lblBom.Text = string.Format("{0} 的现有成品库存数为：{1} 当前库存零配件可组装数为：0", CmbBm.Text, string.Format(AppCore.AppSettings.XswFmtStr_Sl, Convert.ToDecimal(rds["D01"])));
+                                    lblBom.Text = string.Format("{0} 的现有成品库存数为：{1} 当前库存零配件可组装数为：0", CmbBm.Text, string.Format(AppCore.AppSettings.XswFmtStr_Sl, Convert.ToDecimal(rds["D04"])));
                                 }
                                 lblBom.Visible = true;
                             }
