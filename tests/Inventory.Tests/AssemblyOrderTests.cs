@@ -70,6 +70,23 @@ namespace Inventory.Tests
         }
 
         [Fact]
+        public void AssemblyOrder_IsSavedWithTheQuickListOffAndNothingListed()
+        {
+            int part, hp = Product("ZZ-15G", out part);
+            using (Ui.AnswerMessageBoxes())
+            using (var f = new Inventory.UI.ProductionAssemblyForm())
+            {
+                f.Show();
+                Ui.Field<TextBox>(f, "DocNoFilter").Text = "无此单号";
+                Ui.Field<CheckBox>(f, "chkEasyShow").Checked = false;
+                Ui.Click(f, "Bt_Cz_Click");
+                string dh = NewOrder(f, hp, "ZZ-15G", "装配G");
+                Assert.StartsWith("ZZ", dh);
+                Assert.True(Sub.Exist("select count(*) from tb_02 where s01='装配G' and i01=2"));
+            }
+        }
+
+        [Fact]
         public void AssemblyOrder_IsApprovedClosedAndReopened()
         {
             int part, hp = Product("ZZ-15B", out part);

@@ -137,6 +137,20 @@ namespace Inventory.Tests
         }
 
         [Fact]
+        public void BomItem_DetailShowsTheStockOnHandOfTheFinishedItem()
+        {
+            Insert("IM-S1", "底座");
+            Sub.ExeSqlNonQuery(new ArrayList { "insert into tb_01 (s01,s02,s05,d05,d01,d04,i01,i02,i05) values ('IM-SP','整机丙','台',2,3,7,0,0,1)" });
+            Sub.ExeSqlNonQuery(new ArrayList { string.Format("insert into tb_04 (i01,i02,d01) values ({0},{1},1)", Id("IM-SP"), Id("IM-S1")) });
+            var f = Open();
+            Select(f, "IM-SP");
+            Ui.Field<TabControl>(f, "TcXM").SelectedIndex = 1;
+            // 期初数量 3，现有库存 7
+            Assert.Contains("现有成品库存数为：" + string.Format(AppCore.AppSettings.XswFmtStr_Sl, 7m), Ui.Field<Label>(f, "lblBom").Text);
+            f.Close();
+        }
+
+        [Fact]
         public void BomFooter_TotalsQuantityAndAmountWhileEditing()
         {
             Insert("IM-F1", "面板");

@@ -95,6 +95,16 @@ namespace Inventory.Tests
         }
 
         [Fact]
+        public void FrmGnset_Open_KeepsTheOtherLabelsOfRow1901()
+        {
+            Sub.ExeSqlNonQuery(new ArrayList { "delete from tb_07 where i99=1901", "insert into tb_07 (i99,s01,s03) values (1901,'颜色|1|尺码|0|批号|0|产地|0|等级|0','客户订单')" });
+            var f = new Inventory.UI.FrmGnset();
+            f.Show();
+            f.Close();
+            Assert.Equal("颜色|1|尺码|0|批号|0|产地|0|等级|0|自己设置|客户订单", Sub.GetOneStr("select s01 from tb_07 where i99=1901") + "|" + Sub.GetOneStr("select s02 from tb_07 where i99=1901") + "|" + Sub.GetOneStr("select s03 from tb_07 where i99=1901"));
+        }
+
+        [Fact]
         public void DocTypeSettings_Save_AddsTheInboundType()
         {
             var f = new Inventory.UI.DocTypeSettingsForm();
