@@ -24,6 +24,7 @@ namespace Inventory.UI
 			if (Tc.SelectedIndex == 0)
 			{
 				ArrayList passedOrders = new ArrayList();
+				pendingSqlList.Clear();
 				foreach (DataGridViewRow row in listGrid.Rows)
 				{
 					DataGridViewCheckBoxCell checkCell = (DataGridViewCheckBoxCell)row.Cells["chk"];
@@ -46,9 +47,8 @@ namespace Inventory.UI
 						failCount++;
 					}
 				}
-				// pendingSqlList is not cleared in this branch, so any statements already queued
-				// are sent in the same batch as the new updates. Only a result of 1 is treated as
-				// success.
+				// pendingSqlList is cleared before the loop, so only the new updates are sent.
+				// Only a result of 1 is treated as success.
 				exesqlreturn = Sub.ExeSqlNonQuery(pendingSqlList);
 				if (exesqlreturn == 1)
 				{
@@ -128,6 +128,7 @@ namespace Inventory.UI
 			string message = string.Empty;
 			if (Tc.SelectedIndex == 0)
 			{
+				pendingSqlList.Clear();
 				foreach (DataGridViewRow row in listGrid.Rows)
 				{
 					DataGridViewCheckBoxCell checkCell = (DataGridViewCheckBoxCell)row.Cells["chk"];
@@ -152,7 +153,7 @@ namespace Inventory.UI
 						failCount++;
 					}
 				}
-				// As in approval, pendingSqlList is not cleared before the bulk batch.
+				// As in approval, pendingSqlList is cleared before the bulk batch.
 				exesqlreturn = Sub.ExeSqlNonQuery(pendingSqlList);
 				if (exesqlreturn == 1)
 				{
@@ -241,6 +242,7 @@ namespace Inventory.UI
 			string message = string.Empty;
 			if (Tc.SelectedIndex == 0)
 			{
+				pendingSqlList.Clear();
 				foreach (DataGridViewRow row in listGrid.Rows)
 				{
 					DataGridViewCheckBoxCell checkCell = (DataGridViewCheckBoxCell)row.Cells["chk"];
@@ -261,8 +263,7 @@ namespace Inventory.UI
 						failCount++;
 					}
 				}
-				// No Clear before the batch here either. The message below is built whether or not
-				// the batch succeeds.
+				// The message below is built whether or not the batch succeeds.
 				exesqlreturn = Sub.ExeSqlNonQuery(pendingSqlList);
 				if (exesqlreturn == 1)
 				{
@@ -315,6 +316,7 @@ namespace Inventory.UI
 			string message = string.Empty;
 			if (Tc.SelectedIndex == 0)
 			{
+				pendingSqlList.Clear();
 				foreach (DataGridViewRow row in listGrid.Rows)
 				{
 					DataGridViewCheckBoxCell checkCell = (DataGridViewCheckBoxCell)row.Cells["chk"];

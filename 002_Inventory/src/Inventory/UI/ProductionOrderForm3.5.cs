@@ -189,6 +189,7 @@ namespace Inventory.UI
 
             if (tabControl.SelectedIndex == 0)
             {
+                pendingSqlList.Clear();
                 foreach (DataGridViewRow myrow in listGrid.Rows)
                 {
                     DataGridViewCheckBoxCell checkCell = (DataGridViewCheckBoxCell)myrow.Cells["chk"];
@@ -211,7 +212,7 @@ namespace Inventory.UI
                     }
                 }
 
-                // As in the audit handler, pendingSqlList is not cleared before the batch is
+                // As in the audit handler, pendingSqlList is cleared before the batch is
                 // added.
                 exesqlreturn = AppCore.Sub.ExeSqlNonQuery(pendingSqlList);
                 // Unlike the other batch handlers, the result message is set only when the call
@@ -358,6 +359,7 @@ namespace Inventory.UI
             if (tabControl.SelectedIndex == 0)
             {
 
+                pendingSqlList.Clear();
                 foreach (DataGridViewRow myrow in listGrid.Rows)
                 {
                     DataGridViewCheckBoxCell checkCell = (DataGridViewCheckBoxCell)myrow.Cells["chk"];
@@ -381,8 +383,7 @@ namespace Inventory.UI
                     }
                 }
 
-                // pendingSqlList is not cleared on the batch path, so earlier statements still in
-                // it run again here.
+                // pendingSqlList is cleared on the batch path, so only this batch runs.
                 exesqlreturn = AppCore.Sub.ExeSqlNonQuery(pendingSqlList);
 
                 if (exesqlreturn == 1) { Bt_Cz_Click(null, null); }
@@ -467,6 +468,7 @@ namespace Inventory.UI
             if (tabControl.SelectedIndex == 0)
             {
 
+                pendingSqlList.Clear();
                 foreach (DataGridViewRow myrow in listGrid.Rows)
                 {
                     DataGridViewCheckBoxCell checkCell = (DataGridViewCheckBoxCell)myrow.Cells["chk"];
