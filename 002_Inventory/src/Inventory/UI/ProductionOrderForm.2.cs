@@ -664,10 +664,6 @@ namespace Inventory.UI
                     pendingSqlList.Add(string.Format("delete from tb_55 where s01='{0}'", EscapeSqlLiteral(scdh)));
                     pendingSqlList.Add(string.Format("delete from tb_55b where s10='{0}'", EscapeSqlLiteral(scdh)));
                     infostr = string.Format("单号为【{0}】的生产单已经成功删除了！", scdh);
-                    if (listGrid.CurrentRow != null)
-                    {
-                        listGrid.Rows.RemoveAt(listGrid.CurrentRow.Index);
-                    }
                 }
                 else
                 {
@@ -691,6 +687,10 @@ namespace Inventory.UI
                     // The list tab is reloaded from the database so deleted orders vanish and the
                     // row count is rebuilt.
                     Bt_Cz_Click(null, null);
+                }
+                else if (pendingSqlList.Count > 0 && listGrid.CurrentRow != null)
+                {
+                    listGrid.Rows.RemoveAt(listGrid.CurrentRow.Index);
                 }
                 MessageBox.Show(string.Format(infostr, cgcount.ToString()), "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 

@@ -772,15 +772,6 @@ namespace Inventory.UI
                     pendingSqlList.Add(string.Format("delete from tb_55b where s10='{0}'", QuoteSqlText(ks01z)));
 
                     kstrSql = string.Format("单号为【{0}】的生产组装单已经成功删除了！", ks01z);
-
-                    ///单张删除时直接删除
-                    if (listGrid.CurrentRow != null)
-                    {
-                        // The row is removed from the grid before the user confirms. If the user
-                        // cancels below, the row stays hidden until the next query, although
-                        // nothing was deleted.
-                        listGrid.Rows.RemoveAt(listGrid.CurrentRow.Index);
-                    }
                 }
                 else
                 {
@@ -790,7 +781,7 @@ namespace Inventory.UI
 
             // Confirmation is asked after the eligibility checks, so the counts in kstrSql already
             // reflect which orders qualified. If the user cancels, pendingSqlList keeps the queued
-            // statements until the next delete clears it.
+            // statements until the next delete or batch action clears it.
             if (MessageBox.Show("单据删除后将不可恢复，您确定真的要删除吗？", "小贴士", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
             {
                 return;
@@ -804,9 +795,14 @@ namespace Inventory.UI
                 //刷新单据
                 if (tabControl.SelectedIndex == 0)
                 {
-                    // Only the list tab reloads from the database. In single mode the row was
-                    // already removed locally.
+                    // Only the list tab reloads from the database. In single mode the deleted
+                    // order's row is removed locally.
                     Bt_Cz_Click(null, null);
+                }
+                ///单张删除时直接删除
+                else if (pendingSqlList.Count > 0 && listGrid.CurrentRow != null)
+                {
+                    listGrid.Rows.RemoveAt(listGrid.CurrentRow.Index);
                 }
 
                 // kstrSql already has its values filled in. In single mode it may be the "cannot
