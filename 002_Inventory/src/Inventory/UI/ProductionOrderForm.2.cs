@@ -28,8 +28,9 @@ namespace Inventory.UI
             {
                 // The summary view reads only the header table, giving one row per order with i99
                 // = 0. The dates are wrapped in AppSettings.dateStr so the same text works with
-                // whichever date delimiter the configured database needs.
-                querySql = string.Format("select s01 as scdh,s02 as ysdh,s03 as ddkh,s04 as scbm,s06 as jbr,s07 as zdr,s08 as shr,s09 as djfz,i01 as sczt,dt01 as xdrq,dt02 as yjwcrq,d01 as scsl,st,s11 as jdr,s12 as gxshr,s13 as danzdy1 from tb_55 where i99=0 and (dt01 between {0}{1}{0} and {0}{2}{0})", AppCore.AppSettings.dateStr, dtxdrqfrom.Value.ToString("yyyy-MM-dd"), dtxdrqto.Value.ToString("yyyy-MM-dd"));
+                // whichever date delimiter the configured database needs; like the detail query,
+                // the end date runs to 23:59:59.
+                querySql = string.Format("select s01 as scdh,s02 as ysdh,s03 as ddkh,s04 as scbm,s06 as jbr,s07 as zdr,s08 as shr,s09 as djfz,i01 as sczt,dt01 as xdrq,dt02 as yjwcrq,d01 as scsl,st,s11 as jdr,s12 as gxshr,s13 as danzdy1 from tb_55 where i99=0 and (dt01 between {0}{1}{0} and {0}{2}{0})", AppCore.AppSettings.dateStr, dtxdrqfrom.Value.ToString("yyyy-MM-dd 00:00:00"), dtxdrqto.Value.ToString("yyyy-MM-dd 23:59:59"));
                 if (chkyjwcrq_cz.Checked)
                 {
                     sqlclause_czwhere += string.Format(" and (dt02 between {0}{1}{0} and {0}{2}{0})", AppCore.AppSettings.dateStr, dtyjwcrqfrom.Value.ToString("yyyy-MM-dd"), dtyjwcrqto.Value.ToString("yyyy-MM-dd"));
@@ -497,6 +498,29 @@ namespace Inventory.UI
                     else if (gxfdjfz.Text == "不等于")
                     {
                         sqlclause_czwhere += string.Format(" and (tb_55.s09 <> '{0}')", EscapeSqlLiteral(djfzcz.Text));
+                    }
+                }
+                if (chkyjwcrq_cz.Checked)
+                {
+                    sqlclause_czwhere += string.Format(" and (tb_55.dt02 between {0}{1}{0} and {0}{2}{0})", AppCore.AppSettings.dateStr, dtyjwcrqfrom.Value.ToString("yyyy-MM-dd"), dtyjwcrqto.Value.ToString("yyyy-MM-dd"));
+                }
+                if (!string.IsNullOrEmpty(txtdanzdy1_cz.Text))
+                {
+                    if (string.IsNullOrEmpty(gxfdanzdy1.Text) || gxfdanzdy1.Text == "包含")
+                    {
+                        sqlclause_czwhere += string.Format(" and (tb_55.s13 like '{0}{1}{0}')", AppCore.AppSettings.likeStr, EscapeSqlLiteral(txtdanzdy1_cz.Text));
+                    }
+                    else if (gxfdanzdy1.Text == "不包含")
+                    {
+                        sqlclause_czwhere += string.Format(" and (tb_55.s13 not like '{0}{1}{0}')", AppCore.AppSettings.likeStr, EscapeSqlLiteral(txtdanzdy1_cz.Text));
+                    }
+                    else if (gxfdanzdy1.Text == "等于")
+                    {
+                        sqlclause_czwhere += string.Format(" and (tb_55.s13 = '{0}')", EscapeSqlLiteral(txtdanzdy1_cz.Text));
+                    }
+                    else if (gxfdanzdy1.Text == "不等于")
+                    {
+                        sqlclause_czwhere += string.Format(" and (tb_55.s13 <> '{0}')", EscapeSqlLiteral(txtdanzdy1_cz.Text));
                     }
                 }
                 if (!string.IsNullOrEmpty(scslcz.Text) &&  BomListBuilder.IsNumberByRegex(scslcz.Text))
