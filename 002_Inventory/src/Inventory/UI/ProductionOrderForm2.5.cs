@@ -369,7 +369,10 @@ namespace Inventory.UI
                     listGrid.Rows.Add(dgvr);
                     System.Windows.Forms.Application.DoEvents();
                 }
-                listGrid.CurrentCell = listGrid[0, listGrid.NewRowIndex - 1];
+                if (listGrid.NewRowIndex > 0)
+                {
+                    listGrid.CurrentCell = listGrid[0, listGrid.NewRowIndex - 1];
+                }
 
             }
             else        //修改
