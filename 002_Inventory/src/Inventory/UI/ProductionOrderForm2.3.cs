@@ -25,6 +25,14 @@ namespace Inventory.UI
                     string syl = analysisGrid.Rows[e.RowIndex].Cells["yl_Fx"].EditedFormattedValue.ToString();
 
                     string yl = analysisGrid.Rows[e.RowIndex].Cells["ylsl_Fx"].EditedFormattedValue.ToString();
+                    if (BomListBuilder.IsQuanJiao(yl))
+                    {
+                        yl = BomListBuilder.ToBanJiao(yl);
+                    }
+                    if ((string.IsNullOrEmpty(yl)) || !BomListBuilder.IsNumberByRegex(yl))
+                    {
+                        yl = string.Format(AppCore.AppSettings.XswFmtStr_Sl, 0);
+                    }
 
                     string sl = analysisGrid.Rows[e.RowIndex].Cells["sl_Fx"].EditedFormattedValue.ToString();
                     // Full-width digits typed through an input method are converted to half-width
