@@ -159,7 +159,7 @@ namespace MiNiCK.UI
             DataGridView dgv = (DataGridView)sender;
             // The new-row line cannot be deleted. CurrentRow is used, which after the click is the
             // clicked row.
-            if (e.ColumnIndex != -1 && dgv.Columns[e.ColumnIndex].Name == "del_Fx" && dgv.CurrentRow.Index != dgv.NewRowIndex)
+            if (e.RowIndex != -1 && e.ColumnIndex != -1 && dgv.Columns[e.ColumnIndex].Name == "del_Fx" && dgv.CurrentRow.Index != dgv.NewRowIndex)
             {
                 dgv.Rows.RemoveAt(dgv.CurrentRow.Index);
                 // With data rows left, totals are recounted for all six quantity columns. When
