@@ -332,7 +332,7 @@ namespace Inventory.UI
                 selecthp.ShowDialog();
             }
 
-            if (dgv.Columns[e.ColumnIndex].Name == "del")//删除货品
+            if (e.RowIndex != -1 && e.ColumnIndex != -1 && dgv.Columns[e.ColumnIndex].Name == "del")//删除货品
             {
                 // The new-row placeholder cannot be removed, so deleting it is skipped.
                 if (dgv.CurrentRow.Index != dgv.NewRowIndex)

@@ -30,10 +30,10 @@ namespace MiNiCK.UI
                 }
             }
 
-            if (e.ColumnIndex != -1)
+            if (e.ColumnIndex != -1 && e.RowIndex != -1)
             {
-                // Column lookup by name needs a real column index, which is why header-row clicks
-                // on minus one are filtered out first.
+                // Column lookup by name needs a real column index, and a header click has no row
+                // to delete, so clicks on minus one are filtered out first.
                 if (dgv.Columns[e.ColumnIndex].Name == "del")
                 {
                     //判断是否为最后一行
