@@ -731,7 +731,10 @@ namespace MiNiCK.UI
 
                     // Selects the last real row, which is the one just appended. NewRowIndex - 1
                     // skips the uncommitted new row.
-                    dgvlb.CurrentCell = dgvlb[0, dgvlb.NewRowIndex-1];          
+                    if (dgvlb.NewRowIndex > 0)
+                    {
+                        dgvlb.CurrentCell = dgvlb[0, dgvlb.NewRowIndex-1];
+                    }
                 }
                 else
                 {

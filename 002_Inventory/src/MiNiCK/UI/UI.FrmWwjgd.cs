@@ -178,7 +178,10 @@ namespace MiNiCK.UI
                 }
                 // NewRowIndex - 1 is the row just appended, assuming the list grid also has a
                 // new-row placeholder.
-                dgvlb.CurrentCell = dgvlb[0, dgvlb.NewRowIndex - 1];
+                if (dgvlb.NewRowIndex > 0)
+                {
+                    dgvlb.CurrentCell = dgvlb[0, dgvlb.NewRowIndex - 1];
+                }
             }
             else
             {
