@@ -93,6 +93,52 @@ namespace Inventory.Tests
             }
         }
 
+        // 列表中勾选／取消勾选某单
+        static void Tick(Form f, string dh, bool on)
+        {
+            foreach (DataGridViewRow r in Ui.Field<DataGridView>(f, "listGrid").Rows)
+                if (!r.IsNewRow && r.Cells["scdh"].Value.ToString() == dh) r.Cells["chk"].Value = on;
+        }
+
+        // 删除确认框点【取消】
+        static IDisposable CancelBoxes()
+        {
+            var t = new Timer { Interval = 200 };
+            t.Tick += delegate { foreach (Form o in Application.OpenForms) if (o.GetType().Name == "MessageBoxForm") { o.DialogResult = DialogResult.Cancel; return; } };
+            t.Start();
+            return t;
+        }
+
+        [Fact]
+        public void ProductionOrder_DeleteCancelledInTheList_IsNotRunByTheNextBatchAudit()
+        {
+            int a = Item("SC-14F"), b = Item("SC-14G");
+            int sh = BomListBuilder.Int_AutoSh_Scd;
+            BomListBuilder.Int_AutoSh_Scd = 0;
+            try
+            {
+                using (var f = new Inventory.UI.ProductionOrderForm())
+                {
+                    string d1, d2;
+                    using (Ui.AnswerMessageBoxes())
+                    {
+                        f.Show();
+                        d1 = NewOrder(f, a, "SC-14F", "车间F");
+                        d2 = NewOrder(f, b, "SC-14G", "车间G");
+                    }
+                    Ui.Field<TabControl>(f, "Tc").SelectedIndex = 0;
+                    Tick(f, d1, true);
+                    using (CancelBoxes()) Ui.Click(f, "tsbSC_Click");
+                    Tick(f, d1, false);
+                    Tick(f, d2, true);
+                    using (Ui.AnswerMessageBoxes()) Ui.Click(f, "tsbSh_Click");
+                    Assert.Equal("-/-", St(d1));
+                    Assert.Equal("admin/-", St(d2));
+                }
+            }
+            finally { BomListBuilder.Int_AutoSh_Scd = sh; }
+        }
+
         [Fact]
         public void ProductionOrder_IsFoundBySearchAndPrinted()
         {
@@ -143,6 +189,42 @@ namespace Inventory.Tests
                 Assert.Equal(-10m, Convert.ToDecimal(Sub.GetOneStr("select d01 from tb_05b where i02=" + part)));
                 Assert.Equal(0m, Convert.ToDecimal(a["wlsl_Fx", 0].Value));
             }
+        }
+
+        [Fact]
+        public void RequisitionAnalysis_BatchAuditInTheList_AnalysesTheTickedOrders()
+        {
+            int hp = Item("SC-14H");
+            int part = Item("PJ-14H");
+            Sub.ExeSqlNonQuery(new ArrayList { string.Format("insert into tb_04 (i01,i02,d01) values ({0},{1},2)", hp, part) });
+            int sh = BomListBuilder.Int_AutoSh_Scd;
+            BomListBuilder.Int_AutoSh_Scd = 0;
+            try
+            {
+                using (Ui.AnswerMessageBoxes())
+                using (var f = new Inventory.UI.ProductionOrderForm2())
+                {
+                    f.Show();
+                    string[] dh = new string[2];
+                    for (int i = 0; i < 2; i++)
+                    {
+                        Ui.Click(f, "tsbZJ_Click");
+                        Ui.Field<ComboBox>(f, "productionDeptBox").Text = "车间H" + i;
+                        Pick(f, hp, "SC-14H");
+                        var g = Ui.Field<DataGridView>(f, "detailGrid");
+                        g["sl", 0].Value = "5";
+                        Ui.Call(f, "dgvmx_CellEndEdit", g, new DataGridViewCellEventArgs(5, 0));
+                        Ui.Click(f, "tsbBC_Click");
+                        dh[i] = Sub.GetOneStr("select s01 from tb_55 where s04='车间H" + i + "'");
+                    }
+                    Ui.Field<TabControl>(f, "mainTabControl").SelectedIndex = 0;
+                    Tick(f, dh[0], true);
+                    Ui.Click(f, "tsbSh_Click");
+                    Assert.Equal(10m, Convert.ToDecimal(Sub.GetOneStr("select d01 from tb_65c where s10='" + dh[0] + "'")));
+                    Assert.Equal(0, Sub.GetOneInt("select count(*) from tb_65c where s10='" + dh[1] + "'"));
+                }
+            }
+            finally { BomListBuilder.Int_AutoSh_Scd = sh; }
         }
 
         [Fact]
