@@ -702,6 +702,8 @@ namespace Inventory.UI
             TD.Start();
             Cursor = Cursors.WaitCursor;
             this.gp.Enabled = false;
+            try
+            {
             string date1 = string.Empty;
             string date2 = string.Empty;
             // The leading "B" is not a format specifier and is copied as a literal. That gives a
@@ -907,11 +909,15 @@ namespace Inventory.UI
             {
                 ztl_lbl1.Text = "";
             }
-            this.gp.Enabled = true;
-            this.Cursor = Cursors.Default;
-            // EndTD is cleared before the wait thread starts and set again after the grid is
-            // filled.
-            AppCore.AppSettings.EndTD = true;
+            }
+            finally
+            {
+                this.gp.Enabled = true;
+                this.Cursor = Cursors.Default;
+                // EndTD is cleared before the wait thread starts and set again once the search
+                // ends, also when it failed.
+                AppCore.AppSettings.EndTD = true;
+            }
         }
         /// <summary>
         /// Attaches the copy menu only to a cell that has text. The status bar shows

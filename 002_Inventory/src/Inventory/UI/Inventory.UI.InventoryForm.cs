@@ -33,6 +33,8 @@ AppCore.AppSettings.EndTD = false;
 			
 			this.Cursor = Cursors.WaitCursor;
 			SearchGroup.Enabled = false;
+			try
+			{
 			
 			string mrows = "";
 			
@@ -887,18 +889,22 @@ AppCore.AppSettings.EndTD = false;
 				StatusLabel.Text = "";
 			}
 			
-			SearchGroup.Enabled = true;
 			InventoryGrid.Columns["chk"].HeaderText = "全选";
 			// Focus is parked on the code cell of the placeholder row, so no data row starts out
 			// selected.
 			InventoryGrid.CurrentCell = InventoryGrid[1, InventoryGrid.NewRowIndex];
 			InventoryGrid.Visible = true;
 			this.Text = oldtxt;
-			this.Cursor = Cursors.Default;
 			GC.Collect();
+			}
+			finally
+			{
+			SearchGroup.Enabled = true;
+			this.Cursor = Cursors.Default;
         // Setting EndTD back to true after all UI state is restored signals that the search has
-        // finished.
+        // finished, also when it failed.
         AppCore.AppSettings.EndTD = true;
+			}
         }
 	}
 }
