@@ -1174,7 +1174,7 @@ namespace Inventory.UI
                 if (BomListBuilder.picNameUseHpid == 1)
                 {
                     string pz = "";
-                    pz = string.Format("{0}货品图片\\{1}.jpg", BomListBuilder.zbDir, dgv["bm", e.RowIndex].Value.ToString());
+                    pz = string.Format("{0}货品图片\\{1}.jpg", AppCore.AppSettings.CnDbType == 0 ? BomListBuilder.zbDir : AppCore.AppSettings.AppPath, dgv["bm", e.RowIndex].Value.ToString());
                     if (File.Exists(pz))
                     {
                         System.Diagnostics.Process.Start(pz);

@@ -606,11 +606,12 @@ namespace Inventory.UI
             if (e.RowIndex != -1 && dgv.CurrentRow.Index != -1 && dgv.CurrentRow.Index != dgv.NewRowIndex)
             {
                 // With picNameUseHpid set to 1, the picture file is named after the item code
-                // under zbDir. If that file is missing, nothing is shown.
+                // under zbDir for CnDbType 0 and under AppPath otherwise. If that file is missing,
+                // nothing is shown.
                 if (BomListBuilder.picNameUseHpid == 1)
                 {
                     string picPath = "";
-                    picPath = string.Format(@"{0}货品图片\{1}.jpg", BomListBuilder.zbDir, dgv["bm", e.RowIndex].Value.ToString());
+                    picPath = string.Format(@"{0}货品图片\{1}.jpg", AppCore.AppSettings.CnDbType == 0 ? BomListBuilder.zbDir : AppCore.AppSettings.AppPath, dgv["bm", e.RowIndex].Value.ToString());
                     if (File.Exists(picPath))
                     {
                         Process.Start(picPath);

@@ -71,7 +71,7 @@ namespace Inventory.UI
                     String fn = "";
                     // In this mode the picture file is named after the item code in the "bm"
                     // column with a .jpg extension; a missing file is ignored silently.
-                    fn = string.Format("{0}货品图片\\{1}.jpg", BomListBuilder.zbDir, dgv1["bm", e.RowIndex].Value.ToString());
+                    fn = string.Format("{0}货品图片\\{1}.jpg", AppSettings.CnDbType == 0 ? BomListBuilder.zbDir : AppSettings.AppPath, dgv1["bm", e.RowIndex].Value.ToString());
                     if (File.Exists(fn))
                         System.Diagnostics.Process.Start(fn);
                 }
