@@ -223,6 +223,7 @@ namespace Inventory.UI
             // the detail tab.
             if (Tc.SelectedIndex == 0)
             {
+                tmpsqlstrlst.Clear();
                 foreach (DataGridViewRow dgvr in dgvlb.Rows)
                 {
                     //单元格支持数据提交，未选择也会提交。  
@@ -335,6 +336,7 @@ namespace Inventory.UI
             string Smsg = string.Empty;
             if (Tc.SelectedIndex == 0)
             {
+                tmpsqlstrlst.Clear();
                 foreach (DataGridViewRow dgvr in dgvlb.Rows)
                 {
                     //单元格支持数据提交，未选择也会提交。  
@@ -418,6 +420,7 @@ namespace Inventory.UI
             string Smsg = string.Empty;
             if (Tc.SelectedIndex == 0)
             {
+                tmpsqlstrlst.Clear();
                 foreach (DataGridViewRow dgvr in dgvlb.Rows)
                 {
                     //单元格支持数据提交，未选择也会提交。  
@@ -536,6 +539,7 @@ namespace Inventory.UI
             string Smsg = string.Empty;
             if (Tc.SelectedIndex == 0)
             {
+                tmpsqlstrlst.Clear();
                 foreach (DataGridViewRow dgvr in dgvlb.Rows)
                 {
                     //单元格支持数据提交，未选择也会提交。  
