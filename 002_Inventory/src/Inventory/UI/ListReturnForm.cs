@@ -280,6 +280,8 @@ namespace Inventory.UI
                 else
                 {
                     Smsg = string.Format("单号【{0}】删除失败！\n失败原因：单据已经被审核，不允许随意删除！\r\n如果一定要执行此操作，请先反审核单据！", ddhmx);
+                    MessageBox.Show(Smsg, "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
                 }
             }
             //询问
