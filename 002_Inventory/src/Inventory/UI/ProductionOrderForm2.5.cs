@@ -469,7 +469,7 @@ namespace Inventory.UI
                 frmSelecthp.MyEvnt += new delegate_return_hp(selecthp_MyEvnt);
                 frmSelecthp.ShowDialog();
             }
-            if (e.ColumnIndex != -1 && dgvmx0.Columns[e.ColumnIndex].Name == "del" && dgvmx0.CurrentRow.Index != dgvmx0.NewRowIndex)
+            if (e.ColumnIndex != -1 && e.RowIndex != -1 && dgvmx0.Columns[e.ColumnIndex].Name == "del" && dgvmx0.CurrentRow.Index != dgvmx0.NewRowIndex)
             {
                 dgvmx0.Rows.RemoveAt(dgvmx0.CurrentRow.Index);
                 BomListBuilder.dgvsum(dgvmx0, 5, AppSettings.XswFmtStr_Sl);
