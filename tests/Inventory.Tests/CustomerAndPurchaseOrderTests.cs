@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Reflection;
 using System.Windows.Forms;
 using AppData;
 using Xunit;
@@ -125,6 +126,44 @@ namespace Inventory.Tests
                 Ui.Click(f, "Bt_Cz_Click");
                 var g = Ui.Field<DataGridView>(f, "dgvlb");
                 Assert.Equal("CG-ND13|", Convert.ToString(g["ddhm", 0].Value) + "|" + Convert.ToString(g[4, 0].Value));
+            }
+        }
+
+        [Fact]
+        public void PurchaseOrder_QuantityTotalFollowsTheEdit_AndACancelledDeleteIsNotRunByTheNextBatch()
+        {
+            int hp = Item("CG-13C", 0);
+            var t = new Timer { Interval = 200 }; // 删除确认答“取消”，其余答“确定”
+            t.Tick += delegate
+            {
+                foreach (Form x in Application.OpenForms)
+                    if (x.GetType().Name == "MessageBoxForm")
+                    {
+                        var b = (MessageBoxButtons)x.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(x);
+                        x.DialogResult = b == MessageBoxButtons.OKCancel ? DialogResult.Cancel : DialogResult.OK;
+                        return;
+                    }
+            };
+            using (var f = new Inventory.UI.ListReturnForm())
+            {
+                f.Show();
+                Ui.Click(f, "tsbZJ_Click");
+                Ui.Field<TextBox>(f, "txtddkh").Text = "供应商取消";
+                Pick(f, hp, "CG-13C", 2m);
+                var g = Ui.Field<DataGridView>(f, "dgvmx");
+                g["sl", 0].Value = "5";
+                Ui.Call(f, "dgvmx_CellEndEdit", g, new DataGridViewCellEventArgs(g.Columns["sl"].Index, 0));
+                Assert.Equal(5m, Convert.ToDecimal(Ui.Field<TextBox>(f, "txtslsum").Text));
+                using (Ui.AnswerMessageBoxes()) Ui.Click(f, "tsbBC_Click");
+                string dh = Sub.GetOneStr("select s01 from tb_35 where s03='供应商取消'");
+                foreach (DataGridViewRow r in Ui.Field<DataGridView>(f, "dgvlb").Rows)
+                    if (!r.IsNewRow) r.Cells["chk"].Value = Convert.ToString(r.Cells["ddhm"].Value) == dh;
+                Ui.Field<TabControl>(f, "Tc").SelectedIndex = 0;
+                t.Start();
+                try { Ui.Click(f, "tsbSC_Click"); } finally { t.Stop(); }
+                using (Ui.AnswerMessageBoxes()) Ui.Click(f, "tsbSh_Click");
+                Assert.Equal(1, Sub.GetOneInt("select i01 from tb_35 where s01='" + dh + "'"));
+                Assert.Equal(1, Sub.GetOneInt("select count(*) from tb_35b where s10='" + dh + "'"));
             }
         }
 

@@ -84,6 +84,20 @@ namespace Inventory.Tests
         }
 
         [Fact]
+        public void RptPrintTb_ShowsTheRowsOfTheTableItIsGiven()
+        {
+            var dt = new DataTable("jccmxb");
+            dt.Columns.Add("bm");
+            dt.Rows.Add("P6-1");
+            dt.Rows.Add("P6-2");
+            using (var p = new Inventory.UI.FrmRptPrint_Tb(dt, "rpt\\jccmxb", new ArrayList(), "jccmxb"))
+            {
+                p.Show();
+                Assert.Equal(new[] { "P6-1", "P6-2" }, Codes(Shown(p)));
+            }
+        }
+
+        [Fact]
         public void InboundDetailReport_Printed_PreviewShowsItsRowsAndCsvExportWritesThem()
         {
             var f = new Inventory.UI.InboundDetailForm();

@@ -271,6 +271,17 @@ namespace Inventory.Tests
         }
 
         [Fact]
+        public void MaterialIssueTracking_WritingTheDefaultDocumentCaptionKeepsTheColumnCaptions()
+        {
+            const string captions = "自定义一|1|自定义二|1|自定义三|1|自定义四|1|自定义五|1";
+            Sub.ExeSqlNonQuery(new ArrayList { "delete from tb_07 where i99=1901", "insert into tb_07 (s01,i99) values ('" + captions + "',1901)" });
+            using (Ui.AnswerMessageBoxes())
+            using (var t = new Inventory.UI.MaterialIssueTrackingForm())
+                t.Show();
+            Assert.Equal(captions + "|自己设置", Sub.GetOneStr("select s01 from tb_07 where i99=1901") + "|" + Sub.GetOneStr("select s02 from tb_07 where i99=1901"));
+        }
+
+        [Fact]
         public void ProductionPlans_OfOneDepartmentAreMergedAndPrinted()
         {
             int hp = Item("JH-14F");

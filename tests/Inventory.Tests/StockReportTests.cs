@@ -117,6 +117,10 @@ namespace Inventory.Tests
             Assert.Equal(new[] { "I12-1:五金", "I12-2:五金" }, Rows(g, "lb"));
             Assert.All(g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow), r => Assert.Equal("五金", r.Cells["lb"].Value));
             var k = Ui.Field<ComboBox>(f, "StockRangeCombo");
+            k.Text = "高于最低库存并且低于最高库存的"; // 两个货品都不在最低与最高之间
+            Ui.Click(f, "cmbKcbj_SelectedIndexChanged");
+            Ui.Click(f, "btSearch_Click");
+            Assert.Empty(Rows(g, "kcsl"));
             k.Text = "低于最低库存的";
             Ui.Click(f, "cmbKcbj_SelectedIndexChanged");
             Ui.Click(f, "btSearch_Click");
