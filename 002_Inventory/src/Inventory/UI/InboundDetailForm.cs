@@ -1787,7 +1787,7 @@ namespace Inventory.UI
             // grid empty, but the totals step below still runs.
             if (AppSettings.CnDbType == 0)
             {
-                OleDbDataReader dbR = Sub.GetOleDbReader(sqlstr);
+                using (OleDbDataReader dbR = Sub.GetOleDbReader(sqlstr))
                 while (dbR.Read())
                 {
                     // Cells are added strictly in the designer's column order: dh, rq, ysdh, djlx,
@@ -1969,7 +1969,7 @@ namespace Inventory.UI
             }
             else if (AppSettings.CnDbType == 1)
             {
-                SqlDataReader dbR = Sub.GetSqlReader(sqlstr);
+                using (SqlDataReader dbR = Sub.GetSqlReader(sqlstr))
                 while (dbR.Read())
                 {
                     DataGridViewRow row = new DataGridViewRow();

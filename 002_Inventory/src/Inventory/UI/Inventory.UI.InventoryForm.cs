@@ -446,7 +446,7 @@ AppCore.AppSettings.EndTD = false;
 			// below build identical rows, so a change to one must be copied to the other.
 			if (AppCore.AppSettings.CnDbType == 0)
 			{
-				OleDbDataReader mrd = AppCore.Sub.GetOleDbReader(mrows);
+				using (OleDbDataReader mrd = AppCore.Sub.GetOleDbReader(mrows))
 				while (mrd.Read())
 				{
 					decimal zdkc = 0;
@@ -671,7 +671,7 @@ AppCore.AppSettings.EndTD = false;
 			else
 			{
 				// Same row building as the OleDb branch, read through SqlClient.
-				SqlDataReader mrd = AppCore.Sub.GetSqlReader(mrows);
+				using (SqlDataReader mrd = AppCore.Sub.GetSqlReader(mrows))
 				while (mrd.Read())
 				{
 					decimal zdkc = 0;

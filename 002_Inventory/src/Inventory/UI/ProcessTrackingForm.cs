@@ -179,6 +179,7 @@ namespace Inventory.UI
                     // finished.
                     System.Windows.Forms.Application.DoEvents();  //显示当前进度需要，不然TEXT无法及时显示          
                 }
+                sqldr.Close();
             }
             else if (AppSettings.CnDbType == 1) //sqlserver
             {
@@ -287,6 +288,7 @@ namespace Inventory.UI
 
                     System.Windows.Forms.Application.DoEvents();  //显示当前进度需要，不然TEXT无法及时显示          
                 }
+                sqldr.Close();
             }
 
             //计算DataGRidView的合计行并显示
@@ -1305,6 +1307,7 @@ namespace Inventory.UI
                     System.Windows.Forms.Application.DoEvents();  //显示当前进度需要，不然TEXT无法及时显示          
 
                 }
+                sqldr.Close();
             }
             else
             {
@@ -1588,6 +1591,7 @@ namespace Inventory.UI
                     System.Windows.Forms.Application.DoEvents();  //显示当前进度需要，不然TEXT无法及时显示          
 
                 }
+                sqldr.Close();
             }
 
             // Each entry reads as "column name|1|format". The names must match the grid's column

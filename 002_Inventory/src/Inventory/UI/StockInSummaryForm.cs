@@ -208,7 +208,7 @@ namespace Inventory.UI
             Int32 i = 0;
             if (AppSettings.CnDbType == 0)
             {
-                OleDbDataReader dr = Sub.GetOleDbReader(sqlstr);
+                using (OleDbDataReader dr = Sub.GetOleDbReader(sqlstr))
                 while (dr.Read())
                 {
                     // Cells are added by position, not by name, so their order must match the

@@ -33,7 +33,7 @@ namespace MiNiCK.UI
             int i = 0;
             if (dll.Pub.CnDbType==0)
             {
-                System.Data.OleDb.OleDbDataReader dr = dbSub.GetOleDbReader(sqlstr);
+                using (System.Data.OleDb.OleDbDataReader dr = dbSub.GetOleDbReader(sqlstr))
                 while (dr.Read())
                 {
                     decimal ddsl = F.StrToDecimal(dr["ddsl"]);
@@ -396,7 +396,7 @@ namespace MiNiCK.UI
             }
             else if(dll.Pub.CnDbType==1)
             {
-                System.Data.SqlClient.SqlDataReader dr = dbSub.GetSqlReader(sqlstr);
+                using (System.Data.SqlClient.SqlDataReader dr = dbSub.GetSqlReader(sqlstr))
                 while (dr.Read())
                 {
                     decimal ddsl = F.StrToDecimal(dr["ddsl"].ToString());

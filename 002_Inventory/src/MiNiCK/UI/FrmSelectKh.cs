@@ -42,7 +42,7 @@ namespace MiNiCK.UI
             // grid empty.
             if (dll.Pub.CnDbType == 0)
             {
-                System.Data.OleDb.OleDbDataReader dr = dll.Sub.GetOleDbReader(sqlstr);
+                using (System.Data.OleDb.OleDbDataReader dr = dll.Sub.GetOleDbReader(sqlstr))
                 while (dr.Read())
                 {
                     DataGridViewRow row = new DataGridViewRow();
@@ -129,7 +129,7 @@ namespace MiNiCK.UI
             }
             else if (dll.Pub.CnDbType == 1)
             {
-                System.Data.SqlClient.SqlDataReader dr = dll.Sub.GetSqlReader(sqlstr);
+                using (System.Data.SqlClient.SqlDataReader dr = dll.Sub.GetSqlReader(sqlstr))
                 while (dr.Read())
                 {
                     DataGridViewRow row = new DataGridViewRow();

@@ -84,7 +84,7 @@ namespace Production.UI
             if (Shared.AppSettings.CnDbType == 0)
             {
                 //连接本地access数据库
-                System.Data.OleDb.OleDbDataReader reader = dbSub.GetOleDbReader(sqlstr);
+                using (System.Data.OleDb.OleDbDataReader reader = dbSub.GetOleDbReader(sqlstr))
                 // Cells are added by position, so their order must follow the column order of the
                 // grid passed in. The SQL branch below builds the same sequence, and the two must
                 // stay aligned.
@@ -244,7 +244,7 @@ namespace Production.UI
             else if (Shared.AppSettings.CnDbType == 1)
             {
                 //连接远程sql数据库
-                System.Data.SqlClient.SqlDataReader reader = dbSub.GetSqlReader(sqlstr);
+                using (System.Data.SqlClient.SqlDataReader reader = dbSub.GetSqlReader(sqlstr))
                 while (reader.Read())
                 {
                     DataGridViewRow dgvr = new DataGridViewRow();

@@ -381,7 +381,7 @@ namespace Inventory.UI
             // filtering or cell layout has to be made in both.
             if (AppSettings.CnDbType == 0)//access数据库
             {
-                OleDbDataReader dr = dbSub.GetOleDbReader(sqlstr);
+                using (OleDbDataReader dr = dbSub.GetOleDbReader(sqlstr))
 
                 while (dr.Read())
                 {
@@ -669,7 +669,7 @@ namespace Inventory.UI
             }
             else
             {
-                SqlDataReader dr = dbSub.GetSqlReader(sqlstr);
+                using (SqlDataReader dr = dbSub.GetSqlReader(sqlstr))
 
                 while (dr.Read())
                 {
