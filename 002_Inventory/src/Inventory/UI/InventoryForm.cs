@@ -255,11 +255,14 @@ namespace Inventory.UI
         private void btFindAll_Click(object sender, EventArgs e)
         {
             // EndTD is the stop signal for the wait window thread started next; it stays false
-            // until the grid is filled and is set true as the last step.
+            // until the grid is filled and is set true as the last step, also when the search
+            // fails.
             AppSettings.EndTD = false;
             WaitThread = new System.Threading.Thread(new System.Threading.ThreadStart(this.ShowWaitFrm));
             WaitThread.Start();
             this.Cursor = Cursors.WaitCursor;
+            try
+            {
             // Items flagged with i99=0 in tb_17 are collected before the list is built, so that
             // their stock can be recalculated first and the grid shows current figures.
             ArrayList arrBm = BomListBuilder.GetStrLst("select i01 from tb_17 where i99=0", 1);
@@ -544,13 +547,17 @@ namespace Inventory.UI
                 StatusLabel.Text = "";
             }
 
-            SearchGroup.Enabled = true;
             InventoryGrid.Columns["chk"].HeaderText = "全选";
             InventoryGrid.Visible = true;
             this.Text = WithText;
-            this.Cursor = Cursors.Default;
             GC.Collect();//垃圾回收
-            AppSettings.EndTD = true;//进度条线程结束标志
+            }
+            finally
+            {
+                SearchGroup.Enabled = true;
+                this.Cursor = Cursors.Default;
+                AppSettings.EndTD = true;//进度条线程结束标志
+            }
         }
 
         //强制的刷新该货品的库存信息

@@ -1023,6 +1023,8 @@ namespace Inventory.UI
         {
             this.Cursor = Cursors.WaitCursor;
             gp.Enabled = false;
+            try
+            {
             string cx4 = string.Empty;
             string cx5 = string.Empty;
             // "B" is not a date specifier, so it is written literally. The result is a 9-character
@@ -1271,8 +1273,12 @@ namespace Inventory.UI
             {
                 ztl_lbl1.Text = "";
             }
-            gp.Enabled = true;
-            this.Cursor = Cursors.Default;
+            }
+            finally
+            {
+                gp.Enabled = true;
+                this.Cursor = Cursors.Default;
+            }
         }
 
 

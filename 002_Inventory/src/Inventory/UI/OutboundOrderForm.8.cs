@@ -117,6 +117,8 @@ namespace Inventory.UI
                 waitThread = new System.Threading.Thread(ShowWaitFrm);
                 waitThread.Start();
                 saveButton.Enabled = false;
+                try
+                {
                 SaveDJ("",
                     txtDanID.Text,
                     txtDanIDys.Text,
@@ -132,8 +134,12 @@ namespace Inventory.UI
                     fz,
                     this, OrderNoBox.Text.Trim()
                     );
+                }
+                finally
+                {
                 saveButton.Enabled = true;
                 AppSettings.EndTD = true;
+                }
                 DataGridViewRow RowX = new DataGridViewRow();
                 DataGridViewCell CellX = null;
                 CellX = new DataGridViewCheckBoxCell(); RowX.Cells.Add(CellX);
@@ -448,6 +454,8 @@ namespace Inventory.UI
                 waitThread.Start();
 
                 saveEditButton.Enabled = false;
+                try
+                {
 
                 SaveDJ(
                     txtDanID.Tag.ToString(),
@@ -466,8 +474,12 @@ namespace Inventory.UI
                     this, OrderNoBox.Text.Trim()
                     );
 
+                }
+                finally
+                {
                 saveEditButton.Enabled = true;
                 AppSettings.EndTD = true;
+                }
                 LockUI();
 
                 dgvDanList.Rows[dgvDanList.CurrentRow.Index].Cells["dandh"].Value = txtDanID.Text;

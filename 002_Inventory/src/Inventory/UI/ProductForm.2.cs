@@ -27,6 +27,8 @@ namespace Inventory.UI
             TD = new Thread(new ThreadStart(ShowWaitFrm));
             TD.Start();
             this.Cursor = Cursors.WaitCursor;
+            try
+            {
             string sqlStr;
             // Every clause below is added with a leading " and ". The first one is stripped before
             // WHERE is attached.
@@ -420,8 +422,12 @@ namespace Inventory.UI
             AppCore.AppSettings.SqlStr = sqlStr;
 
             ShowDB(AppCore.AppSettings.SqlStr);
-            this.Cursor = Cursors.Default;
-            AppCore.AppSettings.EndTD = true;
+            }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+                AppCore.AppSettings.EndTD = true;
+            }
         }
         
 

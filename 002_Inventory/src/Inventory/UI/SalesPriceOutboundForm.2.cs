@@ -181,6 +181,8 @@ namespace Inventory.UI
                 waitThread = new System.Threading.Thread(ShowWaitFrm);
                 waitThread.Start();
                 saveButton.Enabled = false;
+                try
+                {
                 //===============
                 SaveDJ("",
                     txtDanID.Text,
@@ -197,9 +199,13 @@ namespace Inventory.UI
                     fz,
                     this, orderNoCombo.Text.Trim()
                     );
+                }
+                finally
+                {
                 saveButton.Enabled = true;
                 //以下结束进度条的进程
                 AppSettings.EndTD = true;
+                }
                 //===============
                 //增加DataGridView显示单据信息
                 DataGridViewRow RowX = new DataGridViewRow();
@@ -602,6 +608,8 @@ namespace Inventory.UI
                 waitThread.Start();
 
                 saveEditButton.Enabled = false;
+                try
+                {
                 //===============
 
                 SaveDJ(
@@ -621,9 +629,13 @@ namespace Inventory.UI
                     this, orderNoCombo.Text.Trim()
                     );
 
+                }
+                finally
+                {
                 saveEditButton.Enabled = true;
                 //以下结束进度条的进程
                 AppSettings.EndTD = true;
+                }
                 //修改后开始
                 LockUI();
 

@@ -86,18 +86,24 @@ namespace Inventory.UI
             {
                 this.Cursor = Cursors.WaitCursor;
                 // EndTD is cleared before the wait-form thread starts and set again after SaveDJ
-                // returns.
+                // returns or fails.
                 AppSettings.EndTD = false;	//未完成操作
                 TD = new System.Threading.Thread(new System.Threading.ThreadStart(ShowWaitFrm));
                 TD.Start();//FAQ:开启新线程
                 SaveToolButton.Enabled = false;
+                try
+                {
                 // The quantity and amount totals are read from the cells of the new-row index, so
                 // that row has to hold the totals when this runs.
                 SaveDJ(this.txtDanID.Tag.ToString(), txtDanID.Text, txtDanIDys.Text, RemarkText.Text, SupplierCombo.Text, ReceiptTypeCombo.Text
                     , AppSettings.CurrentOperator.Name, DocDatePicker.Value
                     , dgvDetail, 1, Convert.ToDecimal(dgvDetail["sl", dgvDetail.NewRowIndex].Value), Convert.ToDecimal(dgvDetail["je", dgvDetail.NewRowIndex].Value), this, productionOrderBox.Text.Trim(), purchaseOrderBox.Text.Trim());
+                }
+                finally
+                {
                 SaveToolButton.Enabled = true;
                 AppSettings.EndTD = true; //已完成操作
+                }
 
                 // The selected list row is updated in place from the form fields instead of
                 // reloading the whole list.
