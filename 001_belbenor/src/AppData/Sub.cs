@@ -1696,7 +1696,7 @@ namespace AppData
             Regex twoDotPattern = new Regex("[0-9]*[.][0-9]*[.][0-9]*");
             Regex twoMinusPattern = new Regex("[0-9]*[-][0-9]*[-][0-9]*");
             string validRealPattern = "^([-]|[.]|[-.]|[0-9])[0-9]*[.]*[0-9]+$";
-            string validIntegerPattern = "^([-]|[0-9])[0-9]*$";
+            string validIntegerPattern = "^[-]?[0-9]+$";
             Regex numberPattern = new Regex("(" + validRealPattern + ")|(" + validIntegerPattern + ")");
             return !notNumberPattern.IsMatch(strNumber) && !twoDotPattern.IsMatch(strNumber) && !twoMinusPattern.IsMatch(strNumber) && numberPattern.IsMatch(strNumber);
         }

@@ -1697,7 +1697,7 @@ namespace Inventory.UI
             Regex twoDotRegex = new Regex(@"[0-9]*[.][0-9]*[.][0-9]*");
             Regex twoMinusRegex = new Regex(@"[0-9]*[-][0-9]*[-][0-9]*");
             string realNumStr1 = @"^([-]|[.]|[-.]|[0-9])[0-9]*[.]*[0-9]+$";
-            string realNumStr2 = @"^([-]|[0-9])[0-9]*$";
+            string realNumStr2 = @"^[-]?[0-9]+$";
             Regex numberRegex = new Regex("(" + realNumStr1 + ")|(" + realNumStr2 + ")");
             return (!notNumberRegex.IsMatch(strNumber) && !twoDotRegex.IsMatch(strNumber)
                 && !twoMinusRegex.IsMatch(strNumber) && numberRegex.IsMatch(strNumber));

@@ -518,7 +518,7 @@ namespace Inventory.UI
             Regex twoDotRegex = new Regex(@"[0-9]*[.][0-9]*[.][0-9]*");
             Regex twoMinusRegex = new Regex("[0-9]*[-][0-9]*[-][0-9]*");
             string realNumberString = @"^([-]|[.]|[-.]|[0-9])[0-9]*[.]*[0-9]+$";
-            string intNumberString = @"^([-]|[0-9])[0-9]*$";
+            string intNumberString = @"^[-]?[0-9]+$";
             Regex numberRegex = new Regex("(" + realNumberString + ")|(" + intNumberString + ")");
             return !notNumberRegex.IsMatch(strNumber)
                 && !twoDotRegex.IsMatch(strNumber)

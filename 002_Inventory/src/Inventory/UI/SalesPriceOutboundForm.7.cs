@@ -183,7 +183,7 @@ namespace Inventory.UI
             Regex noMather2 = new Regex(@"[0-9]*[.][0-9]*[.][0-9]*");
             Regex noMather3 = new Regex(@"[0-9]*[-][0-9]*[-][0-9]*");
             string one = @"^([-]|[.]|[-.]|[0-9])[0-9]*[.]*[0-9]+$";
-            string two = @"^([-]|[0-9])[0-9]*$";
+            string two = @"^[-]?[0-9]+$";
             Regex regexPoint = new Regex("(" + one + ")|(" + two + ")");
             if (noMather.IsMatch(strNumber) || noMather2.IsMatch(strNumber) || noMather3.IsMatch(strNumber) || !regexPoint.IsMatch(strNumber))
             {

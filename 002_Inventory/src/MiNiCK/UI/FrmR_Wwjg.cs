@@ -566,7 +566,7 @@ namespace MiNiCK.UI
             Regex twoNegRegex = new Regex(@"[0-9]*[-][0-9]*[-][0-9]*"); //不能包含2个负号
             // A decimal must end in a digit: "-.5" and "3.25" match, "3." does not.
             string realNumberString = @"^([-]|[.]|[-.]|[0-9])[0-9]*[.]*[0-9]+$"; //小数
-            string intNumberString = @"^([-]|[0-9])[0-9]*$"; //整数
+            string intNumberString = @"^[-]?[0-9]+$"; //整数
             Regex numberRegex = new Regex("(" + realNumberString + ")|(" + intNumberString + ")");
             // A number is accepted only if all four tests agree. "1-2" fails on the two-sign rule
             // only when two '-' are present, and "1.2.3" fails the two-dot rule.

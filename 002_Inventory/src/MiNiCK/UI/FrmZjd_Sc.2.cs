@@ -619,7 +619,7 @@ namespace MiNiCK.UI
             // This pattern lets a leading "-", "." or "-." stand before the digits, as in "-.5",
             // but the text must end in a digit.
             string df = @"^([-]|[.]|[-.]|[0-9])[0-9]*[.]*[0-9]+$";//小数
-            string dfs = @"^([-]|[0-9])[0-9]*$";//整数
+            string dfs = @"^[-]?[0-9]+$";//整数
             Regex decimalOrInt = new Regex("(" + df + ")|(" + dfs + ")");
 
             if (notNumberRegex.IsMatch(strNumber) || twoDotRegex.IsMatch(strNumber) || twoSubRegex.IsMatch(strNumber) || !decimalOrInt.IsMatch(strNumber))

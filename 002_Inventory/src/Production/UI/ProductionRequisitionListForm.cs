@@ -111,7 +111,7 @@ namespace MiNiCK.UI
             System.Text.RegularExpressions.Regex twoDotRegex = new System.Text.RegularExpressions.Regex(@"[0-9]*[.][0-9]*[.][0-9]*");
             System.Text.RegularExpressions.Regex twoMinusRegex = new System.Text.RegularExpressions.Regex(@"[0-9]*[-][0-9]*[-][0-9]*");
             string realNumStr = @"^([-]|[.]|[-.]|[0-9])[0-9]*[.]*[0-9]+$";
-            string intNumStr = @"^([-]|[0-9])[0-9]*$";
+            string intNumStr = @"^[-]?[0-9]+$";
             System.Text.RegularExpressions.Regex numberRegex = new System.Text.RegularExpressions.Regex("(" + realNumStr + ")|(" + intNumStr + ")");
             return !notNumberRegex.IsMatch(strNumber)
               && !twoDotRegex.IsMatch(strNumber)
