@@ -144,6 +144,20 @@ namespace Inventory.Tests
             Assert.Equal(new[] { "I12-1:10.00", "I12-2:20.00" }, Report(new Inventory.UI.InboundDetailForm(), "rsl", "tsbPrint01b_Click"));
         }
 
+        // 高级模式：数量框只填“-”不是数字，数量条件不加，照常列出
+        [Fact]
+        public void InboundDetailForm_LoneMinusInTheQuantityFilterIsIgnored()
+        {
+            using (var f = new Inventory.UI.InboundDetailForm())
+            {
+                f.Show();
+                Ui.Click(f, "lkgj_Click");
+                Ui.Field<TextBox>(f, "txtsl").Text = "-";
+                Ui.Field<ComboBox>(f, "Gxfsl").Text = "大于";
+                Assert.Equal(new[] { "I12-1:10.00", "I12-2:20.00" }, Rows(Search(f, new DateTime(2031, 5, 1), new DateTime(2031, 6, 30)), "rsl"));
+            }
+        }
+
         [Fact]
         public void StockInSummaryForm_SumsTheStockInOfTheRange()
         {
