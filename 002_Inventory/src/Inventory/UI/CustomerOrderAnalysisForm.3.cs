@@ -493,14 +493,15 @@ namespace Inventory.UI
             if (e.RowIndex != -1 && dgv.CurrentRow.Index != -1 && dgv.CurrentRow.Index != dgv.NewRowIndex)
             {
                 // When the mode flag is 1, the picture is looked up as "<item code>.jpg" under
-                // zbDir. If that file is missing, this returns with no message.
+                // zbDir (AppPath on SQL Server). If that file is missing, this returns with no
+                // message.
                 if (BomListBuilder.picNameUseHpid == 1)
                 {
                     //优先调用本地指定图片目录
                     string PicFilename = "";
-                    // zbDir is used as a prefix with no separator added, so it must end with a
-                    // backslash.
-                    PicFilename = string.Format("{0}货品图片\\{1}.jpg", BomListBuilder.zbDir, dgv["bm", e.RowIndex].Value.ToString());
+                    // The folder is used as a prefix with no separator added, so it must end
+                    // with a backslash.
+                    PicFilename = string.Format("{0}货品图片\\{1}.jpg", AppCore.AppSettings.CnDbType == 0 ? BomListBuilder.zbDir : AppCore.AppSettings.AppPath, dgv["bm", e.RowIndex].Value.ToString());
                     if (File.Exists(PicFilename))
                     {
                         Process.Start(PicFilename);
@@ -560,7 +561,7 @@ namespace Inventory.UI
                 {
                     //优先调用本地指定图片目录
                     string PicFilename = "";
-                    PicFilename = string.Format("{0}货品图片\\{1}.jpg", BomListBuilder.zbDir, dgv["bm_fx", e.RowIndex].Value.ToString());
+                    PicFilename = string.Format("{0}货品图片\\{1}.jpg", AppCore.AppSettings.CnDbType == 0 ? BomListBuilder.zbDir : AppCore.AppSettings.AppPath, dgv["bm_fx", e.RowIndex].Value.ToString());
                     if (File.Exists(PicFilename))
                     {
                         Process.Start(PicFilename);

@@ -1564,7 +1564,8 @@ namespace Inventory.UI
 
         /// <summary>
         /// Opens the row's item image. When picNameUseHpid is 1 the file is the item code plus
-        /// ".jpg" under zbDir; otherwise it is the s20 file name. The totals row is ignored.
+        /// ".jpg" under zbDir (AppPath on SQL Server); otherwise it is the s20 file name. The
+        /// totals row is ignored.
         /// </summary>
         private void Dgv_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -1576,7 +1577,7 @@ namespace Inventory.UI
                     if (BomListBuilder.picNameUseHpid == 1)
                     {
                         string imgFaile1 = "";
-                        imgFaile1 = string.Format("{0}货品图片\\{1}.jpg", BomListBuilder.zbDir, dgv["bm", e.RowIndex].Value.ToString());
+                        imgFaile1 = string.Format("{0}货品图片\\{1}.jpg", AppSettings.CnDbType == 0 ? BomListBuilder.zbDir : AppSettings.AppPath, dgv["bm", e.RowIndex].Value.ToString());
                         if (File.Exists(imgFaile1))
                         { System.Diagnostics.Process.Start(imgFaile1); }
                     }

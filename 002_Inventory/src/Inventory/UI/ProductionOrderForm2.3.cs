@@ -217,12 +217,12 @@ namespace Inventory.UI
             // A double-click on the header or on the totals row opens no picture.
             if (e.RowIndex != -1 && dg_mx.CurrentRow.Index != -1 && dg_mx.CurrentRow.Index != dg_mx.NewRowIndex)
             {
-                // In this mode the picture file name is the item code plus ".jpg" under zbDir, and
-                // a missing file is ignored with no message.
+                // In this mode the picture file name is the item code plus ".jpg" under zbDir
+                // (AppPath on SQL Server), and a missing file is ignored with no message.
                 if (BomListBuilder.picNameUseHpid == 1)
                 {
                     string picPath = "";
-                    picPath = string.Format("{0}货品图片\\{1}.jpg", BomListBuilder.zbDir, dg_mx["bm", e.RowIndex].Value.ToString());
+                    picPath = string.Format("{0}货品图片\\{1}.jpg", AppCore.AppSettings.CnDbType == 0 ? BomListBuilder.zbDir : AppCore.AppSettings.AppPath, dg_mx["bm", e.RowIndex].Value.ToString());
                     if (File.Exists(picPath))
                     {
                         Process.Start(picPath);
@@ -278,7 +278,7 @@ namespace Inventory.UI
                 if (BomListBuilder.picNameUseHpid == 1)
                 {
                     string picPath = "";
-                    picPath = string.Format("{0}货品图片\\{1}.jpg", BomListBuilder.zbDir, dg_mx["bm_Fx", e.RowIndex].Value.ToString());
+                    picPath = string.Format("{0}货品图片\\{1}.jpg", AppCore.AppSettings.CnDbType == 0 ? BomListBuilder.zbDir : AppCore.AppSettings.AppPath, dg_mx["bm_Fx", e.RowIndex].Value.ToString());
                     if (File.Exists(picPath))
                     {
                         Process.Start(picPath);
