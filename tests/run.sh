@@ -1,7 +1,8 @@
 #!/bin/bash
 # Builds everything and runs the tests under Mono, one runner per test class; ends with "N passed, N failed".
 # Mono's WinForms/libgdiplus now and then corrupts its own heap and the runner dies (or hangs in its crash report)
-# with no result: such a class is run once more. A class that fails its tests is not run again.
+# with no result, or after all its tests passed: such a class is run once more. A class that fails its tests is not
+# run again.
 set -e
 cd "$(dirname "$0")/.."
 dotnet build stubs/SqlServer/SqlServer.csproj -c Release -v q -nologo
@@ -18,8 +19,8 @@ for c in $(grep -l "\[Fact\]" tests/Inventory.Tests/*.cs | xargs grep -ho "^    
     xvfb-run -a timeout -k 10 300 mono "$runner" tests/Inventory.Tests/bin/Release/net48/Inventory.Tests.dll -noshadow -noappdomain -class "Inventory.Tests.$c" > "$out" 2>&1
     rc=$?
     line=$(grep -E "Total: [0-9]+" "$out" | tail -1)
-    [ -n "$line" ] && break
-    echo "$c: the runner ended with no result (exit $rc), run again"
+    [ -n "$line" ] && { [ "$rc" = 0 ] || ! echo "$line" | grep -q "Errors: 0, Failed: 0,"; } && break
+    echo "$c: the runner ended with no result or crashed after passing (exit $rc), run again"
   done
   [ "$rc" = 0 ] || cat "$out"
   echo "$c: ${line:-no result}"
