@@ -355,7 +355,7 @@ namespace Inventory.UI
                 // Clicking any list row copies that order's customer into the header combo.
                 this.CustomerComboBox.Text = dgv["ddkh", dgv.CurrentRow.Index].Value.ToString(); 
 
-                if (dgv.Columns[e.ColumnIndex].Name == "chk") //选中
+                if (e.ColumnIndex != -1 && dgv.Columns[e.ColumnIndex].Name == "chk") //选中
                 {
                     DataGridViewCheckBoxCell chk = (DataGridViewCheckBoxCell)this.ListGrid.Rows[e.RowIndex].Cells["chk"];
                     // EditedFormattedValue reflects a tick that has not yet been committed. Value

@@ -88,7 +88,7 @@ namespace Inventory.UI
             {
                 dgv1.CurrentCell.ContextMenuStrip = mnuBom;
             }
-            if (e.ColumnIndex >= 0 && dgv1.Columns[e.ColumnIndex].Name == "delBom")
+            if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && dgv1.Columns[e.ColumnIndex].Name == "delBom")
             {
                 mnuDelPj_Click(null, null);
             }

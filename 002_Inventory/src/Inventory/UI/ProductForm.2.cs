@@ -769,7 +769,7 @@ namespace Inventory.UI
                 dgv.CurrentCell.ContextMenuStrip = mnuGx;
 
             // A click in the delGx column runs the delete-process menu action directly.
-            if (e.ColumnIndex >= 0 && dgv.Columns[e.ColumnIndex].Name == "delGx")
+            if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && dgv.Columns[e.ColumnIndex].Name == "delGx")
             {
                 mnuGx_002_Click(null, null);
             }

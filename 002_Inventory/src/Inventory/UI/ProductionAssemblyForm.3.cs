@@ -257,7 +257,7 @@ namespace Inventory.UI
                 fi.ShowDialog();
             }
             // The delete column works on any data row but never on the trailing new row.
-            if (e.ColumnIndex != -1 && dgv.Columns[e.ColumnIndex].Name == "del" && dgv.CurrentRow.Index != dgv.NewRowIndex)
+            if (e.ColumnIndex != -1 && e.RowIndex != -1 && dgv.Columns[e.ColumnIndex].Name == "del" && dgv.CurrentRow.Index != dgv.NewRowIndex)
             {
                 dgv.Rows.RemoveAt(dgv.CurrentRow.Index);
                 // Column 5 of the detail grid is the quantity, so the footer total is recalculated

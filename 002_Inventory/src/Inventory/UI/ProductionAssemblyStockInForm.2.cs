@@ -370,7 +370,7 @@ namespace Inventory.UI
                 }
             }
             //删除指定的行
-            if (e.ColumnIndex != -1)
+            if (e.ColumnIndex != -1 && e.RowIndex != -1)
             {
                 // Clicking "del" on the new row is ignored, since that row cannot be removed.
                 if (dgv.Columns[e.ColumnIndex].Name == "del" && dgv.CurrentRow.Index != dgv.NewRowIndex)

@@ -319,7 +319,7 @@ namespace Inventory.UI
                 frmSelecthp.ShowDialog();
             }
             // The new row cannot be deleted; after removal the quantity column is summed again.
-            if (e.ColumnIndex != -1 && dgvmx0.Columns[e.ColumnIndex].Name == "del" && dgvmx0.CurrentRow.Index != dgvmx0.NewRowIndex)
+            if (e.ColumnIndex != -1 && e.RowIndex != -1 && dgvmx0.Columns[e.ColumnIndex].Name == "del" && dgvmx0.CurrentRow.Index != dgvmx0.NewRowIndex)
             {
                 dgvmx0.Rows.RemoveAt(dgvmx0.CurrentRow.Index);
                 BomListBuilder.dgvsum(dgvmx0, 5, AppSettings.XswFmtStr_Sl);

@@ -285,7 +285,7 @@ namespace Inventory.UI
             }
             // The delete column never removes the trailing new row. The total is recomputed after
             // every removal.
-            if (e.ColumnIndex != -1 && dgv.Columns[e.ColumnIndex].Name == "del" && dgv.CurrentRow.Index != dgv.NewRowIndex)
+            if (e.ColumnIndex != -1 && e.RowIndex != -1 && dgv.Columns[e.ColumnIndex].Name == "del" && dgv.CurrentRow.Index != dgv.NewRowIndex)
             {
                 dgv.Rows.RemoveAt(dgv.CurrentRow.Index);
                 // Index 5 is the detail quantity column, the same one summed in RowsAdded and
