@@ -24,6 +24,7 @@ namespace MiNiCK.UI
             string msg = string.Empty;
             if (Tc.SelectedIndex == 0)
             {
+                tmpsqlstrlst.Clear();
                 ArrayList dglist = new ArrayList();
                 foreach (DataGridViewRow dr in dgvlb.Rows)
                 {
@@ -51,10 +52,9 @@ namespace MiNiCK.UI
                         }
                     }
                 }
-                // The batch list gets no Clear() here, unlike the single-plan branch, so any
-                // statements already in tmpsqlstrlst run again with this batch. The list is sent
-                // even when nothing was ticked. The grid is refreshed and the summary shown only
-                // when the executor returns 1.
+                // The batch list is cleared before the loop, as in the single-plan branch, so only
+                // this batch's statements run. The list is sent even when nothing was ticked. The
+                // grid is refreshed and the summary shown only when the executor returns 1.
                 exesqlreturn = dbSub.ExeSqlNonQuery(tmpsqlstrlst);
                 if (exesqlreturn == 1)
                 {
@@ -145,6 +145,7 @@ namespace MiNiCK.UI
             string msg = string.Empty;
             if (Tc.SelectedIndex == 0)
             {
+                tmpsqlstrlst.Clear();
                 foreach (DataGridViewRow dr in dgvlb.Rows)
                 {
                     DataGridViewCheckBoxCell dataGridViewCheckBoxCell = (DataGridViewCheckBoxCell)dr.Cells["chk"];
@@ -167,7 +168,7 @@ namespace MiNiCK.UI
                         }
                     }
                 }
-                // As in approve, the list is not cleared first and the batch is sent even when
+                // As in approve, the list is cleared first and the batch is sent even when
                 // empty. The grid is refreshed whenever the executor returns 1.
                 exesqlreturn = dbSub.ExeSqlNonQuery(tmpsqlstrlst);
                 if (exesqlreturn == 1)
@@ -279,6 +280,7 @@ namespace MiNiCK.UI
             string msg = string.Empty;
             if (Tc.SelectedIndex == 0)
             {
+                tmpsqlstrlst.Clear();
                 foreach (DataGridViewRow dr in dgvlb.Rows)
                 {
                     DataGridViewCheckBoxCell dataGridViewCheckBoxCell = (DataGridViewCheckBoxCell)dr.Cells["chk"];
@@ -366,6 +368,7 @@ namespace MiNiCK.UI
             string msg = string.Empty;
             if (Tc.SelectedIndex == 0)
             {
+                tmpsqlstrlst.Clear();
                 foreach (DataGridViewRow dr in dgvlb.Rows)
                 {
                     DataGridViewCheckBoxCell dataGridViewCheckBoxCell = (DataGridViewCheckBoxCell)dr.Cells["chk"];

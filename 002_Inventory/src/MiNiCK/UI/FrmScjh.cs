@@ -600,6 +600,7 @@ namespace MiNiCK.UI
             int rtnno = 0;
             string strMsg = string.Empty;
 
+            tmpsqlstrlst.Clear();
             #region 删除选择的记录
             if (Tc.SelectedIndex == 0)
             {

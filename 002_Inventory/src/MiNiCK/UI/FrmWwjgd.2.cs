@@ -623,6 +623,7 @@ namespace MiNiCK.UI
             int cgcount = 0, sbcount = 0;
             string strmsg = string.Empty, cgdh = "";
 
+            tmpsqlstrlst.Clear();
             if (Tc.SelectedIndex == 0)
             {
                 foreach (DataGridViewRow dr in dgvlb.Rows)
@@ -641,9 +642,8 @@ namespace MiNiCK.UI
                         {
                             // Each accepted order queues two deletes: the header row in tb_205 and
                             // its lines in tb_206, which are linked by s10 = s01. Both go to
-                            // ExeSqlNonQuery in one list together with anything already in
-                            // tmpsqlstrlst. This tab never clears tmpsqlstrlst first, but the
-                            // detail-tab path does.
+                            // ExeSqlNonQuery in one list, which is cleared before the tabs are
+                            // looked at.
                             tmpsqlstrlst.Add(string.Format("delete from tb_205 where s01='{0}'", EscapeSqlText(dhstr)));
                             tmpsqlstrlst.Add(string.Format("delete from tb_206 where s10='{0}'", EscapeSqlText(dhstr)));
                             cgcount += 1;

@@ -30,6 +30,7 @@ namespace MiNiCK.UI
 
             if (Tc.SelectedIndex == 0)
             {
+                tmpsqlstrlst.Clear();
                 ArrayList ar = new ArrayList();
                 foreach (DataGridViewRow dr in dgvlb.Rows)
                 {
@@ -75,8 +76,8 @@ namespace MiNiCK.UI
                 }
 
                 // All queued updates go to ExeSqlNonQuery as one list, and the grid is reloaded
-                // only when it returns 1. tmpsqlstrlst is not cleared before the batch loop, so
-                // anything already in it is sent again with these updates.
+                // only when it returns 1. tmpsqlstrlst is cleared before the batch loop, so only
+                // these updates are sent.
                 exesqlreturn = dbSub.ExeSqlNonQuery(tmpsqlstrlst);
                 if (exesqlreturn == 1)
                 {                    
@@ -182,6 +183,7 @@ namespace MiNiCK.UI
 
             if (Tc.SelectedIndex == 0)
             {
+                tmpsqlstrlst.Clear();
                 foreach (DataGridViewRow dr in dgvlb.Rows)
                 {
                     DataGridViewCheckBoxCell chkCell = (DataGridViewCheckBoxCell)dr.Cells["chk"];
@@ -330,6 +332,7 @@ namespace MiNiCK.UI
 
             if (Tc.SelectedIndex == 0)
             {
+                tmpsqlstrlst.Clear();
                 foreach (DataGridViewRow dr in dgvlb.Rows)
                 {
                     DataGridViewCheckBoxCell chkCell = (DataGridViewCheckBoxCell)dr.Cells["chk"];
@@ -427,6 +430,7 @@ namespace MiNiCK.UI
 
             if (Tc.SelectedIndex == 0)
             {
+                tmpsqlstrlst.Clear();
                 foreach (DataGridViewRow dr in dgvlb.Rows)
                 {
                     DataGridViewCheckBoxCell chkCell = (DataGridViewCheckBoxCell)dr.Cells["chk"];

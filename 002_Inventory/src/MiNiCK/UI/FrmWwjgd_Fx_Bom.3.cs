@@ -24,13 +24,14 @@ namespace MiNiCK.UI
             int k = 0;
             string strmsg = string.Empty;
             DataGridViewCheckBoxCell chk;
+            tmpsqlstrlst.Clear();
             // Tab 0 is the list, where every ticked row is handled; any other tab works only on
             // the order open in the editing area.
             if ( Tc.SelectedIndex == 0 )//删除选中的委外加工单
             {
                 // Statements pile up in tmpsqlstrlst across all ticked rows and run together after
-                // the confirmation prompt below. The list is not cleared first, so anything left
-                // in it would run too.
+                // the confirmation prompt below. The list is cleared first, so nothing left in it
+                // from an earlier action runs too.
                 foreach ( DataGridViewRow dr in dgvlb.Rows )
                 {
                     chk = ( DataGridViewCheckBoxCell )dr.Cells["chk"];
@@ -132,6 +133,7 @@ namespace MiNiCK.UI
             DataGridViewCheckBoxCell chk;
             if ( Tc.SelectedIndex == 0 )//审核选中的委外加工单
             {
+                tmpsqlstrlst.Clear();
                 foreach ( DataGridViewRow dr in dgvlb.Rows )
                 {
                     chk = ( DataGridViewCheckBoxCell )dr.Cells["chk"];
@@ -233,6 +235,7 @@ namespace MiNiCK.UI
             DataGridViewCheckBoxCell chk;
             if ( Tc.SelectedIndex == 0 )//反审核选中的委外加工单
             {
+                tmpsqlstrlst.Clear();
                 foreach ( DataGridViewRow dr in dgvlb.Rows )
                 {
                     chk = ( DataGridViewCheckBoxCell )dr.Cells["chk"];
@@ -363,6 +366,7 @@ namespace MiNiCK.UI
             DataGridViewCheckBoxCell chk;
             if ( Tc.SelectedIndex == 0 )//结单选中的委外加工单
             {
+                tmpsqlstrlst.Clear();
                 foreach ( DataGridViewRow dr in dgvlb.Rows )
                 {
                     chk = ( DataGridViewCheckBoxCell )dr.Cells["chk"];
@@ -441,6 +445,7 @@ namespace MiNiCK.UI
             DataGridViewCheckBoxCell chk;
             if ( Tc.SelectedIndex == 0 )//反结单选中的委外加工单
             {
+                tmpsqlstrlst.Clear();
                 foreach ( DataGridViewRow dr in dgvlb.Rows )
                 {
                     chk = ( DataGridViewCheckBoxCell )dr.Cells["chk"];
