@@ -938,8 +938,7 @@ namespace Inventory.UI
             {
                 bts1 = "自定义一" + '|' + "1" + '|' + "自定义二" + '|' + "1" + '|' + "自定义三" + '|' + "1" + '|' + "自定义四" + '|' + "1" + '|' + "自定义五" + '|' + "1";
                 ArrayList strSql = new ArrayList();
-                strSql.Add("delete from tb_07 where i99=1901");
-                strSql.Add(string.Format("insert into tb_07 (s01,i99) values ('{0}',1901)", bts1));
+                strSql.Add(string.Format(Sub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s01='{0}' where i99=1901" : "insert into tb_07 (s01,i99) values ('{0}',1901)", bts1));
                 Sub.ExeSqlNonQuery(strSql);
             }
             // Split must give at least 10 parts (fields 0 to 9); a stored value with fewer pairs

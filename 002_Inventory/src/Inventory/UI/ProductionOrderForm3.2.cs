@@ -494,15 +494,14 @@ namespace Inventory.UI
             BomListBuilder.setDbtocmb("select s13 from tb_55 where i99=0 order by s13", this.customSearchCombo1, 1);
             string s02 = "";
             // The caption for the custom field is stored in tb_07 under i99=1901. When it is
-            // missing, a default is written back so later loads find it. The delete comes first so
-            // that only one row for 1901 remains.
+            // missing, a default is written back so later loads find it; an existing row for 1901
+            // only gets s02, so its other settings are kept and only one row remains.
             s02 = Sub.GetOneStr("select s02 from tb_07 where i99=1901");
             if (string.IsNullOrEmpty(s02))
             {
                 s02 = "自己设置";
                 ArrayList sqlList_t1 = new ArrayList();
-                sqlList_t1.Add(string.Format("delete from tb_07 where i99=1901"));
-                sqlList_t1.Add(string.Format("insert into tb_07 (s02,i99) values ('{0}',1901)", s02));
+                sqlList_t1.Add(string.Format(Sub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s02='{0}' where i99=1901" : "insert into tb_07 (s02,i99) values ('{0}',1901)", s02));
                 Sub.ExeSqlNonQuery(sqlList_t1);
             }
             this.customLabel1.Text = s02;
