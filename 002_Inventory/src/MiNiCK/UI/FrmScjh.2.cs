@@ -82,7 +82,7 @@ namespace MiNiCK.UI
                     {
                         // Column 1 is matched by position, not by the "scdh" name used elsewhere.
                         // This only works if column 1 is the plan-number column.
-                        if (dgvlb[1, i].Value.ToString() == txtscdh.Text)
+                        if (Convert.ToString(dgvlb[1, i].Value) == txtscdh.Text)
                         {
                             dgvlb.CurrentCell = dgvlb[1, i];
                             break;
@@ -183,7 +183,7 @@ namespace MiNiCK.UI
                 {
                     for (int i = 0; i < dgvlb.Rows.Count; i++)
                     {
-                        if (dgvlb[1, i].Value.ToString() == txtscdh.Text)
+                        if (Convert.ToString(dgvlb[1, i].Value) == txtscdh.Text)
                         {
                             dgvlb.CurrentCell = dgvlb[1, i];
                             break;
@@ -318,7 +318,7 @@ namespace MiNiCK.UI
                 {
                     for (int i = 0; i < dgvlb.Rows.Count; i++)
                     {
-                        if (dgvlb[1, i].Value.ToString() == txtscdh.Text)
+                        if (Convert.ToString(dgvlb[1, i].Value) == txtscdh.Text)
                         {
                             dgvlb.CurrentCell = dgvlb[1, i];
                             break;
@@ -401,7 +401,7 @@ namespace MiNiCK.UI
                 {
                     for (int i = 0; i < dgvlb.Rows.Count; i++)
                     {
-                        if (dgvlb[1, i].Value.ToString() == txtscdh.Text)
+                        if (Convert.ToString(dgvlb[1, i].Value) == txtscdh.Text)
                         {
                             dgvlb.CurrentCell = dgvlb[1, i];
                             break;

@@ -644,7 +644,7 @@ namespace MiNiCK.UI
                     {
                         // Column index 1 is compared with the plan number, so the grid is assumed
                         // to keep the plan number in that position.
-                        if (dgvlb[1, i].Value.ToString() == txtscdh.Text)
+                        if (Convert.ToString(dgvlb[1, i].Value) == txtscdh.Text)
                         {
                             dgvlb.CurrentCell = dgvlb[1, i];
                             break;

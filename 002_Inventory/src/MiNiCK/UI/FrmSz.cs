@@ -73,7 +73,7 @@ namespace MiNiCK.UI
                     for (int ii = 0; ii < Dgv.Rows.Count; ii++)
                     {
 
-                        if (Dgv[1, ii].Value.ToString() == txtPzhm.Text)
+                        if (Convert.ToString(Dgv[1, ii].Value) == txtPzhm.Text)
                         {
                             Dgv.CurrentCell = Dgv[1, ii];
                             break;

@@ -670,7 +670,7 @@ namespace MiNiCK.UI
                         // Column index 1 is taken to hold the order number. This lines up the
                         // list's current row with the order shown on the detail tab, so the match
                         // check below can pass.
-                        if (dgvlb[1, j].Value.ToString() == txtscdh.Text)
+                        if (Convert.ToString(dgvlb[1, j].Value) == txtscdh.Text)
                         {
                             dgvlb.CurrentCell = dgvlb[1, j];
                             break;

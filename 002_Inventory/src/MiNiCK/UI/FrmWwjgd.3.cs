@@ -104,7 +104,7 @@ namespace MiNiCK.UI
                 {
                     for (int i = 0; i < dgvlb.Rows.Count; i++)
                     {
-                        if (dgvlb[1, i].Value.ToString() == txtscdh.Text)
+                        if (Convert.ToString(dgvlb[1, i].Value) == txtscdh.Text)
                         {
                             dgvlb.CurrentCell = dgvlb[1, i];
                             break;
@@ -228,7 +228,7 @@ namespace MiNiCK.UI
                 {
                     for (int i = 0; i < dgvlb.Rows.Count; i++)
                     {
-                        if (dgvlb[1, i].Value.ToString() == txtscdh.Text)
+                        if (Convert.ToString(dgvlb[1, i].Value) == txtscdh.Text)
                         {
                             dgvlb.CurrentCell = dgvlb[1, i];
                             break;
@@ -374,7 +374,7 @@ namespace MiNiCK.UI
                     {
                         for (int i = 0; i < dgvlb.Rows.Count; i++)
                         {
-                            if (dgvlb[1, i].Value.ToString() == txtscdh.Text)
+                            if (Convert.ToString(dgvlb[1, i].Value) == txtscdh.Text)
                             {
                                 dgvlb.CurrentCell = dgvlb[1, i];
                                 break;
@@ -467,7 +467,7 @@ namespace MiNiCK.UI
                     {
                         for (int i = 0; i < dgvlb.Rows.Count; i++)
                         {
-                            if (dgvlb[1, i].Value.ToString() == txtscdh.Text)
+                            if (Convert.ToString(dgvlb[1, i].Value) == txtscdh.Text)
                             {
                                 dgvlb.CurrentCell = dgvlb[1, i];
                                 break;

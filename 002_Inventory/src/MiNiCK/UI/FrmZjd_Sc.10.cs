@@ -466,7 +466,7 @@ namespace MiNiCK.UI
                 // it.
                 if (!string.IsNullOrEmpty(txtDanID.Text) && txtDanID.Text.IndexOf("自动") < 0) {
                     for (int i = 0; i < dgvDanList.Rows.Count; i++) {
-                        if (dgvDanList[1, i].Value.ToString() == txtDanID.Text) {
+                        if (dgvDanList[1, i].Value != null && dgvDanList[1, i].Value.ToString() == txtDanID.Text) {
                             dgvDanList.CurrentCell = dgvDanList[1, i];
                             break;
                         }

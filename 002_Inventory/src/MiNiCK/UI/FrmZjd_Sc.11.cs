@@ -41,7 +41,7 @@ namespace MiNiCK.UI
                 {
                     for (int i = 0; i < dgvDanList.Rows.Count; i++)
                     {
-                        if (dgvDanList[1, i].Value.ToString() == txtDanID.Text)
+                        if (dgvDanList[1, i].Value != null && dgvDanList[1, i].Value.ToString() == txtDanID.Text)
                         {
                             dgvDanList.CurrentCell = dgvDanList[1, i];
                             break;

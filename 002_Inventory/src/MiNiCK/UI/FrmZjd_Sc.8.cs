@@ -268,7 +268,7 @@ namespace MiNiCK.UI
                     //并且系统生产的第二个连续单号包含‘自动’这俩个字,如果文本框的值跟单据号码那一页没有对应,则使他们对应起来.
                     for (int j = 0; j < dgvDanList.Rows.Count; j++)
                     {
-                        if (dgvDanList[1, j].Value.ToString() == txtDanID.Text)
+                        if (dgvDanList[1, j].Value != null && dgvDanList[1, j].Value.ToString() == txtDanID.Text)
                         {
                             dgvDanList.CurrentCell = dgvDanList[1, j];
                             break;

@@ -398,7 +398,7 @@ namespace MiNiCK.UI
                 for (ix = 0; ix <= dgvDanList.Rows.Count - 1; ix++)
                 {
                     // Column 1 is the receipt number column filled in when saving.
-                    if (dgvDanList[1, ix].Value.ToString() == txtDanID.Text)
+                    if (dgvDanList[1, ix].Value != null && dgvDanList[1, ix].Value.ToString() == txtDanID.Text)
                     {
                         dgvDanList.CurrentCell = dgvDanList[1, ix];
                         break;

@@ -103,7 +103,7 @@ namespace MiNiCK.UI
                 {
                     for(int i=0;i<Dgv.Rows.Count;i++)
                     {
-                        if(Dgv[1,i].Value.ToString()==txtPzhm.Text)
+                        if(Convert.ToString(Dgv[1,i].Value)==txtPzhm.Text)
                         {
                             Dgv.CurrentCell =Dgv[1, i];
                             break;
@@ -186,7 +186,7 @@ namespace MiNiCK.UI
                 {
                     for (int i = 0; i < Dgv.Rows.Count; i++)
                     {
-                        if (Dgv[1, i].Value.ToString() == txtPzhm.Text)
+                        if (Convert.ToString(Dgv[1, i].Value) == txtPzhm.Text)
                         {
                             Dgv.CurrentCell = Dgv[1, i];
                             break;
