@@ -279,6 +279,42 @@ namespace Inventory.Tests
             using (var t = new Inventory.UI.MaterialIssueTrackingForm())
                 t.Show();
             Assert.Equal(captions + "|自己设置", Sub.GetOneStr("select s01 from tb_07 where i99=1901") + "|" + Sub.GetOneStr("select s02 from tb_07 where i99=1901"));
+            // 反过来：只存了单据自定义名称，写入默认列标题时也要保留它
+            Sub.ExeSqlNonQuery(new ArrayList { "delete from tb_07 where i99=1901", "insert into tb_07 (s02,i99) values ('批次',1901)" });
+            using (Ui.AnswerMessageBoxes())
+            using (var t = new Inventory.UI.MaterialIssueTrackingForm())
+                t.Show();
+            Assert.Equal(captions + "|批次", Sub.GetOneStr("select s01 from tb_07 where i99=1901") + "|" + Sub.GetOneStr("select s02 from tb_07 where i99=1901"));
+        }
+
+        [Fact]
+        public void ProductionPlan_ACancelledDeleteIsNotRunByTheNextBatch()
+        {
+            string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            Sub.ExeSqlNonQuery(new ArrayList { string.Format("insert into tb_25 (s01,s02,s03,s04,s06,s07,s08,s09,s11,s12,s13,d01,dt01,dt02,st,i01,i02,i99) values ('JH14G1','','','车间G','','admin','-','','-','-','',3,'{0}','{0}','BJH14G1',0,0,0)", now) });
+            var t = new Timer { Interval = 200 }; // 删除确认答“取消”，其余答“确定”
+            t.Tick += delegate
+            {
+                foreach (Form x in Application.OpenForms)
+                    if (x.GetType().Name == "MessageBoxForm")
+                    {
+                        var b = (MessageBoxButtons)x.GetType().GetField("msgbox_buttons", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(x);
+                        x.DialogResult = b == MessageBoxButtons.OKCancel ? DialogResult.Cancel : DialogResult.OK;
+                        return;
+                    }
+            };
+            using (var f = new MiNiCK.UI.FrmScjh())
+            {
+                f.Show();
+                Ui.Field<DateTimePicker>(f, "dtTo").Value = DateTime.Today.AddDays(1);
+                using (Ui.AnswerMessageBoxes()) Ui.Click(f, "Bt_Cz_Click");
+                foreach (DataGridViewRow r in Ui.Field<DataGridView>(f, "dgvlb").Rows)
+                    if (!r.IsNewRow) r.Cells["chk"].Value = Convert.ToString(r.Cells["scdh"].Value) == "JH14G1";
+                t.Start();
+                try { Ui.Click(f, "tsbSC_Click"); } finally { t.Stop(); }
+                using (Ui.AnswerMessageBoxes()) Ui.Click(f, "tsbSh_Click");
+                Assert.Equal("admin", Sub.GetOneStr("select s08 from tb_25 where s01='JH14G1'"));
+            }
         }
 
         [Fact]
