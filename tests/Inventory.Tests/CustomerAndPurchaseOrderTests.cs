@@ -133,17 +133,6 @@ namespace Inventory.Tests
         public void PurchaseOrder_QuantityTotalFollowsTheEdit_AndACancelledDeleteIsNotRunByTheNextBatch()
         {
             int hp = Item("CG-13C", 0);
-            var t = new Timer { Interval = 200 }; // 删除确认答“取消”，其余答“确定”
-            t.Tick += delegate
-            {
-                foreach (Form x in Application.OpenForms)
-                    if (x.GetType().Name == "MessageBoxForm")
-                    {
-                        var b = (MessageBoxButtons)x.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(x);
-                        x.DialogResult = b == MessageBoxButtons.OKCancel ? DialogResult.Cancel : DialogResult.OK;
-                        return;
-                    }
-            };
             using (var f = new Inventory.UI.ListReturnForm())
             {
                 f.Show();
@@ -159,8 +148,7 @@ namespace Inventory.Tests
                 foreach (DataGridViewRow r in Ui.Field<DataGridView>(f, "dgvlb").Rows)
                     if (!r.IsNewRow) r.Cells["chk"].Value = Convert.ToString(r.Cells["ddhm"].Value) == dh;
                 Ui.Field<TabControl>(f, "Tc").SelectedIndex = 0;
-                t.Start();
-                try { Ui.Click(f, "tsbSC_Click"); } finally { t.Stop(); }
+                using (Ui.AnswerMessageBoxes(cancel: true)) Ui.Click(f, "tsbSC_Click");
                 using (Ui.AnswerMessageBoxes()) Ui.Click(f, "tsbSh_Click");
                 Assert.Equal(1, Sub.GetOneInt("select i01 from tb_35 where s01='" + dh + "'"));
                 Assert.Equal(1, Sub.GetOneInt("select count(*) from tb_35b where s10='" + dh + "'"));

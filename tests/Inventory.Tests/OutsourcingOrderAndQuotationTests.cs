@@ -135,19 +135,6 @@ namespace Inventory.Tests
             return Ui.Field<TextBox>(f, "txtddhm").Text;
         }
 
-        /// <summary>Answers the first message box with Cancel, every later one with OK.</summary>
-        static IDisposable CancelFirstBox()
-        {
-            int n = 0;
-            var t = new Timer { Interval = 200 };
-            t.Tick += delegate
-            {
-                foreach (Form o in Application.OpenForms)
-                    if (o.GetType().Name == "MessageBoxForm") { o.DialogResult = n++ == 0 ? DialogResult.Cancel : DialogResult.OK; return; }
-            };
-            t.Start();
-            return t;
-        }
 
         [Fact]
         public void Quotation_DeleteRunsOnlyTheConfirmedDelete()
@@ -171,14 +158,11 @@ namespace Inventory.Tests
                     Assert.NotEqual(a, b);
                     var lb = Ui.Field<DataGridView>(f, "dgvlb");
                     Ui.Field<TabControl>(f, "Tc").SelectedIndex = 0;
-                    using (CancelFirstBox())
-                    {
-                        foreach (DataGridViewRow r in lb.Rows) if (!r.IsNewRow) r.Cells["chk"].Value = Convert.ToString(r.Cells["ddhm"].Value) == a;
-                        Ui.Click(f, "tsbSC_Click");
-                        Assert.Equal(1, Sub.GetOneInt("select count(*) from tb_207 where s01='" + a + "'"));
-                        foreach (DataGridViewRow r in lb.Rows) if (!r.IsNewRow) r.Cells["chk"].Value = Convert.ToString(r.Cells["ddhm"].Value) == b;
-                        Ui.Click(f, "tsbSC_Click");
-                    }
+                    foreach (DataGridViewRow r in lb.Rows) if (!r.IsNewRow) r.Cells["chk"].Value = Convert.ToString(r.Cells["ddhm"].Value) == a;
+                    using (Ui.AnswerMessageBoxes(cancel: true)) Ui.Click(f, "tsbSC_Click");
+                    Assert.Equal(1, Sub.GetOneInt("select count(*) from tb_207 where s01='" + a + "'"));
+                    foreach (DataGridViewRow r in lb.Rows) if (!r.IsNewRow) r.Cells["chk"].Value = Convert.ToString(r.Cells["ddhm"].Value) == b;
+                    using (Ui.AnswerMessageBoxes()) Ui.Click(f, "tsbSC_Click");
                     Assert.Equal(0, Sub.GetOneInt("select count(*) from tb_207 where s01='" + b + "'"));
                     Assert.Equal(1, Sub.GetOneInt("select count(*) from tb_207 where s01='" + a + "'"));
                     Assert.Equal(1, Sub.GetOneInt("select count(*) from tb_208 where s10='" + a + "'"));

@@ -100,15 +100,6 @@ namespace Inventory.Tests
                 if (!r.IsNewRow && r.Cells["scdh"].Value.ToString() == dh) r.Cells["chk"].Value = on;
         }
 
-        // 删除确认框点【取消】
-        static IDisposable CancelBoxes()
-        {
-            var t = new Timer { Interval = 200 };
-            t.Tick += delegate { foreach (Form o in Application.OpenForms) if (o.GetType().Name == "MessageBoxForm") { o.DialogResult = DialogResult.Cancel; return; } };
-            t.Start();
-            return t;
-        }
-
         [Fact]
         public void ProductionOrder_DeleteCancelledInTheList_IsNotRunByTheNextBatchAudit()
         {
@@ -128,7 +119,7 @@ namespace Inventory.Tests
                     }
                     Ui.Field<TabControl>(f, "Tc").SelectedIndex = 0;
                     Tick(f, d1, true);
-                    using (CancelBoxes()) Ui.Click(f, "tsbSC_Click");
+                    using (Ui.AnswerMessageBoxes(cancel: true)) Ui.Click(f, "tsbSC_Click");
                     Tick(f, d1, false);
                     Tick(f, d2, true);
                     using (Ui.AnswerMessageBoxes()) Ui.Click(f, "tsbSh_Click");
@@ -292,17 +283,6 @@ namespace Inventory.Tests
         {
             string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             Sub.ExeSqlNonQuery(new ArrayList { string.Format("insert into tb_25 (s01,s02,s03,s04,s06,s07,s08,s09,s11,s12,s13,d01,dt01,dt02,st,i01,i02,i99) values ('JH14G1','','','车间G','','admin','-','','-','-','',3,'{0}','{0}','BJH14G1',0,0,0)", now) });
-            var t = new Timer { Interval = 200 }; // 删除确认答“取消”，其余答“确定”
-            t.Tick += delegate
-            {
-                foreach (Form x in Application.OpenForms)
-                    if (x.GetType().Name == "MessageBoxForm")
-                    {
-                        var b = (MessageBoxButtons)x.GetType().GetField("msgbox_buttons", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(x);
-                        x.DialogResult = b == MessageBoxButtons.OKCancel ? DialogResult.Cancel : DialogResult.OK;
-                        return;
-                    }
-            };
             using (var f = new MiNiCK.UI.FrmScjh())
             {
                 f.Show();
@@ -310,8 +290,7 @@ namespace Inventory.Tests
                 using (Ui.AnswerMessageBoxes()) Ui.Click(f, "Bt_Cz_Click");
                 foreach (DataGridViewRow r in Ui.Field<DataGridView>(f, "dgvlb").Rows)
                     if (!r.IsNewRow) r.Cells["chk"].Value = Convert.ToString(r.Cells["scdh"].Value) == "JH14G1";
-                t.Start();
-                try { Ui.Click(f, "tsbSC_Click"); } finally { t.Stop(); }
+                using (Ui.AnswerMessageBoxes(cancel: true)) Ui.Click(f, "tsbSC_Click");
                 using (Ui.AnswerMessageBoxes()) Ui.Click(f, "tsbSh_Click");
                 Assert.Equal("admin", Sub.GetOneStr("select s08 from tb_25 where s01='JH14G1'"));
             }

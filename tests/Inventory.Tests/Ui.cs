@@ -33,8 +33,9 @@ namespace Inventory.Tests
         /// <summary>Calls an event handler as a click does.</summary>
         public static void Click(object f, string handler) { Call(f, handler, null, EventArgs.Empty); }
 
-        /// <summary>Until disposed, answers every message box: Yes where it asks, else OK.</summary>
-        public static IDisposable AnswerMessageBoxes()
+        /// <summary>Until disposed, answers every message box: Yes where it asks, else OK; with cancel, Cancel where it
+        /// offers OK or Cancel (a confirmation the user declines).</summary>
+        public static IDisposable AnswerMessageBoxes(bool cancel = false)
         {
             var t = new Timer { Interval = 200 };
             t.Tick += delegate
@@ -43,7 +44,7 @@ namespace Inventory.Tests
                     if (f.GetType().Name == "MessageBoxForm")
                     {
                         var b = (MessageBoxButtons)f.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                        f.DialogResult = b == MessageBoxButtons.YesNo || b == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
+                        f.DialogResult = cancel && b == MessageBoxButtons.OKCancel ? DialogResult.Cancel : b == MessageBoxButtons.YesNo || b == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
                         return;
                     }
             };
