@@ -38,8 +38,8 @@ namespace MiNiCK.UI
         /// </summary>
         public void ShowDB(string sqlstr, DataGridView _dgv)
         {
-            // EndTD is cleared before the wait thread starts and set again only after the grid is
-            // filled and shown again.
+            // EndTD is cleared before the wait thread starts and set again once loading ends and
+            // the grid is shown again.
             dll.Pub.EndTD = false;
             //初始化线程 
             TD = new System.Threading.Thread(new System.Threading.ThreadStart(ShowWaitFrm));
@@ -51,10 +51,12 @@ namespace MiNiCK.UI
             _dgv.Visible = false;
             string tempStr = this.Text;
             int rowAdd = 0;
+            try
+            {
             // Only 0 (OleDb) and 1 (SqlClient) are handled. Any other value leaves the grid empty.
             if (dll.Pub.CnDbType == 0)
             {
-                OleDbDataReader dr = dll.Sub.GetOleDbReader(sqlstr);
+                using (OleDbDataReader dr = dll.Sub.GetOleDbReader(sqlstr))
                 while (dr.Read())
                 {
                     // Both reader branches build the same 17 cells in the same order, so a change
@@ -142,11 +144,10 @@ namespace MiNiCK.UI
                     // long read.
                     Application.DoEvents();
                 }
-                dr.Close();
             }
             else if (dll.Pub.CnDbType == 1)
             {
-                SqlDataReader dr = dll.Sub.GetSqlReader(sqlstr);
+                using (SqlDataReader dr = dll.Sub.GetSqlReader(sqlstr))
                 while (dr.Read())
                 {
                     DataGridViewRow cRow = new DataGridViewRow();
@@ -225,7 +226,6 @@ namespace MiNiCK.UI
                     this.Text = string.Format("{0}-正在生成第{1}条数据，请稍等......", tempStr, rowAdd.ToString());
                     Application.DoEvents();
                 }
-                dr.Close();
             }
             // The grid keeps its blank new row, so Rows.Count is one more than the data rows. For
             // example, 5 customers give a count of 6, so the label shows 5. The count and the d01
@@ -237,9 +237,13 @@ namespace MiNiCK.UI
                 fldstrlist.Add(string.Format("d01|1|{0}", dll.Pub.XswFmtStr_Je));
                 F.dgvSumOrAvg(_dgv, fldstrlist);
             }
-            this.Text = tempStr;
-            _dgv.Visible = true;
-            dll.Pub.EndTD = true;
+            }
+            finally
+            {
+                this.Text = tempStr;
+                _dgv.Visible = true;
+                dll.Pub.EndTD = true;
+            }
         }
 
         private static string SqlStr(string value)
@@ -549,8 +553,14 @@ namespace MiNiCK.UI
             // ShowDB runs on this thread and returns only after the grid is filled. The search
             // button stays disabled for that whole time, so it cannot start a second load while
             // DoEvents pumps messages.
-            ShowDB(sqlstr, dgv);
-            btn_search.Enabled = true;
+            try
+            {
+                ShowDB(sqlstr, dgv);
+            }
+            finally
+            {
+                btn_search.Enabled = true;
+            }
         }
 
         private void FrmRptDcBjyeHzb_Load(object sender, EventArgs e)
