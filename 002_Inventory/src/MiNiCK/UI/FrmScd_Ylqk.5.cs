@@ -36,7 +36,7 @@ namespace MiNiCK.UI
             DataTable dt_ck = dbSub.GetDt(string.Format("select tb_05b.d01 as sl,tb_05b.i02 as hpid,tb_05.s06 as scdh from tb_05,tb_05b where tb_05.s01<>'-1' and tb_05b.i09=0 and tb_05.s01=tb_05b.s01  and tb_05b.i05=1"));
             if (dll.Pub.CnDbType == 0)
             {
-                OleDbDataReader odr = dbSub.GetOleDbReader(sqlstr);
+                using (OleDbDataReader odr = dbSub.GetOleDbReader(sqlstr))
                 while (odr.Read())
                 {
                     decimal ddsl = F.StrToDecimal(odr["ddsl"]);
@@ -334,12 +334,11 @@ namespace MiNiCK.UI
                         i++;
                     }
                 }
-                odr.Close();
             }
             else
                 if (dll.Pub.CnDbType == 1)
             {
-                SqlDataReader odr = dbSub.GetSqlReader(sqlstr);
+                using (SqlDataReader odr = dbSub.GetSqlReader(sqlstr))
                 while (odr.Read())
                 {
                     // Here the field is passed through ToString before it is converted, unlike the
@@ -594,7 +593,6 @@ namespace MiNiCK.UI
                         i++;
                     }
                 }
-                odr.Close();
             }
 
             // Adds a totals row over columns 7, 10 and 11, which are ordered, stock and open
