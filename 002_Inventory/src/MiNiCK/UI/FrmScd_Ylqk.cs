@@ -232,7 +232,7 @@ namespace MiNiCK.UI
             // Needs at least two rows because the last row is taken to be the grid's new-row
             // placeholder; with only that row there are no data rows, so the totals cells are
             // cleared instead.
-            if (dgv.Rows.Count > 1)
+            if (dgv.Rows.Count > 1 && dgv.NewRowIndex != -1)
             {
                 // Stops before NewRowIndex so the placeholder row, which receives the totals
                 // below, is never added into its own sum.
