@@ -33,6 +33,10 @@ public class FrmTreeBom : Form
     private void btFind_Click(object sender, EventArgs e)
     {
         tv.Nodes.Clear();
+        tdlst_find.Clear();
+        ifirst = -1;
+        iend = -1;
+        icureen = -1;
         DataTable dt = dbSub.GetDt("select * from tb_01 order by id");
         DataTable dt1 = dbSub.GetDt("select * from tb_04 order by i01,i03");
         // Single quotes are doubled so the typed code stays inside the DataTable.Select string
@@ -105,8 +109,8 @@ public class FrmTreeBom : Form
     {
         if (icureen != -1)
         {
-            // Find(...)[0] throws if no node has this key any more, for example after the tree was
-            // reloaded without a new search. The null check below never catches that case.
+            // Find(...)[0] throws if no node has this key any more; reloading the tree resets the
+            // search state, so stale keys are not looked up. The null check below never catches that case.
             tv.SelectedNode = tv.Nodes.Find(tdlst_find[icureen].ToString(), true)[0];
             if (tv.SelectedNode != null)
             {
