@@ -270,7 +270,7 @@ public partial class BomListBuilder
         List<object[]> rows = P9Rows(dgv, "bm", "xcs").Where(r => (decimal)r[1] > 0 && P9Dec("select i06 from tb_01 where id=@p0", r[0]) == 1).ToList();
         if (rows.Count > 0) P9SaveSc("tb_55", isNew, danId, oldId, ysdh, ddkh, scbm, jbr, zdr, shr, djfz, rows.Sum(r => (decimal)r[1]), xdrq, yjwcrq, "", rows);
     }
-    /// <summary>按 "货品id|编码|数量|备注" 列表生成单据：单号以 JH 开头写生产计划（tb_25），否则写生产单（tb_55）；返回 1 成功，0 无明细</summary>
+    /// <summary>按 "货品id|编码|数量|备注" 列表生成单据：单号以 JH 开头写生产计划（tb_25），以 WT 开头写委外加工单（tb_205），否则写生产单（tb_55）；返回 1 成功，0 无明细</summary>
     public static int SaveSczzDanToDB_FromKhddFx(bool isNew, List<string> hplst, string danId, string oldId, string ysdh, string ddkh, string scbm, string s05, string jbr, string zdr, string shr, string djfz, decimal sl, DateTime xdrq, DateTime yjwcrq)
     {
         List<object[]> rows = new List<object[]>();
@@ -280,6 +280,7 @@ public partial class BomListBuilder
             if (StrToDecimal(a[2]) > 0) rows.Add(new object[] { Convert.ToInt32(a[0]), StrToDecimal(a[2]), 0m, 0m, a.Length > 3 ? a[3] : "", "", "", "", "", "" });
         }
         if (rows.Count == 0) return 0;
+        if (danId.StartsWith("WT")) return P9SaveWwjg(isNew, danId, oldId, ysdh, ddkh, scbm, jbr, zdr, shr, djfz, rows.Sum(r => (decimal)r[1]), xdrq, yjwcrq, "", rows);
         return P9SaveSc(danId.StartsWith("JH") ? "tb_25" : "tb_55", isNew, danId, oldId, ysdh, ddkh, scbm, jbr, zdr, shr, djfz, rows.Sum(r => (decimal)r[1]), xdrq, yjwcrq, "", rows);
     }
     /// <summary>部门申购单（tb_65）：BOM 材料试算表中勾选的行，数量取不足数（为 0 时取需求数）</summary>
@@ -299,17 +300,20 @@ public partial class BomListBuilder
     /// <summary>委外加工单（tb_205 表头，日期以文本存于 s20/s19；tb_206 明细，货品 id 同时写 i01 与 d10）</summary>
     public static void SaveWwjgDanToDB(bool isNew, DataGridView dgv, string danId, string oldId, string ysdh, string ddkh, string scbm, string s05, string jbr, string zdr, string shr, string djfz, decimal sl, DateTime xdrq, DateTime yjwcrq, string danzdy1, decimal je)
     {
+        P9SaveWwjg(isNew, danId, oldId, ysdh, ddkh, scbm, jbr, zdr, shr, djfz, sl, xdrq, yjwcrq, danzdy1, P9Rows(dgv, "bm", "sl"));
+    }
+    private static int P9SaveWwjg(bool isNew, string danId, string oldId, string ysdh, string ddkh, string scbm, string jbr, string zdr, string shr, string djfz, decimal sl, DateTime xdrq, DateTime yjwcrq, string danzdy1, List<object[]> rows)
+    {
         List<object[]> l = new List<object[]>();
         if (!isNew) P9Del(l, "tb_205", "tb_206", oldId);
         string st = P9St(xdrq);
         P9Ins(l, "tb_205", "s01,s02,s03,s04,s06,s07,s08,s09,s11,s12,s13,d01,s20,s19,st,i01,i99", danId, ysdh, ddkh, scbm, jbr, zdr, shr, djfz, "-", "-", danzdy1 ?? "", sl, xdrq.ToString("yyyy-MM-dd HH:mm:ss"), yjwcrq.ToString("yyyy-MM-dd HH:mm:ss"), st, 0, 0);
-        List<object[]> rows = P9Rows(dgv, "bm", "sl");
         for (int i = 0; i < rows.Count; i++)
         {
             object[] r = rows[i];
             P9Ins(l, "tb_206", "s10,i01,d10,d01,d02,d03,s04,s05,s06,s07,s08,s09,st,i99", danId, r[0], r[0], r[1], r[2], r[3], r[5], r[6], r[7], r[8], r[9], r[4], st + i.ToString("0000"), 0);
         }
-        P9Exec(l);
+        return P9Exec(l);
     }
     /// <summary>报价单（tb_207 表头，日期以文本存于 s20/s19；tb_208 明细）</summary>
     public static void SaveBjdDanToDB(bool isNew, DataGridView dgv, string danId, string oldId, string ysdh, string ddkh, string ywry, string s05, string jbr, string zdr, string shr, string djfz, decimal sl, DateTime xdrq, DateTime yjjhrq, decimal je)

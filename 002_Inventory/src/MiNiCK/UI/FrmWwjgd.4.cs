@@ -360,7 +360,7 @@ namespace MiNiCK.UI
                     {
                         // The merged order's number and order date use the current date, not the
                         // dates of the source orders. Its due date is set ten days ahead.
-                        string danId = F.GetNewSctzDanID(System.DateTime.Now, "SC", 1);
+                        string danId = F.GetNewWwjgDanID(System.DateTime.Now, "WT", 1);
                         int AddOk = F.SaveSczzDanToDB_FromKhddFx(true,OkMxs, danId, string.Empty, "", "", scbm_str, "", "", dll.Pub.PubCzy.Name, "-", "合并单据", 0m, System.DateTime.Now, System.DateTime.Now.AddDays(10));
                         // The source orders are deleted only after the merged order has been
                         // saved. If the save reports nothing added, the originals stay untouched.
