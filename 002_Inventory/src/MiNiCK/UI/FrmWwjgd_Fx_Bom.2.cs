@@ -579,7 +579,7 @@ namespace MiNiCK.UI
         /// <summary>
         /// Checks the required fields, then inserts or updates the order, refreshes the list and
         /// details, stores new customers and departments, and offers approval. Any exception ends
-        /// the save with no message.
+        /// the save and shows its message.
         /// </summary>
         private void tsbBC_Click(object sender, EventArgs e)
         {
@@ -820,7 +820,7 @@ namespace MiNiCK.UI
                 // Reloads the details from storage. If the placeholder text was left in the last
                 // row, it is cleared so it is not shown as goods.
                 F.ShowDanDetail_scd(dgvmx, txtscdh.Text);
-                if (dgvmx["bm", dgvmx.Rows.Count - 1] != null && dgvmx["bm", dgvmx.Rows.Count - 1].Value.ToString() == "点击这里添加货品")
+                if (dgvmx["bm", dgvmx.Rows.Count - 1] != null && Convert.ToString(dgvmx["bm", dgvmx.Rows.Count - 1].Value) == "点击这里添加货品")
                 {
                     dgvmx["bm", dgvmx.Rows.Count - 1].Value = "";
                 }
@@ -841,8 +841,9 @@ namespace MiNiCK.UI
                     tsbSh_Click(null, null);
                 }
             }
-            catch
+            catch (System.Exception err)
             {
+                MessageBox.Show(err.Message);
             }
         }
         //取消
