@@ -485,10 +485,10 @@ namespace MiNiCK.UI
             }
             for (int i = 0; i < count; i++)
             {
-                // Value.ToString() throws on a null cell, so every summarised line needs bm, pm,
-                // gg, sl and dw filled.
-                mx += string.Format(" 编码：{0} 品名：{1} 规格：{2} 数量：{3}{4}", dgvmx.Rows[i].Cells["bm"].Value.ToString(), dgvmx.Rows[i].Cells["pm"].Value.ToString(),
-                    dgvmx.Rows[i].Cells["gg"].Value.ToString(), dgvmx.Rows[i].Cells["sl"].Value.ToString(), dgvmx.Rows[i].Cells["dw"].Value.ToString());
+                // Convert.ToString turns a null cell into an empty string, so empty bm, pm, gg,
+                // sl or dw cells print as blanks.
+                mx += string.Format(" 编码：{0} 品名：{1} 规格：{2} 数量：{3}{4}", Convert.ToString(dgvmx.Rows[i].Cells["bm"].Value), Convert.ToString(dgvmx.Rows[i].Cells["pm"].Value),
+                    Convert.ToString(dgvmx.Rows[i].Cells["gg"].Value), Convert.ToString(dgvmx.Rows[i].Cells["sl"].Value), Convert.ToString(dgvmx.Rows[i].Cells["dw"].Value));
             }
             // With no lines the summary is empty; any formatted line is longer than three
             // characters, so this only catches the zero-row case.
@@ -583,8 +583,8 @@ namespace MiNiCK.UI
             {
                 // Here each summarised line starts with a line break, so the report shows one item
                 // per line.
-                mx += string.Format("\r\n编码：{0} 品名：{1} 规格：{2} 数量：{3}{4}", dgvmx.Rows[i].Cells["bm"].Value.ToString(), dgvmx.Rows[i].Cells["pm"].Value.ToString(),
-                    dgvmx.Rows[i].Cells["gg"].Value.ToString(), dgvmx.Rows[i].Cells["sl"].Value.ToString(), dgvmx.Rows[i].Cells["dw"].Value.ToString());
+                mx += string.Format("\r\n编码：{0} 品名：{1} 规格：{2} 数量：{3}{4}", Convert.ToString(dgvmx.Rows[i].Cells["bm"].Value), Convert.ToString(dgvmx.Rows[i].Cells["pm"].Value),
+                    Convert.ToString(dgvmx.Rows[i].Cells["gg"].Value), Convert.ToString(dgvmx.Rows[i].Cells["sl"].Value), Convert.ToString(dgvmx.Rows[i].Cells["dw"].Value));
             }
             if (mx.Length <= 3)
             {
