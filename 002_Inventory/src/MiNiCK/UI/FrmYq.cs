@@ -247,6 +247,8 @@ namespace MiNiCK.UI
             TD = new System.Threading.Thread(new System.Threading.ThreadStart(ShowWaitFrm));
             TD.Start();
 
+            try
+            {
             ArrayList sqllst = new ArrayList();
             if (rbtn01.Checked)
             {
@@ -352,6 +354,12 @@ namespace MiNiCK.UI
             {
                 dll.Pub.EndTD = true;
                 MessageBox.Show(string.Format("没有符合进行延期操作的数据！"), "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            }
+            catch (Exception ex)
+            {
+                dll.Pub.EndTD = true;
+                MessageBox.Show(ex.Message, "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             this.Close();
             
