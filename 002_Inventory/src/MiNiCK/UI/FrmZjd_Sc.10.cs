@@ -510,7 +510,8 @@ namespace MiNiCK.UI
                 try {
                     sqls.Add(string.Format("update tb_85b set i05=1 where  s01='{0}'", txtDanID.Text.Replace("'", "''")));
                     // The supplier lookup takes the first returned row.
-                    string[] xgdwyw = dbSub.GetStrLst(string.Format("select s01,i01,i02 from tb_02 where s01='{0}'", cmbXgdw.Text.Replace("'", "''")), 3)[0].ToString().Split(dll.Pub.ch);
+                    ArrayList xgdwLst = dbSub.GetStrLst(string.Format("select s01,i01,i02 from tb_02 where s01='{0}'", cmbXgdw.Text.Replace("'", "''")), 3);
+                    string[] xgdwyw = xgdwLst.Count > 0 ? xgdwLst[0].ToString().Split(dll.Pub.ch) : null;
                     // The approver name and time are written as text in yyyy-MM-dd HH:mm:ss form.
                     sqls.Add(string.Format("update tb_85 set s05='{0}',s04='{1}' where  s01='{2}'", dll.Pub.PubCzy.Name.Replace("'", "''"), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), txtDanID.Text.Replace("'", "''")));
                     if (sqls.Count > 0) {
@@ -529,7 +530,9 @@ namespace MiNiCK.UI
                     dgvDanList.CurrentRow.Cells["danshr"].Value = dll.Pub.PubCzy.Name;
                     dgvDanList.CurrentRow.Cells["shrq"].Value = DateTime.Now.ToString(F.fat_datestr_show);
                     this.Text = curText;
-                } catch {
+                } catch (Exception ex) {
+                    MessageBox.Show("数据审核失败：" + ex.Message, "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 } finally {
                     this.Cursor = Cursors.Default;
                     Cursor.Position = new Point(mousePoint[0], mousePoint[1]);
