@@ -30,14 +30,15 @@ namespace MiNiCK.UI
                 if (dll.Pub.RkdMoreRow == 1)
                 {
                     // Rows.Count - 1 skips the grid's trailing new row, which carries no product.
-                    // Every other row is expected to hold an integer ID in the bm Tag, as set when
+                    // A row whose bm Tag is unset, such as the add prompt row, is skipped. Every
+                    // other row is expected to hold an integer ID in the bm Tag, as set when
                     // rows are filled below, because Convert.ToInt32 parses it.
                     for (int i = 0; i < dgvDetail.Rows.Count - 1; i++)
                     {
                         // Lines match on the product ID kept in the Tag, not on the code text
                         // shown in the cell, so a line whose displayed code was edited still
                         // matches.
-                        if (Convert.ToInt32(dgvDetail["bm", i].Tag.ToString()) == hpID)
+                        if (dgvDetail["bm", i].Tag != null && Convert.ToInt32(dgvDetail["bm", i].Tag.ToString()) == hpID)
                         {
                             var safd = true;
                             //数量自动加1
