@@ -58,10 +58,9 @@ namespace MiNiCK.UI
                             // still being edited is matched by what the user currently sees.
                             if (Convert.ToInt32(dgvDetail["bm", x].Tag) == bm && dgvDetail["_s10", x].EditedFormattedValue.ToString().ToLower() == _s10.ToLower())
                             {
-                                // sl is reassigned to the merged total here, and the loop does not
-                                // stop at the first match. If a second row also matches, its
-                                // quantity is added on top of that running sum. Example: incoming
-                                // 3 and an existing row of 5 give 8.
+                                // sl is reassigned to the merged total here, and the loop stops
+                                // at the first match. Example: incoming 3 and an existing row of
+                                // 5 give 8.
                                 sl = sl + F.StrToDecimal(dgvDetail["sl", x].EditedFormattedValue);
                                 dgvDetail["sl", x].Value = string.Format(dll.Pub.XswFmtStr_Sl, sl);
                                 // On a merge the row's unit price is replaced by the incoming dj.
@@ -77,6 +76,7 @@ namespace MiNiCK.UI
                                 // When set, this skips adding a new row. Merged rows keep their
                                 // warehouse and extra-field values unchanged.
                                 CrossFlag = true;
+                                break;
                             }
                         }
                         if (!CrossFlag)
