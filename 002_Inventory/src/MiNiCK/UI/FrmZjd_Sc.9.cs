@@ -25,7 +25,7 @@ namespace MiNiCK.UI
                         {
                             rMnu_dgvdandetail_01.Text = "复制[" + dgvDetail.CurrentCell.Value.ToString() + "]";
 
-                            if (F.iOpenHpZs == 1)	//如果启用追溯系统条码的话
+                            if (F.iOpenHpZs == 1 && e.RowIndex >= 0)	//如果启用追溯系统条码的话
                             {
                                 // Copies = Ceiling of the row quantity, then Abs. So 2.3 gives 3,
                                 // but -2.3 gives Ceiling -2 and then 2, because a negative
