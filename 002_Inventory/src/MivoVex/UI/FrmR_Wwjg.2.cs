@@ -143,12 +143,12 @@ namespace MiNiCK.UI
                         // The query returns a constant 1 as quantity; it is multiplied by the
                         // production line's quantity d01, e.g. 1 × 250 gives 250.
                         sq = string.Format("select tb_01.id as id,tb_01.s01 as bm,tb_01.s02 as pm,tb_01.s03 as gg,tb_01.s05 as dw,tb_01.d09 as rkj,tb_01.d10 as ckj,tb_01.d04 as kcsl,tb_01.d05 as kcjj,1 as sl,tb_01.d03 as dz,tb_01.s11 as z1,tb_01.s12 as z2,tb_01.s13 as z3,tb_01.s04 as lb,tb_01.d11 as hpsz1,tb_01.d12 as hpsz2 from tb_01 where (tb_01.id={0}) order by tb_01.s02", Convert.ToInt32(vals[0].ToString()));
-                        arr1 = dbSub.GetStrLst(sq, 16);
+                        arr1 = dbSub.GetStrLst(sq, 17);
                         for (int x = 0; x < arr1.Count; x++)
                         {
                             vals1 = arr1[x].ToString().Split(Pub.ch);
                             //计算金额
-                            selecthp_MyEvnt_Bom(Convert.ToInt32(vals1[0].ToString()), vals1[1].ToString(), vals1[2].ToString(), vals1[3].ToString(), vals1[4].ToString(), F.StrToDecimal(vals1[5].ToString()), F.StrToDecimal(vals1[6].ToString()), F.StrToDecimal(vals1[7].ToString()), F.StrToDecimal(vals1[8].ToString()), F.StrToDecimal(vals1[9].ToString()) * F.StrToDecimal(vals[1].ToString()), F.StrToDecimal(vals1[10].ToString()), vals1[11].ToString(), string.Empty, string.Empty, 1, vals1[13].ToString(), vals1[14].ToString(), vals1[15].ToString(), string.Empty, string.Empty);
+                            selecthp_MyEvnt_Bom(Convert.ToInt32(vals1[0].ToString()), vals1[1].ToString(), vals1[2].ToString(), vals1[3].ToString(), vals1[4].ToString(), F.StrToDecimal(vals1[5].ToString()), F.StrToDecimal(vals1[6].ToString()), F.StrToDecimal(vals1[7].ToString()), F.StrToDecimal(vals1[8].ToString()), F.StrToDecimal(vals1[9].ToString()) * F.StrToDecimal(vals[1].ToString()), F.StrToDecimal(vals1[10].ToString()), vals1[11].ToString(), string.Empty, string.Empty, 1, vals1[14].ToString(), vals1[15].ToString(), vals1[16].ToString(), string.Empty, string.Empty);
                         }
                     }
                     else
