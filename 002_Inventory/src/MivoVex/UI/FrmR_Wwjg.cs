@@ -163,14 +163,14 @@ namespace MiNiCK.UI {
             {
                 if (!string.IsNullOrEmpty(cmbZkl.Text) && F.IsNumberByRegex(cmbZkl.Text))
                 {
-                    // Unlike exedgvDetailSum, this recomputes the payable amount from the je total
-                    // rather than jgje, and reads EditedFormattedValue so the displayed, formatted
+                    // Like exedgvDetailSum, this recomputes the payable amount from the jgje total,
+                    // and reads EditedFormattedValue so the displayed, formatted
                     // total is used; the result overwrites txtYfje before it is printed.
-                    txtYfje.Text = string.Format(dll.Pub.XswFmtStr_Je, F.StrToDecimal(dgvDetail.Rows[dgvDetail.NewRowIndex].Cells["je"].EditedFormattedValue.ToString()) * F.StrToDecimal(cmbZkl.Text));
+                    txtYfje.Text = string.Format(dll.Pub.XswFmtStr_Je, F.StrToDecimal(dgvDetail.Rows[dgvDetail.NewRowIndex].Cells["jgje"].EditedFormattedValue.ToString()) * F.StrToDecimal(cmbZkl.Text));
                 }
                 else
                 {
-                    txtYfje.Text = dgvDetail.Rows[dgvDetail.NewRowIndex].Cells["je"].EditedFormattedValue.ToString();
+                    txtYfje.Text = dgvDetail.Rows[dgvDetail.NewRowIndex].Cells["jgje"].EditedFormattedValue.ToString();
                 }
             }
             else
