@@ -167,8 +167,8 @@ public class FrmSelectDate : Form
 
     private void btnOk_Click(object sender, EventArgs e)
     {
-        // Only days before lastDt are rejected; a date equal to lastDt passes.
-        if (Convert.ToInt64(dtNew.Value.ToString("yyyyMMdd")) < Convert.ToInt64(Convert.ToDateTime(lastDt).ToString("yyyyMMdd")))
+        // Days on or before lastDt are rejected; only a later date passes.
+        if (Convert.ToInt64(dtNew.Value.ToString("yyyyMMdd")) <= Convert.ToInt64(Convert.ToDateTime(lastDt).ToString("yyyyMMdd")))
         {
             System.Windows.Forms.MessageBox.Show(string.Format("要合并的单据中有单据已经结息至：{0}日，新设置的日期必须大于这个日期！",Convert.ToDateTime(lastDt).ToString("yyyy-MM-dd")), "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
