@@ -24,7 +24,7 @@ namespace MiNiCK.UI
             // rows, so the grid ends up empty apart from the new-row placeholder.
             if (AppSettings.CnDbType == 0)
             {
-                OleDbDataReader dr = dbSub.GetOleDbReader(sqlstr);
+                using (OleDbDataReader dr = dbSub.GetOleDbReader(sqlstr))
                 while (dr.Read())
                 {
                     decimal ddsl = AppHelper.StrToDecimal(dr["ddsl"]);
@@ -34,6 +34,7 @@ namespace MiNiCK.UI
                     int hpid = Convert.ToInt32(dr["hpid"]);
                     string dh = dr["dh"].ToString();
 
+                    yws = dbSub.GetOneDecimal("select sum(tb_05b.d01) as sl from tb_05,tb_05b where tb_05.s01=tb_05b.s01 and tb_05b.i09=0 and tb_05b.i02=" + hpid + " and tb_05.s06 = '" + dh.Replace("'", "''") + "'");
                     // Issued quantities are stored as negatives, so the sign is flipped to show
                     // them as positive (出成正).
                     if (yws != 0) yws = -yws;       //出成正
@@ -320,11 +321,10 @@ namespace MiNiCK.UI
                         dgv_zs++;
                     }
                 }
-                dr.Close();
             }
             else if (AppSettings.CnDbType == 1)
             {
-                SqlDataReader dr = dbSub.GetSqlReader(sqlstr);
+                using (SqlDataReader dr = dbSub.GetSqlReader(sqlstr))
                 while (dr.Read())
                 {
                     // In this branch every record becomes its own row, with no merging and no
@@ -522,7 +522,6 @@ namespace MiNiCK.UI
                         dgv_zs++;
                     }
                 }
-                dr.Close();
             }
 
             //重新计算出成数
