@@ -668,16 +668,16 @@ namespace Production.UI
                 switch (gxfjbr.Text)
                 {
                     case "等于":
-                        sql_str += string.Format(" AND (tb_01.s06 ='{0}')", SqlText(cmbjbr.Text));
+                        sql_str += string.Format(" AND (tb_205.s06 ='{0}')", SqlText(cmbjbr.Text));
                         break;
                     case "不等于":
-                        sql_str += string.Format(" AND (tb_01.s06 <>'{0}')", SqlText(cmbjbr.Text));
+                        sql_str += string.Format(" AND (tb_205.s06 <>'{0}')", SqlText(cmbjbr.Text));
                         break;
                     case "包含":
-                        sql_str += string.Format(" AND (tb_01.s06 like '%{0}%')", SqlText(cmbjbr.Text));
+                        sql_str += string.Format(" AND (tb_205.s06 like '%{0}%')", SqlText(cmbjbr.Text));
                         break;
                     case "不包含":
-                        sql_str += string.Format(" AND (tb_01.s06 not like '%{0}%')", SqlText(cmbjbr.Text));
+                        sql_str += string.Format(" AND (tb_205.s06 not like '%{0}%')", SqlText(cmbjbr.Text));
                         break;
                     default:
                         break;
@@ -689,16 +689,16 @@ namespace Production.UI
                 switch (gxfdjfz.Text)
                 {
                     case "等于":
-                        sql_str += string.Format(" AND (tb_01.s09 ='{0}')", SqlText(cmbdjfz.Text));
+                        sql_str += string.Format(" AND (tb_205.s09 ='{0}')", SqlText(cmbdjfz.Text));
                         break;
                     case "不等于":
-                        sql_str += string.Format(" AND (tb_01.s09 <>'{0}')", SqlText(cmbdjfz.Text));
+                        sql_str += string.Format(" AND (tb_205.s09 <>'{0}')", SqlText(cmbdjfz.Text));
                         break;
                     case "包含":
-                        sql_str += string.Format(" AND (tb_01.s09 like '%{0}%')", SqlText(cmbdjfz.Text));
+                        sql_str += string.Format(" AND (tb_205.s09 like '%{0}%')", SqlText(cmbdjfz.Text));
                         break;
                     case "不包含":
-                        sql_str += string.Format(" AND (tb_01.s09 not like '%{0}%')", SqlText(cmbdjfz.Text));
+                        sql_str += string.Format(" AND (tb_205.s09 not like '%{0}%')", SqlText(cmbdjfz.Text));
                         break;
                     default:
                         break;
@@ -1128,7 +1128,7 @@ namespace Production.UI
 
         private void menu_Showpic_Click(object sender, EventArgs e)
         {
-            Dgv_CellDoubleClick(Dgv, null);
+            Dgv_CellDoubleClick(Dgv, new DataGridViewCellEventArgs(Dgv.CurrentCell == null ? -1 : Dgv.CurrentCell.ColumnIndex, Dgv.CurrentCell == null ? -1 : Dgv.CurrentCell.RowIndex));
         }
 
         private void cmbdanzdy1_KeyUp(object sender, KeyEventArgs e)
@@ -1515,6 +1515,12 @@ namespace Production.UI
                         }
                     }
 
+                    if (bOk == false)
+                    {
+                        dt.Rows.RemoveAt(i);
+                        i--;
+                        continue;
+                    }
                     if (bOk == true)
                     {
                         dgv.Rows.Add();
