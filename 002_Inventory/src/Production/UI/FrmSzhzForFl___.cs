@@ -664,6 +664,8 @@ namespace Production.UI
             // dt, and no summed amount falls outside a listed category. dateStr is placed on both
             // sides of each date as its delimiter.
             string sqlstr = string.Format("from plist where z2<>'-' and (fsrq between {0}{1}{0} and {0}{2}{0})", Shared.AppSettings.dateStr, startDate, endDate);
+            if (cmbTjfw.SelectedIndex == 1) { sqlstr = sqlstr + " and szlx='收入'"; }
+            else if (cmbTjfw.SelectedIndex == 2) { sqlstr = sqlstr + " and szlx='支出'"; }
 
             if (!string.IsNullOrEmpty(cmbZhCz.Text) && !string.IsNullOrEmpty(cmbZhGxf.Text))
             {
