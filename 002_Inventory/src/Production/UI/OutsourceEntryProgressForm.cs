@@ -558,20 +558,20 @@ namespace Production.UI
                     {
                         if (str12 == "不等于")
                         {
-                            sqlstr = sqlstr + string.Format(" AND (tb_01.s06 <>'{0}')", SqlEscape(this.cmbjbr.Text));
+                            sqlstr = sqlstr + string.Format(" AND (tb_205.s06 <>'{0}')", SqlEscape(this.cmbjbr.Text));
                         }
                         else if (str12 == "包含")
                         {
-                            sqlstr = sqlstr + string.Format(" AND (tb_01.s06 like '%{0}%')", SqlEscape(this.cmbjbr.Text));
+                            sqlstr = sqlstr + string.Format(" AND (tb_205.s06 like '%{0}%')", SqlEscape(this.cmbjbr.Text));
                         }
                         else if (str12 == "不包含")
                         {
-                            sqlstr = sqlstr + string.Format(" AND (tb_01.s06 not like '%{0}%')", SqlEscape(this.cmbjbr.Text));
+                            sqlstr = sqlstr + string.Format(" AND (tb_205.s06 not like '%{0}%')", SqlEscape(this.cmbjbr.Text));
                         }
                     }
                     else
                     {
-                        sqlstr = sqlstr + string.Format(" AND (tb_01.s06 ='{0}')", SqlEscape(this.cmbjbr.Text));
+                        sqlstr = sqlstr + string.Format(" AND (tb_205.s06 ='{0}')", SqlEscape(this.cmbjbr.Text));
                     }
                 }
             }
@@ -584,20 +584,20 @@ namespace Production.UI
                     {
                         if (str13 == "不等于")
                         {
-                            sqlstr = sqlstr + string.Format(" AND (tb_01.s09 <>'{0}')", SqlEscape(this.cmbdjfz.Text));
+                            sqlstr = sqlstr + string.Format(" AND (tb_205.s09 <>'{0}')", SqlEscape(this.cmbdjfz.Text));
                         }
                         else if (str13 == "包含")
                         {
-                            sqlstr = sqlstr + string.Format(" AND (tb_01.s09 like '%{0}%')", SqlEscape(this.cmbdjfz.Text));
+                            sqlstr = sqlstr + string.Format(" AND (tb_205.s09 like '%{0}%')", SqlEscape(this.cmbdjfz.Text));
                         }
                         else if (str13 == "不包含")
                         {
-                            sqlstr = sqlstr + string.Format(" AND (tb_01.s09 not like '%{0}%')", SqlEscape(this.cmbdjfz.Text));
+                            sqlstr = sqlstr + string.Format(" AND (tb_205.s09 not like '%{0}%')", SqlEscape(this.cmbdjfz.Text));
                         }
                     }
                     else
                     {
-                        sqlstr = sqlstr + string.Format(" AND (tb_01.s09 ='{0}')", SqlEscape(this.cmbdjfz.Text));
+                        sqlstr = sqlstr + string.Format(" AND (tb_205.s09 ='{0}')", SqlEscape(this.cmbdjfz.Text));
                     }
                 }
             }
@@ -1076,6 +1076,11 @@ namespace Production.UI
                             dgv.Rows[i].Cells["jdr"].Style.BackColor = AppHelper.color_YiJieDan;
                             dgv.Rows[i].Cells["jdr"].ToolTipText = "本单已结单";
                         }
+                    }
+                    else
+                    {
+                        table.Rows.RemoveAt(i);
+                        i--;
                     }
                 }
             }
@@ -2182,7 +2187,7 @@ namespace Production.UI
 
         private void menu_Showpic_Click(object sender, EventArgs e)
         {
-            this.Dgv_CellDoubleClick(this.Dgv, null);
+            this.Dgv_CellDoubleClick(this.Dgv, new DataGridViewCellEventArgs(this.Dgv.CurrentCellAddress.X, this.Dgv.CurrentCellAddress.Y));
         }
 
         /// <summary>
