@@ -55,6 +55,7 @@ namespace MiNiCK.UI
                         string[] shuzu_tem = lst_tem[j].ToString().Split(Shared.AppSettings.ch);//第0位是I02规格ID，1为批号，2为数量，3为库存数
                         if (Convert.ToInt32(shuzu_tem[0]) == _cp_i02)
                         {
+                            ichucunban = true;
                             // Entries are "i02|batch|qty|stock" strings, and the split indices in
                             // the check loop depend on this order. This line adds the current
                             // quantity to the stored total and keeps that entry's own batch and
@@ -254,7 +255,7 @@ namespace MiNiCK.UI
                 int indexCurrent = 0;   //拖动后该行所在的索引
                 int indexInsert = GetRowFromPoint(e.X, e.Y, dgvDetail); //拖动到的索引
 
-                if (indexInsert < 0) return;
+                if (indexInsert < 0 || indexInsert == dgvDetail.NewRowIndex) return;
                 if (e.Data.GetDataPresent(typeof(DataGridViewRow)))
                 {
                     DataGridViewRow rw = (DataGridViewRow)e.Data.GetData(typeof(DataGridViewRow)); //要拖动的该行
