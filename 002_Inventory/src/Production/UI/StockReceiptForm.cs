@@ -71,6 +71,7 @@ namespace MiNiCK.UI
                     // DataGridViewRow can belong to only one grid. targetRow was found before the
                     // removal, so it is applied to the shortened list.
                     dgvDetail.Rows.Remove(m_row);
+                    if (dgvDetail.AllowUserToAddRows && targetRow > dgvDetail.NewRowIndex) targetRow = dgvDetail.NewRowIndex;
                     selectedRow = targetRow;
                     dgvDetail.Rows.Insert(targetRow, m_row);
 
@@ -225,7 +226,7 @@ namespace MiNiCK.UI
             // handlers follow the same pattern, and some use the _erp layout with no file check.
             if (dgvDetail.Columns["_s10"].Visible)
             {
-                if (File.Exists(string.Format("{0}rkdmx_add3_erp.frx", Shared.AppSettings.AppPath)))
+                if (File.Exists(string.Format("{0}zjdmx_add3_erp.frx", Shared.AppSettings.AppPath)))
                 {
                     PrintDanNew("zjdmx_add3_erp.frx");
                 }
@@ -245,7 +246,7 @@ namespace MiNiCK.UI
         {
             if (dgvDetail.Columns["_s10"].Visible)
             {
-                if (File.Exists(string.Format("{0}rkdmx_add3_sl_erp.frx", Shared.AppSettings.AppPath)))
+                if (File.Exists(string.Format("{0}zjdmx_add3_sl_erp.frx", Shared.AppSettings.AppPath)))
                 {
                     PrintDanNew("zjdmx_add3_sl_erp.frx");
                 }
@@ -263,7 +264,7 @@ namespace MiNiCK.UI
         {
             if (dgvDetail.Columns["_s10"].Visible)
             {
-                if (File.Exists(string.Format("{0}rkdmx_add2_erp.frx", Shared.AppSettings.AppPath)))
+                if (File.Exists(string.Format("{0}zjdmx_add2_erp.frx", Shared.AppSettings.AppPath)))
                 {
                     PrintDanNew("zjdmx_add2_erp.frx");
 
@@ -283,7 +284,7 @@ namespace MiNiCK.UI
         {
             if (dgvDetail.Columns["_s10"].Visible)
             {
-                if (File.Exists(string.Format("{0}rkdmx_add2_sl_erp.frx", Shared.AppSettings.AppPath)))
+                if (File.Exists(string.Format("{0}zjdmx_add2_sl_erp.frx", Shared.AppSettings.AppPath)))
                 {
                     PrintDanNew("zjdmx_add2_sl_erp.frx");
                 }
@@ -302,7 +303,7 @@ namespace MiNiCK.UI
         {
             if (dgvDetail.Columns["_s10"].Visible)
             {
-                if (File.Exists(string.Format("{0}rkdmx_add1_erp.frx", Shared.AppSettings.AppPath)))
+                if (File.Exists(string.Format("{0}zjdmx_add1_erp.frx", Shared.AppSettings.AppPath)))
                 {
                     PrintDanNew("zjdmx_add1_erp.frx");
                 }
@@ -321,7 +322,7 @@ namespace MiNiCK.UI
         {
             if (dgvDetail.Columns["_s10"].Visible)
             {
-                if (File.Exists(string.Format("{0}rkdmx_add1_sl_erp.frx", Shared.AppSettings.AppPath)))
+                if (File.Exists(string.Format("{0}zjdmx_add1_sl_erp.frx", Shared.AppSettings.AppPath)))
                 {
                     PrintDanNew("zjdmx_add1_sl_erp.frx");
                 }
@@ -489,10 +490,10 @@ namespace MiNiCK.UI
                 // If the custom layout is missing, it is created as a copy of rkdmx.frx. If that
                 // file is missing as well, nothing is printed. File.Copy runs only when the target
                 // is absent, so an edited custom layout is never overwritten.
-                if (!File.Exists(string.Format("{0}rkdmxz4.frx", Shared.AppSettings.AppPath)))
+                if (!File.Exists(string.Format("{0}zjdmxz4.frx", Shared.AppSettings.AppPath)))
                 {
                     if (File.Exists(string.Format("{0}rkdmx.frx", Shared.AppSettings.AppPath)))
-                        File.Copy(string.Format("{0}rkdmx.frx", Shared.AppSettings.AppPath), string.Format("{0}rkdmxz4.frx", Shared.AppSettings.AppPath));
+                        File.Copy(string.Format("{0}rkdmx.frx", Shared.AppSettings.AppPath), string.Format("{0}zjdmxz4.frx", Shared.AppSettings.AppPath));
                     else return;
                 }
                 PrintDanNew("zjdmxz4.frx");
