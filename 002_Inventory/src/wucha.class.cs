@@ -522,9 +522,9 @@ public partial class BomListBuilder
             // so this grid's column order does not matter, but the names must exist.
             dgv.Rows.Add();
             id = Convert.ToInt32(dt.Rows[x]["id"].ToString());
-            jj = Convert.ToDecimal(dt.Rows[x]["jj"]);
-            zjrkj = Convert.ToDecimal(dt.Rows[x]["zjrkj"]);
-            sl = Convert.ToDecimal(dt.Rows[x]["sl"]);
+            jj = Convert.IsDBNull(dt.Rows[x]["jj"]) ? 0m : Convert.ToDecimal(dt.Rows[x]["jj"]);
+            zjrkj = Convert.IsDBNull(dt.Rows[x]["zjrkj"]) ? 0m : Convert.ToDecimal(dt.Rows[x]["zjrkj"]);
+            sl = Convert.IsDBNull(dt.Rows[x]["sl"]) ? 0m : Convert.ToDecimal(dt.Rows[x]["sl"]);
             // The received quantity sums d01 of tb_05b lines marked i09=1 for this item id. Their
             // tb_05 header's s06 must equal this order number, quoted the same way as in the main
             // query.
