@@ -80,12 +80,17 @@ namespace Inventory.UI
                 btn_scd.Visible = false;
             }
 
+            try
+            {
             //获取货品列表
             ItemList = BomListBuilder.GetHplistFromDdfx(OrderDetailGrid, ddhmList);
 
             showFx(AnalysisGrid, ItemList,xx);
-
-            AppCore.AppSettings.EndTD = true;
+            }
+            finally
+            {
+                AppCore.AppSettings.EndTD = true;
+            }
 
             // One row or fewer means only the new row is left, so nothing is short for purchase.
             if (xx == "采购" && AnalysisGrid.Rows.Count <= 1)
