@@ -239,8 +239,8 @@ namespace MiNiCK.UI
             {
                 int NewIndex = 0; // 移动后的行号
                 int rowIndex = GetRowFromPoint(e.X, e.Y, dgvDetail);//取得拖放数据的索引
-                // A drop outside any row is ignored.
-                if (rowIndex < 0)
+                // A drop outside any row or on the empty new row is ignored.
+                if (rowIndex < 0 || rowIndex == dgvDetail.NewRowIndex)
                 {
                     return;
                 }
