@@ -1220,6 +1220,8 @@ namespace MiNiCK.UI
             string titString = this.Text;
             int nn = 0;
 
+            try
+            {
             // Only CnDbType 0 (OleDb) and 1 (SqlClient) load anything. Any other value leaves the
             // grid empty.
             if (Pub.CnDbType == 0)
@@ -1414,10 +1416,15 @@ namespace MiNiCK.UI
                 F.dgvSumOrAvg(_dgv, arl);
             }
 
-            // The caption and visibility are restored even when no rows were returned.
-            this.Text = titString;
-            _dgv.Visible = true;
-            Pub.EndTD = true;
+            }
+            finally
+            {
+                // The caption and visibility are restored even when no rows were returned or the
+                // load failed.
+                this.Text = titString;
+                _dgv.Visible = true;
+                Pub.EndTD = true;
+            }
         }
         #endregion
 
@@ -1713,8 +1720,14 @@ namespace MiNiCK.UI
                 sql += " order by s01";
             }
 
-            this.ShowDB(sql, dgv);
-            btn_search.Enabled = true;
+            try
+            {
+                this.ShowDB(sql, dgv);
+            }
+            finally
+            {
+                btn_search.Enabled = true;
+            }
         }
         #endregion
 
