@@ -118,6 +118,26 @@ namespace Inventory.Tests
         }
 
         [Fact]
+        public void MergeStartDate_MustBeAfterTheLastSettledDay()
+        {
+            string s01 = Slip("借户庚");
+            DateTime last = Convert.ToDateTime(Sub.GetOneStr("select dt05 from tb_300 where s01='" + s01 + "'"));
+            var got = new ArrayList();
+            using (Ui.AnswerMessageBoxes())
+            using (var f = new MivoVex.UI.FrmSelectDate(new ArrayList { s01 }, 1))
+            {
+                f.e_wt_fh_dt += d => got.Add(d);
+                f.Show();
+                C<DateTimePicker>(f, "dtNew").Value = last;
+                Ui.Click(f, "btnOk_Click");
+                Assert.Empty(got);
+                C<DateTimePicker>(f, "dtNew").Value = last.AddDays(1);
+                Ui.Click(f, "btnOk_Click");
+            }
+            Assert.Equal(new ArrayList { last.AddDays(1).ToString("yyyy-MM-dd") }, got);
+        }
+
+        [Fact]
         public void BalanceReports_ShowBorrowedPrincipalAndLendingCustomers()
         {
             Slip("借户戊");

@@ -148,6 +148,24 @@ namespace Inventory.Tests
                 Assert.Equal("30.00", g["cbje", 0].Value);
             }
         }
+        [Fact]
+        public void CategorySummary_IncomeOnlyListsIncomeCategories()
+        {
+            Sub.ExeSqlNonQuery(new ArrayList {
+                "insert into plist (szbm,szlx,szfl,fsrq,srje,zcje,x2,z2) values ('SR-FL',N'收入',N'租金收入','2032-05-06',50,0,2,'admin')",
+                "insert into plist (szbm,szlx,szfl,fsrq,srje,zcje,x2,z2) values ('ZC-FL',N'支出',N'办公支出','2032-05-07',0,20,2,'admin')" });
+            using (var s = new Production.UI.FrmSzhzForFl())
+            {
+                s.Show();
+                C<ComboBox>(s, "cmbTjfw").SelectedIndex = 1;
+                Period(s, 5, 5);
+                var g = C<DataGridView>(s, "Dgv");
+                string got = "";
+                for (int i = 0; i < g.NewRowIndex; i++) got += g[0, i].Value + ":" + g[2, i].Value + ";";
+                Assert.Equal("租金收入:50.00;", got);
+            }
+        }
+
             [Fact]
         public void CashJournal_LinesWithCategories_SummaryByCategory()
         {
