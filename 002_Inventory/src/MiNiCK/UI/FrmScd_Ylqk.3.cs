@@ -449,23 +449,23 @@ namespace MiNiCK.UI
             #endregion
 
             #region 经办人
-            // This filter is written against tb_01.s06, the item table. The handler dropdown is
-            // filled from tb_65.s06.
+            // This filter is written against tb_55.s06, the order's handler. The handler dropdown
+            // is filled from tb_65.s06.
             if (!string.IsNullOrEmpty(this.cmbjbr.Text) && !string.IsNullOrEmpty(gxfjbr.Text) && cmbjbr.Text != "全部")
             {
                 switch (gxfjbr.Text)
                 {
                     case "等于":
-                        s1 += string.Format(" AND (tb_01.s06 ='{0}')", SqlStr(this.cmbjbr.Text));
+                        s1 += string.Format(" AND (tb_55.s06 ='{0}')", SqlStr(this.cmbjbr.Text));
                         break;
                     case "不等于":
-                        s1 += string.Format(" AND (tb_01.s06 <>'{0}')", SqlStr(this.cmbjbr.Text));
+                        s1 += string.Format(" AND (tb_55.s06 <>'{0}')", SqlStr(this.cmbjbr.Text));
                         break;
                     case "包含":
-                        s1 += string.Format(" AND (tb_01.s06 like '%{0}%')", SqlStr(this.cmbjbr.Text));
+                        s1 += string.Format(" AND (tb_55.s06 like '%{0}%')", SqlStr(this.cmbjbr.Text));
                         break;
                     case "不包含":
-                        s1 += string.Format(" AND (tb_01.s06 not like '%{0}%')", SqlStr(this.cmbjbr.Text));
+                        s1 += string.Format(" AND (tb_55.s06 not like '%{0}%')", SqlStr(this.cmbjbr.Text));
                         break;
                 }
             }
