@@ -477,16 +477,16 @@ namespace MiNiCK.UI
                 switch (gxfdjfz.Text)
                 {
                     case "等于":
-                        s1 += string.Format(" AND (tb_01.s09 ='{0}')", SqlStr(this.cmbdjfz.Text));
+                        s1 += string.Format(" AND (tb_55.s09 ='{0}')", SqlStr(this.cmbdjfz.Text));
                         break;
                     case "不等于":
-                        s1 += string.Format(" AND (tb_01.s09 <>'{0}')", SqlStr(this.cmbdjfz.Text));
+                        s1 += string.Format(" AND (tb_55.s09 <>'{0}')", SqlStr(this.cmbdjfz.Text));
                         break;
                     case "包含":
-                        s1 += string.Format(" AND (tb_01.s09 like '%{0}%')", SqlStr(this.cmbdjfz.Text));
+                        s1 += string.Format(" AND (tb_55.s09 like '%{0}%')", SqlStr(this.cmbdjfz.Text));
                         break;
                     case "不包含":
-                        s1 += string.Format(" AND (tb_01.s09 not like '%{0}%')", SqlStr(this.cmbdjfz.Text));
+                        s1 += string.Format(" AND (tb_55.s09 not like '%{0}%')", SqlStr(this.cmbdjfz.Text));
                         break;
                 }
             }
