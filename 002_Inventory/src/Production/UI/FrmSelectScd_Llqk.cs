@@ -492,16 +492,16 @@ namespace Production.UI {
                 switch (gxfjbr.Text)
                 {
                     case "等于":
-                        sqlstr += string.Format(@" AND (tb_01.s06 ='{0}')", SqlEscape(cmbjbr.Text));
+                        sqlstr += string.Format(@" AND (tb_55.s06 ='{0}')", SqlEscape(cmbjbr.Text));
                         break;
                     case "不等于":
-                        sqlstr += string.Format(@" AND (tb_01.s06 <>'{0}')", SqlEscape(cmbjbr.Text));
+                        sqlstr += string.Format(@" AND (tb_55.s06 <>'{0}')", SqlEscape(cmbjbr.Text));
                         break;
                     case "包含":
-                        sqlstr += string.Format(@" AND (tb_01.s06 like '%{0}%')", SqlEscape(cmbjbr.Text));
+                        sqlstr += string.Format(@" AND (tb_55.s06 like '%{0}%')", SqlEscape(cmbjbr.Text));
                         break;
                     case "不包含":
-                        sqlstr += string.Format(@" AND (tb_01.s06 not like '%{0}%')", SqlEscape(cmbjbr.Text));
+                        sqlstr += string.Format(@" AND (tb_55.s06 not like '%{0}%')", SqlEscape(cmbjbr.Text));
                         break;
                 }
             }
