@@ -511,16 +511,16 @@ namespace Production.UI {
                 switch (gxfdjfz.Text)
                 {
                     case "等于":
-                        sqlstr += string.Format(@" AND (tb_01.s09 ='{0}')", SqlEscape(cmbdjfz.Text));
+                        sqlstr += string.Format(@" AND (tb_55.s09 ='{0}')", SqlEscape(cmbdjfz.Text));
                         break;
                     case "不等于":
-                        sqlstr += string.Format(@" AND (tb_01.s09 <>'{0}')", SqlEscape(cmbdjfz.Text));
+                        sqlstr += string.Format(@" AND (tb_55.s09 <>'{0}')", SqlEscape(cmbdjfz.Text));
                         break;
                     case "包含":
-                        sqlstr += string.Format(@" AND (tb_01.s09 like '%{0}%')", SqlEscape(cmbdjfz.Text));
+                        sqlstr += string.Format(@" AND (tb_55.s09 like '%{0}%')", SqlEscape(cmbdjfz.Text));
                         break;
                     case "不包含":
-                        sqlstr += string.Format(@" AND (tb_01.s09 not like '%{0}%')", SqlEscape(cmbdjfz.Text));
+                        sqlstr += string.Format(@" AND (tb_55.s09 not like '%{0}%')", SqlEscape(cmbdjfz.Text));
                         break;
                 }
             }
