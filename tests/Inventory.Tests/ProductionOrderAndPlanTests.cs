@@ -326,5 +326,43 @@ namespace Inventory.Tests
                 p.Close();
             }
         }
+
+        // 表格 g 里列出的 SCJ14J 各单号（不重复）
+        static string[] Listed(DataGridView g)
+        {
+            return g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && Convert.ToString(r.Cells["dh"].Value).StartsWith("SCJ14J")).Select(r => Convert.ToString(r.Cells["dh"].Value)).Distinct().ToArray();
+        }
+
+        [Fact]
+        public void OrderHandlerAndNoteFilters_ListTheMatchingOrder_InMaterialTrackingAndTheRequisitionPicker()
+        {
+            int hp = Item("JB-14J");
+            string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            var sql = new ArrayList();
+            for (int i = 1; i <= 2; i++)
+            {
+                sql.Add(string.Format("insert into tb_55 (st,i01,s01,s02,s03,s04,s06,s07,s08,s09,s11,s12,s13,dt01,dt02) values ('B{0}090{1}',1,'SCJ14J{1}','','','车间J','经办{1}','admin','admin','附注{1}','-','','','{2}','{2}')", DateTime.Today.ToString("yyyyMMdd"), i, now));
+                sql.Add(string.Format("insert into tb_55b (i01,d01,s10) values ({0},5,'SCJ14J{1}')", hp, i));
+                sql.Add(string.Format("insert into tb_65c (i01,d01,s10) values ({0},5,'SCJ14J{1}')", hp, i));
+            }
+            Sub.ExeSqlNonQuery(sql);
+            // 两张已审核未结单的生产单（车间J），经办人与单据附注各不同：按经办人、按单据附注各只列出一张
+            using (Ui.AnswerMessageBoxes())
+                foreach (Form s in new Form[] { new MiNiCK.UI.FrmScd_Ylqk(), new Production.UI.FrmSelectScd_Llqk("车间J") })
+                using (var f = s)
+                {
+                    f.Show();
+                    Ui.Field<ComboBox>(f, "gxfjbr").Text = "等于";
+                    Ui.Field<ComboBox>(f, "cmbjbr").Text = "经办1";
+                    Ui.Click(f, "btSearch_Click");
+                    Assert.Equal(new[] { "SCJ14J1" }, Listed(Ui.Field<DataGridView>(f, "Dgv")));
+                    Ui.Field<ComboBox>(f, "cmbjbr").Text = "";
+                    Ui.Field<ComboBox>(f, "gxfdjfz").Text = "等于";
+                    Ui.Field<ComboBox>(f, "cmbdjfz").Text = "附注2";
+                    Ui.Click(f, "btSearch_Click");
+                    Assert.Equal(new[] { "SCJ14J2" }, Listed(Ui.Field<DataGridView>(f, "Dgv")));
+                }
+        }
+
     }
 }
