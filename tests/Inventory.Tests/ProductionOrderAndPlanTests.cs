@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using AppData;
@@ -364,5 +365,21 @@ namespace Inventory.Tests
                 }
         }
 
+        [Fact]
+        public void RequisitionSlip_ALineDroppedOnTheEmptyLastRow_StaysOnTheSlip()
+        {
+            using (Ui.AnswerMessageBoxes())
+            using (var f = new MiNiCK.UI.FrmC_scll())
+            {
+                f.Show();
+                Ui.Field<TabControl>(f, "Tc").SelectedTab = Ui.Field<TabPage>(f, "Tp02");
+                var g = Ui.Field<DataGridView>(f, "dgvDetail");
+                g.Rows.Clear();
+                foreach (string bm in new[] { "LL-14K1", "LL-14K2" }) g.Rows[g.Rows.Add()].Cells["bm"].Value = bm;
+                Rectangle r = g.RectangleToScreen(g.GetRowDisplayRectangle(g.NewRowIndex, false));
+                Ui.Call(f, "dgvDetail_DragDrop", g, new DragEventArgs(new DataObject(g.Rows[0]), 0, r.X + r.Width / 2, r.Y + r.Height / 2, DragDropEffects.Move, DragDropEffects.Move));
+                Assert.Equal(new[] { "LL-14K1", "LL-14K2" }, g.Rows.Cast<DataGridViewRow>().Where(x => !x.IsNewRow).Select(x => Convert.ToString(x.Cells["bm"].Value)).ToArray());
+            }
+        }
     }
 }
