@@ -381,5 +381,28 @@ namespace Inventory.Tests
                 Assert.Equal(new[] { "LL-14K1", "LL-14K2" }, g.Rows.Cast<DataGridViewRow>().Where(x => !x.IsNewRow).Select(x => Convert.ToString(x.Cells["bm"].Value)).ToArray());
             }
         }
+
+        [Fact]
+        public void BomTree_NextAndPreviousAfterTheTreeIsLoadedAgain_DoNotCrash()
+        {
+            int cp = Item("BT-14L");
+            int pj = Item("PJ-14L");
+            Sub.ExeSqlNonQuery(new ArrayList { "update tb_01 set s02='【PJ-14L】螺丝' where id=" + pj, string.Format("insert into tb_04 (i01,i02,d01) values ({0},{1},2)", cp, pj) });
+            using (Ui.AnswerMessageBoxes())
+            using (var f = new MiNiCK.UI.FrmTreeBom())
+            {
+                f.Show();
+                Ui.Field<TextBox>(f, "txtbm").Text = "BT-14L";
+                Ui.Click(f, "btFind_Click");
+                Ui.Field<TextBox>(f, "txtbm2").Text = "PJ-14L";
+                Ui.Click(f, "button1_Click");
+                Assert.Equal("共1个", Ui.Field<Label>(f, "lbinfo").Text);
+                // 再载入一次（节点键重新生成），然后按下一个、上一个
+                Ui.Click(f, "btFind_Click");
+                Ui.Click(f, "bthou_Click");
+                Ui.Click(f, "btqian_Click");
+                Assert.Equal(2, Ui.Field<TreeView>(f, "tv").GetNodeCount(true));
+            }
+        }
     }
 }
