@@ -32,6 +32,29 @@ namespace Inventory.Tests
             Sub.ExeSqlNonQuery(l);
         }
 
+        // 在 p 的委外加工单上、已有一行之前，再加一行 3 个的货品 p-2
+        static void SeedSmallFirstLine(string p)
+        {
+            Sub.ExeSqlNonQuery(new ArrayList {
+                string.Format("insert into tb_01 (s01,s02,s05,d09,i99) values ('{0}-2','垫片','个',1,0)", p),
+                string.Format("insert into tb_206 (s10,i01,d10,d01,d02,d03,s09,st,i99) select '{0}WW',id,id,3,1,3,'','{1}',0 from tb_01 where s01='{0}-2'", p, St("000100000")) });
+        }
+
+        // 两张同一加工单位的委外加工单：p 的经办人 admin、单据附注“加急”，q 的改为经办人 li、附注为空
+        static void SeedTwoOrders(string p, string q)
+        {
+            Seed(p, 0);
+            Seed(q, 0);
+            Sub.ExeSqlNonQuery(new ArrayList {
+                string.Format("update tb_205 set s09='加急' where s01='{0}WW'", p),
+                string.Format("update tb_205 set s03='{0}加工厂',s04='{0}加工厂',s06='li' where s01='{1}WW'", p, q) });
+        }
+
+        static DataGridViewRow[] Lines(Form f)
+        {
+            return Ui.Field<DataGridView>(f, "Dgv").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToArray();
+        }
+
         [Fact]
         public void NewReceipt_LinesFromOutsourcingOrder_SavedAndStockRises()
         {
@@ -96,6 +119,83 @@ namespace Inventory.Tests
                 Ui.Click(f, "btSearch_Click");
                 DataGridViewRow r = Ui.Field<DataGridView>(f, "Dgv").Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells["dh"].Value) == "W18CWW");
                 Assert.Equal(new object[] { "10.00", "4.00", "6.00" }, new[] { r.Cells["dsl"].Value, r.Cells["ywc"].Value, r.Cells["wwc"].Value });
+            }
+        }
+
+        [Fact]
+        public void ProgressReport_HandlerAndRemarkFilters_TestTheOrderHeader()
+        {
+            SeedTwoOrders("W18D", "W18E");
+            using (var f = new Production.UI.OutsourceEntryProgressForm())
+            {
+                f.Show();
+                Ui.Field<ComboBox>(f, "cmbddkh").Text = "W18D加工厂";
+                Ui.Field<ComboBox>(f, "cmbjbr").Text = "admin";
+                Ui.Field<ComboBox>(f, "cmbdjfz").Text = "加急";
+                Ui.Click(f, "btSearch_Click");
+                Assert.Equal(new object[] { "W18DWW" }, Lines(f).Select(r => r.Cells["dh"].Value).ToArray());
+            }
+        }
+
+        [Fact]
+        public void ProgressReport_QuantityFilterDropsEarlierLine_KeptLineFilledInPlace()
+        {
+            Seed("W18F", 0);
+            SeedSmallFirstLine("W18F");
+            using (var f = new Production.UI.OutsourceEntryProgressForm())
+            {
+                f.Show();
+                Ui.Field<ComboBox>(f, "cmbddkh").Text = "W18F加工厂";
+                Ui.Field<ComboBox>(f, "txtjhs").Text = "5";
+                Ui.Click(f, "btSearch_Click");
+                Assert.Equal(new[] { "W18F-1|10.00" }, Lines(f).Select(r => r.Cells["bm"].Value + "|" + r.Cells["dsl"].Value).ToArray());
+            }
+        }
+
+        [Fact]
+        public void ProgressReport_ViewPictureMenu_OnSelectedLine()
+        {
+            Seed("W18G", 0);
+            using (Ui.AnswerMessageBoxes())
+            using (var f = new Production.UI.OutsourceEntryProgressForm())
+            {
+                f.Show();
+                Ui.Field<ComboBox>(f, "cmbddkh").Text = "W18G加工厂";
+                Ui.Click(f, "btSearch_Click");
+                var g = Ui.Field<DataGridView>(f, "Dgv");
+                g.CurrentCell = g["bm", 0];
+                // 货品没有图片：提示后返回
+                Ui.Click(f, "menu_Showpic_Click");
+            }
+        }
+
+        [Fact]
+        public void OrderLinePicker_HandlerAndRemarkFilters_TestTheOrderHeader()
+        {
+            SeedTwoOrders("W18H", "W18I");
+            using (Ui.AnswerMessageBoxes())
+            using (var f = new Production.UI.FrmSelectWwjgdMx("W18H加工厂"))
+            {
+                f.Show();
+                Ui.Field<ComboBox>(f, "cmbjbr").Text = "admin";
+                Ui.Field<ComboBox>(f, "cmbdjfz").Text = "加急";
+                Ui.Click(f, "btSearch_Click");
+                Assert.Equal(new object[] { "W18HWW" }, Lines(f).Select(r => r.Cells["dh"].Value).ToArray());
+            }
+        }
+
+        [Fact]
+        public void OrderLinePicker_QuantityFilterDropsEarlierLine_KeptLineFilledInPlace()
+        {
+            Seed("W18J", 0);
+            SeedSmallFirstLine("W18J");
+            using (Ui.AnswerMessageBoxes())
+            using (var f = new Production.UI.FrmSelectWwjgdMx("W18J加工厂"))
+            {
+                f.Show();
+                Ui.Field<ComboBox>(f, "txtjhs").Text = "5";
+                Ui.Click(f, "btSearch_Click");
+                Assert.Equal(new[] { "W18J-1|10.00" }, Lines(f).Select(r => r.Cells["bm"].Value + "|" + r.Cells["dsl"].Value).ToArray());
             }
         }
     }
