@@ -654,21 +654,21 @@ namespace MiNiCK.UI
                 {
                     if (gxfscsl.Text == "大于")
                     {
-                        // In item-level view the quantity filter is applied to a column of the
-                        // order header rather than to the item quantity shown in the grid.
-                        s01 += string.Format(" and (tb_205.d01 > {0})", F.StrToDecimal(scslcz.Text));
+                        // In item-level view the quantity filter is applied to the item quantity
+                        // shown in the grid.
+                        s01 += string.Format(" and (tb_206.d01 > {0})", F.StrToDecimal(scslcz.Text));
                     }
                     else if (gxfscsl.Text == "小于")
                     {
-                        s01 += string.Format(" and (tb_205.d01 < {0})", F.StrToDecimal(scslcz.Text));
+                        s01 += string.Format(" and (tb_206.d01 < {0})", F.StrToDecimal(scslcz.Text));
                     }
                     else if (gxfscsl.Text == "等于")
                     {
-                        s01 += string.Format(" and (tb_205.d01 = {0})", F.StrToDecimal(scslcz.Text));
+                        s01 += string.Format(" and (tb_206.d01 = {0})", F.StrToDecimal(scslcz.Text));
                     }
                     else if (gxfscsl.Text == "不等于")
                     {
-                        s01 += string.Format(" and (tb_205.d01 <> {0})", F.StrToDecimal(scslcz.Text));
+                        s01 += string.Format(" and (tb_206.d01 <> {0})", F.StrToDecimal(scslcz.Text));
                     }
                 }
                 else
