@@ -509,21 +509,21 @@ namespace MiNiCK.UI
                 {
                     if (gxfscsl.Text == "大于")
                     {
-                        // In detail mode the quantity test reads tb_205.d01, not the line total
-                        // used in summary mode.
-                        tmpwhere += string.Format(" and (tb_205.d01 > {0})", F.StrToDecimal(scslcz.Text));
+                        // In detail mode the quantity test reads the line quantity tb_206.d01
+                        // shown as scsl, not the order total used in summary mode.
+                        tmpwhere += string.Format(" and (tb_206.d01 > {0})", F.StrToDecimal(scslcz.Text));
                     }
                     else if (gxfscsl.Text == "小于")
                     {
-                        tmpwhere += string.Format(" and (tb_205.d01 < {0})", F.StrToDecimal(scslcz.Text));
+                        tmpwhere += string.Format(" and (tb_206.d01 < {0})", F.StrToDecimal(scslcz.Text));
                     }
                     else if (gxfscsl.Text == "等于")
                     {
-                        tmpwhere += string.Format(" and (tb_205.d01 = {0})", F.StrToDecimal(scslcz.Text));
+                        tmpwhere += string.Format(" and (tb_206.d01 = {0})", F.StrToDecimal(scslcz.Text));
                     }
                     else if (gxfscsl.Text == "不等于")
                     {
-                        tmpwhere += string.Format(" and (tb_205.d01 <> {0})", F.StrToDecimal(scslcz.Text));
+                        tmpwhere += string.Format(" and (tb_206.d01 <> {0})", F.StrToDecimal(scslcz.Text));
                     }
                 }
                 else
