@@ -134,6 +134,7 @@ namespace MiNiCK.UI
             if ( Tc.SelectedIndex == 0 )//审核选中的委外加工单
             {
                 tmpsqlstrlst.Clear();
+                ArrayList sclst = new ArrayList();
                 foreach ( DataGridViewRow dr in dgvlb.Rows )
                 {
                     chk = ( DataGridViewCheckBoxCell )dr.Cells["chk"];
@@ -145,6 +146,7 @@ namespace MiNiCK.UI
                         if ( dr.Cells["shr"].Value.ToString().Trim() == "-" && dr.Cells["scdh"].Value.ToString() != "请选择委外部门" )
                         {
                             tmpsqlstrlst.Add( string.Format( "update tb_205 set i01=1, s08='{0}' where s01='{1}'", Pub.PubCzy.Name.Replace( "'", "''" ), scdh.Replace( "'", "''" ) ) ); //审核委外加工单
+                            sclst.Add( scdh );
                             i += 1;//成功总数
                         }
                         else
@@ -159,8 +161,6 @@ namespace MiNiCK.UI
                 if ( exesqlreturn == 1 )
                 {
                     //验证和委外加工单获得同样的委外单号的【生产工序分析】单据是否已经审核
-                    ArrayList sclst = new ArrayList();
-                    sclst.Add( txtscdh.Text );
                     bool ispass = F.pass_scd( sclst );//使用新方法
                     if ( ispass ) { Bt_Cz_Click( null, null ); }//审核操作执行成功后重新刷新一下列表
                 }
