@@ -275,8 +275,9 @@ namespace MiNiCK.UI
                     return;
                 }
                 string newdhno = txtscdh.Text;
-                // Reads the same label format as approval. "审核人：-" means not yet approved.
-                if ( lblright.Text.Trim() != "审核人：-" )
+                // Reads the same label format as approval. "审核人：-" means not yet approved. As
+                // in list mode, an order whose process analysis is approved is not unapproved.
+                if ( lblright.Text.Trim() != "审核人：-" && dgvlb["gxshr", dgvlb.CurrentRow.Index].Value.ToString().Trim() == "-" )
                 {
                     tmpsqlstrlst.Clear();
                     tmpsqlstrlst.Add( string.Format( "update tb_205 set i01=0, s08='{0}' where s01='{1}'", "-", newdhno.Replace( "'", "''" ) ) ); //反审核委外加工单
