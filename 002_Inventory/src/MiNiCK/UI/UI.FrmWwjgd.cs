@@ -175,12 +175,8 @@ namespace MiNiCK.UI
                     dgvc.Value = this.txtysdh.Text;
                     dgvr.Cells.Add(dgvc);
                     this.dgvlb.Rows.Add(dgvr);
-                }
-                // NewRowIndex - 1 is the row just appended, assuming the list grid also has a
-                // new-row placeholder.
-                if (dgvlb.NewRowIndex > 0)
-                {
-                    dgvlb.CurrentCell = dgvlb[0, dgvlb.NewRowIndex - 1];
+                    // dgvr.Index is the row just appended.
+                    dgvlb.CurrentCell = dgvlb[0, dgvr.Index];
                 }
             }
             else
