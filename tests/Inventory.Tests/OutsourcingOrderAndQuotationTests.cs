@@ -61,6 +61,41 @@ namespace Inventory.Tests
             finally { F.Int_AutoSh_Scd = sh; }
         }
 
+        static void SaveOrder(string dh, int hp, string bm, string sl, string scbm)
+        {
+            using (var d = new DataGridView())
+            {
+                d.Columns.Add("bm", "bm"); d.Columns.Add("sl", "sl");
+                d.Rows.Add(bm, sl); d["bm", 0].Tag = hp;
+                F.SaveWwjgDanToDB(true, d, dh, "", "", "加工厂18E", scbm, "", "", "admin", "-", "", F.StrToDecimal(sl), DateTime.Now, DateTime.Now, "", 0);
+            }
+        }
+
+        [Fact]
+        public void OutsourcingOrder_MergeMakesOneOutsourcingOrder()
+        {
+            int hp = Item("WW-18E", 0);
+            SaveOrder("WT18E1", hp, "WW-18E", "3", "委外部18E");
+            SaveOrder("WT18E2", hp, "WW-18E", "5", "委外部18E");
+            using (Ui.AnswerMessageBoxes())
+            using (var f = new MiNiCK.UI.FrmWwjgd())
+            {
+                f.Show();
+                Ui.Click(f, "timer1_Tick");
+                Ui.Field<DateTimePicker>(f, "dtTo").Value = DateTime.Today.AddDays(1);
+                Ui.Click(f, "Bt_Cz_Click");
+                Ui.Field<TabControl>(f, "Tc").SelectedIndex = 0;
+                foreach (DataGridViewRow r in Ui.Field<DataGridView>(f, "dgvlb").Rows)
+                    if (!r.IsNewRow) r.Cells["chk"].Value = Convert.ToString(r.Cells["scbm"].Value) == "委外部18E";
+                Ui.Click(f, "tsb_hbScd_Click");
+            }
+            Assert.Equal(0, Sub.GetOneInt("select count(*) from tb_205 where s01 in ('WT18E1','WT18E2')"));
+            string dh = Sub.GetOneStr("select s01 from tb_205 where s04='委外部18E'");
+            Assert.StartsWith("WT", dh);
+            Assert.Equal(8m, Convert.ToDecimal(Sub.GetOneStr("select d01 from tb_206 where s10='" + dh + "' and d10=" + hp)));
+            Assert.Equal(0, Sub.GetOneInt("select count(*) from tb_55 where s04='委外部18E'"));
+        }
+
         [Fact]
         public void IssueAnalysis_IssuesTheOrdersBomMaterials()
         {
