@@ -61,13 +61,15 @@ namespace Inventory.Tests
             finally { F.Int_AutoSh_Scd = sh; }
         }
 
-        static void SaveOrder(string dh, int hp, string bm, string sl, string scbm)
+        /// <summary>Saves an outsourcing order with one line per item id and quantity pair.</summary>
+        static void SaveOrder(string dh, string scbm, params int[] hpSl)
         {
             using (var d = new DataGridView())
             {
                 d.Columns.Add("bm", "bm"); d.Columns.Add("sl", "sl");
-                d.Rows.Add(bm, sl); d["bm", 0].Tag = hp;
-                F.SaveWwjgDanToDB(true, d, dh, "", "", "加工厂18E", scbm, "", "", "admin", "-", "", F.StrToDecimal(sl), DateTime.Now, DateTime.Now, "", 0);
+                int sum = 0;
+                for (int i = 0; i < hpSl.Length; i += 2) { d["bm", d.Rows.Add("", hpSl[i + 1].ToString())].Tag = hpSl[i]; sum += hpSl[i + 1]; }
+                F.SaveWwjgDanToDB(true, d, dh, "", "", "加工厂18", scbm, "", "", "admin", "-", "", sum, DateTime.Now, DateTime.Now, "", 0);
             }
         }
 
@@ -75,8 +77,8 @@ namespace Inventory.Tests
         public void OutsourcingOrder_MergeMakesOneOutsourcingOrder()
         {
             int hp = Item("WW-18E", 0);
-            SaveOrder("WT18E1", hp, "WW-18E", "3", "委外部18E");
-            SaveOrder("WT18E2", hp, "WW-18E", "5", "委外部18E");
+            SaveOrder("WT18E1", "委外部18E", hp, 3);
+            SaveOrder("WT18E2", "委外部18E", hp, 5);
             using (Ui.AnswerMessageBoxes())
             using (var f = new MiNiCK.UI.FrmWwjgd())
             {
@@ -94,6 +96,57 @@ namespace Inventory.Tests
             Assert.StartsWith("WT", dh);
             Assert.Equal(8m, Convert.ToDecimal(Sub.GetOneStr("select d01 from tb_206 where s10='" + dh + "' and d10=" + hp)));
             Assert.Equal(0, Sub.GetOneInt("select count(*) from tb_55 where s04='委外部18E'"));
+        }
+
+        static int Rows(DataGridView g, string dh)
+        {
+            int n = 0;
+            foreach (DataGridViewRow r in g.Rows) if (!r.IsNewRow && Convert.ToString(r.Cells["scdh"].Value) == dh) n++;
+            return n;
+        }
+
+        [Fact]
+        public void ItemViewQuantitySearch_TestsTheLineQuantity()
+        {
+            int a = Item("WW-18G1", 0), b = Item("WW-18G2", 0);
+            SaveOrder("WT18G", "委外部18G", a, 3, b, 5);
+            using (Ui.AnswerMessageBoxes())
+            {
+                foreach (Form f in new Form[] { new MiNiCK.UI.FrmWwjgd(), new MiNiCK.UI.FrmWwjgd_Fx_Bom() })
+                    using (f)
+                    {
+                        f.Show();
+                        if (f is MiNiCK.UI.FrmWwjgd) Ui.Click(f, "timer1_Tick");
+                        Ui.Field<DateTimePicker>(f, "dtTo").Value = DateTime.Today.AddDays(1);
+                        Ui.Field<CheckBox>(f, "chkEasyShow").Checked = false;
+                        Ui.Field<ComboBox>(f, "gxfscsl").Text = "大于";
+                        Ui.Field<TextBox>(f, "scslcz").Text = "4";
+                        Ui.Click(f, "Bt_Cz_Click");
+                        Assert.Equal(1, Rows(Ui.Field<DataGridView>(f, "dgvlb"), "WT18G"));
+                    }
+            }
+        }
+
+        [Fact]
+        public void IssueAnalysis_DetailUnapproveKeepsAnApprovedProcessAnalysis()
+        {
+            int hp = Item("WW-18F", 0);
+            SaveOrder("WT18F", "委外部18F", hp, 2);
+            Sub.ExeSqlNonQuery(new ArrayList { "update tb_205 set s08='admin', s12='admin' where s01='WT18F'", "insert into tb_205c (s10) values ('WT18F')" });
+            using (Ui.AnswerMessageBoxes())
+            using (var f = new MiNiCK.UI.FrmWwjgd_Fx_Bom())
+            {
+                f.Show();
+                var lb = Ui.Field<DataGridView>(f, "dgvlb");
+                Ui.Field<DateTimePicker>(f, "dtTo").Value = DateTime.Today.AddDays(1);
+                Ui.Click(f, "Bt_Cz_Click");
+                foreach (DataGridViewRow r in lb.Rows) if (Convert.ToString(r.Cells["scdh"].Value) == "WT18F") lb.CurrentCell = r.Cells["scdh"];
+                Ui.Call(f, "dgvlb_CellClick", lb, new DataGridViewCellEventArgs(1, lb.CurrentRow.Index));
+                Ui.Field<TabControl>(f, "Tc").SelectedIndex = 1;
+                Ui.Click(f, "tsbFs_Click");
+            }
+            Assert.Equal("admin", Sub.GetOneStr("select s08 from tb_205 where s01='WT18F'"));
+            Assert.Equal(1, Sub.GetOneInt("select count(*) from tb_205c where s10='WT18F'"));
         }
 
         [Fact]
