@@ -99,16 +99,18 @@ namespace MiNiCK.UI
                     dgvDanList.CurrentRow.Cells["shrq"].Value = "";
                     this.Text = sTx;
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, "小提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
                 }
                 finally
                 {
                     Cursor = Cursors.Default;
                     Cursor.Position = new Point(cp[0], cp[1]);//执行完成，把鼠标返回原位  
                 }
-                // This message shows even when the try block threw, because the empty catch
-                // swallows the error.
+                // This message shows only when the try block completed, because the catch
+                // reports the error and returns.
                 MessageBox.Show("反审核完成！", "操作成功", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
