@@ -317,11 +317,11 @@ namespace MiNiCK.UI
             {
                 try
                 {
-                    if (!System.IO.File.Exists(dll.Pub.AppPath + "rkdmxz1_sl.frx"))
+                    if (!System.IO.File.Exists(dll.Pub.AppPath + "zjdmxz1_sl.frx"))
                     {
                         if (System.IO.File.Exists(dll.Pub.AppPath + "rkdmx240x140_sl.frx"))
                         {
-                            System.IO.File.Copy(dll.Pub.AppPath + "rkdmx240x140_sl.frx", dll.Pub.AppPath + "rkdmxz1_sl.frx");
+                            System.IO.File.Copy(dll.Pub.AppPath + "rkdmx240x140_sl.frx", dll.Pub.AppPath + "zjdmxz1_sl.frx");
                         }
                         else
                             return;
