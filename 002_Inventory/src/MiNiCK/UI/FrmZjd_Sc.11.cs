@@ -173,13 +173,12 @@ namespace MiNiCK.UI
         {
             try
             {
-                // The existence check and copy use "rkdmxz1.frx", but the print uses
-                // "zjdmxz1.frx".
-                if (!System.IO.File.Exists(dll.Pub.AppPath + "rkdmxz1.frx"))
+                // The existence check, copy and print all use "zjdmxz1.frx".
+                if (!System.IO.File.Exists(dll.Pub.AppPath + "zjdmxz1.frx"))
                 {
                     if (System.IO.File.Exists(dll.Pub.AppPath + "rkdmx.frx"))
                     {
-                        System.IO.File.Copy(dll.Pub.AppPath + "rkdmx.frx", dll.Pub.AppPath + "rkdmxz1.frx");
+                        System.IO.File.Copy(dll.Pub.AppPath + "rkdmx.frx", dll.Pub.AppPath + "zjdmxz1.frx");
                     }
                     else
                         return;
@@ -336,11 +335,11 @@ namespace MiNiCK.UI
             {
                 try
                 {
-                    if (!System.IO.File.Exists(dll.Pub.AppPath + "rkdmxz1.frx"))
+                    if (!System.IO.File.Exists(dll.Pub.AppPath + "zjdmxz1.frx"))
                     {
                         if (System.IO.File.Exists(dll.Pub.AppPath + "rkdmx.frx"))
                         {
-                            System.IO.File.Copy(dll.Pub.AppPath + "rkdmx.frx", dll.Pub.AppPath + "rkdmxz1.frx");
+                            System.IO.File.Copy(dll.Pub.AppPath + "rkdmx.frx", dll.Pub.AppPath + "zjdmxz1.frx");
                         }
                         else
                             return;
@@ -357,11 +356,11 @@ namespace MiNiCK.UI
         {
             try
             {
-                if (!System.IO.File.Exists(dll.Pub.AppPath + "rkdmxz2.frx"))
+                if (!System.IO.File.Exists(dll.Pub.AppPath + "zjdmxz2.frx"))
                 {
                     if (System.IO.File.Exists(dll.Pub.AppPath + "rkdmx.frx"))
                     {
-                        System.IO.File.Copy(dll.Pub.AppPath + "rkdmx.frx", dll.Pub.AppPath + "rkdmxz2.frx");
+                        System.IO.File.Copy(dll.Pub.AppPath + "rkdmx.frx", dll.Pub.AppPath + "zjdmxz2.frx");
                     }
                     else
                         return;
