@@ -505,10 +505,10 @@ namespace MiNiCK.UI
         {
             try
             {
-                if (!File.Exists(string.Format("{0}rkdmxz5.frx", Shared.AppSettings.AppPath)))
+                if (!File.Exists(string.Format("{0}zjdmxz5.frx", Shared.AppSettings.AppPath)))
                 {
                     if (File.Exists(string.Format("{0}rkdmx.frx", Shared.AppSettings.AppPath)))
-                        File.Copy(string.Format("{0}rkdmx.frx", Shared.AppSettings.AppPath), string.Format("{0}rkdmxz5.frx", Shared.AppSettings.AppPath));
+                        File.Copy(string.Format("{0}rkdmx.frx", Shared.AppSettings.AppPath), string.Format("{0}zjdmxz5.frx", Shared.AppSettings.AppPath));
                     else return;
                 }
                 PrintDanNew("zjdmxz5.frx");
