@@ -592,11 +592,11 @@ namespace MiNiCK.UI
             {
                 // If the file check or copy throws, the print below still runs, because it sits
                 // outside the try.
-                if (!System.IO.File.Exists(dll.Pub.AppPath + "rkdmx_zsmz1.frx"))
+                if (!System.IO.File.Exists(dll.Pub.AppPath + "zjdmx_zsmz1.frx"))
                 {
                     if (System.IO.File.Exists(dll.Pub.AppPath + "rkdmx_zsm_210x297.frx"))
                     {
-                        System.IO.File.Copy(dll.Pub.AppPath + "rkdmx_zsm_210x297.frx", dll.Pub.AppPath + "rkdmx_zsmz1.frx");
+                        System.IO.File.Copy(dll.Pub.AppPath + "rkdmx_zsm_210x297.frx", dll.Pub.AppPath + "zjdmx_zsmz1.frx");
                     }
                     else
                         return;
@@ -617,11 +617,11 @@ namespace MiNiCK.UI
         {
             try
             {
-                if (!System.IO.File.Exists(dll.Pub.AppPath + "rkdmx_zsmz1.frx"))
+                if (!System.IO.File.Exists(dll.Pub.AppPath + "zjdmx_zsmz1.frx"))
                 {
                     if (System.IO.File.Exists(dll.Pub.AppPath + "rkdmx_zsm_210x297.frx"))
                     {
-                        System.IO.File.Copy(dll.Pub.AppPath + "rkdmx_zsm_210x297.frx", dll.Pub.AppPath + "rkdmx_zsmz1.frx");
+                        System.IO.File.Copy(dll.Pub.AppPath + "rkdmx_zsm_210x297.frx", dll.Pub.AppPath + "zjdmx_zsmz1.frx");
                     }
                     else
                         return;
@@ -637,11 +637,11 @@ namespace MiNiCK.UI
         {
             try
             {
-                if (!System.IO.File.Exists(dll.Pub.AppPath + "rkdmx_zsmz1.frx"))
+                if (!System.IO.File.Exists(dll.Pub.AppPath + "zjdmx_zsmz1.frx"))
                 {
                     if (System.IO.File.Exists(dll.Pub.AppPath + "rkdmx_zsm_210x297.frx"))
                     {
-                        System.IO.File.Copy(dll.Pub.AppPath + "rkdmx_zsm_210x297.frx", dll.Pub.AppPath + "rkdmx_zsmz1.frx");
+                        System.IO.File.Copy(dll.Pub.AppPath + "rkdmx_zsm_210x297.frx", dll.Pub.AppPath + "zjdmx_zsmz1.frx");
                     }
                     else
                         return;
@@ -659,11 +659,11 @@ namespace MiNiCK.UI
         {
             try
             {
-                if (!System.IO.File.Exists(dll.Pub.AppPath + "rkdmx_zsmz1.frx"))
+                if (!System.IO.File.Exists(dll.Pub.AppPath + "zjdmx_zsmz1.frx"))
                 {
                     if (System.IO.File.Exists(dll.Pub.AppPath + "rkdmx_zsm_210x297.frx"))
                     {
-                        System.IO.File.Copy(dll.Pub.AppPath + "rkdmx_zsm_210x297.frx", dll.Pub.AppPath + "rkdmx_zsmz1.frx");
+                        System.IO.File.Copy(dll.Pub.AppPath + "rkdmx_zsm_210x297.frx", dll.Pub.AppPath + "zjdmx_zsmz1.frx");
                     }
                     else
                         return;
