@@ -57,6 +57,28 @@ namespace Inventory.Tests
             }
         }
 
+        // 启用追溯条码时在明细表格的列头上按右键：不出错，追溯二维码菜单不显示
+        [Fact]
+        public void TracingOn_RightClickOnDetailColumnHeader_HidesTracingItems()
+        {
+            int zs = BomListBuilder.iOpenHpZs;
+            BomListBuilder.iOpenHpZs = 1;
+            try
+            {
+                using (Ui.AnswerMessageBoxes())
+                using (var f = NewSlip("ZJ5"))
+                {
+                    Ui.Field<ComboBox>(f, "cmbDdhm").Text = "ZJ5SC";
+                    Ui.Click(f, "cmbDdhm_SelectedIndexChanged");
+                    var g = Ui.Field<DataGridView>(f, "dgvDetail");
+                    g.CurrentCell = g["bm", 0];
+                    Ui.Call(f, "dgvDetail_CellMouseDown", g, new DataGridViewCellMouseEventArgs(g.Columns["bm"].Index, -1, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
+                    Assert.False(Ui.Field<ToolStripMenuItem>(f, "rMnu_PrintZsmAutoSl").Available);
+                }
+            }
+            finally { BomListBuilder.iOpenHpZs = zs; }
+        }
+
         // 把一行拖到表格最后的合计行上：这一行移到最后，不丢
         [Fact]
         public void DragLineOntoTotalRow_MovesItLast()
