@@ -198,5 +198,22 @@ namespace Inventory.Tests
                 Assert.Equal(new[] { "W18J-1|10.00" }, Lines(f).Select(r => r.Cells["bm"].Value + "|" + r.Cells["dsl"].Value).ToArray());
             }
         }
+
+        [Fact]
+        public void Receipt_ALineDroppedOnTheEmptyLastRow_StaysOnTheSlip()
+        {
+            using (Ui.AnswerMessageBoxes())
+            using (var f = new MiNiCK.UI.FrmR_Wwjg())
+            {
+                f.Show();
+                Ui.Field<TabControl>(f, "Tc").SelectedTab = Ui.Field<TabPage>(f, "Tp02");
+                var g = Ui.Field<DataGridView>(f, "dgvDetail");
+                g.Rows.Clear();
+                foreach (string bm in new[] { "W18K-1", "W18K-2" }) g.Rows[g.Rows.Add()].Cells["bm"].Value = bm;
+                System.Drawing.Rectangle r = g.RectangleToScreen(g.GetRowDisplayRectangle(g.NewRowIndex, false));
+                Ui.Call(f, "dgvDetail_DragDrop", g, new DragEventArgs(new DataObject(g.Rows[0]), 0, r.X + r.Width / 2, r.Y + r.Height / 2, DragDropEffects.Move, DragDropEffects.Move));
+                Assert.Equal(new[] { "W18K-1", "W18K-2" }, g.Rows.Cast<DataGridViewRow>().Where(x => !x.IsNewRow).Select(x => Convert.ToString(x.Cells["bm"].Value)).ToArray());
+            }
+        }
     }
 }
