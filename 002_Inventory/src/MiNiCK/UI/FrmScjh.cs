@@ -488,19 +488,19 @@ namespace MiNiCK.UI
                 {
                     if (this.gxfscsl.Text == "大于")
                     {
-                        sqlStr1 += string.Format(" and (TB_25.d01 > {0})", F.StrToDecimal(this.scslcz.Text));
+                        sqlStr1 += string.Format(" and (TB_25b.d01 > {0})", F.StrToDecimal(this.scslcz.Text));
                     }
                     else if (this.gxfscsl.Text == "小于")
                     {
-                        sqlStr1 += string.Format(" and (TB_25.d01 < {0})", F.StrToDecimal(this.scslcz.Text));
+                        sqlStr1 += string.Format(" and (TB_25b.d01 < {0})", F.StrToDecimal(this.scslcz.Text));
                     }
                     else if (this.gxfscsl.Text == "等于")
                     {
-                        sqlStr1 += string.Format(" and (TB_25.d01 = {0})", F.StrToDecimal(this.scslcz.Text));
+                        sqlStr1 += string.Format(" and (TB_25b.d01 = {0})", F.StrToDecimal(this.scslcz.Text));
                     }
                     else if (this.gxfscsl.Text == "不等于")
                     {
-                        sqlStr1 += string.Format(" and (TB_25.d01 <> {0})", F.StrToDecimal(this.scslcz.Text));
+                        sqlStr1 += string.Format(" and (TB_25b.d01 <> {0})", F.StrToDecimal(this.scslcz.Text));
                     }
                 }
                 else
