@@ -581,19 +581,19 @@ namespace Inventory.UI
                 {
                     if (gxfscsl.Text == "大于")
                     {
-                        strWhere += string.Format(" and (tb_55.d01 > {0})", Convert.ToDecimal(scslcz.Text));
+                        strWhere += string.Format(" and (tb_55b.d01 > {0})", Convert.ToDecimal(scslcz.Text));
                     }
                     else if (gxfscsl.Text == "小于")
                     {
-                        strWhere += string.Format(" and (tb_55.d01 < {0})", Convert.ToDecimal(scslcz.Text));
+                        strWhere += string.Format(" and (tb_55b.d01 < {0})", Convert.ToDecimal(scslcz.Text));
                     }
                     else if (gxfscsl.Text == "等于")
                     {
-                        strWhere += string.Format(" and (tb_55.d01 = {0})", Convert.ToDecimal(scslcz.Text));
+                        strWhere += string.Format(" and (tb_55b.d01 = {0})", Convert.ToDecimal(scslcz.Text));
                     }
                     else if (gxfscsl.Text == "不等于")
                     {
-                        strWhere += string.Format(" and (tb_55.d01 <> {0})", Convert.ToDecimal(scslcz.Text));
+                        strWhere += string.Format(" and (tb_55b.d01 <> {0})", Convert.ToDecimal(scslcz.Text));
                     }
                 }
                 else
