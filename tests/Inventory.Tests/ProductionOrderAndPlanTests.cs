@@ -328,6 +328,37 @@ namespace Inventory.Tests
             }
         }
 
+        // 生产单、领料分析、生产计划：两行（数量 3 和 5）的单，明细显示下按数量「大于 4」查，只列出数量 5 的那行
+        [Fact]
+        public void ItemViewQuantitySearch_TestsTheLineQuantity_OnTheOrderAndPlanScreens()
+        {
+            int a = Item("SL-14Q1"), b = Item("SL-14Q2");
+            string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            var sql = new ArrayList();
+            foreach (string t in new[] { "tb_55", "tb_25" })
+            {
+                sql.Add(string.Format("insert into {0} (s01,s02,s03,s04,s06,s07,s08,s09,s11,s12,s13,d01,dt01,dt02,st,i01,i99) values ('Q14{0}','','','车间Q','','admin','admin','','-','-','',8,'{1}','{1}','BQ14{0}',0,0)", t, now));
+                sql.Add(string.Format("insert into {0}b (s10,i01,d01,s09,st,i99) values ('Q14{0}',{1},3,'','BQ14{0}1',0)", t, a));
+                sql.Add(string.Format("insert into {0}b (s10,i01,d01,s09,st,i99) values ('Q14{0}',{1},5,'','BQ14{0}2',0)", t, b));
+            }
+            Sub.ExeSqlNonQuery(sql);
+            using (Ui.AnswerMessageBoxes())
+                foreach (Form f in new Form[] { new Inventory.UI.ProductionOrderForm(), new Inventory.UI.ProductionOrderForm2(), new MiNiCK.UI.FrmScjh() })
+                    using (f)
+                    {
+                        f.Show();
+                        bool plan = f is MiNiCK.UI.FrmScjh;
+                        Ui.Field<DateTimePicker>(f, plan ? "dtTo" : f is Inventory.UI.ProductionOrderForm ? "dtxdrqto" : "orderDateToPicker").Value = DateTime.Today.AddDays(1);
+                        Ui.Field<CheckBox>(f, "chkEasyShow").Checked = false;
+                        Ui.Field<ComboBox>(f, "gxfscsl").Text = "大于";
+                        Ui.Field<TextBox>(f, "scslcz").Text = "4";
+                        Ui.Click(f, "Bt_Cz_Click");
+                        string dh = plan ? "Q14tb_25" : "Q14tb_55";
+                        var rows = Ui.Field<DataGridView>(f, plan ? "dgvlb" : "listGrid").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && Convert.ToString(r.Cells["scdh"].Value) == dh).ToArray();
+                        Assert.Equal(new[] { 5m }, rows.Select(r => Convert.ToDecimal(r.Cells["scsl"].Value)).ToArray());
+                    }
+        }
+
         // 表格 g 里列出的 SCJ14J 各单号（不重复）
         static string[] Listed(DataGridView g)
         {
