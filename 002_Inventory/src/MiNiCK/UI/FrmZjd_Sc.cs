@@ -552,8 +552,8 @@ namespace MiNiCK.UI
             pl.Add(string.Format("{0}|{1}", "zdy1", zdy1));
             pl.Add(string.Format("{0}|{1}", "jedx", jedx));
             pl.Add(string.Format("{0}|{1}", "khinfo", khinfo));//客户信息 对应地址
-            // The "shdz" key is given the phone number and "lxdh" the address; the report
-            // parameters receive these values under those names.
+            // strLxdh holds the address (s02) and strDz the phone and fax (s03, s04), so the
+            // "shdz" key is given lxdh (the address) and "lxdh" is given shdz (the phone).
             pl.Add(string.Format("{0}|{1}", "shdz", lxdh));
             pl.Add(string.Format("{0}|{1}", "lxdh", shdz));
             pl.Add(string.Format("{0}|{1}", "djmc", djmc));//对应单据兼容参数--单据名称
