@@ -207,7 +207,7 @@ public partial class BomListBuilder
             strsql = string.Format("select tb_01.id as id,tb_01.s01 as bm,tb_01.s02 as pm,tb_01.s03 as gg,tb_01.s05 as dw,tb_45b.s09 as bz,tb_45b.d01 as sl,tb_45b.d02 as dj,tb_45b.d03 as je,tb_01.d04 as kcsl,tb_01.i06 as haveGx,tb_01.i05 as haveBom,tb_01.s20 as s20 from tb_01,tb_45b where (tb_45b.s10='{0}') and (tb_45b.i99=0) and (tb_01.id=tb_45b.i01) ", ddhm.Replace("'", "''"));
             // CnDbType 0 reads through OLE DB. Any other value reads through SqlClient. Both
             // branches fill the grid in the same way.
-            if (AppSettings.CnDbType == 0)
+            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 dr = Sub.GetOleDbReader(strsql);
 
@@ -310,7 +310,7 @@ public partial class BomListBuilder
                         // and under AppSettings.AppPath otherwise. The file name is appended
                         // directly to the folder text, so the folder value must end with a
                         // separator.
-                        if (AppSettings.CnDbType == 0)
+                        if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!File.Exists(string.Format(@"{0}货品图片\{1}", zbDir, myPmCtl)))
                             {
@@ -511,7 +511,7 @@ public partial class BomListBuilder
                             myPmCtl = Convert.ToString(sdr["bm"]) + ".jpg";
 
                         // The folder choice here repeats the test on CnDbType already made above.
-                        if (AppSettings.CnDbType == 0)
+                        if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!File.Exists(string.Format(@"{0}货品图片\{1}", zbDir, myPmCtl)))
                             {

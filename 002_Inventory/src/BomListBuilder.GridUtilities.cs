@@ -386,7 +386,7 @@ public partial class BomListBuilder
     /// <summary>显示货品图片：账套（SQL 版为程序）目录下“货品图片”中，按编码.jpg 或 tb_01.s20</summary>
     public static void showPic(string bm)
     {
-        string dir = (AppSettings.CnDbType == 0 ? zbDir : AppSettings.AppPath) + "货品图片\\";
+        string dir = (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access ? zbDir : AppSettings.AppPath) + "货品图片\\";
         string f = bm + ".jpg";
         if (picNameUseHpid != 1)
         {
@@ -450,7 +450,7 @@ public partial class BomListBuilder
     /// <summary>危险操作前备份账套：Access 复制数据库文件到程序目录 dbbak；SQL 版由服务器备份</summary>
     public static void autoBakDb()
     {
-        if (AppSettings.CnDbType != 0 || !File.Exists(AppSettings.zbPath)) return;
+        if (AppSettings.CnDbType != MiNiPb.DataModel.DbType.Access || !File.Exists(AppSettings.zbPath)) return;
         string dir = AppSettings.AppPath + "dbbak";
         Directory.CreateDirectory(dir);
         AppData.Sub.CloseDb();
@@ -511,7 +511,7 @@ public partial class BomListBuilder
     /// <summary>带参数（@p0、@p1…）的语句在一个事务中执行，按 CnDbType 走 OleDb 或 SqlClient</summary>
     private static void ExeParamSql(List<KeyValuePair<string, object[]>> lst)
     {
-        using (IDbConnection cn = AppSettings.CnDbType == 0 ? (IDbConnection)new OleDbConnection(AppSettings.cnStr) : new SqlConnection(AppSettings.cnStr))
+        using (IDbConnection cn = AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access ? (IDbConnection)new OleDbConnection(AppSettings.cnStr) : new SqlConnection(AppSettings.cnStr))
         {
             cn.Open();
             IDbTransaction tr = cn.BeginTransaction();

@@ -19,7 +19,7 @@ public partial class BomListBuilder
 
         // A CnDbType of 0 reads through OleDb, any other value through SqlClient. Both branches
         // build the same cells in the same order, so a column change must be made in both.
-        if (AppCore.AppSettings.CnDbType == 0)
+        if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
         {
             System.Data.OleDb.OleDbDataReader dr = AppCore.Sub.GetOleDbReader(strSql);
 
@@ -54,7 +54,7 @@ public partial class BomListBuilder
                 // turns orange with a tooltip when the file exists, and black otherwise.
                 if (picNameUseHpid != 1)
                 {
-                    if (AppCore.AppSettings.CnDbType == 0)
+                    if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                     {
                         // With OleDb the picture folder sits under zbDir, with SqlClient under
                         // AppPath. Both are joined directly before the folder name, so each must
@@ -80,7 +80,7 @@ public partial class BomListBuilder
                 }
                 else
                 {
-                    if (AppCore.AppSettings.CnDbType == 0)
+                    if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                     {
                         if (!System.IO.File.Exists(string.Format("{0}货品图片\\{1}.jpg", zbDir, dr["bm"].ToString())))
                         {
@@ -211,7 +211,7 @@ public partial class BomListBuilder
 
                 if (picNameUseHpid != 1)
                 {
-                    if (AppCore.AppSettings.CnDbType == 0)
+                    if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                     {
                         if (!System.IO.File.Exists(string.Format("{0}货品图片\\{1}", zbDir, dr["s20"].ToString())))
                         {
@@ -234,7 +234,7 @@ public partial class BomListBuilder
                 }
                 else
                 {
-                    if (AppCore.AppSettings.CnDbType == 0)
+                    if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                     {
                         if (!System.IO.File.Exists(string.Format("{0}货品图片\\{1}.jpg", zbDir, dr["bm"].ToString())))
                         {
@@ -349,7 +349,7 @@ public partial class BomListBuilder
         //下面的SQL语句列名“bz,z1...”的值来自表tb_65b
         string strSql = string.Format("select tb_01.id as id,tb_01.s01 as bm,tb_01.s02 as pm,tb_01.s03 as gg,tb_01.s05 as dw,tb_65b.s09 as bz,tb_65b.d01 as sl,tb_65b.s04 as s01,tb_65b.s05 as s02,tb_65b.s06 as s03,tb_65b.s07 as s04,tb_65b.s08 as s05 from tb_01,tb_65b where (tb_65b.s10='{0}') and (tb_65b.i99=0) and (tb_01.id=tb_65b.i01) ", (danId ?? string.Empty).Replace("'", "''"));
 
-        if (AppCore.AppSettings.CnDbType == 0)
+        if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
         {
             // This reads tb_65b instead of tb_55b. Rows carry no picture flag and no s20, hpz or
             // szz columns, so they end at the note cell.

@@ -63,7 +63,7 @@ public partial class BomListBuilder
     /// <summary>账套所在文件夹（含末尾 \）</summary>
     public static string zbDir { get { string p = AppCore.AppSettings.zbPath ?? ""; return p.Substring(0, p.LastIndexOf('\\') + 1); } }
     /// <summary>货品图片文件夹：Access 在账套目录下，SQL Server 在程序目录下</summary>
-    public static string picPath { get { return (AppCore.AppSettings.CnDbType == 0 ? zbDir : AppCore.AppSettings.AppPath) + "pic\\"; } }
+    public static string picPath { get { return (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access ? zbDir : AppCore.AppSettings.AppPath) + "pic\\"; } }
     /// <summary>忙碌光标图片</summary>
     public static string sMousePic { get { return AppCore.AppSettings.AppPath + "mouse.png"; } }
     /// <summary>忙碌时鼠标移到的位置：主屏中央</summary>
@@ -167,7 +167,7 @@ public partial class BomListBuilder
     private static DataTable ParamDt(string sql, params object[] ps)
     {
         DataTable dt = new DataTable();
-        if (AppCore.AppSettings.CnDbType == 0)
+        if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
         {
             using (OleDbDataAdapter adp = new OleDbDataAdapter(sql, AppCore.AppSettings.cnStr))
             {

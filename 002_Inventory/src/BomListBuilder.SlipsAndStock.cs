@@ -13,7 +13,7 @@ public partial class BomListBuilder
     #region 带参数的数据访问（@p0、@p1…；OleDb 按出现顺序传参）
     private static IDbConnection P9Cn()
     {
-        IDbConnection cn = AppCore.AppSettings.CnDbType == 0 ? (IDbConnection)new OleDbConnection(AppCore.AppSettings.cnStr) : new SqlConnection(AppCore.AppSettings.cnStr);
+        IDbConnection cn = AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access ? (IDbConnection)new OleDbConnection(AppCore.AppSettings.cnStr) : new SqlConnection(AppCore.AppSettings.cnStr);
         cn.Open();
         return cn;
     }

@@ -26,7 +26,7 @@ public partial class BomListBuilder
         dgv.Visible = false;
         // A CnDbType other than 0 or 1 loads no rows but still runs the totals and current-cell
         // steps.
-        if (AppCore.AppSettings.CnDbType == 0)//access
+        if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)//access
         {
             using (OleDbDataReader dr = AppCore.Sub.GetOleDbReader(sqlstr))
 
@@ -122,7 +122,7 @@ public partial class BomListBuilder
             }
         }
 
-        else if (AppCore.AppSettings.CnDbType == 1)//sql server
+        else if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.SqlServer)//sql server
         {
             using (SqlDataReader dr = AppCore.Sub.GetSqlReader(sqlstr))
 
@@ -225,7 +225,7 @@ public partial class BomListBuilder
     {
         dgv.Rows.Clear();
         dgv.Visible = false;
-        if (AppCore.AppSettings.CnDbType == 0)//access
+        if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)//access
         {
             using (OleDbDataReader dr = AppCore.Sub.GetOleDbReader(sqlstr))
 
@@ -309,7 +309,7 @@ public partial class BomListBuilder
             }
         }
 
-        else if (AppCore.AppSettings.CnDbType == 1)//sql server
+        else if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.SqlServer)//sql server
         {
             using (SqlDataReader dr = AppCore.Sub.GetSqlReader(sqlstr))
 
@@ -412,7 +412,7 @@ public partial class BomListBuilder
         strSql = string.Format(@"select tb_01.id as id,tb_01.s01 as bm,tb_01.s02 as pm,tb_01.s03 as gg,tb_01.s05 as dw,"
        + "tb_65b.s09 as bz,tb_65b.d01 as sl,tb_01.s20 as s20 from tb_01,tb_65b where "
        + "(tb_65b.s10='{0}') and (tb_65b.i99=0) and (tb_01.id=tb_65b.i01) ", (ddhm ?? string.Empty).Replace("'", "''"));
-        if (AppCore.AppSettings.CnDbType == 0)//access
+        if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)//access
         {
             OleDbDataReader dr = AppCore.Sub.GetOleDbReader(strSql);
             // The grid is cleared only after the reader is obtained, so if the query throws, the
@@ -444,7 +444,7 @@ public partial class BomListBuilder
                     // This test repeats the outer branch, so here it is always true: on Access the
                     // picture folder is under zbDir. The AppPath half below is only reached from
                     // the SQL Server branch.
-                    if (AppCore.AppSettings.CnDbType == 0)
+                    if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                     {
                         // The name column turns orange with an "有图片" tooltip when the file exists
                         // and stays black with "无图片" when it does not. An empty s20 makes the path
@@ -476,7 +476,7 @@ public partial class BomListBuilder
                 }
                 else
                 {
-                    if (AppCore.AppSettings.CnDbType == 0)
+                    if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                     {
                         // With code-based names a product with code "A01" is looked up as
                         // "货品图片\A01.jpg" under the base folder.
@@ -563,7 +563,7 @@ public partial class BomListBuilder
                 {
                     // On SQL Server this test is always false, so only the AppPath lookup below
                     // runs in this branch.
-                    if (AppCore.AppSettings.CnDbType == 0)
+                    if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                     {
                         if (!File.Exists(string.Format(@"{0}货品图片\{1}", zbDir, dr["s20"].ToString())))
                         {
@@ -592,7 +592,7 @@ public partial class BomListBuilder
                 }
                 else
                 {
-                    if (AppCore.AppSettings.CnDbType == 0)
+                    if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                     {
                         if (!File.Exists(string.Format(@"{0}货品图片\{1}.jpg", zbDir, dr["bm"].ToString())))
                         {

@@ -100,7 +100,7 @@ namespace AppData
         {
             try
             {
-                if (AppConfig.CnDbType == 0)
+                if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
                 {
                     if (AppConfig.oleCn.State != ConnectionState.Open)
                     {
@@ -144,7 +144,7 @@ namespace AppData
         {
             try
             {
-                if (AppConfig.CnDbType == 0)
+                if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
                 {
                     if (AppConfig.oleCn.State != ConnectionState.Closed)
                     {
@@ -181,7 +181,7 @@ namespace AppData
         {
             try
             {
-                if (AppConfig.CnDbType == 0)
+                if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
                 {
                     if (AppConfig.oleCnTemp.State != ConnectionState.Closed)
                     {
@@ -210,7 +210,7 @@ namespace AppData
         /// <param name="sqlStrLst"></param>
         public static void ExecuteSqlList(ArrayList sqlStrLst)
         {
-            if (AppConfig.CnDbType == 0)
+            if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 OleDbConnection oleCn = new OleDbConnection(AppConfig.cnStr);
                 oleCn.Open();
@@ -296,7 +296,7 @@ namespace AppData
             {
                 OpenConnection();
                 int ret = 0;
-                if (AppConfig.CnDbType == 0)
+                if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
                 {
                     using (OleDbTransaction oleTran = AppConfig.oleCn.BeginTransaction())
                     {
@@ -387,7 +387,7 @@ namespace AppData
         {
             OpenConnection();
             object obj = null;
-            if (AppConfig.CnDbType == 0)
+            if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 using (OleDbCommand oleCmd = AppConfig.oleCn.CreateCommand())
                 {
@@ -461,7 +461,7 @@ namespace AppData
             ArrayList retLst = new ArrayList();
             try
             {
-                if (AppConfig.CnDbType == 0)
+                if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
                 {
                     OleDbDataReader reader = Sub.GetOleDbReader(sql);
                     while (reader.Read())
@@ -496,7 +496,7 @@ namespace AppData
         public static DataTable GetDt(string sql)
         {
             DataSet ds = new DataSet();
-            if (AppConfig.CnDbType == 0)
+            if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 OleDbDataAdapter oleAdp = new OleDbDataAdapter(sql, AppConfig.cnStr);
                 oleAdp.Fill(ds);
@@ -517,7 +517,7 @@ namespace AppData
         public static DataSet GetDs(string sql, string tbName)
         {
             DataSet ds = new DataSet();
-            if (AppConfig.CnDbType == 0)
+            if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 OleDbDataAdapter oleAdp = new OleDbDataAdapter(sql, AppConfig.cnStr);
                 oleAdp.Fill(ds, tbName);
@@ -540,7 +540,7 @@ namespace AppData
             List<int> retLst = new List<int>();
             try
             {
-                if (AppConfig.CnDbType == 0)
+                if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
                 {
                     OleDbDataReader reader = Sub.GetOleDbReader(sql);
                     while (reader.Read())
@@ -579,7 +579,7 @@ namespace AppData
             List<AppConfig.ScInfo> retLst = new List<AppConfig.ScInfo>();
             try
             {
-                if (AppConfig.CnDbType == 0)
+                if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
                 {
                     OleDbDataReader reader = Sub.GetOleDbReader(sql);
                     while (reader.Read())
@@ -626,7 +626,7 @@ namespace AppData
             List<AppConfig.ProductPrice> retLst = new List<AppConfig.ProductPrice>();
             try
             {
-                if (AppConfig.CnDbType == 0)
+                if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
                 {
                     OleDbDataReader reader = Sub.GetOleDbReader(sql);
                     while (reader.Read())
@@ -683,7 +683,7 @@ namespace AppData
         public static string GetOneStr(string sql)
         {
             string ret = string.Empty;
-            if (AppConfig.CnDbType == 0)
+            if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 OleDbDataReader reader = Sub.GetOleDbReader(sql);
                 if (reader.Read())
@@ -726,7 +726,7 @@ namespace AppData
             decimal sl = 0;
             decimal dj = 0;
             decimal je = 0;
-            if (AppConfig.CnDbType == 0)
+            if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 OleDbDataReader reader = Sub.GetOleDbReader(string.Format("select top 1 d04,d05,d06 from tb_05b where i02={0} and st<'{1}' and i99=0 and s01<>'-1' order by st desc", hpId, st));
                 if (reader.Read())
@@ -865,7 +865,7 @@ namespace AppData
             hpku.UnitPrice = 0;
             hpku.Quantity = 0;
             hpku.Amount = 0;
-            if (AppConfig.CnDbType == 0)
+            if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 if (lx == 1)
                 {
@@ -1064,7 +1064,7 @@ namespace AppData
             hpku.Value08 = 0;
             hpku.Value09 = 0;
             hpku.StockType = -8;
-            if (AppConfig.CnDbType == 0)
+            if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 if (qh == 0)
                 {
@@ -1205,7 +1205,7 @@ namespace AppData
             decimal sl = 0;
             decimal je = 0;
             decimal dj = 0;
-            if (AppConfig.CnDbType == 0)
+            if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 OleDbDataReader reader;
                 if (!all)
@@ -1314,7 +1314,7 @@ namespace AppData
             hpku.StockType = 88;
             decimal sl = 0;
             decimal je = 0;
-            if (AppConfig.CnDbType == 0)
+            if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 OleDbDataReader reader = Sub.GetOleDbReader(string.Format("select sum(d01) as sl,sum(d03) as je from tb_05b where i99=0 and i02={0} and left(st,9)<='{1}'", hpId, String.Concat("B", dtRq.ToString("yyyyMMdd"))));
                 if (reader.Read())
@@ -1614,7 +1614,7 @@ namespace AppData
         {
             decimal[] ret = { 0, 0, 0 };  //0-sl 1-dj 2-je 与该数据行库存相同
             decimal sl = 0, dj = 0, je = 0;
-            if (AppConfig.CnDbType == 0)
+            if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 OleDbDataReader reader;
                 if (ix == -1)
@@ -1733,7 +1733,7 @@ namespace AppData
         {
             int ret = 0;
             string strdt = null;
-            if (AppConfig.CnDbType == 0)
+            if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 strdt = GetOneStr(string.Format("select max(ST) from tb_05 where dt01 = #{0}#", dt.ToString("yyyy-MM-dd")));
             }
@@ -1828,7 +1828,7 @@ namespace AppData
             DateTime monthFirst = new DateTime(Dt.Year, Dt.Month, 1);
             DateTime monthLast = new DateTime(Dt.Year, Dt.Month, 1).AddMonths(1).AddDays(-1);
             string tmp = "-1";
-            if (AppConfig.CnDbType == 0)
+            if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 if (MorD == 30)
                 {
@@ -1907,7 +1907,7 @@ namespace AppData
             {
                 DateTime monthFirst = new DateTime(Dt.Year, Dt.Month, 1);
                 DateTime monthLast = new DateTime(Dt.Year, Dt.Month, 1).AddMonths(1).AddDays(-1);
-                if (AppConfig.CnDbType == 0)
+                if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
                 {
                     tmp = GetOneStr(string.Format("select max(right(s01,4)) from tb_65 where (dt01 between #{0}# and #{1}#) and len(s01)=12 and s01 like '%{2}%'", monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
                 }
@@ -1919,7 +1919,7 @@ namespace AppData
             else if (MorD == 1)
             {
                 strSMM = Dt.ToString("yyMMdd");
-                if (AppConfig.CnDbType == 0)
+                if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
                 {
                     tmp = GetOneStr(string.Format("select max(right(s01,4)) from tb_65 where (dt01 between #{0}# and #{1}#) and len(s01)=12 and s01 like '%{2}%'", Dt.ToString("yyyy-MM-dd 00:00:00"), Dt.ToString("yyyy-MM-dd 23:59:59"), strSMM));
                 }
@@ -1951,7 +1951,7 @@ namespace AppData
             DateTime monthFirst = new DateTime(Dt.Year, Dt.Month, 1);
             DateTime monthLast = new DateTime(Dt.Year, Dt.Month, 1).AddMonths(1).AddDays(-1);
             string tmp = "-1";
-            if (AppConfig.CnDbType == 0)
+            if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 tmp = GetOneStr(string.Format("select max(right(s01,4)) from tb_45 where (dt01 between #{0}# and #{1}#) and len(s01)=12 and s01 like '%{2}%'", monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
             }
@@ -1983,7 +1983,7 @@ namespace AppData
             DateTime monthFirst = new DateTime(Dt.Year, Dt.Month, 1);
             DateTime monthLast = new DateTime(Dt.Year, Dt.Month, 1).AddMonths(1).AddDays(-1);
             string tmp = "-1";
-            if (AppConfig.CnDbType == 0)
+            if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 tmp = GetOneStr(string.Format("select max(right(s01,4)) from tb_65 where (dt01 between #{0}# and #{1}#) and len(s01)=12 and s01 like '%{2}%'", monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
             }
@@ -2015,7 +2015,7 @@ namespace AppData
             DateTime monthFirst = new DateTime(Dt.Year, Dt.Month, 1);
             DateTime monthLast = new DateTime(Dt.Year, Dt.Month, 1).AddMonths(1).AddDays(-1);
             string tmp = "-1";
-            if (AppConfig.CnDbType == 0)
+            if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 tmp = GetOneStr(string.Format("select max(right(s01,4)) from tb_75 where (dt01 between #{0}# and #{1}#) and len(s01)=12 and s01 like '%{2}%'", monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
             }
@@ -2047,7 +2047,7 @@ namespace AppData
             DateTime monthFirst = new DateTime(Dt.Year, Dt.Month, 1);
             DateTime monthLast = new DateTime(Dt.Year, Dt.Month, 1).AddMonths(1).AddDays(-1);
             string tmp = "-1";
-            if (AppConfig.CnDbType == 0)
+            if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 tmp = GetOneStr(string.Format("select max(right(s01,4)) from tb_35 where (dt01 between #{0}# and #{1}#) and len(s01)=12 and s01 like '%{2}%'", monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
             }
@@ -2074,7 +2074,7 @@ namespace AppData
             char[] delimiter = { '|' };
             string[] stArray;
             stArray = stRow.Split(delimiter);
-            if (AppConfig.CnDbType == 0)
+            if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 OleDbDataReader reader = Sub.GetOleDbReader(string.Format("select top 1 st from tb_05b where i02={0} and left(st,len(st)-1) >'{1}' and i99=0 order by st", Convert.ToInt32(stArray[7].ToString()), stArray[0].ToString()));
                 if (reader.Read())
@@ -2107,7 +2107,7 @@ namespace AppData
             char[] delimiter = { '|' };
             string[] stArray;
             stArray = stRow.Split(delimiter);
-            if (AppConfig.CnDbType == 0)
+            if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 OleDbDataReader reader = Sub.GetOleDbReader(string.Format("select top 1 st from tb_05b where i02={0} and left(st,len(st)-1) <'{1}' and i99=0 order by st", Convert.ToInt32(stArray[7].ToString()), stArray[0].ToString()));
                 if (reader.Read())
@@ -2132,7 +2132,7 @@ namespace AppData
         public static string GetStRow(int hpID, string currentSt, int QorH)
         {
             string retStr = string.Empty;
-            if (AppConfig.CnDbType == 0)
+            if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 OleDbDataReader reader;
                 if (QorH == 1)
@@ -2266,7 +2266,7 @@ namespace AppData
         {
             decimal qczsl = 0, qczje = 0, jhsl = 0, jhje = 0, chsl = 0, chje = 0, jczsl = 0, jczje = 0;
             string ret = string.Empty;
-            if (AppConfig.CnDbType == 0)
+            if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 OleDbDataReader reader = Sub.GetOleDbReader(string.Format("select sum(d01) as sl,sum(d03) as je from tb_05b where i99=0 and i02={0} and left(st,9)<'{1}'", hpid, String.Concat("B", dtFrom.ToString("yyyyMMdd"))));
                 if (reader.Read())

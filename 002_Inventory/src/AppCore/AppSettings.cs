@@ -44,7 +44,7 @@ namespace AppCore
         public static SqlConnection sqlCn = new SqlConnection();
         public static SqlConnection sqlCnTemp = new SqlConnection();
         public static string likeStr = "%";
-        public static string dateStr { get { return CnDbType == 0 ? "#" : "'"; } }
+        public static string dateStr { get { return CnDbType == MiNiPb.DataModel.DbType.Access ? "#" : "'"; } }
         public static char ch = '|';
         public static char[] SeparatorChars = { ch };
         public static Progress SxDbProgress = new Progress();

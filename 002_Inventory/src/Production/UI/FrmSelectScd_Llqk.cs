@@ -1005,10 +1005,10 @@ namespace Production.UI {
             dgv.Rows.Clear();
 
             IDataReader rd = null;
-            if (AppSettings.CnDbType == 0) {
+            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access) {
                 rd = dbSub.GetOleDbReader(sqlstr);
             }
-            else if (AppSettings.CnDbType == 1) {
+            else if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.SqlServer) {
                 rd = dbSub.GetSqlReader(sqlstr);
             }
 
@@ -1137,7 +1137,7 @@ namespace Production.UI {
         /// case the item code plus .jpg.
         /// </summary>
         private static void SetPicHint(DataGridViewCell cell, string picName, string bm) {
-            string dir = AppSettings.CnDbType == 0 ? AppHelper.zbDir : AppSettings.AppPath;
+            string dir = AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access ? AppHelper.zbDir : AppSettings.AppPath;
             string path = AppHelper.picNameUseHpid != 1
                 ? string.Format(@"{0}pic\{1}", dir, picName)
                 : string.Format(@"{0}pic\{1}.jpg", dir, bm);
@@ -1165,7 +1165,7 @@ namespace Production.UI {
             // The title is saved on entry and restored at the end.
             string defaultTxt = this.Text;
             int iRows = 0;
-            if (AppSettings.CnDbType == 0) {
+            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access) {
                 System.Data.OleDb.OleDbDataReader rd;
                 rd = dbSub.GetOleDbReader(sqlstr);
                 while (rd.Read()) {
@@ -1328,7 +1328,7 @@ namespace Production.UI {
                         // and AppPath otherwise, with pic\ appended. Orange text and the tooltip
                         // mark items whose file exists. This checks the disk once per shown row.
                         if (AppHelper.picNameUseHpid != 1) {
-                            if (AppSettings.CnDbType == 0) {
+                            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access) {
                                 if (!File.Exists(string.Format(@"{0}pic\{1}", AppHelper.zbDir, rd["s20"].ToString())))
                                 {
                                     cell.Style.ForeColor = Color.Black;
@@ -1352,7 +1352,7 @@ namespace Production.UI {
                             }
                         }
                         else {
-                            if (AppSettings.CnDbType == 0) {
+                            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access) {
                                 if (!File.Exists(string.Format(@"{0}pic\{1}.jpg", AppHelper.zbDir, rd["bm"].ToString())))
                                 {
                                     cell.Style.ForeColor = Color.Black;
@@ -1516,7 +1516,7 @@ namespace Production.UI {
                 }
                 rd.Close();
             }
-            else if (AppSettings.CnDbType == 1) {
+            else if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.SqlServer) {
                 System.Data.SqlClient.SqlDataReader rd;
                 rd = dbSub.GetSqlReader(sqlstr);
                 while (rd.Read()) {
@@ -1657,7 +1657,7 @@ namespace Production.UI {
                         cell = new DataGridViewTextBoxCell();
                         cell.Value = rd["pm"].ToString();
                         if (AppHelper.picNameUseHpid !=1) {
-                            if (AppSettings.CnDbType == 0) {
+                            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access) {
                                 if (!File.Exists(string.Format(@"{0}pic\{1}", AppHelper.zbDir, rd["s20"].ToString())))
                                 {
                                     cell.Style.ForeColor = Color.Black;
@@ -1681,7 +1681,7 @@ namespace Production.UI {
                             }
                         }
                         else {
-                            if (AppSettings.CnDbType == 0) {
+                            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access) {
                                 if (!File.Exists(string.Format(@"{0}pic\{1}.jpg", AppHelper.zbDir, rd["bm"].ToString())))
                                 {
                                     cell.Style.ForeColor = Color.Black;

@@ -81,7 +81,7 @@ namespace Production.UI
 
             int i = 0;
 
-            if (Shared.AppSettings.CnDbType == 0)
+            if (Shared.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 //连接本地access数据库
                 using (System.Data.OleDb.OleDbDataReader reader = dbSub.GetOleDbReader(sqlstr))
@@ -241,7 +241,7 @@ namespace Production.UI
                     i++;
                 }
             }
-            else if (Shared.AppSettings.CnDbType == 1)
+            else if (Shared.AppSettings.CnDbType == MiNiPb.DataModel.DbType.SqlServer)
             {
                 //连接远程sql数据库
                 using (System.Data.SqlClient.SqlDataReader reader = dbSub.GetSqlReader(sqlstr))
