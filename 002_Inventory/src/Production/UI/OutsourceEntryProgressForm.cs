@@ -289,33 +289,33 @@ namespace Production.UI
 
         private void btSearch_Click(object sender, EventArgs e)
         {
-            DateTime now = DateTime.Now;
+            DateTime startTime = DateTime.Now;
             // The mouse position is saved here and restored after the search. Meanwhile a custom
             // cursor image is shown at AppHelper.iMouseNew while the query runs.
-            int[] numArray = new int[2] { Cursor.Position.X, Cursor.Position.Y };
+            int[] mousePos = new int[2] { Cursor.Position.X, Cursor.Position.Y };
             Bitmap cursor = (Bitmap)Image.FromFile(AppHelper.sMousePic);
             base.Cursor = AppHelper.SetCursor(cursor, new Point(0, 0));
             Cursor.Position = new Point(AppHelper.iMouseNew[0], AppHelper.iMouseNew[1]);
             // Lets the new cursor and the button caption below paint before the blocking query
             // starts.
             Application.DoEvents();
-            string text = this.Text;
+            string caption = this.Text;
             // The Tag keeps the original caption so it can be put back at the end of the search.
             this.btSearch.Tag = this.btSearch.Text;
             this.btSearch.Text = "执行中,请稍等!";
             // Disabling the filter group stops its Enter-key handlers and the button from starting
             // a second search while this one runs.
             this.gp.Enabled = false;
-            string str = string.Empty;
-            string str2 = string.Empty;
+            string fromSt = string.Empty;
+            string toSt = string.Empty;
             string sqlstr = string.Empty;
-            DateTime bk = this.dtFrom.Value;
+            DateTime day = this.dtFrom.Value;
             // 'B' is not a custom date specifier, so it is copied literally. The result is "B"
             // plus eight digits, nine characters, matching LEFT(TB_205.ST,9) below. Fixed-width
             // digits make the string comparison follow date order.
-            str = bk.ToString("ByyyyMMdd");
-            bk = this.dtTo.Value;
-            str2 = bk.ToString("ByyyyMMdd");
+            fromSt = day.ToString("ByyyyMMdd");
+            day = this.dtTo.Value;
+            toSt = day.ToString("ByyyyMMdd");
             // Only orders whose s08 is not "-" are included; s08 is read as the reviewer column.
             // Each order line joins its header in tb_205 via tb_206.s10 and its item in tb_01 via
             // tb_206.d10.
@@ -328,7 +328,7 @@ namespace Production.UI
             }
             if (this.chkXdrq_cz.Checked)
             {
-                sqlstr = sqlstr + string.Format(" AND (LEFT(TB_205.ST,9)>='{0}') AND (LEFT(TB_205.ST,9)<='{1}')", str, str2);
+                sqlstr = sqlstr + string.Format(" AND (LEFT(TB_205.ST,9)>='{0}') AND (LEFT(TB_205.ST,9)<='{1}')", fromSt, toSt);
             }
             if (this.chkdt2.Checked)
             {
@@ -341,20 +341,20 @@ namespace Production.UI
             // SqlEscape.
             if (!string.IsNullOrEmpty(this.cmbxgdw.Text) && !string.IsNullOrEmpty(this.Gxfxgdw.Text))
             {
-                string str4 = this.Gxfxgdw.Text;
-                if (str4 != null)
+                string op = this.Gxfxgdw.Text;
+                if (op != null)
                 {
-                    if (!(str4 == "等于"))
+                    if (!(op == "等于"))
                     {
-                        if (str4 == "不等于")
+                        if (op == "不等于")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_205.s04 <>'{0}')", SqlEscape(this.cmbxgdw.Text));
                         }
-                        else if (str4 == "包含")
+                        else if (op == "包含")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_205.s04 like '%{0}%')", SqlEscape(this.cmbxgdw.Text));
                         }
-                        else if (str4 == "不包含")
+                        else if (op == "不包含")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_205.s04 not like '%{0}%')", SqlEscape(this.cmbxgdw.Text));
                         }
@@ -367,20 +367,20 @@ namespace Production.UI
             }
             if (!string.IsNullOrEmpty(this.cmbddkh.Text) && !string.IsNullOrEmpty(this.gxfddkh.Text))
             {
-                string str5 = this.gxfddkh.Text;
-                if (str5 != null)
+                string op = this.gxfddkh.Text;
+                if (op != null)
                 {
-                    if (!(str5 == "等于"))
+                    if (!(op == "等于"))
                     {
-                        if (str5 == "不等于")
+                        if (op == "不等于")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_205.s03 <>'{0}')", SqlEscape(this.cmbddkh.Text));
                         }
-                        else if (str5 == "包含")
+                        else if (op == "包含")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_205.s03 like '%{0}%')", SqlEscape(this.cmbddkh.Text));
                         }
-                        else if (str5 == "不包含")
+                        else if (op == "不包含")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_205.s03 not like '%{0}%')", SqlEscape(this.cmbddkh.Text));
                         }
@@ -393,20 +393,20 @@ namespace Production.UI
             }
             if (!string.IsNullOrEmpty(this.cmbysdh.Text) && !string.IsNullOrEmpty(this.gxfysdh.Text))
             {
-                string str6 = this.gxfysdh.Text;
-                if (str6 != null)
+                string op = this.gxfysdh.Text;
+                if (op != null)
                 {
-                    if (!(str6 == "等于"))
+                    if (!(op == "等于"))
                     {
-                        if (str6 == "不等于")
+                        if (op == "不等于")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_205.s01 <>'{0}')", SqlEscape(this.cmbysdh.Text));
                         }
-                        else if (str6 == "包含")
+                        else if (op == "包含")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_205.s01 like '%{0}%')", SqlEscape(this.cmbysdh.Text));
                         }
-                        else if (str6 == "不包含")
+                        else if (op == "不包含")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_205.s01 not like '%{0}%')", SqlEscape(this.cmbysdh.Text));
                         }
@@ -419,20 +419,20 @@ namespace Production.UI
             }
             if (!string.IsNullOrEmpty(this.cmbddhm.Text) && !string.IsNullOrEmpty(this.gxfddhm.Text))
             {
-                string str7 = this.gxfddhm.Text;
-                if (str7 != null)
+                string op = this.gxfddhm.Text;
+                if (op != null)
                 {
-                    if (!(str7 == "等于"))
+                    if (!(op == "等于"))
                     {
-                        if (str7 == "不等于")
+                        if (op == "不等于")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_205.s02 <>'{0}')", SqlEscape(this.cmbddhm.Text));
                         }
-                        else if (str7 == "包含")
+                        else if (op == "包含")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_205.s02 like '%{0}%')", SqlEscape(this.cmbddhm.Text));
                         }
-                        else if (str7 == "不包含")
+                        else if (op == "不包含")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_205.s02 not like '%{0}%')", SqlEscape(this.cmbddhm.Text));
                         }
@@ -445,20 +445,20 @@ namespace Production.UI
             }
             if (!string.IsNullOrEmpty(this.cmbdanzdy1.Text) && !string.IsNullOrEmpty(this.gxfdanzdy1.Text))
             {
-                string str8 = this.gxfdanzdy1.Text;
-                if (str8 != null)
+                string op = this.gxfdanzdy1.Text;
+                if (op != null)
                 {
-                    if (!(str8 == "等于"))
+                    if (!(op == "等于"))
                     {
-                        if (str8 == "不等于")
+                        if (op == "不等于")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_205.s13 <>'{0}')", SqlEscape(this.cmbdanzdy1.Text));
                         }
-                        else if (str8 == "包含")
+                        else if (op == "包含")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_205.s13 like '%{0}%')", SqlEscape(this.cmbdanzdy1.Text));
                         }
-                        else if (str8 == "不包含")
+                        else if (op == "不包含")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_205.s13 not like '%{0}%')", SqlEscape(this.cmbdanzdy1.Text));
                         }
@@ -471,20 +471,20 @@ namespace Production.UI
             }
             if (!string.IsNullOrEmpty(this.txthpbm.Text) && !string.IsNullOrEmpty(this.Gxfhpbm.Text))
             {
-                string str9 = this.Gxfhpbm.Text;
-                if (str9 != null)
+                string op = this.Gxfhpbm.Text;
+                if (op != null)
                 {
-                    if (!(str9 == "等于"))
+                    if (!(op == "等于"))
                     {
-                        if (str9 == "不等于")
+                        if (op == "不等于")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_01.S01 <>'{0}')", SqlEscape(this.txthpbm.Text));
                         }
-                        else if (str9 == "包含")
+                        else if (op == "包含")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_01.S01 like '%{0}%')", SqlEscape(this.txthpbm.Text));
                         }
-                        else if (str9 == "不包含")
+                        else if (op == "不包含")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_01.S01 not like '%{0}%')", SqlEscape(this.txthpbm.Text));
                         }
@@ -497,20 +497,20 @@ namespace Production.UI
             }
             if (!string.IsNullOrEmpty(this.txtpm.Text) && !string.IsNullOrEmpty(this.Gxfpm.Text))
             {
-                string str10 = this.Gxfpm.Text;
-                if (str10 != null)
+                string op = this.Gxfpm.Text;
+                if (op != null)
                 {
-                    if (!(str10 == "等于"))
+                    if (!(op == "等于"))
                     {
-                        if (str10 == "不等于")
+                        if (op == "不等于")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_01.S02 <>'{0}')", SqlEscape(this.txtpm.Text));
                         }
-                        else if (str10 == "包含")
+                        else if (op == "包含")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_01.S02 like '%{0}%')", SqlEscape(this.txtpm.Text));
                         }
-                        else if (str10 == "不包含")
+                        else if (op == "不包含")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_01.S02 not like '%{0}%')", SqlEscape(this.txtpm.Text));
                         }
@@ -525,20 +525,20 @@ namespace Production.UI
             // have no such value.
             if ((!string.IsNullOrEmpty(this.cmbgg.Text) && !string.IsNullOrEmpty(this.Gxfgg.Text)) && (this.cmbgg.Text != "全部"))
             {
-                string str11 = this.Gxfgg.Text;
-                if (str11 != null)
+                string op = this.Gxfgg.Text;
+                if (op != null)
                 {
-                    if (!(str11 == "等于"))
+                    if (!(op == "等于"))
                     {
-                        if (str11 == "不等于")
+                        if (op == "不等于")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_01.s03 <>'{0}')", SqlEscape(this.cmbgg.Text));
                         }
-                        else if (str11 == "包含")
+                        else if (op == "包含")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_01.s03 like '%{0}%')", SqlEscape(this.cmbgg.Text));
                         }
-                        else if (str11 == "不包含")
+                        else if (op == "不包含")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_01.s03 not like '%{0}%')", SqlEscape(this.cmbgg.Text));
                         }
@@ -551,20 +551,20 @@ namespace Production.UI
             }
             if ((!string.IsNullOrEmpty(this.cmbjbr.Text) && !string.IsNullOrEmpty(this.gxfjbr.Text)) && (this.cmbjbr.Text != "全部"))
             {
-                string str12 = this.gxfjbr.Text;
-                if (str12 != null)
+                string op = this.gxfjbr.Text;
+                if (op != null)
                 {
-                    if (!(str12 == "等于"))
+                    if (!(op == "等于"))
                     {
-                        if (str12 == "不等于")
+                        if (op == "不等于")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_205.s06 <>'{0}')", SqlEscape(this.cmbjbr.Text));
                         }
-                        else if (str12 == "包含")
+                        else if (op == "包含")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_205.s06 like '%{0}%')", SqlEscape(this.cmbjbr.Text));
                         }
-                        else if (str12 == "不包含")
+                        else if (op == "不包含")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_205.s06 not like '%{0}%')", SqlEscape(this.cmbjbr.Text));
                         }
@@ -577,20 +577,20 @@ namespace Production.UI
             }
             if ((!string.IsNullOrEmpty(this.cmbdjfz.Text) && !string.IsNullOrEmpty(this.gxfdjfz.Text)) && (this.cmbdjfz.Text != "全部"))
             {
-                string str13 = this.gxfdjfz.Text;
-                if (str13 != null)
+                string op = this.gxfdjfz.Text;
+                if (op != null)
                 {
-                    if (!(str13 == "等于"))
+                    if (!(op == "等于"))
                     {
-                        if (str13 == "不等于")
+                        if (op == "不等于")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_205.s09 <>'{0}')", SqlEscape(this.cmbdjfz.Text));
                         }
-                        else if (str13 == "包含")
+                        else if (op == "包含")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_205.s09 like '%{0}%')", SqlEscape(this.cmbdjfz.Text));
                         }
-                        else if (str13 == "不包含")
+                        else if (op == "不包含")
                         {
                             sqlstr = sqlstr + string.Format(" AND (tb_205.s09 not like '%{0}%')", SqlEscape(this.cmbdjfz.Text));
                         }
@@ -617,10 +617,10 @@ namespace Production.UI
             }
             this.gp.Enabled = true;
             this.btSearch.Text = this.btSearch.Tag.ToString();
-            this.Text = text;
+            this.Text = caption;
             base.Cursor = Cursors.Default;
-            Cursor.Position = new Point(numArray[0], numArray[1]);
-            TimeSpan span = DateTime.Now - now;
+            Cursor.Position = new Point(mousePos[0], mousePos[1]);
+            TimeSpan span = DateTime.Now - startTime;
             // Elapsed time covers the query and the grid fill, shown to three decimals.
             this.ztl_runtime.Text = string.Format("执行时间：{0}秒", span.TotalSeconds.ToString("F3"));
         }
@@ -901,129 +901,129 @@ namespace Production.UI
                 // Loads every receipt line of type 委外入库 in one query, independent of the filters
                 // above, so the per-order sums below are computed in memory rather than by one
                 // query per order.
-                string str = "select tb_05b.s10 as dh,tb_05b.i02 as hpid,tb_05b.d01 as sl,tb_05b.d02 as dj,tb_05b.d03 as je from tb_05,tb_05b where tb_05.s20='委外入库' and (tb_05b.s10<>null or tb_05b.s10<>'') and tb_05.i09=1 and tb_05.s01=tb_05b.s01 and tb_05.s05<>'-'";
-                DataTable table2 = dbSub.GetDt(str);
-                decimal num = 0M;
-                decimal num2 = 0M;
-                decimal num3 = 0M;
-                bool flag = true;
-                int index = -1;
+                string receiptSql = "select tb_05b.s10 as dh,tb_05b.i02 as hpid,tb_05b.d01 as sl,tb_05b.d02 as dj,tb_05b.d03 as je from tb_05,tb_05b where tb_05.s20='委外入库' and (tb_05b.s10<>null or tb_05b.s10<>'') and tb_05.i09=1 and tb_05.s01=tb_05b.s01 and tb_05.s05<>'-'";
+                DataTable receiptLines = dbSub.GetDt(receiptSql);
+                decimal orderedQty = 0M;
+                decimal receivedQty = 0M;
+                decimal outstandingQty = 0M;
+                bool matches = true;
+                int hpid = -1;
                 for (int i = 0; i < table.Rows.Count; i++)
                 {
                     // hpid must parse as an integer. It goes into the Compute filter and is kept
                     // in the bm cell's Tag.
-                    index = Convert.ToInt32(table.Rows[i]["hpid"].ToString());
-                    num = AppHelper.StrToDecimal(table.Rows[i]["ddsl"].ToString());
-                    flag = true;
-                    num2 = 0M;
-                    num3 = 0M;
+                    hpid = Convert.ToInt32(table.Rows[i]["hpid"].ToString());
+                    orderedQty = AppHelper.StrToDecimal(table.Rows[i]["ddsl"].ToString());
+                    matches = true;
+                    receivedQty = 0M;
+                    outstandingQty = 0M;
                     // Received quantity is the sum over receipt lines with the same item id and
                     // order number. When no line matches, Compute yields DBNull, whose text is
                     // empty, so it becomes 0 below.
-                    string msg = table2.Compute("sum(sl)", string.Format("hpid={0} and dh='{1}'", index, table.Rows[i]["dh"].ToString())).ToString();
-                    if (string.IsNullOrEmpty(msg) || !AppHelper.IsNumber(msg))
+                    string receivedText = receiptLines.Compute("sum(sl)", string.Format("hpid={0} and dh='{1}'", hpid, table.Rows[i]["dh"].ToString())).ToString();
+                    if (string.IsNullOrEmpty(receivedText) || !AppHelper.IsNumber(receivedText))
                     {
-                        msg = "0";
+                        receivedText = "0";
                     }
-                    num2 = AppHelper.StrToDecimal(msg);
+                    receivedQty = AppHelper.StrToDecimal(receivedText);
                     // Outstanding is ordered minus received, rounded to the configured quantity
                     // decimals with halves away from zero. For example, 100 ordered and 37.5
                     // received gives 62.5, and 100 ordered with 105 received gives -5, which the
                     // row colouring below treats as complete.
-                    num3 = Math.Round(num - num2, Shared.AppSettings.XswSl, MidpointRounding.AwayFromZero);
+                    outstandingQty = Math.Round(orderedQty - receivedQty, Shared.AppSettings.XswSl, MidpointRounding.AwayFromZero);
                     // Quantity filters run in memory after the SQL filters, in the order ordered,
-                    // received, outstanding. Each later test runs only while flag is still true,
+                    // received, outstanding. Each later test runs only while matches is still true,
                     // so they combine as AND. An empty value or operator skips that test, and an
-                    // operator outside the four listed leaves flag unchanged.
+                    // operator outside the four listed leaves matches unchanged.
                     if (!(string.IsNullOrEmpty(frm.txtjhs.Text) || string.IsNullOrEmpty(frm.gxfjhs.Text)))
                     {
-                        decimal num5 = AppHelper.StrToDecimal(frm.txtjhs.Text);
-                        string text = frm.gxfjhs.Text;
-                        if (text != null)
+                        decimal orderedLimit = AppHelper.StrToDecimal(frm.txtjhs.Text);
+                        string op = frm.gxfjhs.Text;
+                        if (op != null)
                         {
-                            if (!(text == "大于"))
+                            if (!(op == "大于"))
                             {
-                                if (text == "小于")
+                                if (op == "小于")
                                 {
-                                    flag = num < num5;
+                                    matches = orderedQty < orderedLimit;
                                 }
-                                else if (text == "等于")
+                                else if (op == "等于")
                                 {
-                                    flag = num == num5;
+                                    matches = orderedQty == orderedLimit;
                                 }
-                                else if (text == "不等于")
+                                else if (op == "不等于")
                                 {
-                                    flag = num != num5;
+                                    matches = orderedQty != orderedLimit;
                                 }
                             }
                             else
                             {
-                                flag = num > num5;
+                                matches = orderedQty > orderedLimit;
                             }
                         }
                     }
-                    if ((flag && !string.IsNullOrEmpty(frm.txtywgs.Text)) && !string.IsNullOrEmpty(frm.gxfywgs.Text))
+                    if ((matches && !string.IsNullOrEmpty(frm.txtywgs.Text)) && !string.IsNullOrEmpty(frm.gxfywgs.Text))
                     {
-                        decimal num6 = AppHelper.StrToDecimal(frm.txtywgs.Text);
-                        string s = frm.gxfywgs.Text;
-                        if (s != null)
+                        decimal receivedLimit = AppHelper.StrToDecimal(frm.txtywgs.Text);
+                        string op = frm.gxfywgs.Text;
+                        if (op != null)
                         {
-                            if (!(s == "大于"))
+                            if (!(op == "大于"))
                             {
-                                if (s == "小于")
+                                if (op == "小于")
                                 {
-                                    flag = num2 < num6;
+                                    matches = receivedQty < receivedLimit;
                                 }
-                                else if (s == "等于")
+                                else if (op == "等于")
                                 {
-                                    flag = num2 == num6;
+                                    matches = receivedQty == receivedLimit;
                                 }
-                                else if (s == "不等于")
+                                else if (op == "不等于")
                                 {
-                                    flag = num2 != num6;
+                                    matches = receivedQty != receivedLimit;
                                 }
                             }
                             else
                             {
-                                flag = num2 > num6;
+                                matches = receivedQty > receivedLimit;
                             }
                         }
                     }
-                    if ((flag && !string.IsNullOrEmpty(frm.txtwwgs.Text)) && !string.IsNullOrEmpty(frm.gxfwwgs.Text))
+                    if ((matches && !string.IsNullOrEmpty(frm.txtwwgs.Text)) && !string.IsNullOrEmpty(frm.gxfwwgs.Text))
                     {
-                        decimal num7 = AppHelper.StrToDecimal(frm.txtwwgs.Text);
-                        string str3 = frm.gxfwwgs.Text;
-                        if (str3 != null)
+                        decimal outstandingLimit = AppHelper.StrToDecimal(frm.txtwwgs.Text);
+                        string op = frm.gxfwwgs.Text;
+                        if (op != null)
                         {
-                            if (!(str3 == "大于"))
+                            if (!(op == "大于"))
                             {
-                                if (str3 == "小于")
+                                if (op == "小于")
                                 {
-                                    flag = num3 < num7;
+                                    matches = outstandingQty < outstandingLimit;
                                 }
-                                else if (str3 == "等于")
+                                else if (op == "等于")
                                 {
-                                    flag = num3 == num7;
+                                    matches = outstandingQty == outstandingLimit;
                                 }
-                                else if (str3 == "不等于")
+                                else if (op == "不等于")
                                 {
-                                    flag = num3 != num7;
+                                    matches = outstandingQty != outstandingLimit;
                                 }
                             }
                             else
                             {
-                                flag = num3 > num7;
+                                matches = outstandingQty > outstandingLimit;
                             }
                         }
                     }
-                    if (flag)
+                    if (matches)
                     {
                         dgv.Rows.Add();
                         dgv.Rows[i].Cells["chk"].Value = false;
                         dgv.Rows[i].Cells["dh"].Value = table.Rows[i]["dh"].ToString();
                         // Zero or negative outstanding marks the order number and outstanding
                         // cells as completed.
-                        if (num3 <= 0M)
+                        if (outstandingQty <= 0M)
                         {
                             dgv.Rows[i].Cells["dh"].Style.BackColor = AppHelper.color_YiWanCheng;
                             dgv.Rows[i].Cells["dh"].ToolTipText = "本单已完成";
@@ -1037,19 +1037,19 @@ namespace Production.UI
                         dgv.Rows[i].Cells["rq"].Value = Convert.ToDateTime(table.Rows[i]["rq"]).ToString("yyyy-MM-dd");
                         dgv.Rows[i].Cells["xgdw"].Value = table.Rows[i]["xgdw"].ToString();
                         dgv.Rows[i].Cells["bm"].Value = table.Rows[i]["bm"].ToString();
-                        dgv.Rows[i].Cells["bm"].Tag = index;
+                        dgv.Rows[i].Cells["bm"].Tag = hpid;
                         dgv.Rows[i].Cells["pm"].Value = table.Rows[i]["pm"].ToString();
                         dgv.Rows[i].Cells["gg"].Value = table.Rows[i]["gg"].ToString();
                         dgv.Rows[i].Cells["hpz1"].Value = table.Rows[i]["hpz1"].ToString();
                         dgv.Rows[i].Cells["hpz2"].Value = table.Rows[i]["hpz2"].ToString();
                         dgv.Rows[i].Cells["hpz3"].Value = table.Rows[i]["hpz3"].ToString();
                         dgv.Rows[i].Cells["dw"].Value = table.Rows[i]["dw"].ToString();
-                        dgv.Rows[i].Cells["dsl"].Value = string.Format(Shared.AppSettings.XswFmtStr_Sl, num);
+                        dgv.Rows[i].Cells["dsl"].Value = string.Format(Shared.AppSettings.XswFmtStr_Sl, orderedQty);
                         // Price, amount and reject columns are always filled with "0" here.
                         dgv.Rows[i].Cells["dj"].Value = "0";
                         dgv.Rows[i].Cells["je"].Value = "0";
-                        dgv.Rows[i].Cells["ywc"].Value = string.Format(Shared.AppSettings.XswFmtStr_Sl, num2);
-                        dgv.Rows[i].Cells["wwc"].Value = string.Format(Shared.AppSettings.XswFmtStr_Sl, num3);
+                        dgv.Rows[i].Cells["ywc"].Value = string.Format(Shared.AppSettings.XswFmtStr_Sl, receivedQty);
+                        dgv.Rows[i].Cells["wwc"].Value = string.Format(Shared.AppSettings.XswFmtStr_Sl, outstandingQty);
                         dgv.Rows[i].Cells["bhg"].Value = "0";
                         dgv.Rows[i].Cells["dgvMx_s01"].Value = table.Rows[i]["zdy1"].ToString();
                         dgv.Rows[i].Cells["dgvMx_s02"].Value = table.Rows[i]["zdy2"].ToString();
@@ -2206,40 +2206,40 @@ namespace Production.UI
                 DataTable dgvToTable = this.GetDgvToTable(this.Dgv);
                 dgvToTable.TableName = "cktjb_hz";
                 dsPrint.Tables.Add(dgvToTable);
-                string str = string.Empty;
-                string str2 = string.Empty;
-                string str3 = string.Empty;
-                string str4 = string.Empty;
-                string str5 = string.Empty;
-                string str6 = string.Empty;
-                string str7 = string.Empty;
-                string str8 = string.Empty;
+                string companyName = string.Empty;
+                string title = string.Empty;
+                string dateLine = string.Empty;
+                string makerLine = string.Empty;
+                string bottomLeft = string.Empty;
+                string logoUri = string.Empty;
+                string middleText = string.Empty;
+                string bottomRight = string.Empty;
                 if (Shared.AppSettings.iPrintZbMc == 1)
                 {
-                    str = Shared.AppSettings.zbMc;
+                    companyName = Shared.AppSettings.zbMc;
                 }
                 else
                 {
-                    str = Shared.AppSettings.softuser.mc;
+                    companyName = Shared.AppSettings.softuser.mc;
                 }
-                str2 = this.Text;
-                str3 = string.Format("下单日期：从{0}到{1}", this.dtFrom.Value.ToString("yyyy-MM-dd"), this.dtTo.Value.ToString("yyyy-MM-dd"));
-                str4 = string.Format("制表人：{0}　　　制表日期：{1}", Shared.AppSettings.CurrentOperator.Name, DateTime.Now.ToString("yyyy-MM-dd"));
-                str5 = Shared.AppSettings.softuser.bq;
+                title = this.Text;
+                dateLine = string.Format("下单日期：从{0}到{1}", this.dtFrom.Value.ToString("yyyy-MM-dd"), this.dtTo.Value.ToString("yyyy-MM-dd"));
+                makerLine = string.Format("制表人：{0}　　　制表日期：{1}", Shared.AppSettings.CurrentOperator.Name, DateTime.Now.ToString("yyyy-MM-dd"));
+                bottomLeft = Shared.AppSettings.softuser.bq;
                 ArrayList list = new ArrayList();
-                list.Add(string.Format("{0}|{1}", "tm1", str));
+                list.Add(string.Format("{0}|{1}", "tm1", companyName));
                 list.Add(string.Format("{0}|{1}", "tm2", this.Text));
-                list.Add(string.Format("{0}|{1}", "ml", str3));
-                list.Add(string.Format("{0}|{1}", "mm", str7));
-                list.Add(string.Format("{0}|{1}", "mr", str4));
-                list.Add(string.Format("{0}|{1}", "bl", str5));
-                list.Add(string.Format("{0}|{1}", "br", str8));
+                list.Add(string.Format("{0}|{1}", "ml", dateLine));
+                list.Add(string.Format("{0}|{1}", "mm", middleText));
+                list.Add(string.Format("{0}|{1}", "mr", makerLine));
+                list.Add(string.Format("{0}|{1}", "bl", bottomLeft));
+                list.Add(string.Format("{0}|{1}", "br", bottomRight));
                 // The logo is passed as a file URI built from the application path, and only when
                 // PrintLogo is 1.
                 if (Shared.AppSettings.PrintLogo == 1)
                 {
-                    str6 = string.Format("file:///{0}{1}", Shared.AppSettings.AppPath, Shared.AppSettings.PrintLogoFilename);
-                    list.Add(string.Format("{0}|{1}", "bm", str6));
+                    logoUri = string.Format("file:///{0}{1}", Shared.AppSettings.AppPath, Shared.AppSettings.PrintLogoFilename);
+                    list.Add(string.Format("{0}|{1}", "bm", logoUri));
                 }
                 new FrmRptPrint(dsPrint, dgvToTable.TableName, list, dgvToTable.TableName).Show();
             }
@@ -2257,32 +2257,32 @@ namespace Production.UI
             }
             else
             {
-                DataSet set = new DataSet();
+                DataSet printSet = new DataSet();
                 DataTable dgvToTable = this.GetDgvToTable(this.Dgv);
                 dgvToTable.TableName = "cpwgjd";
-                set.Tables.Add(dgvToTable);
-                string str = string.Empty;
-                string str2 = string.Empty;
-                string str4 = string.Format("统计日期：从 {0} 到 {1} ", this.dtFrom.Value.ToString("yyyy-MM-dd"), this.dtTo.Value.ToString("yyyy-MM-dd"));
+                printSet.Tables.Add(dgvToTable);
+                string companyName = string.Empty;
+                string title = string.Empty;
+                string dateLine = string.Format("统计日期：从 {0} 到 {1} ", this.dtFrom.Value.ToString("yyyy-MM-dd"), this.dtTo.Value.ToString("yyyy-MM-dd"));
                 // Only the date fills this line; the operator name goes into p2 separately.
-                string str5 = string.Format("制表日期：{1}", Shared.AppSettings.CurrentOperator.Name, DateTime.Now.ToString("yyyy-MM-dd"));
-                string str6 = string.Format("制表人：{0}", Shared.AppSettings.CurrentOperator.Name);
+                string madeDateLine = string.Format("制表日期：{1}", Shared.AppSettings.CurrentOperator.Name, DateTime.Now.ToString("yyyy-MM-dd"));
+                string makerLine = string.Format("制表人：{0}", Shared.AppSettings.CurrentOperator.Name);
                 if (Shared.AppSettings.iPrintZbMc == 1)
                 {
-                    str = Shared.AppSettings.zbMc;
+                    companyName = Shared.AppSettings.zbMc;
                 }
                 else
                 {
-                    str = Shared.AppSettings.softuser.mc;
+                    companyName = Shared.AppSettings.softuser.mc;
                 }
-                str2 = this.Text;
+                title = this.Text;
                 ArrayList list = new ArrayList();
-                list.Add(string.Format("{0}|{1}", "gsmc", str));
-                list.Add(string.Format("{0}|{1}", "s1", str2));
+                list.Add(string.Format("{0}|{1}", "gsmc", companyName));
+                list.Add(string.Format("{0}|{1}", "s1", title));
                 list.Add(string.Format("{0}|{1}", "x1", Shared.AppSettings.softuser.bq));
-                list.Add(string.Format("{0}|{1}", "p1", str4));
-                list.Add(string.Format("{0}|{1}", "p2", str6));
-                list.Add(string.Format("{0}|{1}", "p3", str5));
+                list.Add(string.Format("{0}|{1}", "p1", dateLine));
+                list.Add(string.Format("{0}|{1}", "p2", makerLine));
+                list.Add(string.Format("{0}|{1}", "p3", madeDateLine));
                 list.Add(string.Format("{0}|{1}", "p4", ""));
                 list.Add(string.Format("{0}|{1}", "p5", ""));
                 list.Add(string.Format("{0}|{1}", "p6", ""));
@@ -2292,7 +2292,7 @@ namespace Production.UI
                 list.Add(string.Format("{0}|{1}", "p10", ""));
                 ArrayList stlYjfwRgb = new ArrayList();
                 stlYjfwRgb.Add("");
-                ReportViewerForm rpt = new ReportViewerForm(set.Tables[0], "wwjg_cpwcjd_sl.frx", list, stlYjfwRgb);
+                ReportViewerForm rpt = new ReportViewerForm(printSet.Tables[0], "wwjg_cpwcjd_sl.frx", list, stlYjfwRgb);
                 rpt.Show();
             }
         }
