@@ -1227,7 +1227,7 @@ namespace Production.UI
                 this.cmbxgdw.Text = "";
                 AppHelper.setDbtocmb("select s13 from tb_205 where s08<>'-' order by s13", this.cmbdanzdy1, 1);
                 AppHelper.setDbtocmb("select distinct s06 from tb_205 order by s06", this.cmbjbr, 1);
-                AppHelper.setDbtocmb_ForXgdw(this.cmbddkh, 0, 0x65);
+                AppHelper.setDbtocmb_ForXgdw(this.cmbddkh, 0, 101);
             }
         }
 
@@ -2312,7 +2312,7 @@ namespace Production.UI
 
         private void tsb_YunDaochu_Click(object sender, EventArgs e)
         {
-            if (!AppHelper.qxpassByDt(0x39, "i06"))
+            if (!AppHelper.qxpassByDt(57, "i06"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -2325,7 +2325,7 @@ namespace Production.UI
 
         private void tsbDC_Click(object sender, EventArgs e)
         {
-            if (!AppHelper.qxpassByDt(0x39, "i06"))
+            if (!AppHelper.qxpassByDt(57, "i06"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -2354,7 +2354,7 @@ namespace Production.UI
         /// </summary>
         private void tsbJd_Click(object sender, EventArgs e)
         {
-            if (!AppHelper.qxpassByDt(0x18, "i10"))
+            if (!AppHelper.qxpassByDt(24, "i10"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
