@@ -43,7 +43,7 @@ public partial class BomListBuilder
         {
             // Each order number is trimmed before it is used in the query, so padded values from
             // the caller still match tb_45b.s10.
-            ddhm = ((string)ddhmList[k]).Trim();
+            ddhm = ddhmList[k].Trim();
 
             // Single quotes in the order number are doubled so the value stays inside the SQL
             // string literal. Only rows with tb_45b.i99=0 are read, joined to tb_01 on the item id
@@ -202,7 +202,7 @@ public partial class BomListBuilder
 
         for (k = 0; k < ddhmList.Count; k++)
         {
-            ddhm = ((string)ddhmList[k]).Trim();
+            ddhm = ddhmList[k].Trim();
 
             strsql = string.Format("select tb_01.id as id,tb_01.s01 as bm,tb_01.s02 as pm,tb_01.s03 as gg,tb_01.s05 as dw,tb_45b.s09 as bz,tb_45b.d01 as sl,tb_45b.d02 as dj,tb_45b.d03 as je,tb_01.d04 as kcsl,tb_01.i06 as haveGx,tb_01.i05 as haveBom,tb_01.s20 as s20 from tb_01,tb_45b where (tb_45b.s10='{0}') and (tb_45b.i99=0) and (tb_01.id=tb_45b.i01) ", ddhm.Replace("'", "''"));
             // CnDbType 0 reads through OLE DB. Any other value reads through SqlClient. Both
