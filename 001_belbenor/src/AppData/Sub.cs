@@ -1760,8 +1760,7 @@ namespace AppData
         public static string GetNewDanLstSortStr(DateTime dt, int jclx)
         {
             int ret = GetDanLstNewOrderID(dt);
-            string v = "B" + dt.ToString("yyyyMMdd") + ret.ToString("0000") + jclx;
-            return v;
+            return "B" + dt.ToString("yyyyMMdd") + ret.ToString("0000") + jclx;
         }
         /// <summary>
         /// 新明细行ST
@@ -1772,8 +1771,7 @@ namespace AppData
         public static string GetNewDanDetailSortStr(DateTime dt, int jclx, int rowindex)
         {
             int id = GetDanLstNewOrderID(dt);
-            string v = "B" + dt.ToString("yyyyMMdd") + id.ToString("0000") + rowindex.ToString("0000") + jclx;
-            return v;
+            return "B" + dt.ToString("yyyyMMdd") + id.ToString("0000") + rowindex.ToString("0000") + jclx;
         }
         public static string GetNewDanDetailSortStr(string DanLstSortStr, int rowindex)
         {
