@@ -767,24 +767,24 @@ namespace Production.UI
                     }
                     for (int i = 0; i < rowCount; i++)
                     {
-                        string str = "";
+                        string line = "";
                         for (int j = 0; j < (dgv.Columns.Count - ix); j++)
                         {
                             if (j > 0)
                             {
-                                str = str + "\t";
+                                line = line + "\t";
                             }
                             // Null cells become empty fields; other values are trimmed.
                             if (dgv.Rows[i].Cells[j].Value == null)
                             {
-                                str = str + "";
+                                line = line + "";
                             }
                             else
                             {
-                                str = str + dgv.Rows[i].Cells[j].Value.ToString().Trim();
+                                line = line + dgv.Rows[i].Cells[j].Value.ToString().Trim();
                             }
                         }
-                        sw.WriteLine(str);
+                        sw.WriteLine(line);
                     }
                     sw.Close();
                     stream.Close();
@@ -1144,30 +1144,30 @@ namespace Production.UI
                 this.Dgv.Columns["je"].Visible = flag;
                 this.tsbPrint01b.Visible = flag;
             }
-            string str = "";
+            string columnSetup = "";
             // The custom-column setup lives in tb_07 where i99 is 1901. When it is missing, a
             // default is written into s01, into a new row only when there is none.
-            str = dbSub.GetOneStr("select s01 from tb_07 where i99=1901");
-            if (string.IsNullOrEmpty(str))
+            columnSetup = dbSub.GetOneStr("select s01 from tb_07 where i99=1901");
+            if (string.IsNullOrEmpty(columnSetup))
             {
-                str = "自定义一|1|自定义二|1|自定义三|1|自定义四|1|自定义五|1";
+                columnSetup = "自定义一|1|自定义二|1|自定义三|1|自定义四|1|自定义五|1";
                 ArrayList sqllist = new ArrayList
 				        {
-				            string.Format(dbSub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s01='{0}' where i99=1901" : "insert into tb_07 (s01,i99) values ('{0}',1901)", str)
+				            string.Format(dbSub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s01='{0}' where i99=1901" : "insert into tb_07 (s01,i99) values ('{0}',1901)", columnSetup)
 				        };
                 dbSub.ExeSqlNonQuery(sqllist);
             }
             // Ten fields are expected: for each of the five custom columns, a header text and then
             // a "1" for shown. Even indices are headers and odd ones are flags. A stored value
             // with fewer than ten fields throws IndexOutOfRangeException here.
-            string[] strArrayTmp = str.Trim().Split(Shared.AppSettings.ch);
-            this.Dgv.Columns["dgvMx_s01"].HeaderText = strArrayTmp[0].Trim();
-            this.Dgv.Columns["dgvMx_s02"].HeaderText = strArrayTmp[2].Trim();
-            this.Dgv.Columns["dgvMx_s03"].HeaderText = strArrayTmp[4].Trim();
-            this.Dgv.Columns["dgvMx_s04"].HeaderText = strArrayTmp[6].Trim();
-            this.Dgv.Columns["dgvMx_s05"].HeaderText = strArrayTmp[8].Trim();
+            string[] columnFields = columnSetup.Trim().Split(Shared.AppSettings.ch);
+            this.Dgv.Columns["dgvMx_s01"].HeaderText = columnFields[0].Trim();
+            this.Dgv.Columns["dgvMx_s02"].HeaderText = columnFields[2].Trim();
+            this.Dgv.Columns["dgvMx_s03"].HeaderText = columnFields[4].Trim();
+            this.Dgv.Columns["dgvMx_s04"].HeaderText = columnFields[6].Trim();
+            this.Dgv.Columns["dgvMx_s05"].HeaderText = columnFields[8].Trim();
             // Any flag other than "1" hides the column.
-            if (strArrayTmp[1].Trim() == "1")
+            if (columnFields[1].Trim() == "1")
             {
                 this.Dgv.Columns["dgvMx_s01"].Visible = true;
             }
@@ -1175,7 +1175,7 @@ namespace Production.UI
             {
                 this.Dgv.Columns["dgvMx_s01"].Visible = false;
             }
-            if (strArrayTmp[3].Trim() == "1")
+            if (columnFields[3].Trim() == "1")
             {
                 this.Dgv.Columns["dgvMx_s02"].Visible = true;
             }
@@ -1183,7 +1183,7 @@ namespace Production.UI
             {
                 this.Dgv.Columns["dgvMx_s02"].Visible = false;
             }
-            if (strArrayTmp[5].Trim() == "1")
+            if (columnFields[5].Trim() == "1")
             {
                 this.Dgv.Columns["dgvMx_s03"].Visible = true;
             }
@@ -1191,7 +1191,7 @@ namespace Production.UI
             {
                 this.Dgv.Columns["dgvMx_s03"].Visible = false;
             }
-            if (strArrayTmp[7].Trim() == "1")
+            if (columnFields[7].Trim() == "1")
             {
                 this.Dgv.Columns["dgvMx_s04"].Visible = true;
             }
@@ -1199,7 +1199,7 @@ namespace Production.UI
             {
                 this.Dgv.Columns["dgvMx_s04"].Visible = false;
             }
-            if (strArrayTmp[9].Trim() == "1")
+            if (columnFields[9].Trim() == "1")
             {
                 this.Dgv.Columns["dgvMx_s05"].Visible = true;
             }
@@ -2333,9 +2333,9 @@ namespace Production.UI
             {
                 // The file name is the window title plus a minute-level timestamp, so exports made
                 // in different minutes do not collide.
-                string str = this.Text + DateTime.Now.ToString("yyyyMMddHHmm");
+                string fileName = this.Text + DateTime.Now.ToString("yyyyMMddHHmm");
                 string extendinfotop = string.Format("下单日期：{0}-{1}", this.dtFrom.Value.ToString("yyyy-MM-dd"), this.dtTo.Value.ToString("yyyy-MM-dd"));
-                AppHelper.dgvtocsv(this.Dgv, str, 0, extendinfotop, string.Empty);
+                AppHelper.dgvtocsv(this.Dgv, fileName, 0, extendinfotop, string.Empty);
             }
         }
 
