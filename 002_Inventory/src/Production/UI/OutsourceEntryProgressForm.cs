@@ -1138,11 +1138,9 @@ namespace Production.UI
             // layout.
             if (Shared.AppSettings.CurrentOperator.NoSeeCbj)
             {
-                bool flag;
-                flag = false;
-                this.Dgv.Columns["dj"].Visible = flag;
-                this.Dgv.Columns["je"].Visible = flag;
-                this.tsbPrint01b.Visible = flag;
+                this.Dgv.Columns["dj"].Visible = false;
+                this.Dgv.Columns["je"].Visible = false;
+                this.tsbPrint01b.Visible = false;
             }
             string columnSetup = "";
             // The custom-column setup lives in tb_07 where i99 is 1901. When it is missing, a
