@@ -209,19 +209,19 @@ namespace Production.UI {
 
             // Row i99=1901 of tb_07 keeps the five detail header names in s01 as name|flag pairs,
             // ten parts in all. If nothing is stored, a default that shows all five is written.
-            var s = dbSub.GetOneStr(@"select s01 from tb_07 where i99=1901");
+            var setting = dbSub.GetOneStr(@"select s01 from tb_07 where i99=1901");
 
-            if (string.IsNullOrEmpty(s)) {
-                s = "自定义一|1|自定义二|1|自定义三|1|自定义四|1|自定义五|1";
+            if (string.IsNullOrEmpty(setting)) {
+                setting = "自定义一|1|自定义二|1|自定义三|1|自定义四|1|自定义五|1";
                 var arlist = new ArrayList();
-                arlist.Add(string.Format(dbSub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s01='{0}' where i99=1901" : "insert into tb_07 (s01,i99) values ('{0}',1901)", s));
+                arlist.Add(string.Format(dbSub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s01='{0}' where i99=1901" : "insert into tb_07 (s01,i99) values ('{0}',1901)", setting));
                 dbSub.ExeSqlNonQuery(arlist);
             }
 
             // The split uses AppSettings.ch while the stored default is joined with '|'. The
             // indexes up to arr[9] need at least ten parts, or an IndexOutOfRangeException stops
             // Load.
-            var arr = s.Trim().Split(AppSettings.ch);
+            var arr = setting.Trim().Split(AppSettings.ch);
             Dgv.Columns["dgvMx_s01"].HeaderText = arr[0].Trim();
             Dgv.Columns["dgvMx_s02"].HeaderText = arr[2].Trim();
             Dgv.Columns["dgvMx_s03"].HeaderText = arr[4].Trim();
@@ -254,16 +254,16 @@ namespace Production.UI {
             else
                 Dgv.Columns["dgvMx_s05"].Visible = false;
 
-            s = dbSub.GetOneStr(@"select s02 from tb_07 where i99=1901");
-            if (string.IsNullOrEmpty(s)) {
-                s = "自己设置";
+            setting = dbSub.GetOneStr(@"select s02 from tb_07 where i99=1901");
+            if (string.IsNullOrEmpty(setting)) {
+                setting = "自己设置";
                 var arlist = new ArrayList();
-                arlist.Add(string.Format(dbSub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s02='{0}' where i99=1901" : "insert into tb_07 (s02,i99) values ('{0}',1901)", s));
+                arlist.Add(string.Format(dbSub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s02='{0}' where i99=1901" : "insert into tb_07 (s02,i99) values ('{0}',1901)", setting));
                 dbSub.ExeSqlNonQuery(arlist);
             }
             // The filter label and the danzdy1 column header use the same configured name, so they
             // always match.
-            lbldanzdy1.Text = s;
+            lbldanzdy1.Text = setting;
             Dgv.Columns["danzdy1"].HeaderText = lbldanzdy1.Text;
 
             DataGridView fs = Dgv;
@@ -749,17 +749,17 @@ namespace Production.UI {
         /// so only ComboBox controls may use this handler.
         /// </summary>
         private void txtjhs_Leave(object sender, EventArgs e) {
-            var s = (ComboBox)sender;
-            if (!string.IsNullOrEmpty(s.Text)) {
-                if (AppHelper.IsQuanJiao(s.Text)) {
-                    s.Text = AppHelper.ToBanJiao(s.Text);
+            var box = (ComboBox)sender;
+            if (!string.IsNullOrEmpty(box.Text)) {
+                if (AppHelper.IsQuanJiao(box.Text)) {
+                    box.Text = AppHelper.ToBanJiao(box.Text);
                 }
 
-                if (!AppHelper.IsNumberByRegex(s.Text)) {
-                    s.Text = string.Empty;
+                if (!AppHelper.IsNumberByRegex(box.Text)) {
+                    box.Text = string.Empty;
                 }
                 else {
-                    s.Text = string.Format(AppSettings.XswFmtStr_Sl, AppHelper.StrToDecimal(s.Text));
+                    box.Text = string.Format(AppSettings.XswFmtStr_Sl, AppHelper.StrToDecimal(box.Text));
                 }
             }
         }
@@ -768,17 +768,17 @@ namespace Production.UI {
         /// Same normalisation as txtjhs_Leave, for the drawn-quantity filter box.
         /// </summary>
         private void txtywgs_Leave(object sender, EventArgs e) {
-            var s = (ComboBox)sender;
-            if (!string.IsNullOrEmpty(s.Text)) {
-                if (AppHelper.IsQuanJiao(s.Text)) {
-                    s.Text = AppHelper.ToBanJiao(s.Text);
+            var box = (ComboBox)sender;
+            if (!string.IsNullOrEmpty(box.Text)) {
+                if (AppHelper.IsQuanJiao(box.Text)) {
+                    box.Text = AppHelper.ToBanJiao(box.Text);
                 }
 
-                if (!AppHelper.IsNumberByRegex(s.Text)) {
-                    s.Text = string.Empty;
+                if (!AppHelper.IsNumberByRegex(box.Text)) {
+                    box.Text = string.Empty;
                 }
                 else {
-                    s.Text = string.Format(AppSettings.XswFmtStr_Sl, AppHelper.StrToDecimal(s.Text));
+                    box.Text = string.Format(AppSettings.XswFmtStr_Sl, AppHelper.StrToDecimal(box.Text));
                 }
             }
         }
@@ -787,17 +787,17 @@ namespace Production.UI {
         /// Same normalisation as txtjhs_Leave, for the outstanding-quantity filter box.
         /// </summary>
         private void txtwwgs_Leave(object sender, EventArgs e) {
-            var s = (ComboBox)sender;
-            if (!string.IsNullOrEmpty(s.Text)) {
-                if (AppHelper.IsQuanJiao(s.Text)) {
-                    s.Text = AppHelper.ToBanJiao(s.Text);
+            var box = (ComboBox)sender;
+            if (!string.IsNullOrEmpty(box.Text)) {
+                if (AppHelper.IsQuanJiao(box.Text)) {
+                    box.Text = AppHelper.ToBanJiao(box.Text);
                 }
 
-                if (!AppHelper.IsNumberByRegex(s.Text)) {
-                    s.Text = string.Empty;
+                if (!AppHelper.IsNumberByRegex(box.Text)) {
+                    box.Text = string.Empty;
                 }
                 else {
-                    s.Text = string.Format(AppSettings.XswFmtStr_Sl, AppHelper.StrToDecimal(s.Text));
+                    box.Text = string.Format(AppSettings.XswFmtStr_Sl, AppHelper.StrToDecimal(box.Text));
                 }
             }
         }
@@ -840,8 +840,8 @@ namespace Production.UI {
                 // 3 pm, 4 gg, 5 lb, 6 dw, 7 wwc, 8 dj, 9 zl, 10 empty, 11 to 15 hpz1 to hpz5, 16
                 // s20, 17 dsl, 18 ywc, 19 kcs. bt_add builds the same layout, and the two must
                 // change together. A '|' inside any value shifts every later field.
-                var s = "{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}|{9}|{10}|{11}|{12}|{13}|{14}|{15}|{16}|{17}|{18}|{19}";
-                var newstr = string.Format(s, row.Cells["dh"].EditedFormattedValue.ToString(),
+                var format = "{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}|{9}|{10}|{11}|{12}|{13}|{14}|{15}|{16}|{17}|{18}|{19}";
+                var newstr = string.Format(format, row.Cells["dh"].EditedFormattedValue.ToString(),
                 row.Cells["bm"].Tag.ToString(),
                 row.Cells["bm"].EditedFormattedValue.ToString(),
                 row.Cells["pm"].EditedFormattedValue.ToString(),
@@ -924,9 +924,9 @@ namespace Production.UI {
                 {
                     bool bChk = true;
                     if (bChk == true) {
-                        string s = "{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}|{9}|{10}|{11}|{12}|{13}|{14}|{15}|{16}|{17}|{18}|{19}";
+                        string format = "{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}|{9}|{10}|{11}|{12}|{13}|{14}|{15}|{16}|{17}|{18}|{19}";
                         // This is the same twenty-field layout as the double-click handler.
-                        var newstr = string.Format(s, dgvr.Cells["dh"].EditedFormattedValue.ToString(),
+                        var newstr = string.Format(format, dgvr.Cells["dh"].EditedFormattedValue.ToString(),
                         dgvr.Cells["bm"].Tag.ToString(),
                         dgvr.Cells["bm"].EditedFormattedValue.ToString(),
                         dgvr.Cells["pm"].EditedFormattedValue.ToString(),
@@ -1174,14 +1174,14 @@ namespace Production.UI {
                     decimal clsl = new decimal(0), wwcsl = new decimal(0);
                     int hpid = Convert.ToInt32(rd["hpid"]);
                     string dh = rd["dh"].ToString();
-                    object obj = 0;
+                    object drawnQty = 0;
                     if (bFastMode == false) {
                         AppHelper.dGetyllsl_forScd(dh, hpid);
                     }
-                    if (string.IsNullOrEmpty(obj.ToString())) {
-                        obj = "0";
+                    if (string.IsNullOrEmpty(drawnQty.ToString())) {
+                        drawnQty = "0";
                     }
-                    clsl = AppHelper.StrToDecimal(obj);
+                    clsl = AppHelper.StrToDecimal(drawnQty);
                     wwcsl = Math.Round(ddsl - clsl, AppSettings.XswSl, MidpointRounding.AwayFromZero);
                     // A record whose order number and item id match a row already shown is merged
                     // into that row instead of being added. An item listed on several lines of one
@@ -1525,14 +1525,14 @@ namespace Production.UI {
                     decimal clsl = new decimal(0), wwcsl = new decimal(0);
                     int hpid = Convert.ToInt32(rd["hpid"].ToString());
                     string dh = rd["dh"].ToString();
-                    object obj = 0;
+                    object drawnQty = 0;
                     if (bFastMode == false) {
                         AppHelper.dGetyllsl_forScd(dh, hpid);
                     }
-                    if (string.IsNullOrEmpty(obj.ToString())) {
-                        obj = "0";
+                    if (string.IsNullOrEmpty(drawnQty.ToString())) {
+                        drawnQty = "0";
                     }
-                    clsl = AppHelper.StrToDecimal(obj);
+                    clsl = AppHelper.StrToDecimal(drawnQty);
                     wwcsl = Math.Round(ddsl - clsl, AppSettings.XswSl, MidpointRounding.AwayFromZero);
                     // This is the same merge as in the OleDb branch; change both together.
                     for (int i = 0; i < dgv.NewRowIndex; i++) {
