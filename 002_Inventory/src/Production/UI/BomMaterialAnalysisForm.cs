@@ -89,26 +89,26 @@ namespace Production.UI
                 // demand, stock, code, name, spec, unit, has-BOM flag, has-routing flag,
                 // in-production, on-order, delivered. An entry with fewer than 12 fields throws
                 // here or below, and non-numeric flags make Convert.ToInt32 throw.
-                string[] s1 = hplst[i].Trim().Split(Shared.AppSettings.ch);
+                string[] itemFields = hplst[i].Trim().Split(Shared.AppSettings.ch);
 
-                string hpid = s1[0];
-                decimal sl = AppHelper.StrToDecimal(s1[1]);
-                decimal kcsl = AppHelper.StrToDecimal(s1[2]);
-                string hbm = s1[3];
-                string hpm = s1[4];
-                string hgg = s1[5];
-                string hdw = s1[6];
+                string hpid = itemFields[0];
+                decimal sl = AppHelper.StrToDecimal(itemFields[1]);
+                decimal kcsl = AppHelper.StrToDecimal(itemFields[2]);
+                string hbm = itemFields[3];
+                string hpm = itemFields[4];
+                string hgg = itemFields[5];
+                string hdw = itemFields[6];
                 string hbz = "";
 
-                int hhaveBom = Convert.ToInt32(s1[7]);
-                int hhaveGx = Convert.ToInt32(s1[8]);
+                int hhaveBom = Convert.ToInt32(itemFields[7]);
+                int hhaveGx = Convert.ToInt32(itemFields[8]);
                 // With bOnlyShowNoBom set, only items whose BOM flag is exactly 1 are skipped. Any
                 // other flag value is still listed.
                 if (!bOnlyShowNoBom || hhaveBom != 1)
                 {
-                    decimal yjhsl = AppHelper.StrToDecimal(s1[11]);
-                    decimal zcs = AppHelper.StrToDecimal(s1[9]);
-                    decimal zgs = AppHelper.StrToDecimal(s1[10]);
+                    decimal yjhsl = AppHelper.StrToDecimal(itemFields[11]);
+                    decimal zcs = AppHelper.StrToDecimal(itemFields[9]);
+                    decimal zgs = AppHelper.StrToDecimal(itemFields[10]);
 
                     bool xsIt = false;
                     //判断本条明细是否满足条件

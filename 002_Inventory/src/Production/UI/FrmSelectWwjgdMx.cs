@@ -920,22 +920,22 @@ namespace Production.UI
             ml = string.Format("下单日期：从{0}到{1}", dtFrom.Value.ToString("yyyy-MM-dd"), dtTo.Value.ToString("yyyy-MM-dd"));
             mr = string.Format("制表人：{0}\u3000\u3000\u3000制表日期：{1}", AppSettings.CurrentOperator.Name, System.DateTime.Now.ToString("yyyy-MM-dd"));
             bl = AppSettings.softuser.bq;
-            ArrayList a1 = new ArrayList();
+            ArrayList printParams = new ArrayList();
             // Report values are passed as name|value strings.
-            a1.Add(string.Format("{0}|{1}", "tm1", tm1));
-            a1.Add(string.Format("{0}|{1}", "tm2", this.Text));
-            a1.Add(string.Format("{0}|{1}", "ml", ml));
-            a1.Add(string.Format("{0}|{1}", "mm", mm));
-            a1.Add(string.Format("{0}|{1}", "mr", mr));
-            a1.Add(string.Format("{0}|{1}", "bl", bl));
-            a1.Add(string.Format("{0}|{1}", "br", br));
+            printParams.Add(string.Format("{0}|{1}", "tm1", tm1));
+            printParams.Add(string.Format("{0}|{1}", "tm2", this.Text));
+            printParams.Add(string.Format("{0}|{1}", "ml", ml));
+            printParams.Add(string.Format("{0}|{1}", "mm", mm));
+            printParams.Add(string.Format("{0}|{1}", "mr", mr));
+            printParams.Add(string.Format("{0}|{1}", "bl", bl));
+            printParams.Add(string.Format("{0}|{1}", "br", br));
             if (AppSettings.PrintLogo == 1)
             {
                 bm = "file:///" + AppSettings.AppPath + AppSettings.PrintLogoFilename;
-                a1.Add("bm|" + bm);
+                printParams.Add("bm|" + bm);
             }
-            FrmRptPrint g = new FrmRptPrint(ds, dt.TableName, a1, dt.TableName);
-            g.Show();
+            FrmRptPrint printForm = new FrmRptPrint(ds, dt.TableName, printParams, dt.TableName);
+            printForm.Show();
         }
 
         private void 打印报表仅数量ToolStripMenuItem_Click(object sender, EventArgs e)

@@ -116,11 +116,11 @@ namespace Production.UI
 						
 						if(s[1].IndexOf("~")!=-1)
 						{
-							string[] s1=s[1].Split(AppHelper.ch_gsmc);
+							string[] companyNames=s[1].Split(AppHelper.ch_gsmc);
 
-							foreach(string s2 in s1)
+							foreach(string companyName in companyNames)
 							{
-								tsb_Gsmc.Items.Add(s2);
+								tsb_Gsmc.Items.Add(companyName);
 							}
 						}
 						else
