@@ -386,13 +386,13 @@ namespace AppData
         public static bool Exist(string sqlStr)
         {
             OpenConnection();
-            object obj = null;
+            object count = null;
             if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 using (OleDbCommand oleCmd = AppConfig.oleCn.CreateCommand())
                 {
                     oleCmd.CommandText = sqlStr;
-                    obj = oleCmd.ExecuteScalar();
+                    count = oleCmd.ExecuteScalar();
                 }
             }
             else
@@ -400,11 +400,11 @@ namespace AppData
                 using (SqlCommand sqlCmd = AppConfig.sqlCn.CreateCommand())
                 {
                     sqlCmd.CommandText = sqlStr;
-                    obj = sqlCmd.ExecuteScalar();
+                    count = sqlCmd.ExecuteScalar();
                 }
 
             }
-            if (Convert.ToInt32(obj) == 0)
+            if (Convert.ToInt32(count) == 0)
             {
                 GC.Collect();
                 return false;
@@ -2068,7 +2068,7 @@ namespace AppData
         /// <returns></returns>
         public static bool isLastRow(string stRow)
         {
-            bool flag = true;
+            bool isLast = true;
             char[] delimiter = { '|' };
             string[] stArray;
             stArray = stRow.Split(delimiter);
@@ -2077,7 +2077,7 @@ namespace AppData
                 OleDbDataReader reader = Sub.GetOleDbReader(string.Format("select top 1 st from tb_05b where i02={0} and left(st,len(st)-1) >'{1}' and i99=0 order by st", Convert.ToInt32(stArray[7].ToString()), stArray[0].ToString()));
                 if (reader.Read())
                 {
-                    flag = false;
+                    isLast = false;
                 }
                 reader.Close();
             }
@@ -2086,13 +2086,13 @@ namespace AppData
                 SqlDataReader reader = Sub.GetSqlReader(string.Format("select top 1 st from tb_05b where i02={0} and left(st,len(st)-1) >'{1}' and i99=0 order by st", Convert.ToInt32(stArray[7].ToString()), stArray[0].ToString()));
                 if (reader.Read())
                 {
-                    flag = false;
+                    isLast = false;
                 }
                 reader.Close();
             }
             CloseTempDb();
             GC.Collect();
-            return flag;
+            return isLast;
         }
         /// <summary>
         /// 是否首行库存
@@ -2101,7 +2101,7 @@ namespace AppData
         /// <returns></returns>
         public static bool isFirstRow(string stRow)
         {
-            bool flag = true;
+            bool isFirst = true;
             char[] delimiter = { '|' };
             string[] stArray;
             stArray = stRow.Split(delimiter);
@@ -2110,7 +2110,7 @@ namespace AppData
                 OleDbDataReader reader = Sub.GetOleDbReader(string.Format("select top 1 st from tb_05b where i02={0} and left(st,len(st)-1) <'{1}' and i99=0 order by st", Convert.ToInt32(stArray[7].ToString()), stArray[0].ToString()));
                 if (reader.Read())
                 {
-                    flag = false;
+                    isFirst = false;
                 }
                 reader.Close();
             }
@@ -2119,13 +2119,13 @@ namespace AppData
                 SqlDataReader reader = Sub.GetSqlReader(string.Format("select top 1 st from tb_05b where i02={0} and left(st,len(st)-1) <'{1}' and i99=0 order by st", Convert.ToInt32(stArray[7].ToString()), stArray[0].ToString()));
                 if (reader.Read())
                 {
-                    flag = false;
+                    isFirst = false;
                 }
                 reader.Close();
             }
             CloseTempDb();
             GC.Collect();
-            return flag;
+            return isFirst;
         }
         public static string GetStRow(int hpID, string currentSt, int QorH)
         {
