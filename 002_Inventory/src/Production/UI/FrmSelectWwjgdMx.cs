@@ -110,15 +110,15 @@ namespace Production.UI
         /// </summary>
         public static void setDbtocmb(String sqlstr, ComboBox cmb)
         {//加载下拉框数据
-            ArrayList arrayList = new ArrayList();
-            arrayList = dbSub.GetStrLst(sqlstr);//获取下拉框内容
+            ArrayList items = new ArrayList();
+            items = dbSub.GetStrLst(sqlstr);//获取下拉框内容
 
             cmb.Items.Clear();
-            if (arrayList.Count > 0)
+            if (items.Count > 0)
             {
-                for (int i = 0; i < arrayList.Count; i++)
+                for (int i = 0; i < items.Count; i++)
                 {
-                    cmb.Items.Add(arrayList[i].ToString());
+                    cmb.Items.Add(items[i].ToString());
                 }
             }
 
@@ -338,30 +338,30 @@ namespace Production.UI
             }
 
             //自定义表头
-            string ss = "";
+            string columnSetup = "";
             // Headers of the five line custom columns are stored in one tb_07 row keyed by i99
             // 1901, as name and flag pairs. A flag of '1' shows the column.
-            ss = dbSub.GetOneStr("select s01 from tb_07 where i99=1901");
+            columnSetup = dbSub.GetOneStr("select s01 from tb_07 where i99=1901");
             // When nothing is stored yet, a default with five visible columns is written. An
             // existing row for key 1901 only gets s01, so a single row is kept.
-            if (string.IsNullOrEmpty(ss))
+            if (string.IsNullOrEmpty(columnSetup))
             {
-                ss = "自定义一|1|自定义二|1|自定义三|1|自定义四|1|自定义五|1";
+                columnSetup = "自定义一|1|自定义二|1|自定义三|1|自定义四|1|自定义五|1";
                 ArrayList sl = new ArrayList();
-                sl.Add(string.Format(dbSub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s01='{0}' where i99=1901" : "insert into tb_07 (s01,i99) values ('{0}',1901)", ss));
+                sl.Add(string.Format(dbSub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s01='{0}' where i99=1901" : "insert into tb_07 (s01,i99) values ('{0}',1901)", columnSetup));
                 dbSub.ExeSqlNonQuery(sl);
             }
             // Split by AppSettings.ch, the stored text must give at least ten parts: even
             // positions are headers and odd positions are visibility flags. Fewer parts throw on
             // the indexing below.
-            string[] sz = ss.Trim().Split(AppSettings.ch);
-            Dgv.Columns["dgvMx_s01"].HeaderText = sz[0].Trim();
-            Dgv.Columns["dgvMx_s02"].HeaderText = sz[2].Trim();
-            Dgv.Columns["dgvMx_s03"].HeaderText = sz[4].Trim();
-            Dgv.Columns["dgvMx_s04"].HeaderText = sz[6].Trim();
-            Dgv.Columns["dgvMx_s05"].HeaderText = sz[8].Trim();
+            string[] columnFields = columnSetup.Trim().Split(AppSettings.ch);
+            Dgv.Columns["dgvMx_s01"].HeaderText = columnFields[0].Trim();
+            Dgv.Columns["dgvMx_s02"].HeaderText = columnFields[2].Trim();
+            Dgv.Columns["dgvMx_s03"].HeaderText = columnFields[4].Trim();
+            Dgv.Columns["dgvMx_s04"].HeaderText = columnFields[6].Trim();
+            Dgv.Columns["dgvMx_s05"].HeaderText = columnFields[8].Trim();
 
-            if (sz[1].Trim() == "1")
+            if (columnFields[1].Trim() == "1")
             {
                 Dgv.Columns["dgvMx_s01"].Visible = true;
             }
@@ -369,7 +369,7 @@ namespace Production.UI
             {
                 Dgv.Columns["dgvMx_s01"].Visible = false;
             }
-            if (sz[3].Trim() == "1")
+            if (columnFields[3].Trim() == "1")
             {
                 Dgv.Columns["dgvMx_s02"].Visible = true;
             }
@@ -378,7 +378,7 @@ namespace Production.UI
                 Dgv.Columns["dgvMx_s02"].Visible = false;
             }
 
-            if (sz[5].Trim() == "1")
+            if (columnFields[5].Trim() == "1")
             {
                 Dgv.Columns["dgvMx_s03"].Visible = true;
             }
@@ -386,7 +386,7 @@ namespace Production.UI
             {
                 Dgv.Columns["dgvMx_s03"].Visible = false;
             }
-            if (sz[7].Trim() == "1")
+            if (columnFields[7].Trim() == "1")
             {
                 Dgv.Columns["dgvMx_s04"].Visible = true;
             }
@@ -394,7 +394,7 @@ namespace Production.UI
             {
                 Dgv.Columns["dgvMx_s04"].Visible = false;
             }
-            if (sz[9].Trim() == "1")
+            if (columnFields[9].Trim() == "1")
             {
                 Dgv.Columns["dgvMx_s05"].Visible = true;
             }
@@ -1308,7 +1308,7 @@ namespace Production.UI
         private void bt_add_Click(object sender, EventArgs e)
         {
             DataGridView dgv = Dgv;
-            ArrayList al = new ArrayList();
+            ArrayList selectedLines = new ArrayList();
             bool bOk = true;
             foreach (DataGridViewRow dr in dgv.Rows)
             {
@@ -1337,20 +1337,20 @@ namespace Production.UI
                             dr.Cells["dsl"].EditedFormattedValue.ToString(),
                             dr.Cells["ywc"].EditedFormattedValue.ToString(),
                             dr.Cells["kcs"].EditedFormattedValue.ToString());
-                        al.Add(str_return);
+                        selectedLines.Add(str_return);
                     }
                 }
             }
             // All ticked lines go to the receiver in a single call. With none ticked, the user is
             // prompted instead.
-            if (al.Count > 0)
+            if (selectedLines.Count > 0)
             {
                 if (bOk)
                 {
-                    e_return_select_lst(al);
+                    e_return_select_lst(selectedLines);
                 }
             }
-            if (al.Count <= 0)
+            if (selectedLines.Count <= 0)
             {
                 MessageBox.Show("请先在想要添加的货品前面打上勾！", "小提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
