@@ -27,13 +27,13 @@ namespace Inventory
         {
             string exe = typeof(Program).Assembly.Location;
             Configuration cfg = ConfigurationManager.OpenExeConfiguration(exe);
-            Func<string, string, string> set = (k, d) => cfg.AppSettings.Settings[k]?.Value ?? d;
-            AppSettings.CnDbType = Convert.ToInt32(set("CnDbType", "1"));
+            Func<string, string, string> setting = (k, d) => cfg.AppSettings.Settings[k]?.Value ?? d;
+            AppSettings.CnDbType = Convert.ToInt32(setting("CnDbType", "1"));
             AppSettings.cnStr = cfg.ConnectionStrings.ConnectionStrings["inventory"].ConnectionString;
-            AppSettings.AppPath = set("AppPath", Path.GetDirectoryName(exe) + Path.DirectorySeparatorChar);
-            AppSettings.SoftTitle = set("SoftTitle", "");
-            AppSettings.softSb = set("softSb", "");
-            AppSettings.zbMc = set("zbMc", "");
+            AppSettings.AppPath = setting("AppPath", Path.GetDirectoryName(exe) + Path.DirectorySeparatorChar);
+            AppSettings.SoftTitle = setting("SoftTitle", "");
+            AppSettings.softSb = setting("softSb", "");
+            AppSettings.zbMc = setting("zbMc", "");
             AppSettings.IsTrial = 1;
             belbenor.App.getusername2();
         }
