@@ -18,7 +18,7 @@ public partial class BomListBuilder
             P9Exec(l);
             l.Clear();
         }
-        P9SaveCrk(danId, jclx, ysdh, xgdw, danLx, jbr, bz, rq, scdh, ddhm, isCbjck, "-", rows);
+        SaveStockSlip(danId, jclx, ysdh, xgdw, danLx, jbr, bz, rq, scdh, ddhm, isCbjck, "-", rows);
         P9Add(l, "update tb_05 set d04=@p0,d07=@p1,d02=@p2,s10=@p3,i02=@p4 where s01=@p5", zkl, ysje, xsje, jsfs ?? "", jsfs == "零付款结算" || jsfs == "按实付款结算" ? 1 : 0, danId);
         P9Exec(l);
         if (old.Count > 0) AppData.Sub.RecalcStockDetail(old, true, 0);

@@ -13,7 +13,7 @@ namespace Inventory.Tests
     {
         public CompletionCostAndWageTests(Database db) { }
 
-        // 审核过的生产单：表头/明细按 P9SaveSc 写法、审核置 i01=1 与 s08，工序分析由审核时的 pass_scd 生成
+        // 审核过的生产单：表头/明细按 SaveProductionSlip 写法、审核置 i01=1 与 s08，工序分析由审核时的 pass_scd 生成
         static string Order(string bm, decimal sl, decimal dj)
         {
             string dh = "SC" + bm, st = "B" + DateTime.Today.ToString("yyyyMMdd") + bm;
