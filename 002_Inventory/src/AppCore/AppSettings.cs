@@ -35,7 +35,7 @@ namespace AppCore
         public class Progress { public int min, max, cur; }
 
         // 数据库连接
-        public static int CnDbType = 1;
+        public static int CnDbType = MiNiPb.DataModel.DbType.SqlServer;
         public static string cnStr = "";
         // OleDb 连接用到时才建（Mono 没有 OleDb，SQL Server 方式不用它）
         static OleDbConnection _oleCn, _oleCnTemp;
