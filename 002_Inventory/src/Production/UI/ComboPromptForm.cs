@@ -50,10 +50,10 @@ namespace Production.UI
 
         private void btCancel_Click(object sender, EventArgs e)
         {
-            ArrayList s = new ArrayList();
-            s.Add("cancel");
+            ArrayList result = new ArrayList();
+            result.Add("cancel");
             // The event is raised without a null check, so a subscriber must be attached first.
-            event_Fh(s);
+            event_Fh(result);
             this.Close();
         }
 
@@ -66,9 +66,9 @@ namespace Production.UI
                 MessageBox.Show("选择项不能为空，请检查！", "小提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            ArrayList s = new ArrayList();
-            s.Add(cmbSelect.Text);
-            event_Fh(s);
+            ArrayList result = new ArrayList();
+            result.Add(cmbSelect.Text);
+            event_Fh(result);
             this.Close();
         }
 
