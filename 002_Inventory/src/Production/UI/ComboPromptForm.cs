@@ -21,7 +21,6 @@ namespace Production.UI
         private Button btOk;
         private Button btCancel;
 
-        // Events
         public event SelectionHandler event_Fh;
 
         private ArrayList csLst = new ArrayList();
