@@ -238,7 +238,7 @@ namespace MivoVex.UI
                 dt02 = System.Convert.ToDateTime(_cs[26].ToString()).ToString("yyyy-MM-dd");
                 dt03 = System.Convert.ToDateTime(_cs[27].ToString()).ToString("yyyy-MM-dd");
 
-                ArrayList sArr = new ArrayList();
+                ArrayList sqlList = new ArrayList();
                 if (_lx == 1)
                 {
 
@@ -246,7 +246,7 @@ namespace MivoVex.UI
                     // repeats dt02, and dt05 is dt02 minus one day, so a loan date on the 1st
                     // gives the last day of the previous month. d05 repeats the amount d01, and
                     // itdt and updt both get the current time.
-                    sArr.Add(string.Format("insert into tb_300 (s01,s02,s03,s04,s05,s06,s07,s08,s09,s10,s11,s12,s13,s14,s15,s16,s17,s18,s19,s20,d01,d02,d10,dt01,dt02,dt03,itdt,updt,st,dt04,dt05,d05) values ('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}','{11}','{12}','{13}','{14}','{15}','{16}','{17}','{18}','{19}',{20},{21},{22},{23}{24}{23},{23}{25}{23},{23}{26}{23},{23}{27}{23},{23}{28}{23},'{29}',{23}{30}{23},{23}{31}{23},{32})",
+                    sqlList.Add(string.Format("insert into tb_300 (s01,s02,s03,s04,s05,s06,s07,s08,s09,s10,s11,s12,s13,s14,s15,s16,s17,s18,s19,s20,d01,d02,d10,dt01,dt02,dt03,itdt,updt,st,dt04,dt05,d05) values ('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}','{11}','{12}','{13}','{14}','{15}','{16}','{17}','{18}','{19}',{20},{21},{22},{23}{24}{23},{23}{25}{23},{23}{26}{23},{23}{27}{23},{23}{28}{23},'{29}',{23}{30}{23},{23}{31}{23},{32})",
                         s01, s02, s03, s04, s05, s06, s07, s08, s09, s10, s11, s12, s13, s14, s15, s16, s17, s18, s19, s20, d01, d02, d10, dll.Pub.dateStr, dt01, dt02, dt03, System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), st, dt02, System.DateTime.Parse(dt02).AddDays(-1).ToString("yyyy-MM-dd"), d01));
                 }
                 else
@@ -256,13 +256,13 @@ namespace MivoVex.UI
                     os01 = SqlStr(_cs[2].ToString());
                     // s15 and s16 are never written here, so editing keeps the review fields as
                     // they were. itdt also stays unchanged, and only updt gets the new time.
-                    sArr.Add(string.Format("update tb_300 set s01='{0}',s02='{1}',s03='{2}',s04='{3}',s05='{4}',s06='{5}',s07='{6}',s08='{7}',s09='{8}',s10='{9}',s11='{10}',s12='{11}',s13='{12}',s14='{13}',s17='{14}',s18='{15}',s19='{16}',s20='{17}',d01={18},d02={19},d10={20},dt01={21}{22}{21},dt02={21}{23}{21},dt03={21}{24}{21},updt={21}{25}{21},st='{26}',dt04={21}{27}{21},dt05={21}{28}{21},d05={18} where s01='{29}'",
+                    sqlList.Add(string.Format("update tb_300 set s01='{0}',s02='{1}',s03='{2}',s04='{3}',s05='{4}',s06='{5}',s07='{6}',s08='{7}',s09='{8}',s10='{9}',s11='{10}',s12='{11}',s13='{12}',s14='{13}',s17='{14}',s18='{15}',s19='{16}',s20='{17}',d01={18},d02={19},d10={20},dt01={21}{22}{21},dt02={21}{23}{21},dt03={21}{24}{21},updt={21}{25}{21},st='{26}',dt04={21}{27}{21},dt05={21}{28}{21},d05={18} where s01='{29}'",
                         s01, s02, s03, s04, s05, s06, s07, s08, s09, s10, s11, s12, s13, s14, s17, s18, s19, s20, d01, d02, d10, dll.Pub.dateStr, dt01, dt02, dt03, System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), st, dt02, System.DateTime.Parse(dt02).AddDays(-1).ToString("yyyy-MM-dd"), os01));
                     // Logs the edit as "old->new" number with the operator's name. It is queued in
                     // the same list as the update.
-                    sArr.Add(string.Format("insert into tb_99 (s01,s02,s03) values ('{0}','{1}','{2}')", "修改单据", string.Format("{0}->{1}", os01, s01), SqlStr(dll.Pub.PubCzy.Name)));
+                    sqlList.Add(string.Format("insert into tb_99 (s01,s02,s03) values ('{0}','{1}','{2}')", "修改单据", string.Format("{0}->{1}", os01, s01), SqlStr(dll.Pub.PubCzy.Name)));
                 }
-                if (dll.Sub.ExeSqlNonQuery(sArr) == 1)
+                if (dll.Sub.ExeSqlNonQuery(sqlList) == 1)
                     rs = 1;
             }
             return rs;
@@ -677,17 +677,17 @@ namespace MivoVex.UI
         private void btn_print_Click(object sender, EventArgs e)
         {
             Boolean issx = false;
-            string msx = "";
+            string message = "";
             // Printing is refused while s15 is "-", meaning the voucher has not been reviewed.
             if (cmbS15.Text == "-")
             {
                 issx = true;
-                msx = "单据还没有审核，表示单据还没有正式生效，不允许打印！";
+                message = "单据还没有审核，表示单据还没有正式生效，不允许打印！";
             }
             if (issx == false)
                 this.PrintDanNew("jkd.frx");
             else
-                MessageBox.Show(msx, "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(message, "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         private void cmbS04_SelectedIndexChanged(object sender, EventArgs e)
