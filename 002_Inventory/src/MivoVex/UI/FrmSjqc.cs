@@ -28,48 +28,48 @@ namespace MivoVex.UI
                 return;
             }
 
-            ArrayList al = new ArrayList();
+            ArrayList deleteSqls = new ArrayList();
             if (this.chkDkd.Checked)
             {
                 // Each ticked box deletes one d10 value of tb_500, so ticking both this box and
                 // chkDkskd empties the table.
-                al.Add("delete from tb_500 where d10=0");
+                deleteSqls.Add("delete from tb_500 where d10=0");
             }
             if (this.chkDkskd.Checked)
             {
-                al.Add("delete from tb_500 where d10=1");
+                deleteSqls.Add("delete from tb_500 where d10=1");
             }
             if (this.chkDksxd.Checked)
             {
                 // Deletes every row of tb_600, with no filter.
-                al.Add("delete from tb_600");
+                deleteSqls.Add("delete from tb_600");
             }
             if (this.chkJkd.Checked)
             {
-                al.Add("delete from tb_300 where d10=0");
+                deleteSqls.Add("delete from tb_300 where d10=0");
             }
             if (this.chkJkhkd.Checked)
             {
-                al.Add("delete from tb_300 where d10=1");
+                deleteSqls.Add("delete from tb_300 where d10=1");
             }
             if (this.chkJkfxd.Checked)
             {
-                al.Add("delete from tb_400");
+                deleteSqls.Add("delete from tb_400");
             }
             if (this.chkDkkh.Checked)
             {
-                al.Add("delete from tb_900 where d10=0");
+                deleteSqls.Add("delete from tb_900 where d10=0");
             }
             if (this.chkJkkh.Checked)
             {
-                al.Add("delete from tb_900 where d10=1");
+                deleteSqls.Add("delete from tb_900 where d10=1");
             }
             // With nothing ticked, nothing is sent to the database.
-            if (al.Count > 0)
+            if (deleteSqls.Count > 0)
             {
                 // All ticked statements go in one call; the form closes only when it returns 1,
                 // otherwise it stays open with the boxes still ticked.
-                if (Sub.ExeSqlNonQuery(al) == 1)
+                if (Sub.ExeSqlNonQuery(deleteSqls) == 1)
                 {
                     MessageBox.Show("数据删除成功！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     Close();
