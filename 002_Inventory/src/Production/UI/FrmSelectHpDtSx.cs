@@ -107,18 +107,18 @@ namespace Production.UI
                     { }
                     else
                     {
-                        bool bl = false;
+                        bool matches = false;
                         // An empty keyword keeps every row. Otherwise the match is a
                         // case-insensitive substring test against any of the row's shown values.
                         if (string.IsNullOrEmpty(cmbKey.Text.Trim()))
-                        { bl = true; }
+                        { matches = true; }
                         else
                         {
                             if (s_zdy1.ToUpper().IndexOf(cmbKey.Text.Trim().ToUpper()) != -1)
-                            { bl = true; }
+                            { matches = true; }
                         }
 
-                        if (bl)
+                        if (matches)
                         {
                             // Cells are added in column order z1, z2, z3, sl, cmdAdd. A column
                             // inserted in the designer must get its cell here, and in the two
@@ -151,18 +151,18 @@ namespace Production.UI
                             { }
                             else
                             {
-                                bool bl = false;
+                                bool matches = false;
                                 if (string.IsNullOrEmpty(cmbKey.Text.Trim()))
-                                { bl = true; }
+                                { matches = true; }
                                 else
                                 {
                                     if (s_zdy1.ToUpper().IndexOf(cmbKey.Text.Trim().ToUpper()) != -1)
-                                    { bl = true; }
+                                    { matches = true; }
                                     if (s_zdy2.ToUpper().IndexOf(cmbKey.Text.Trim().ToUpper()) != -1)
-                                    { bl = true; }
+                                    { matches = true; }
                                 }
 
-                                if (bl)
+                                if (matches)
                                 {
                                     DataGridViewRow row = new DataGridViewRow();
                                     DataGridViewCell c = null;
@@ -188,20 +188,20 @@ namespace Production.UI
                                 { }
                                 else
                                 {
-                                    bool bl = false;
+                                    bool matches = false;
                                     if (string.IsNullOrEmpty(cmbKey.Text.Trim()))
-                                    { bl = true; }
+                                    { matches = true; }
                                     else
                                     {
                                         if (s_zdy1.ToUpper().IndexOf(cmbKey.Text.Trim().ToUpper()) != -1)
-                                        { bl = true; }
+                                        { matches = true; }
                                         if (s_zdy2.ToUpper().IndexOf(cmbKey.Text.Trim().ToUpper()) != -1)
-                                        { bl = true; }
+                                        { matches = true; }
                                         if (s_zdy3.ToUpper().IndexOf(cmbKey.Text.Trim().ToUpper()) != -1)
-                                        { bl = true; }
+                                        { matches = true; }
                                     }
 
-                                    if (bl)
+                                    if (matches)
                                     {
                                         DataGridViewRow row = new DataGridViewRow();
                                         DataGridViewCell c = null;
