@@ -8,9 +8,9 @@ public partial class BomListBuilder
     public static void KeepNewRowValues(DataGridView dgv)
     {
         foreach (DataGridViewColumn c in dgv.Columns) if (c is DataGridViewTextBoxColumn) c.CellTemplate = new NewRowCell();
-        bool b = dgv.AllowUserToAddRows;
+        bool allowAdd = dgv.AllowUserToAddRows;
         dgv.AllowUserToAddRows = false;
-        dgv.AllowUserToAddRows = b;
+        dgv.AllowUserToAddRows = allowAdd;
     }
 
     // 新行的值按表格、列存放（Mono 失焦时会重建新行）
