@@ -55,34 +55,34 @@ public partial class BomListBuilder
             // The need includes what earlier order lines or component expansions already recorded.
             // For example, 10 ordered plus 3 already listed gives 13. Against 4 in stock, the
             // shortfall is 9.
-            decimal a1 = _dgsl + _yj;
-            _cha = a1 - _kcsl;
+            decimal _xq = _dgsl + _yj;
+            _cha = _xq - _kcsl;
 
             // Read the accumulated amount before rewriting the entry, because the rewrite
             // overwrites that amount with the new total.
-            bool flag = false;
+            bool inList = false;
             for (int r = 0; r < list.Count; r++)
             {
                 string[] tsa = list[r].Trim().Split(AppSettings.ch);
                 if (Convert.ToInt32(tsa[0].Trim()) == _id)
                 {
                     // Replacing the entry in place keeps its original position in the list, and
-                    // the running total of the id moves to a1.
-                    list[r] = string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}", _id.ToString(), a1, _kcsl, _bm, _pm, _gg, _dw, _flag_bom, _flag_gx);
-                    flag = true;
+                    // the running total of the id moves to _xq.
+                    list[r] = string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}", _id.ToString(), _xq, _kcsl, _bm, _pm, _gg, _dw, _flag_bom, _flag_gx);
+                    inList = true;
                     break;
                 }
             }
-            if (!flag)
+            if (!inList)
             {
-                list.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}", _id.ToString(), a1, _kcsl, _bm, _pm, _gg, _dw, _flag_bom, _flag_gx));
+                list.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}", _id.ToString(), _xq, _kcsl, _bm, _pm, _gg, _dw, _flag_bom, _flag_gx));
             }
 
             #region bom操作
 
             // Components are expanded only when the combined need exceeds stock and the item is
             // flagged as having a bill of materials. Covered items add nothing below them.
-            if (a1 > _kcsl && _flag_bom == 1)
+            if (_xq > _kcsl && _flag_bom == 1)
             {
                 // Each row of tb_04 with i01 equal to the parent gives one component (i02) and its
                 // usage per parent unit (d01).
@@ -118,7 +118,7 @@ public partial class BomListBuilder
                     // the multiplier for the next level down.
                     _chaz = _fyl - Math.Max(_yjz, _kcslz);
 
-                    bool flagz = false;
+                    bool inListz = false;
                     for (int r = 0; r < list.Count; r++)
                     {
                         string[] tsa = list[r].Trim().Split(AppSettings.ch);
@@ -128,11 +128,11 @@ public partial class BomListBuilder
                             // already included in _fyl, so it is not added twice.
                             _yjz = _fyl;
                             list[r] = string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}", _idz.ToString(), _yjz, _kcslz.ToString(), _bmz, _pmz, _ggz, _dwz, _flagz_bom, _flagz_gx);
-                            flagz = true;
+                            inListz = true;
                             break;
                         }
                     }
-                    if (!flagz)
+                    if (!inListz)
                     {
                         list.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}", _idz.ToString(), _fyl, _kcslz.ToString(), _bmz, _pmz, _ggz, _dwz, _flagz_bom, _flagz_gx));
                     }
@@ -169,7 +169,7 @@ public partial class BomListBuilder
                             _fyl1 = _chaz * _ylz1 + _yjz1;
                             _chaz1 = _fyl1 - Math.Max(_yjz1, _kcslz1);
 
-                            bool flagz1 = false;
+                            bool inListz1 = false;
                             for (int r = 0; r < list.Count; r++)
                             {
                                 string[] tsa = list[r].Trim().Split(AppSettings.ch);
@@ -177,11 +177,11 @@ public partial class BomListBuilder
                                 {
                                     _yjz1 = _fyl1;
                                     list[r] = string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}", _idz1.ToString(), _yjz1, _kcslz1, _bmz1, _pmz1, _ggz1, _dwz1, _flagz1_bom, _flagz1_gx);
-                                    flagz1 = true;
+                                    inListz1 = true;
                                     break;
                                 }
                             }
-                            if (!flagz1)
+                            if (!inListz1)
                             {
                                 list.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}", _idz1.ToString(), _fyl1, _kcslz1, _bmz1, _pmz1, _ggz1, _dwz1, _flagz1_bom, _flagz1_gx));
                             }
@@ -220,7 +220,7 @@ public partial class BomListBuilder
                                     _fyl1z1 = _chaz1 * _ylz1z1 + _yjz1z1;
                                     _chaz1z1 = _fyl1z1 - Math.Max(_yjz1z1, _kcslz1z1);
 
-                                    bool flagz1z1 = false;
+                                    bool inListz1z1 = false;
                                     for (int r = 0; r < list.Count; r++)
                                     {
                                         string[] tsa = list[r].Trim().Split(AppSettings.ch);
@@ -228,11 +228,11 @@ public partial class BomListBuilder
                                         {
                                             _yjz1z1 = _fyl1z1;
                                             list[r] = string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}", _idz1z1.ToString(), _yjz1z1, _kcslz1z1.ToString(), _bmz1z1, _pmz1z1, _ggz1z1, _dwz1z1, _flagz1z1_bom, _flagz1z1_gx);
-                                            flagz1z1 = true;
+                                            inListz1z1 = true;
                                             break;
                                         }
                                     }
-                                    if (!flagz1z1)
+                                    if (!inListz1z1)
                                     {
                                         list.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}", _idz1z1.ToString(), _fyl1z1, _kcslz1z1.ToString(), _bmz1z1, _pmz1z1, _ggz1z1, _dwz1z1, _flagz1z1_bom, _flagz1z1_gx));
                                     }
@@ -271,7 +271,7 @@ public partial class BomListBuilder
                                             _fyl11 = _chaz1z1 * _yl11 + _yj11;
                                             _cha11 = _fyl11 - Math.Max(_yj11, _kcsl11);
 
-                                            bool flag11 = false;
+                                            bool inList11 = false;
                                             for (int r = 0; r < list.Count; r++)
                                             {
                                                 string[] tsa = list[r].Trim().Split(AppSettings.ch);
@@ -279,11 +279,11 @@ public partial class BomListBuilder
                                                 {
                                                     _yj11 = _fyl11;
                                                     list[r] = string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}", _id11.ToString(), _yj11, _kcsl11.ToString(), _bm11, _pm11, _gg11, _dw11, _flag11_bom, _flag11_gx);
-                                                    flag11 = true;
+                                                    inList11 = true;
                                                     break;
                                                 }
                                             }
-                                            if (!flag11)
+                                            if (!inList11)
                                             {
                                                 list.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}", _id11.ToString(), _fyl11, _kcsl11.ToString(), _bm11, _pm11, _gg11, _dw11, _flag11_bom, _flag11_gx));
                                             }
@@ -323,7 +323,7 @@ public partial class BomListBuilder
                                                     _fyl111 = _cha11 * _yl111 + _yj111;
                                                     _cha111 = _fyl111 - _kcsl111;
 
-                                                    bool flag111 = false;
+                                                    bool inList111 = false;
                                                     for (int r = 0; r < list.Count; r++)
                                                     {
                                                         string[] tsa = list[r].Trim().Split(AppSettings.ch);
@@ -331,11 +331,11 @@ public partial class BomListBuilder
                                                         {
                                                             _yj111 = _fyl111;
                                                             list[r] = string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}", _id111.ToString(), _yj111, _kcsl111.ToString(), _bm111, _pm111, _gg111, _dw111, _flag111_bom, _flag111_gx);
-                                                            flag111 = true;
+                                                            inList111 = true;
                                                             break;
                                                         }
                                                     }
-                                                    if (!flag111)
+                                                    if (!inList111)
                                                     {
                                                         list.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}", _id111.ToString(), _fyl111, _kcsl111.ToString(), _bm111, _pm111, _gg111, _dw111, _flag111_bom, _flag111_gx));
                                                     }
