@@ -1787,7 +1787,6 @@ namespace AppData
         /// <returns></returns>
         public static string GetNewDanIDbyTbName(DateTime Dt, string Qz, int _iJclx, int MorD, string _sTbName)
         {
-            string ret;
             string strSMM = Dt.ToString("yyMM");
             int intNewD = 0;
             string tmp = "-1";
@@ -1807,8 +1806,7 @@ namespace AppData
                 tmp = "0";
             }
             intNewD = Convert.ToInt32(tmp) + 1;
-            ret = Qz + Dt.ToString("yyMMdd") + intNewD.ToString("0000");
-            return ret;
+            return Qz + Dt.ToString("yyMMdd") + intNewD.ToString("0000");
         }
         /// <summary>
         /// 获得单据11位ID
@@ -1819,7 +1817,6 @@ namespace AppData
         /// <returns></returns>
         public static string GetNewDanID(DateTime Dt, string Qz, int Jclx, int MorD)
         {
-            string ret;
             string strSMM = Dt.ToString("yyMM");
             string strSMMdd = Dt.ToString("yyMMdd");
             int intNewD = 0;
@@ -1853,8 +1850,7 @@ namespace AppData
                 tmp = "0";
             }
             intNewD = Convert.ToInt32(tmp) + 1;
-            ret = Qz + Dt.ToString("yyMMdd") + intNewD.ToString("0000");
-            return ret;
+            return Qz + Dt.ToString("yyMMdd") + intNewD.ToString("0000");
         }
         /// <summary>
         ///生产质押页面 获得单据11位ID
@@ -1865,7 +1861,6 @@ namespace AppData
         /// <returns></returns>
         public static string GetNewSctzDanID(DateTime Dt, string Qz, int MorD)
         {
-            string ret;
             string strSMM = Dt.ToString("yyMM");
             int intNewD = 0;
             string tmp = "-1";
@@ -1885,8 +1880,7 @@ namespace AppData
                 tmp = "0";
             }
             intNewD = Convert.ToInt32(tmp) + 1;
-            ret = Qz + Dt.ToString("yyMMdd") + intNewD.ToString("0000");
-            return ret;
+            return Qz + Dt.ToString("yyMMdd") + intNewD.ToString("0000");
         }
         /// <summary>
         /// 生产制作页面 获得单据11位ID
@@ -1897,7 +1891,6 @@ namespace AppData
         /// <returns></returns>
         public static string GetNewSczzDanID(DateTime Dt, string Qz, int MorD)
         {
-            string ret;
             string strSMM = Dt.ToString("yyMM");
             int intNewD = 0;
             string tmp = "-1";
@@ -1931,8 +1924,7 @@ namespace AppData
                 tmp = "0";
             }
             intNewD = Convert.ToInt32(tmp) + 1;
-            ret = Qz + Dt.ToString("yyMMdd") + intNewD.ToString("0000");
-            return ret;
+            return Qz + Dt.ToString("yyMMdd") + intNewD.ToString("0000");
         }
         /// <summary>
         /// 序列单据ID
@@ -1943,7 +1935,6 @@ namespace AppData
         /// <returns></returns>
         public static string GetNewKhddDanID(DateTime Dt, string Qz, int MorD)
         {
-            string ret;
             string strSMM = Dt.ToString("yyMM");
             int intNewD = 0;
             DateTime monthFirst = new DateTime(Dt.Year, Dt.Month, 1);
@@ -1963,8 +1954,7 @@ namespace AppData
                 tmp = "0";
             }
             intNewD = Convert.ToInt32(tmp) + 1;
-            ret = Qz + Dt.ToString("yyMMdd") + intNewD.ToString("0000");
-            return ret;
+            return Qz + Dt.ToString("yyMMdd") + intNewD.ToString("0000");
         }
         /// <summary>
         /// 采购申请单ID
@@ -1975,7 +1965,6 @@ namespace AppData
         /// <returns></returns>
         public static string GetNewCgsqdDanID(DateTime Dt, string Qz, int MorD)
         {
-            string ret;
             string strSMM = Dt.ToString("yyMM");
             int intNewD = 0;
             DateTime monthFirst = new DateTime(Dt.Year, Dt.Month, 1);
@@ -1995,8 +1984,7 @@ namespace AppData
                 tmp = "0";
             }
             intNewD = Convert.ToInt32(tmp) + 1;
-            ret = Qz + Dt.ToString("yyMMdd") + intNewD.ToString("0000");
-            return ret;
+            return Qz + Dt.ToString("yyMMdd") + intNewD.ToString("0000");
         }
         /// <summary>
         /// 采购订单--计划单ID
@@ -2007,7 +1995,6 @@ namespace AppData
         /// <returns></returns>
         public static string GetNewCgdd_JhDanID(DateTime Dt, string Qz, int MorD)
         {
-            string ret;
             string strSMM = Dt.ToString("yyMM");
             int intNewD = 0;
             DateTime monthFirst = new DateTime(Dt.Year, Dt.Month, 1);
@@ -2027,8 +2014,7 @@ namespace AppData
                 tmp = "0";
             }
             intNewD = Convert.ToInt32(tmp) + 1;
-            ret = Qz + Dt.ToString("yyMMdd") + intNewD.ToString("0000");
-            return ret;
+            return Qz + Dt.ToString("yyMMdd") + intNewD.ToString("0000");
         }
         /// <summary>
         /// 采购订单单据JD
@@ -2039,7 +2025,6 @@ namespace AppData
         /// <returns></returns>
         public static string GetNewCgddDanID(DateTime Dt, string Qz, int MorD)
         {
-            string ret;
             string strSMM = Dt.ToString("yyMM");
             int intNewD = 0;
             DateTime monthFirst = new DateTime(Dt.Year, Dt.Month, 1);
@@ -2058,8 +2043,7 @@ namespace AppData
                 tmp = "0";
             }
             intNewD = Convert.ToInt32(tmp) + 1;
-            ret = Qz + Dt.ToString("yyMMdd") + intNewD.ToString("0000");
-            return ret;
+            return Qz + Dt.ToString("yyMMdd") + intNewD.ToString("0000");
         }
         /// <summary>
         /// 是否最后一行库存
@@ -2237,7 +2221,6 @@ namespace AppData
         public static string GetJccHzByDt(DateTime dtFrom, DateTime dtTo, string hpid, DataTable dt)
         {
             decimal qczsl = 0, qczje = 0, jhsl = 0, jhje = 0, chsl = 0, chje = 0, jczsl = 0, jczje = 0;
-            string ret = string.Empty;
             string csDt = "B" + dtFrom.ToString("yyyyMMdd"), zzDt = "B" + dtTo.ToString("yyyyMMdd");
             // DataTable expressions know substring and len but not left or right; a sum over no rows is
             // DBNull and counts as 0.
@@ -2250,8 +2233,7 @@ namespace AppData
             chje = sum("sum(d03)", string.Format("i02={0} and (substring(st,1,9)>='{1}' and substring(st,1,9)<='{2}') and substring(st,len(st),1)='0'", hpid, csDt, zzDt));
             jczsl = qczsl + jhsl - chsl;
             jczje = qczje + jhje - chje;
-            ret = string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}", hpid, qczsl, qczje, jhsl, jhje, chsl, chje, jczsl, jczje);
-            return ret;
+            return string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}", hpid, qczsl, qczje, jhsl, jhje, chsl, chje, jczsl, jczje);
         }
         /// <summary>
         /// 获取指定日期的进出存情况
@@ -2653,7 +2635,6 @@ namespace AppData
         /// <returns></returns>
         public static string GetNewDanID_sjwx(DateTime Dt, string Qz, int MorD)
         {
-            string ret;
             string strSMM = "";
             int intNewD = 0;
             string tmp = "";
@@ -2674,8 +2655,7 @@ namespace AppData
                 tmp = "0";
             }
             intNewD = Convert.ToInt32(tmp) + 1;
-            ret = Qz + Dt.ToString("yyMMdd") + intNewD.ToString("0000");
-            return ret;
+            return Qz + Dt.ToString("yyMMdd") + intNewD.ToString("0000");
         }
         #endregion
         #region 补充：调用处用到的查询与免费版计数
