@@ -1789,23 +1789,23 @@ namespace AppData
         {
             string strSMM = Dt.ToString("yyMM");
             int intNewD = 0;
-            string tmp = "-1";
+            string lastSerial = "-1";
             if (MorD == 30)
             {
                 DateTime monthFirst = new DateTime(Dt.Year, Dt.Month, 1);
                 DateTime monthLast = new DateTime(Dt.Year, Dt.Month, 1).AddMonths(1).AddDays(-1);
-                tmp = GetOneStr(string.Format("select max(right(s01,4)) from {0} where (dt01 between {1}{2}{1} and {1}{3}{1}) and len(s01)=12 and s01 like '{4}{5}{4}'", _sTbName, AppConfig.dateStr, monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), AppConfig.likeStr, strSMM));
+                lastSerial = GetOneStr(string.Format("select max(right(s01,4)) from {0} where (dt01 between {1}{2}{1} and {1}{3}{1}) and len(s01)=12 and s01 like '{4}{5}{4}'", _sTbName, AppConfig.dateStr, monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), AppConfig.likeStr, strSMM));
             }
             else if (MorD == 1)
             {
                 strSMM = Dt.ToString("yyMMdd");
-                tmp = GetOneStr(string.Format("select max(right(s01,4)) from {0} where (dt01 between {1}{2}{1} and {1}{3}{1}) and len(s01)=12 and s01 like '{4}{5}{4}'", _sTbName, AppConfig.dateStr, Dt.ToString("yyyy-MM-dd 00:00:00"), Dt.ToString("yyyy-MM-dd 23:59:59"), AppConfig.likeStr, strSMM));
+                lastSerial = GetOneStr(string.Format("select max(right(s01,4)) from {0} where (dt01 between {1}{2}{1} and {1}{3}{1}) and len(s01)=12 and s01 like '{4}{5}{4}'", _sTbName, AppConfig.dateStr, Dt.ToString("yyyy-MM-dd 00:00:00"), Dt.ToString("yyyy-MM-dd 23:59:59"), AppConfig.likeStr, strSMM));
             }
-            if (tmp == string.Empty || tmp.Length != 4)
+            if (lastSerial == string.Empty || lastSerial.Length != 4)
             {
-                tmp = "0";
+                lastSerial = "0";
             }
-            intNewD = Convert.ToInt32(tmp) + 1;
+            intNewD = Convert.ToInt32(lastSerial) + 1;
             return Qz + Dt.ToString("yyMMdd") + intNewD.ToString("0000");
         }
         /// <summary>
@@ -1822,34 +1822,34 @@ namespace AppData
             int intNewD = 0;
             DateTime monthFirst = new DateTime(Dt.Year, Dt.Month, 1);
             DateTime monthLast = new DateTime(Dt.Year, Dt.Month, 1).AddMonths(1).AddDays(-1);
-            string tmp = "-1";
+            string lastSerial = "-1";
             if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 if (MorD == 30)
                 {
-                    tmp = GetOneStr(string.Format("select max(right(s01,4)) from tb_05 where len(s01)=12 and right(st,1)='{0}' and (dt01 between #{1}# and #{2}#) and s01 like '%{3}%'", Jclx, monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
+                    lastSerial = GetOneStr(string.Format("select max(right(s01,4)) from tb_05 where len(s01)=12 and right(st,1)='{0}' and (dt01 between #{1}# and #{2}#) and s01 like '%{3}%'", Jclx, monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
                 }
                 else
                 {
-                    tmp = GetOneStr(string.Format("select max(right(s01,4)) from tb_05 where len(s01)=12 and right(st,1)='{0}' and (dt01 between #{1}# and #{2}#) and s01 like '%{3}%'", Jclx, Dt.ToString("yyyy-MM-dd 00:00:00"), Dt.ToString("yyyy-MM-dd 23:59:59"), strSMMdd));
+                    lastSerial = GetOneStr(string.Format("select max(right(s01,4)) from tb_05 where len(s01)=12 and right(st,1)='{0}' and (dt01 between #{1}# and #{2}#) and s01 like '%{3}%'", Jclx, Dt.ToString("yyyy-MM-dd 00:00:00"), Dt.ToString("yyyy-MM-dd 23:59:59"), strSMMdd));
                 }
             }
             else
             {
                 if (MorD == 30)
                 {
-                    tmp = GetOneStr(string.Format("select max(right(s01,4)) from tb_05 where len(s01)=12 and right(st,1)='{0}' and (dt01 between '{1}' and '{2}') and s01 like '%{3}%'", Jclx, monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
+                    lastSerial = GetOneStr(string.Format("select max(right(s01,4)) from tb_05 where len(s01)=12 and right(st,1)='{0}' and (dt01 between '{1}' and '{2}') and s01 like '%{3}%'", Jclx, monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
                 }
                 else
                 {
-                    tmp = GetOneStr(string.Format("select max(right(s01,4)) from tb_05 where len(s01)=12 and right(st,1)='{0}' and (dt01 between '{1}' and '{2}') and s01 like '%{3}%'", Jclx, Dt.ToString("yyyy-MM-dd 00:00:00"), Dt.ToString("yyyy-MM-dd 23:59:59"), strSMMdd));
+                    lastSerial = GetOneStr(string.Format("select max(right(s01,4)) from tb_05 where len(s01)=12 and right(st,1)='{0}' and (dt01 between '{1}' and '{2}') and s01 like '%{3}%'", Jclx, Dt.ToString("yyyy-MM-dd 00:00:00"), Dt.ToString("yyyy-MM-dd 23:59:59"), strSMMdd));
                 }
             }
-            if (tmp == string.Empty || tmp.Length != 4 || !IsNumberByRegex(tmp))
+            if (lastSerial == string.Empty || lastSerial.Length != 4 || !IsNumberByRegex(lastSerial))
             {
-                tmp = "0";
+                lastSerial = "0";
             }
-            intNewD = Convert.ToInt32(tmp) + 1;
+            intNewD = Convert.ToInt32(lastSerial) + 1;
             return Qz + Dt.ToString("yyMMdd") + intNewD.ToString("0000");
         }
         /// <summary>
@@ -1863,23 +1863,23 @@ namespace AppData
         {
             string strSMM = Dt.ToString("yyMM");
             int intNewD = 0;
-            string tmp = "-1";
+            string lastSerial = "-1";
             if (MorD == 30)
             {
                 DateTime monthFirst = new DateTime(Dt.Year, Dt.Month, 1);
                 DateTime monthLast = new DateTime(Dt.Year, Dt.Month, 1).AddMonths(1).AddDays(-1);
-                tmp = GetOneStr(string.Format("select max(right(s01,4)) from tb_55 where (dt01 between {0}{1}{0} and {0}{2}{0}) and len(s01)=12 and s01 like '{3}{4}{3}'", AppConfig.dateStr, monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), AppConfig.likeStr, strSMM));
+                lastSerial = GetOneStr(string.Format("select max(right(s01,4)) from tb_55 where (dt01 between {0}{1}{0} and {0}{2}{0}) and len(s01)=12 and s01 like '{3}{4}{3}'", AppConfig.dateStr, monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), AppConfig.likeStr, strSMM));
             }
             else if (MorD == 1)
             {
                 strSMM = Dt.ToString("yyMMdd");
-                tmp = GetOneStr(string.Format("select max(right(s01,4)) from tb_55 where (dt01 between {0}{1}{0} and {0}{2}{0}) and len(s01)=12 and s01 like '{3}{4}{3}'", AppConfig.dateStr, Dt.ToString("yyyy-MM-dd 00:00:00"), Dt.ToString("yyyy-MM-dd 23:59:59"), AppConfig.likeStr, strSMM));
+                lastSerial = GetOneStr(string.Format("select max(right(s01,4)) from tb_55 where (dt01 between {0}{1}{0} and {0}{2}{0}) and len(s01)=12 and s01 like '{3}{4}{3}'", AppConfig.dateStr, Dt.ToString("yyyy-MM-dd 00:00:00"), Dt.ToString("yyyy-MM-dd 23:59:59"), AppConfig.likeStr, strSMM));
             }
-            if (tmp == string.Empty || tmp.Length != 4)
+            if (lastSerial == string.Empty || lastSerial.Length != 4)
             {
-                tmp = "0";
+                lastSerial = "0";
             }
-            intNewD = Convert.ToInt32(tmp) + 1;
+            intNewD = Convert.ToInt32(lastSerial) + 1;
             return Qz + Dt.ToString("yyMMdd") + intNewD.ToString("0000");
         }
         /// <summary>
@@ -1893,18 +1893,18 @@ namespace AppData
         {
             string strSMM = Dt.ToString("yyMM");
             int intNewD = 0;
-            string tmp = "-1";
+            string lastSerial = "-1";
             if (MorD == 30)
             {
                 DateTime monthFirst = new DateTime(Dt.Year, Dt.Month, 1);
                 DateTime monthLast = new DateTime(Dt.Year, Dt.Month, 1).AddMonths(1).AddDays(-1);
                 if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
                 {
-                    tmp = GetOneStr(string.Format("select max(right(s01,4)) from tb_65 where (dt01 between #{0}# and #{1}#) and len(s01)=12 and s01 like '%{2}%'", monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
+                    lastSerial = GetOneStr(string.Format("select max(right(s01,4)) from tb_65 where (dt01 between #{0}# and #{1}#) and len(s01)=12 and s01 like '%{2}%'", monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
                 }
                 else
                 {
-                    tmp = GetOneStr(string.Format("select max(right(s01,4)) from tb_65 where (dt01 between '{0}' and '{1}') and len(s01)=12 and s01 like '%{2}%'", monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
+                    lastSerial = GetOneStr(string.Format("select max(right(s01,4)) from tb_65 where (dt01 between '{0}' and '{1}') and len(s01)=12 and s01 like '%{2}%'", monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
                 }
             }
             else if (MorD == 1)
@@ -1912,18 +1912,18 @@ namespace AppData
                 strSMM = Dt.ToString("yyMMdd");
                 if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
                 {
-                    tmp = GetOneStr(string.Format("select max(right(s01,4)) from tb_65 where (dt01 between #{0}# and #{1}#) and len(s01)=12 and s01 like '%{2}%'", Dt.ToString("yyyy-MM-dd 00:00:00"), Dt.ToString("yyyy-MM-dd 23:59:59"), strSMM));
+                    lastSerial = GetOneStr(string.Format("select max(right(s01,4)) from tb_65 where (dt01 between #{0}# and #{1}#) and len(s01)=12 and s01 like '%{2}%'", Dt.ToString("yyyy-MM-dd 00:00:00"), Dt.ToString("yyyy-MM-dd 23:59:59"), strSMM));
                 }
                 else
                 {
-                    tmp = GetOneStr(string.Format("select max(right(s01,4)) from tb_65 where (dt01 between '{0}' and '{1}') and len(s01)=12 and s01 like '%{2}%'", Dt.ToString("yyyy-MM-dd 00:00:00"), Dt.ToString("yyyy-MM-dd 23:59:59"), strSMM));
+                    lastSerial = GetOneStr(string.Format("select max(right(s01,4)) from tb_65 where (dt01 between '{0}' and '{1}') and len(s01)=12 and s01 like '%{2}%'", Dt.ToString("yyyy-MM-dd 00:00:00"), Dt.ToString("yyyy-MM-dd 23:59:59"), strSMM));
                 }
             }
-            if (tmp == string.Empty || tmp.Length != 4)
+            if (lastSerial == string.Empty || lastSerial.Length != 4)
             {
-                tmp = "0";
+                lastSerial = "0";
             }
-            intNewD = Convert.ToInt32(tmp) + 1;
+            intNewD = Convert.ToInt32(lastSerial) + 1;
             return Qz + Dt.ToString("yyMMdd") + intNewD.ToString("0000");
         }
         /// <summary>
@@ -1939,21 +1939,21 @@ namespace AppData
             int intNewD = 0;
             DateTime monthFirst = new DateTime(Dt.Year, Dt.Month, 1);
             DateTime monthLast = new DateTime(Dt.Year, Dt.Month, 1).AddMonths(1).AddDays(-1);
-            string tmp = "-1";
+            string lastSerial = "-1";
             if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
-                tmp = GetOneStr(string.Format("select max(right(s01,4)) from tb_45 where (dt01 between #{0}# and #{1}#) and len(s01)=12 and s01 like '%{2}%'", monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
+                lastSerial = GetOneStr(string.Format("select max(right(s01,4)) from tb_45 where (dt01 between #{0}# and #{1}#) and len(s01)=12 and s01 like '%{2}%'", monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
             }
             else
             {
-                tmp = GetOneStr(string.Format("select max(right(s01,4)) from tb_45 where (dt01 between '{0}' and '{1}') and len(s01)=12 and s01 like '%{2}%'", monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
+                lastSerial = GetOneStr(string.Format("select max(right(s01,4)) from tb_45 where (dt01 between '{0}' and '{1}') and len(s01)=12 and s01 like '%{2}%'", monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
             }
 
-            if (tmp == string.Empty || tmp.Length != 4)
+            if (lastSerial == string.Empty || lastSerial.Length != 4)
             {
-                tmp = "0";
+                lastSerial = "0";
             }
-            intNewD = Convert.ToInt32(tmp) + 1;
+            intNewD = Convert.ToInt32(lastSerial) + 1;
             return Qz + Dt.ToString("yyMMdd") + intNewD.ToString("0000");
         }
         /// <summary>
@@ -1969,21 +1969,21 @@ namespace AppData
             int intNewD = 0;
             DateTime monthFirst = new DateTime(Dt.Year, Dt.Month, 1);
             DateTime monthLast = new DateTime(Dt.Year, Dt.Month, 1).AddMonths(1).AddDays(-1);
-            string tmp = "-1";
+            string lastSerial = "-1";
             if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
-                tmp = GetOneStr(string.Format("select max(right(s01,4)) from tb_65 where (dt01 between #{0}# and #{1}#) and len(s01)=12 and s01 like '%{2}%'", monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
+                lastSerial = GetOneStr(string.Format("select max(right(s01,4)) from tb_65 where (dt01 between #{0}# and #{1}#) and len(s01)=12 and s01 like '%{2}%'", monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
             }
             else
             {
-                tmp = GetOneStr(string.Format("select max(right(s01,4)) from tb_65 where (dt01 between '{0}' and '{1}') and len(s01)=12 and s01 like '%{2}%'", monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
+                lastSerial = GetOneStr(string.Format("select max(right(s01,4)) from tb_65 where (dt01 between '{0}' and '{1}') and len(s01)=12 and s01 like '%{2}%'", monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
             }
 
-            if (tmp == string.Empty || tmp.Length != 4)
+            if (lastSerial == string.Empty || lastSerial.Length != 4)
             {
-                tmp = "0";
+                lastSerial = "0";
             }
-            intNewD = Convert.ToInt32(tmp) + 1;
+            intNewD = Convert.ToInt32(lastSerial) + 1;
             return Qz + Dt.ToString("yyMMdd") + intNewD.ToString("0000");
         }
         /// <summary>
@@ -1999,21 +1999,21 @@ namespace AppData
             int intNewD = 0;
             DateTime monthFirst = new DateTime(Dt.Year, Dt.Month, 1);
             DateTime monthLast = new DateTime(Dt.Year, Dt.Month, 1).AddMonths(1).AddDays(-1);
-            string tmp = "-1";
+            string lastSerial = "-1";
             if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
-                tmp = GetOneStr(string.Format("select max(right(s01,4)) from tb_75 where (dt01 between #{0}# and #{1}#) and len(s01)=12 and s01 like '%{2}%'", monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
+                lastSerial = GetOneStr(string.Format("select max(right(s01,4)) from tb_75 where (dt01 between #{0}# and #{1}#) and len(s01)=12 and s01 like '%{2}%'", monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
             }
             else
             {
-                tmp = GetOneStr(string.Format("select max(right(s01,4)) from tb_75 where (dt01 between '{0}' and '{1}') and len(s01)=12 and s01 like '%{2}%'", monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
+                lastSerial = GetOneStr(string.Format("select max(right(s01,4)) from tb_75 where (dt01 between '{0}' and '{1}') and len(s01)=12 and s01 like '%{2}%'", monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
             }
 
-            if (tmp == string.Empty || tmp.Length != 4)
+            if (lastSerial == string.Empty || lastSerial.Length != 4)
             {
-                tmp = "0";
+                lastSerial = "0";
             }
-            intNewD = Convert.ToInt32(tmp) + 1;
+            intNewD = Convert.ToInt32(lastSerial) + 1;
             return Qz + Dt.ToString("yyMMdd") + intNewD.ToString("0000");
         }
         /// <summary>
@@ -2029,20 +2029,20 @@ namespace AppData
             int intNewD = 0;
             DateTime monthFirst = new DateTime(Dt.Year, Dt.Month, 1);
             DateTime monthLast = new DateTime(Dt.Year, Dt.Month, 1).AddMonths(1).AddDays(-1);
-            string tmp = "-1";
+            string lastSerial = "-1";
             if (AppConfig.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
-                tmp = GetOneStr(string.Format("select max(right(s01,4)) from tb_35 where (dt01 between #{0}# and #{1}#) and len(s01)=12 and s01 like '%{2}%'", monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
+                lastSerial = GetOneStr(string.Format("select max(right(s01,4)) from tb_35 where (dt01 between #{0}# and #{1}#) and len(s01)=12 and s01 like '%{2}%'", monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
             }
             else
             {
-                tmp = GetOneStr(string.Format("select max(right(s01,4)) from tb_35 where (dt01 between '{0}' and '{1}') and len(s01)=12 and s01 like '%{2}%'", monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
+                lastSerial = GetOneStr(string.Format("select max(right(s01,4)) from tb_35 where (dt01 between '{0}' and '{1}') and len(s01)=12 and s01 like '%{2}%'", monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
             }
-            if (tmp == string.Empty || tmp.Length != 4)
+            if (lastSerial == string.Empty || lastSerial.Length != 4)
             {
-                tmp = "0";
+                lastSerial = "0";
             }
-            intNewD = Convert.ToInt32(tmp) + 1;
+            intNewD = Convert.ToInt32(lastSerial) + 1;
             return Qz + Dt.ToString("yyMMdd") + intNewD.ToString("0000");
         }
         /// <summary>
@@ -2637,24 +2637,24 @@ namespace AppData
         {
             string strSMM = "";
             int intNewD = 0;
-            string tmp = "";
+            string lastSerial = "";
             if (MorD == 30)
             {
                 DateTime monthFirst = new DateTime(Dt.Year, Dt.Month, 1);
                 DateTime monthLast = new DateTime(Dt.Year, Dt.Month, 1).AddMonths(1).AddDays(-1);
                 strSMM = Dt.ToString("yyMM");
-                tmp = GetOneStr(string.Format("select max(right(s01,4)) from tb_100 where (dt01 between {0}{2}{0} and {0}{3}{0}) and s01 like '{1}{4}{1}'", AppConfig.dateStr, AppConfig.likeStr, monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
+                lastSerial = GetOneStr(string.Format("select max(right(s01,4)) from tb_100 where (dt01 between {0}{2}{0} and {0}{3}{0}) and s01 like '{1}{4}{1}'", AppConfig.dateStr, AppConfig.likeStr, monthFirst.ToString("yyyy-MM-dd"), monthLast.ToString("yyyy-MM-dd"), strSMM));
             }
             else if (MorD == 1)
             {
                 strSMM = Dt.ToString("yyMMdd");
-                tmp = GetOneStr(string.Format("select max(right(s01,4)) from tb_100 where (dt01 between {0}{2}{0} and {0}{3}{0}) and s01 like '{1}{4}{1}'", AppConfig.dateStr, AppConfig.likeStr, Dt.ToString("yyyy-MM-dd 00:00:00"), Dt.ToString("yyyy-MM-dd 23:59:59"), strSMM));
+                lastSerial = GetOneStr(string.Format("select max(right(s01,4)) from tb_100 where (dt01 between {0}{2}{0} and {0}{3}{0}) and s01 like '{1}{4}{1}'", AppConfig.dateStr, AppConfig.likeStr, Dt.ToString("yyyy-MM-dd 00:00:00"), Dt.ToString("yyyy-MM-dd 23:59:59"), strSMM));
             }
-            if (tmp == string.Empty || tmp.Length != 4)
+            if (lastSerial == string.Empty || lastSerial.Length != 4)
             {
-                tmp = "0";
+                lastSerial = "0";
             }
-            intNewD = Convert.ToInt32(tmp) + 1;
+            intNewD = Convert.ToInt32(lastSerial) + 1;
             return Qz + Dt.ToString("yyMMdd") + intNewD.ToString("0000");
         }
         #endregion
