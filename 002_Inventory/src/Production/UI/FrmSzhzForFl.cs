@@ -694,17 +694,17 @@ namespace Production.UI
             
 
             // One grid row is built per distinct category, in name order.
-            System.Collections.ArrayList stra = dbSub.GetStrLst(string.Format("select distinct szfl {0} order by szfl", sqlstr),1);
+            System.Collections.ArrayList categories = dbSub.GetStrLst(string.Format("select distinct szfl {0} order by szfl", sqlstr),1);
 
-            if (stra != null && stra.Count > 0)
+            if (categories != null && categories.Count > 0)
             {
-                for (int i = 0, n = stra.Count; i < n; i++)
+                for (int i = 0, n = categories.Count; i < n; i++)
                 {
                     DataGridViewRow dgvr = new DataGridViewRow();
                     DataGridViewCell dgvc = null;
                     //收支分类
                     dgvc = new DataGridViewTextBoxCell();
-                    dgvc.Value = stra[i].ToString();
+                    dgvc.Value = categories[i].ToString();
                     dgvr.Cells.Add(dgvc);
                     //期初金额
                     dgvc = new DataGridViewTextBoxCell();
@@ -719,7 +719,7 @@ namespace Production.UI
                     // null. DBNull prints as an empty string, so it is swapped for "0". Single
                     // quotes in the category are doubled because the filter is a DataTable
                     // expression literal.
-                    object sqzr = dt.Compute("sum(srje)", string.Format("szfl='{0}'", stra[i].ToString().Replace("'", "''")));
+                    object sqzr = dt.Compute("sum(srje)", string.Format("szfl='{0}'", categories[i].ToString().Replace("'", "''")));
                     if(string.IsNullOrEmpty(sqzr.ToString())) { sqzr = "0"; }
                     decimal sum1 = AppHelper.StrToDecimal(sqzr);
 
@@ -729,7 +729,7 @@ namespace Production.UI
                     dgvc = new DataGridViewTextBoxCell();
                     // This follows the same rule as the income sum: an empty result becomes "0",
                     // so sum2 starts from a zero value.
-                    object sqzc = dt.Compute("sum(zcje)", string.Format("szfl='{0}'", stra[i].ToString().Replace("'", "''")));
+                    object sqzc = dt.Compute("sum(zcje)", string.Format("szfl='{0}'", categories[i].ToString().Replace("'", "''")));
                     if (string.IsNullOrEmpty(sqzc.ToString())) { sqzc = "0"; }
 
 
