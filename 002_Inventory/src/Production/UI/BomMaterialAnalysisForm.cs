@@ -517,7 +517,7 @@ namespace Production.UI
         private void tsbDC_Click(object sender, EventArgs e)
         {
             // Export is allowed only when the permission check passes.
-            if (AppHelper.qxpassByDt(24, "i06"))//导出材料用量试算结果
+            if (AppHelper.qxpassByDt((int)QxCode.生产单管理, "i06"))//导出材料用量试算结果
             {
                 string strText = this.Text;
 

@@ -2352,7 +2352,7 @@ namespace Production.UI
         /// </summary>
         private void tsbJd_Click(object sender, EventArgs e)
         {
-            if (!AppHelper.qxpassByDt(24, "i10"))
+            if (!AppHelper.qxpassByDt((int)QxCode.生产单管理, "i10"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
