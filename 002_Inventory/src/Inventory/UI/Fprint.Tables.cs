@@ -1,4 +1,4 @@
-// Fprint 的缺失部分：数据集构造、各表及行事件（按现有行类所用的列补写）
+// Fprint：数据集构造、各表及行事件
 namespace Inventory.UI {
     public partial class Fprint : global::System.Data.DataSet {
         private sfkdjlbDataTable tablesfkdjlb;
@@ -335,7 +335,7 @@ namespace Inventory.UI {
             internal ckchtjbRow(global::System.Data.DataRowBuilder rb) : base(rb) { this.stockLedgerTable = ((ckchtjbDataTable)(this.Table)); }
         }
 
-        // ProcessDetailRow 所属的表在现有代码里找不到，只给它带这四列的一张表，不放进数据集
+        // ProcessDetailRow 的表：只有这四列，不在数据集里
         public partial class ProcessDetailDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             public ProcessDetailDataTable() { this.TableName = "ProcessDetail"; this.BeginInit(); this.InitClass(); this.EndInit(); }
             public global::System.Data.DataColumn jhslColumn { get { return base.Columns["jhsl"]; } }

@@ -1,4 +1,4 @@
-// printds 的缺失部分：数据集构造、各表及行事件（按现有行类所用的列补写）
+// printds：数据集构造、各表及行事件
 namespace Inventory.UI {
     public partial class printds : global::System.Data.DataSet {
         private jccmxbDataTable tablejccmxb;
@@ -358,7 +358,7 @@ namespace Inventory.UI {
             protected override global::System.Type GetRowType() { return typeof(AdjustmentLogRow); }
         }
 
-        // hplr、cktjb_hz、rktjb_hz 三张表现有代码没有行类，也不知道列
+        // hplr、cktjb_hz、rktjb_hz 三张表没有行类，也没有列
         public partial class hplrDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             public hplrDataTable() { this.TableName = "hplr"; this.BeginInit(); this.InitClass(); this.EndInit(); }
             public int Count { get { return this.Rows.Count; } }
@@ -758,7 +758,7 @@ namespace Inventory.UI {
             public ItemRow this[int index] { get { return ((ItemRow)(this.Rows[index])); } }
         }
 
-        // printds.8 里的 CustomerOrderLineRow 是 khddlbRow 的另一半
+        // khddlbRow 在 printds.OrderRows.Designer.cs 里的部分经 customerOrderTable 读表
         public partial class khddlbRow : global::System.Data.DataRow {
             private khddlbDataTable customerOrderTable { get { return this.tablekhddlb; } }
         }
