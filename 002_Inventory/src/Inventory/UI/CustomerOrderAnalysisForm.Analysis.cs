@@ -506,7 +506,7 @@ namespace Inventory.UI
                     string PicFilename = "";
                     // The folder is used as a prefix with no separator added, so it must end
                     // with a backslash.
-                    PicFilename = string.Format("{0}货品图片\\{1}.jpg", AppCore.AppSettings.CnDbType == 0 ? BomListBuilder.zbDir : AppCore.AppSettings.AppPath, dgv["bm", e.RowIndex].Value.ToString());
+                    PicFilename = string.Format("{0}货品图片\\{1}.jpg", AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access ? BomListBuilder.zbDir : AppCore.AppSettings.AppPath, dgv["bm", e.RowIndex].Value.ToString());
                     if (File.Exists(PicFilename))
                     {
                         Process.Start(PicFilename);
@@ -524,7 +524,7 @@ namespace Inventory.UI
                         // ignored, so the user sees nothing.
                         try
                         {
-                            if (AppCore.AppSettings.CnDbType == 0)
+                            if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 // For database type 0, the picture folder sits beside the database
                                 // file, using the folder part of zbPath. For other types, it sits
@@ -566,7 +566,7 @@ namespace Inventory.UI
                 {
                     //优先调用本地指定图片目录
                     string PicFilename = "";
-                    PicFilename = string.Format("{0}货品图片\\{1}.jpg", AppCore.AppSettings.CnDbType == 0 ? BomListBuilder.zbDir : AppCore.AppSettings.AppPath, dgv["bm_fx", e.RowIndex].Value.ToString());
+                    PicFilename = string.Format("{0}货品图片\\{1}.jpg", AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access ? BomListBuilder.zbDir : AppCore.AppSettings.AppPath, dgv["bm_fx", e.RowIndex].Value.ToString());
                     if (File.Exists(PicFilename))
                     {
                         Process.Start(PicFilename);
@@ -582,7 +582,7 @@ namespace Inventory.UI
                     {
                         try
                         {
-                            if (AppCore.AppSettings.CnDbType == 0)
+                            if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 Dir = string.Format("{0}\\货品图片", AppCore.AppSettings.zbPath.Substring(0, AppCore.AppSettings.zbPath.LastIndexOf("\\")));
                             }

@@ -414,7 +414,7 @@ namespace Inventory.UI
                 string wherestr = string.Empty;
                 string sqlstr = string.Empty;
                 //查找语句
-                if (AppCore.AppSettings.CnDbType == 0)
+                if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                 {
                     // When CnDbType is 0, dates are delimited with #. Otherwise quoted date
                     // strings are used. Both forms use the yyyy-MM-dd text of the pickers.

@@ -242,7 +242,7 @@ namespace Inventory.UI
             int i = 0;
             // 0 reads through OleDb and 1 through SqlClient. Any other value adds no rows, but the
             // totals and current-cell steps below still run.
-            if (AppCore.AppSettings.CnDbType == 0)
+            if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 using (OleDbDataReader dr = AppCore.Sub.GetOleDbReader(sqlstr))
                 //取值并绑定数据
@@ -265,7 +265,7 @@ namespace Inventory.UI
                     // zbDir; in the other database branch it is AppPath.
                     if (BomListBuilder.picNameUseHpid != 1)
                     {
-                        if (AppCore.AppSettings.CnDbType == 0)
+                        if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!File.Exists(string.Format("{0}货品图片\\{1}", BomListBuilder.zbDir, dr["s20"].ToString())))
                             {
@@ -294,7 +294,7 @@ namespace Inventory.UI
                     }
                     else
                     {
-                        if (AppCore.AppSettings.CnDbType == 0)
+                        if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!File.Exists(string.Format("{0}货品图片\\{1}.jpg", BomListBuilder.zbDir, dr["bm"].ToString())))
                             {
@@ -376,7 +376,7 @@ namespace Inventory.UI
                     System.Windows.Forms.Application.DoEvents();
                 }
             }
-            else if (AppCore.AppSettings.CnDbType == 1)
+            else if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.SqlServer)
             {
                 using (SqlDataReader dr = AppCore.Sub.GetSqlReader(sqlstr))
                 //取值并绑定数据
@@ -394,7 +394,7 @@ namespace Inventory.UI
                     cell.Value = dr["PM"].ToString();
                     if (BomListBuilder.picNameUseHpid != 1)
                     {
-                        if (AppCore.AppSettings.CnDbType == 0)
+                        if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!File.Exists(string.Format("{0}货品图片\\{1}", BomListBuilder.zbDir, dr["s20"].ToString())))
                             {
@@ -423,7 +423,7 @@ namespace Inventory.UI
                     }
                     else
                     {
-                        if (AppCore.AppSettings.CnDbType == 0)
+                        if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!File.Exists(string.Format("{0}货品图片\\{1}.jpg", BomListBuilder.zbDir, dr["bm"].ToString())))
                             {
@@ -1174,7 +1174,7 @@ namespace Inventory.UI
                 if (BomListBuilder.picNameUseHpid == 1)
                 {
                     string pz = "";
-                    pz = string.Format("{0}货品图片\\{1}.jpg", AppCore.AppSettings.CnDbType == 0 ? BomListBuilder.zbDir : AppCore.AppSettings.AppPath, dgv["bm", e.RowIndex].Value.ToString());
+                    pz = string.Format("{0}货品图片\\{1}.jpg", AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access ? BomListBuilder.zbDir : AppCore.AppSettings.AppPath, dgv["bm", e.RowIndex].Value.ToString());
                     if (File.Exists(pz))
                     {
                         System.Diagnostics.Process.Start(pz);
@@ -1191,7 +1191,7 @@ namespace Inventory.UI
                         try
                         {
 
-                            if (AppCore.AppSettings.CnDbType == 0)
+                            if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 // For database type 0 the picture folder is next to zbPath, in the
                                 // folder above the last "\" in that path.

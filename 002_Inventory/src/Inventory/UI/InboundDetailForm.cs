@@ -1785,7 +1785,7 @@ namespace Inventory.UI
             int _I_N = 0;
             // CnDbType 0 reads through OleDb and 1 through SqlClient. Any other value leaves the
             // grid empty, but the totals step below still runs.
-            if (AppSettings.CnDbType == 0)
+            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 using (OleDbDataReader dbR = Sub.GetOleDbReader(sqlstr))
                 while (dbR.Read())
@@ -1843,7 +1843,7 @@ namespace Inventory.UI
                     // under zbDir for OleDb and under AppPath otherwise.
                     if (BomListBuilder.picNameUseHpid != 1)
                     {
-                        if (AppSettings.CnDbType == 0)
+                        if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!File.Exists(string.Format(@"{0}货品图片\{1}", BomListBuilder.zbDir, dbR["s20"].ToString())))//10
                             {
@@ -1873,7 +1873,7 @@ namespace Inventory.UI
                     }
                     else
                     {
-                        if (AppSettings.CnDbType == 0)
+                        if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!File.Exists(string.Format(@"{0}货品图片\{1}.jpg", BomListBuilder.zbDir, dbR["bm"].ToString())))//10
                             {
@@ -1967,7 +1967,7 @@ namespace Inventory.UI
                     Application.DoEvents();
                 }
             }
-            else if (AppSettings.CnDbType == 1)
+            else if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.SqlServer)
             {
                 using (SqlDataReader dbR = Sub.GetSqlReader(sqlstr))
                 while (dbR.Read())
@@ -2015,7 +2015,7 @@ namespace Inventory.UI
                     dgvc.Value = dbR["PM"].ToString();//9
                     if (BomListBuilder.picNameUseHpid != 1)
                     {
-                        if (AppSettings.CnDbType == 0)
+                        if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!File.Exists(string.Format(@"{0}货品图片\{1}", BomListBuilder.zbDir, dbR["s20"].ToString())))//10
                             {
@@ -2045,7 +2045,7 @@ namespace Inventory.UI
                     }
                     else
                     {
-                        if (AppSettings.CnDbType == 0)
+                        if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!File.Exists(string.Format(@"{0}货品图片\{1}.jpg", BomListBuilder.zbDir, dbR["bm"].ToString())))//10
                             {
@@ -3163,7 +3163,7 @@ namespace Inventory.UI
                 if (BomListBuilder.picNameUseHpid == 1)
                 {
                     string _hppic = "";
-                    _hppic = string.Format(@"{0}货品图片\{1}.jpg", AppSettings.CnDbType == 0 ? BomListBuilder.zbDir : AppSettings.AppPath, dgv["bm", e.RowIndex].Value.ToString());
+                    _hppic = string.Format(@"{0}货品图片\{1}.jpg", AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access ? BomListBuilder.zbDir : AppSettings.AppPath, dgv["bm", e.RowIndex].Value.ToString());
 
                     if (File.Exists(_hppic))
                     {
@@ -3181,7 +3181,7 @@ namespace Inventory.UI
                     {
                         try
                         {
-                            if (AppSettings.CnDbType == 0)
+                            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 // For OleDb the picture folder sits next to the data file named by
                                 // zbPath. Otherwise it sits under AppPath.

@@ -22,7 +22,7 @@ namespace Inventory.UI
                 if (BomListBuilder.picNameUseHpid == 1)
                 {
                     string s = "";
-                    s = string.Format("{0}货品图片\\{1}.jpg", AppSettings.CnDbType == 0 ? BomListBuilder.zbDir : AppSettings.AppPath, dg["bm", e.RowIndex].Value.ToString());
+                    s = string.Format("{0}货品图片\\{1}.jpg", AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access ? BomListBuilder.zbDir : AppSettings.AppPath, dg["bm", e.RowIndex].Value.ToString());
                     if (System.IO.File.Exists(s))
                     {
                         Process.Start(s);
@@ -39,7 +39,7 @@ namespace Inventory.UI
                     {
                         try
                         {
-                            if (AppSettings.CnDbType == 0)
+                            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 // Takes the parent folder of zbPath, for example C:\data\db.mdb
                                 // gives C:\data\货品图片. If zbPath has no backslash, Substring throws

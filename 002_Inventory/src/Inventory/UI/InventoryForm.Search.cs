@@ -444,7 +444,7 @@ AppCore.AppSettings.EndTD = false;
 			
 			// CnDbType 0 reads through OleDb and anything else through SqlClient. The two loops
 			// below build identical rows, so a change to one must be copied to the other.
-			if (AppCore.AppSettings.CnDbType == 0)
+			if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
 			{
 				using (OleDbDataReader mrd = AppCore.Sub.GetOleDbReader(mrows))
 				while (mrd.Read())
@@ -500,7 +500,7 @@ AppCore.AppSettings.EndTD = false;
 					// marks an item that has a picture.
 					if (BomListBuilder.picNameUseHpid != 1)
 					{
-					if (AppCore.AppSettings.CnDbType == 0)
+					if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
 					{
 						if (!File.Exists(string.Format("{0}货品图片\\{1}", BomListBuilder.zbDir, mrd["s20"].ToString())))
 						{
@@ -521,7 +521,7 @@ AppCore.AppSettings.EndTD = false;
 						}
 					}
 					} else {
-					if (AppCore.AppSettings.CnDbType == 0)
+					if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
 					{
 						if (!File.Exists(string.Format("{0}货品图片\\{1}.jpg", BomListBuilder.zbDir, mrd["bm"].ToString())))
 						{
@@ -715,7 +715,7 @@ AppCore.AppSettings.EndTD = false;
 					parentRowColumn.Value = mrd["pm"].ToString();
 					if (BomListBuilder.picNameUseHpid != 1)
 					{
-					if (AppCore.AppSettings.CnDbType == 0)
+					if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
 					{
 						if (!File.Exists(string.Format("{0}货品图片\\{1}", BomListBuilder.zbDir, mrd["s20"].ToString())))
 						{
@@ -736,7 +736,7 @@ AppCore.AppSettings.EndTD = false;
 						}
 					}
 					} else {
-					if (AppCore.AppSettings.CnDbType == 0)
+					if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
 					{
 						if (!File.Exists(string.Format("{0}货品图片\\{1}.jpg", BomListBuilder.zbDir, mrd["bm"].ToString())))
 						{

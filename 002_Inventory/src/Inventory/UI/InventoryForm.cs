@@ -294,7 +294,7 @@ namespace Inventory.UI
             InventoryGrid.Visible = false;
             string WithText=this.Text;
             int num=0;
-            if (AppSettings.CnDbType == 0)//Access
+            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)//Access
             {
                 OleDbDataReader dr = Sub.GetOleDbReader(sqlWhere);
                 while (dr.Read())

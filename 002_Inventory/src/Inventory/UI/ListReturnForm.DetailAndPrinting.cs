@@ -611,7 +611,7 @@ namespace Inventory.UI
                 if (BomListBuilder.picNameUseHpid == 1)
                 {
                     string picPath = "";
-                    picPath = string.Format(@"{0}货品图片\{1}.jpg", AppCore.AppSettings.CnDbType == 0 ? BomListBuilder.zbDir : AppCore.AppSettings.AppPath, dgv["bm", e.RowIndex].Value.ToString());
+                    picPath = string.Format(@"{0}货品图片\{1}.jpg", AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access ? BomListBuilder.zbDir : AppCore.AppSettings.AppPath, dgv["bm", e.RowIndex].Value.ToString());
                     if (File.Exists(picPath))
                     {
                         Process.Start(picPath);
@@ -627,7 +627,7 @@ namespace Inventory.UI
                     {
                         try
                         {
-                            if (AppCore.AppSettings.CnDbType == 0)
+                            if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 // For CnDbType 0, the picture folder sits beside the ledger file,
                                 // using zbPath up to its last backslash. For other database types

@@ -35,7 +35,7 @@ namespace Inventory.UI
                 string sqlStr = string.Empty;
                 // Type 0 wraps the date bounds in #...# date delimiters. The other branch uses
                 // quoted strings. Both take only the date part (yyyy-MM-dd) of the two pickers.
-                if (AppSettings.CnDbType == 0)
+                if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                 {
                     sqlStr = string.Format("select s01 as ddhm,s02 as ysdh,s03 as ddkh,s04 as ywry,s06 as jbr,s07 as zdr,s08 as shr,s09 as djfz,i01 as sczt,dt01 as xdrq,dt02 as yjjhrq,d01 as dgsl,d03 as dje,st,s11 as jdr,s12 as z1 from tb_35 where i99=0 and (dt01 between #{0}# and #{1}#)", dtxdrqfrom.Value.ToString("yyyy-MM-dd"), dtxdrqto.Value.ToString("yyyy-MM-dd"));
                 }

@@ -53,7 +53,7 @@ namespace Inventory.UI
         private void FrmMDI_FormClosing(object sender, FormClosingEventArgs e)
         {
             //关闭时提示备份
-            if ((AppSettings.CnDbType == 0) && MessageBox.Show("为了防止突然断电、死机、硬件损坏、电脑病毒、人为误操作等意外情况造成数据损坏或丢失。\r\n\r\n强烈建议养成【每天至少备份一次】数据到U盘或者移动硬盘上的良好习惯，以备特殊情况下用于恢复之用。\r\n\r\n点击【是】立即进行备份，点击【否】暂不备份！", "温馨提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if ((AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access) && MessageBox.Show("为了防止突然断电、死机、硬件损坏、电脑病毒、人为误操作等意外情况造成数据损坏或丢失。\r\n\r\n强烈建议养成【每天至少备份一次】数据到U盘或者移动硬盘上的良好习惯，以备特殊情况下用于恢复之用。\r\n\r\n点击【是】立即进行备份，点击【否】暂不备份！", "温馨提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 //先判断操作员权限问题
                 if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, 15, "i01"))
@@ -84,7 +84,7 @@ namespace Inventory.UI
                 {
                     Sub.GetOneStr("select count(id) from tb_01 where i99=0");
                     //仅当本地模式时才备份,时间几秒钟
-                    if (AppSettings.CnDbType == 0)
+                    if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                     {
                         backUpSing = Sub.GetOneStr("select i03 from tb_07 where i01=88 and i99=0");
                         if (!string.IsNullOrEmpty(backUpSing) && Convert.ToInt32(backUpSing) == 1)

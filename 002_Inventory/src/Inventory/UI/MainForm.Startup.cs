@@ -151,7 +151,7 @@ namespace Inventory.UI
             }
             if (AppSettings.IsTrial == Convert.ToInt32(StringCipher.Decode("f6GWqlISErk=")))
             {
-                if (AppSettings.CnDbType == 0)
+                if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                 {
                     Text = string.Format("{0}免费{1} 版本号：{2}.{3}.{4}.{5}H", AppSettings.softSb, AppSettings.SoftTitle, v.ToString(), version.Minor.ToString(), version.Build.ToString(), version.Revision.ToString());
                 }
@@ -162,7 +162,7 @@ namespace Inventory.UI
             }
             else if (AppSettings.IsTrial == Convert.ToInt32(StringCipher.Decode("a+oqr3BsU3s=")))
             {
-                if (AppSettings.CnDbType == 0)
+                if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                 {
                     Text = string.Format("{0}{1} 版本号：{2}.{3}.{4}.{5}H {6}{7}{8}", AppSettings.softSb, AppSettings.SoftTitle, v.ToString(), version.Minor.ToString(), version.Build.ToString(), version.Revision.ToString(), StringCipher.Decode("Z+TI4WWRQcOr/eg3jupKa90EcBdyGRo4"), StringCipher.Decode(softtitle), StringCipher.Decode(""));
                 }
@@ -173,7 +173,7 @@ namespace Inventory.UI
             }
             else if (AppSettings.IsTrial == Convert.ToInt32(StringCipher.Decode("")))
             {
-                if (AppSettings.CnDbType == 0)
+                if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                 {
                     Text = string.Format("{0}{1} 版本号：{2}.{3}.{4}.{5}H 【注册码正式版】", AppSettings.softSb, AppSettings.SoftTitle, v.ToString(), version.Minor.ToString(), version.Build.ToString(), version.Revision.ToString());
                 }
@@ -184,7 +184,7 @@ namespace Inventory.UI
             }
             else if (AppSettings.IsTrial == Convert.ToInt32(StringCipher.Decode("")))
             {
-                if (AppSettings.CnDbType == 0)
+                if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                 {
                     Text = string.Format("{0}{1} 版本号：{2}.{3}.{4}.{5}H-ND", AppSettings.softSb, AppSettings.SoftTitle, v.ToString(), version.Minor.ToString(), version.Build.ToString(), version.Revision.ToString());
                 }
@@ -193,7 +193,7 @@ namespace Inventory.UI
                     Text = string.Format("{0}{1} 版本号：{2}.{3}.{4}.{5}S-ND", AppSettings.softSb, AppSettings.SoftTitle, v.ToString(), version.Minor.ToString(), version.Build.ToString(), version.Revision.ToString());
                 }
             }
-            if (AppSettings.CnDbType == 0)
+            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 tsbBfHf.Visible = true;
             }
@@ -622,7 +622,7 @@ namespace Inventory.UI
             {
                 if (AppSettings.ShowMsg_cgdd == 1)
                 {
-                    if (AppSettings.CnDbType == 0)
+                    if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                     {
                         wStr = string.Format("select top 1 id from tb_35 where s08<>'-' and s11='-' and dt02<=#{0}#", DateTime.Now.ToString("yyyy-MM-dd"));
                     }
@@ -637,7 +637,7 @@ namespace Inventory.UI
                 }
                 if (AppSettings.ShowMsg_khdd == 1)
                 {
-                    if (AppSettings.CnDbType == 0)
+                    if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                     {
                         wStr = string.Format("select top 1 id from tb_45 where s08<>'-' and s11='-' and dt02<=#{0}#", DateTime.Now.ToString("yyyy-MM-dd"));
                     }
@@ -652,7 +652,7 @@ namespace Inventory.UI
                 }
                 if (AppSettings.ShowMsg_sctzd == 1)
                 {
-                    if (AppSettings.CnDbType == 0)
+                    if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                     {
                         wStr = string.Format("select top 1 id from tb_55 where s08<>'-' and s11='-' and dt02<=#{0}#", DateTime.Now.ToString("yyyy-MM-dd"));
                     }

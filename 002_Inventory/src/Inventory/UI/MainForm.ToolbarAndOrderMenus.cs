@@ -232,7 +232,7 @@ namespace Inventory.UI
         #region
         private void 数据压缩ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (AppCore.AppSettings.CnDbType == 0)
+            if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 BomListBuilder.AccessCompact(AppCore.AppSettings.zbPath, "ACCESS_DB_PASSWORD");
             }

@@ -183,7 +183,7 @@ namespace Inventory.UI
 
             // CnDbType selects the data-access path: 0 reads through OleDb, 1 through SqlClient.
             // Both branches build identical rows.
-            if (AppSettings.CnDbType == 0)
+            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 using (OleDbDataReader rd = Sub.GetOleDbReader(sqlstr))
                 while (rd.Read())
@@ -368,7 +368,7 @@ namespace Inventory.UI
                             // Images are looked up under zbDir for CnDbType 0 and under the
                             // application path otherwise, matching where Dgv_CellDoubleClick opens
                             // them.
-                            if (AppSettings.CnDbType == 0)
+                            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 if (!File.Exists(string.Format("{0}货品图片\\{1}", BomListBuilder.zbDir, rd["s20"].ToString())))
                                 {
@@ -397,7 +397,7 @@ namespace Inventory.UI
                         }
                         else
                         {
-                            if (AppSettings.CnDbType == 0)
+                            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 if (!File.Exists(string.Format("{0}货品图片\\{1}.jpg", BomListBuilder.zbDir, rd["bm"].ToString())))
                                 {
@@ -491,7 +491,7 @@ namespace Inventory.UI
                     }
                 }
             }
-            else if (AppSettings.CnDbType == 1)
+            else if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.SqlServer)
             {
                 // The SQL Server branch mirrors the OleDb branch line for line, except that fields
                 // are converted from their string form. Changes to one branch need the same change
@@ -641,7 +641,7 @@ namespace Inventory.UI
                         dgvc1.Value = rd["pm"].ToString();
                         if (BomListBuilder.picNameUseHpid != 1)
                         {
-                            if (AppSettings.CnDbType == 0)
+                            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 if (!File.Exists(string.Format("{0}货品图片\\{1}", BomListBuilder.zbDir, rd["s20"].ToString())))
                                 {
@@ -670,7 +670,7 @@ namespace Inventory.UI
                         }
                         else
                         {
-                            if (AppSettings.CnDbType == 0)
+                            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 if (!File.Exists(string.Format("{0}货品图片\\{1}.jpg", BomListBuilder.zbDir, rd["bm"].ToString())))
                                 {
@@ -1576,7 +1576,7 @@ namespace Inventory.UI
                     if (BomListBuilder.picNameUseHpid == 1)
                     {
                         string imgFaile1 = "";
-                        imgFaile1 = string.Format("{0}货品图片\\{1}.jpg", AppSettings.CnDbType == 0 ? BomListBuilder.zbDir : AppSettings.AppPath, dgv["bm", e.RowIndex].Value.ToString());
+                        imgFaile1 = string.Format("{0}货品图片\\{1}.jpg", AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access ? BomListBuilder.zbDir : AppSettings.AppPath, dgv["bm", e.RowIndex].Value.ToString());
                         if (File.Exists(imgFaile1))
                         { System.Diagnostics.Process.Start(imgFaile1); }
                     }
@@ -1589,7 +1589,7 @@ namespace Inventory.UI
                         {
                             try
                             {
-                                if (AppSettings.CnDbType == 0)
+                                if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                                 {
                                     // For CnDbType 0 the image folder sits beside the file named
                                     // by zbPath, so zbPath must contain a backslash.
