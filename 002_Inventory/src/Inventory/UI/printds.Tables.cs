@@ -362,7 +362,7 @@ namespace Inventory.UI {
         public partial class hplrDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             public hplrDataTable() { this.TableName = "hplr"; this.BeginInit(); this.InitClass(); this.EndInit(); }
             public int Count { get { return this.Rows.Count; } }
-            public global::System.Data.DataRow this[int index] { get { return ((global::System.Data.DataRow)(this.Rows[index])); } }
+            public global::System.Data.DataRow this[int index] { get { return this.Rows[index]; } }
             public virtual global::System.Collections.IEnumerator GetEnumerator() { return this.Rows.GetEnumerator(); }
             protected override global::System.Data.DataTable CreateInstance() { return new hplrDataTable(); }
             internal void InitVars() { }
@@ -372,7 +372,7 @@ namespace Inventory.UI {
         public partial class cktjb_hzDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             public cktjb_hzDataTable() { this.TableName = "cktjb_hz"; this.BeginInit(); this.InitClass(); this.EndInit(); }
             public int Count { get { return this.Rows.Count; } }
-            public global::System.Data.DataRow this[int index] { get { return ((global::System.Data.DataRow)(this.Rows[index])); } }
+            public global::System.Data.DataRow this[int index] { get { return this.Rows[index]; } }
             public virtual global::System.Collections.IEnumerator GetEnumerator() { return this.Rows.GetEnumerator(); }
             protected override global::System.Data.DataTable CreateInstance() { return new cktjb_hzDataTable(); }
             internal void InitVars() { }
@@ -382,7 +382,7 @@ namespace Inventory.UI {
         public partial class rktjb_hzDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             public rktjb_hzDataTable() { this.TableName = "rktjb_hz"; this.BeginInit(); this.InitClass(); this.EndInit(); }
             public int Count { get { return this.Rows.Count; } }
-            public global::System.Data.DataRow this[int index] { get { return ((global::System.Data.DataRow)(this.Rows[index])); } }
+            public global::System.Data.DataRow this[int index] { get { return this.Rows[index]; } }
             public virtual global::System.Collections.IEnumerator GetEnumerator() { return this.Rows.GetEnumerator(); }
             protected override global::System.Data.DataTable CreateInstance() { return new rktjb_hzDataTable(); }
             internal void InitVars() { }
