@@ -408,13 +408,13 @@ namespace Inventory.UI
             // Exporting requires at least one row besides the new row.
             if (AnalysisGrid.Rows.Count > 1)
             {
-                string t1, t2;
-                t1 = "数据类型：" + AnalysisTypeComboBox.Text;
-                t2 = "订单号码：" + OrderNumberTextBox.Text;
+                string topLine, bottomLine;
+                topLine = "数据类型：" + AnalysisTypeComboBox.Text;
+                bottomLine = "订单号码：" + OrderNumberTextBox.Text;
 
                 // The file name gets a minute-stamp, for example "订单分析202401011230". Two exports
                 // in the same minute get the same name.
-                BomListBuilder.dgvtocsv(AnalysisGrid, string.Format("订单分析{0}",DateTime.Now.ToString("yyyyMMddHHmm")), 1, t1, t2);
+                BomListBuilder.dgvtocsv(AnalysisGrid, string.Format("订单分析{0}",DateTime.Now.ToString("yyyyMMddHHmm")), 1, topLine, bottomLine);
             }
         }
 
@@ -428,11 +428,11 @@ namespace Inventory.UI
 
             if (OrderDetailGrid.Rows.Count > 1)
             {
-                string t1, t2;
-                t1 ="订单号码：" + OrderNumberTextBox.Text;
-                t2 ="";
+                string topLine, bottomLine;
+                topLine ="订单号码：" + OrderNumberTextBox.Text;
+                bottomLine ="";
 
-                BomListBuilder.dgvtocsv(OrderDetailGrid, string.Format("订单分析{0}", DateTime.Now.ToString("yyyyMMddHHmm")), 1, t1, t2);
+                BomListBuilder.dgvtocsv(OrderDetailGrid, string.Format("订单分析{0}", DateTime.Now.ToString("yyyyMMddHHmm")), 1, topLine, bottomLine);
             }
         }
         #endregion

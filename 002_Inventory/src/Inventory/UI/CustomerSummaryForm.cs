@@ -645,35 +645,35 @@ namespace Inventory.UI
                 string[] sarr = sqlstr.Split(AppCore.AppSettings.ch);
                 if (sarr.Length > 1)
                 {
-                    bool is1 = true;
-                    bool is2 = true;
-                    bool is3 = true;
+                    bool showCustom1 = true;
+                    bool showCustom2 = true;
+                    bool showCustom3 = true;
                     if (int.Parse(sarr[0]) == 0)
                     {
-                        is1 = false;
+                        showCustom1 = false;
                     }
                     if (int.Parse(sarr[1]) == 0)
                     {
-                        is2 = false;
+                        showCustom2 = false;
                     }
                     if (int.Parse(sarr[2]) == 0)
                     {
-                        is3 = false;
+                        showCustom3 = false;
                     }
                     int xx = int.Parse(sarr[3]);
                     int xj = int.Parse(sarr[4]);
-                    dgv.Columns["z1"].Visible = is1;
-                    this.lblz1.Visible = is1;
-                    this.gxfz1.Visible = is1;
-                    this.txtz1.Visible = is1;
-                    dgv.Columns["z2"].Visible = is2;
-                    this.lblz2.Visible = is2;
-                    this.gxfz2.Visible = is2;
-                    this.txtz2.Visible = is2;
-                    dgv.Columns["z3"].Visible = is3;
-                    this.lblz3.Visible = is3;
-                    this.gxfz3.Visible = is3;
-                    this.txtz3.Visible = is3;
+                    dgv.Columns["z1"].Visible = showCustom1;
+                    this.lblz1.Visible = showCustom1;
+                    this.gxfz1.Visible = showCustom1;
+                    this.txtz1.Visible = showCustom1;
+                    dgv.Columns["z2"].Visible = showCustom2;
+                    this.lblz2.Visible = showCustom2;
+                    this.gxfz2.Visible = showCustom2;
+                    this.txtz2.Visible = showCustom2;
+                    dgv.Columns["z3"].Visible = showCustom3;
+                    this.lblz3.Visible = showCustom3;
+                    this.gxfz3.Visible = showCustom3;
+                    this.txtz3.Visible = showCustom3;
                 }
             }
             else
@@ -704,14 +704,14 @@ namespace Inventory.UI
             this.gp.Enabled = false;
             try
             {
-            string date1 = string.Empty;
-            string date2 = string.Empty;
+            string fromKey = string.Empty;
+            string toKey = string.Empty;
             // The leading "B" is not a format specifier and is copied as a literal. That gives a
             // 9-character string: "B" plus a zero-padded year, month and day. It is compared with
             // LEFT(ST,9) as text, which orders the same way as the dates only because both sides
             // have this fixed width. Both ends of the range are inclusive.
-            date1 = dtFrom.Value.ToString("ByyyyMMdd");
-            date2 = dtTo.Value.ToString("ByyyyMMdd");
+            fromKey = dtFrom.Value.ToString("ByyyyMMdd");
+            toKey = dtTo.Value.ToString("ByyyyMMdd");
             // The join keeps detail rows with I99=0, I09=0, I05=1 and a document number other than
             // '-1', and sums quantity (D07) and amount (D09) for each customer and product.
             string sqlstr = string.Format("SELECT TB_05.S03 AS XGDW,TB_01.S01 AS BM,TB_01.S02 AS PM, TB_01.S03 AS GG, TB_01.S04 AS LB, TB_01.S05 AS DW,tb_01.s11 as z1,tb_01.s12 as z2,tb_01.s13 as z3 ,"
@@ -719,7 +719,7 @@ namespace Inventory.UI
                   + "FROM TB_05B, TB_05, TB_01 "
                   + "WHERE (TB_05B.I02=TB_01.ID) And (TB_05B.S01=TB_05.S01) AND (TB_05B.I99=0) AND (TB_05B.I09=0) "
                   + "AND (TB_05B.S01<>'-1') AND (LEFT(TB_05B.ST,9)>='{0}') "
-                  + "AND (LEFT(TB_05B.ST,9)<='{1}') and tb_05b.i05=1", date1, date2);
+                  + "AND (LEFT(TB_05B.ST,9)<='{1}') and tb_05b.i05=1", fromKey, toKey);
 
             // Each filter below is added only when both its value and its match mode are filled
             // in. The value always goes through EscapeSql. A match-mode text other than the four

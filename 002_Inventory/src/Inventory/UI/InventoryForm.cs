@@ -674,37 +674,37 @@ namespace Inventory.UI
        private   void txtkcsl_Click(object sender, EventArgs e)
         {
             // Clicking selects the whole box so a new number replaces the old one at once.
-            TextBox t1 = (TextBox)sender;
-            t1.SelectAll();
-            t1.Focus();
+            TextBox box = (TextBox)sender;
+            box.SelectAll();
+            box.Focus();
         }
 
        private void txtcbdj_Click(object sender, EventArgs e)
        {
-           TextBox t1 = (TextBox)sender;
-           t1.SelectAll();
-           t1.Focus();
+           TextBox box = (TextBox)sender;
+           box.SelectAll();
+           box.Focus();
        }
 
        private void txtcbje_Click(object sender, EventArgs e)
        {
-           TextBox t1 = (TextBox)sender;
-           t1.SelectAll();
-           t1.Focus();
+           TextBox box = (TextBox)sender;
+           box.SelectAll();
+           box.Focus();
        }
 
        private void txtzjrkj_Click(object sender, EventArgs e)
        {
-           TextBox t1 = (TextBox)sender;
-           t1.SelectAll();
-           t1.Focus();
+           TextBox box = (TextBox)sender;
+           box.SelectAll();
+           box.Focus();
        }
 
        private void txtzjckj_Click(object sender, EventArgs e)
        {
-           TextBox t1 = (TextBox)sender;
-           t1.SelectAll();
-           t1.Focus();
+           TextBox box = (TextBox)sender;
+           box.SelectAll();
+           box.Focus();
        }
 
        private void tsbPrinKc01_Click(object sender, EventArgs e)
@@ -719,10 +719,10 @@ namespace Inventory.UI
            }
 
            DataSet ds = new DataSet();
-           DataTable dt1 = GetDgvToTable(InventoryGrid);
+           DataTable gridTable = GetDgvToTable(InventoryGrid);
            // The table name must be ckchtjb, the data source name used by the report template.
-           dt1.TableName= "ckchtjb";
-           ds.Tables.Add(dt1);
+           gridTable.TableName= "ckchtjb";
+           ds.Tables.Add(gridTable);
            string dwmc = string.Empty;
            string bbmc = string.Empty;
            string ss = string.Empty;
@@ -768,8 +768,8 @@ namespace Inventory.UI
            arrPub.Add(string.Format("{0}|{1}", "p8", ""));
            arrPub.Add(string.Format("{0}|{1}", "p9", ""));
            arrPub.Add(string.Format("{0}|{1}", "p10", ""));
-           ReportPreviewForm f1 = new ReportPreviewForm(dt1, "ckchtjb.frx", arrPub);
-           f1.Show();
+           ReportPreviewForm previewForm = new ReportPreviewForm(gridTable, "ckchtjb.frx", arrPub);
+           previewForm.Show();
        }
     }
 }

@@ -76,48 +76,48 @@ namespace Inventory.UI
             else
             {
                 //关闭时自动备份
-                string MyDbPath = string.Empty;
-                string MyBakPath = string.Empty;
-                string MyBakPath2 = string.Empty;
-                string backUpSing = string.Empty;
+                string backupDir = string.Empty;
+                string backupFile = string.Empty;
+                string backupDirTrimmed = string.Empty;
+                string autoBackupSetting = string.Empty;
                 try
                 {
                     Sub.GetOneStr("select count(id) from tb_01 where i99=0");
                     //仅当本地模式时才备份,时间几秒钟
                     if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                     {
-                        backUpSing = Sub.GetOneStr("select i03 from tb_07 where i01=88 and i99=0");
-                        if (!string.IsNullOrEmpty(backUpSing) && Convert.ToInt32(backUpSing) == 1)
+                        autoBackupSetting = Sub.GetOneStr("select i03 from tb_07 where i01=88 and i99=0");
+                        if (!string.IsNullOrEmpty(autoBackupSetting) && Convert.ToInt32(autoBackupSetting) == 1)
                         {
                             if (!AppSettings.isUpanBan)
                             {
-                                MyDbPath = Sub.GetOneStr("select s01 from tb_07 where i01=88 and i99=0");
-                                MyDbPath = MyDbPath.Trim();
-                                if (!string.IsNullOrEmpty(MyDbPath))
+                                backupDir = Sub.GetOneStr("select s01 from tb_07 where i01=88 and i99=0");
+                                backupDir = backupDir.Trim();
+                                if (!string.IsNullOrEmpty(backupDir))
                                 {
                                     //防止用户手动写入的反斜杆
-                                    if (MyDbPath[MyDbPath.Length - 1] != Path.DirectorySeparatorChar)
+                                    if (backupDir[backupDir.Length - 1] != Path.DirectorySeparatorChar)
                                     {
-                                        MyBakPath2 = MyDbPath;
-                                        MyDbPath = MyDbPath + Path.DirectorySeparatorChar;
+                                        backupDirTrimmed = backupDir;
+                                        backupDir = backupDir + Path.DirectorySeparatorChar;
                                     }
                                     else
                                     {
-                                        MyBakPath2 = MyDbPath.Substring(0, MyDbPath.Length - 1);
+                                        backupDirTrimmed = backupDir.Substring(0, backupDir.Length - 1);
                                     }
-                                    if (!Directory.Exists(MyBakPath2))
+                                    if (!Directory.Exists(backupDirTrimmed))
                                     {
-                                        Directory.CreateDirectory(MyBakPath2);
+                                        Directory.CreateDirectory(backupDirTrimmed);
                                     }
                                     //释放过来数据库连接
                                     Sub.CloseDb();
                                     //两个地址
-                                    MyBakPath = MyDbPath + AppSettings.zbMc + "_bak_" + DateTime.Now.ToString("yyyyMMdd") + ".7j3";
-                                    if (File.Exists(MyBakPath))
+                                    backupFile = backupDir + AppSettings.zbMc + "_bak_" + DateTime.Now.ToString("yyyyMMdd") + ".7j3";
+                                    if (File.Exists(backupFile))
                                     {
-                                        File.Delete(MyBakPath);
+                                        File.Delete(backupFile);
                                     }
-                                    File.Copy(AppSettings.zbPath, MyBakPath);
+                                    File.Copy(AppSettings.zbPath, backupFile);
                                 }
                                 else
                                     MessageBox.Show("自动备份功能已经开启,但备份文件夹未设置,无法进行自动备份!", "小贴士", MessageBoxButtons.OK,
@@ -125,20 +125,20 @@ namespace Inventory.UI
                             }
                             else
                             {
-                                MyDbPath = AppSettings.AppPath + "dbbak";
-                                if (!Directory.Exists(MyDbPath))
+                                backupDir = AppSettings.AppPath + "dbbak";
+                                if (!Directory.Exists(backupDir))
                                 {
-                                    Directory.CreateDirectory(MyDbPath);
+                                    Directory.CreateDirectory(backupDir);
                                 }
                                 //释放过来数据库连接
                                 Sub.CloseDb();
                                 //两个地址
-                                MyBakPath = MyDbPath + "\\" + AppSettings.zbMc + "_bak_" + DateTime.Now.ToString("yyyyMMdd") + ".7j3";
-                                if (File.Exists(MyBakPath))
+                                backupFile = backupDir + "\\" + AppSettings.zbMc + "_bak_" + DateTime.Now.ToString("yyyyMMdd") + ".7j3";
+                                if (File.Exists(backupFile))
                                 {
-                                    File.Delete(MyBakPath);
+                                    File.Delete(backupFile);
                                 }
-                                File.Copy(AppSettings.zbPath, MyBakPath);
+                                File.Copy(AppSettings.zbPath, backupFile);
                             }
                         }
                     }

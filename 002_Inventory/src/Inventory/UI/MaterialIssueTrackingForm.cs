@@ -343,23 +343,23 @@ namespace Inventory.UI
                         // bm, pm, gg, dw, dsl, dj, je, ywc, wwc, the five custom columns, ysdh,
                         // ddkh, danzdy1, rq2, ry, jbr, zdr, shr, jdr, djfz and s20. Adding or
                         // reordering columns requires changing both fill branches to match.
-                        DataGridViewRow dgvr1 = new DataGridViewRow();
-                        DataGridViewCell dgvc1 = null;
+                        DataGridViewRow gridRow = new DataGridViewRow();
+                        DataGridViewCell gridCell = null;
 
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["dh"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["dh"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
                         // rq must convert to a date; a value that cannot be parsed throws and ends
                         // the fill.
-                        dgvc1.Value = Convert.ToDateTime(rd["rq"].ToString()).ToString("yyyy-MM-dd"); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["xgdw"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
+                        gridCell.Value = Convert.ToDateTime(rd["rq"].ToString()).ToString("yyyy-MM-dd"); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["xgdw"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
                         // The item id rides in the Tag of the code cell. The merge search reads it
                         // back from there, so it is the key that joins merged lines.
-                        dgvc1.Value = rd["bm"].ToString(); dgvc1.Tag = rd["hpid"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["pm"].ToString();
+                        gridCell.Value = rd["bm"].ToString(); gridCell.Tag = rd["hpid"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["pm"].ToString();
                         // The item-name cell turns orange with the tip "有图片" when an image file
                         // exists. The file name is either the stored s20 value or, when
                         // picNameUseHpid is 1, the item code plus ".jpg".
@@ -372,26 +372,26 @@ namespace Inventory.UI
                             {
                                 if (!File.Exists(string.Format("{0}货品图片\\{1}", BomListBuilder.zbDir, rd["s20"].ToString())))
                                 {
-                                    dgvc1.Style.ForeColor = Color.Black;
-                                    dgvc1.ToolTipText = "无图片";
+                                    gridCell.Style.ForeColor = Color.Black;
+                                    gridCell.ToolTipText = "无图片";
                                 }
                                 else
                                 {
-                                    dgvc1.Style.ForeColor = Color.Orange;
-                                    dgvc1.ToolTipText = "有图片";
+                                    gridCell.Style.ForeColor = Color.Orange;
+                                    gridCell.ToolTipText = "有图片";
                                 }
                             }
                             else
                             {
                                 if (!File.Exists(string.Format("{0}货品图片\\{1}", AppSettings.AppPath, rd["s20"].ToString())))
                                 {
-                                    dgvc1.Style.ForeColor = Color.Black;
-                                    dgvc1.ToolTipText = "无图片";
+                                    gridCell.Style.ForeColor = Color.Black;
+                                    gridCell.ToolTipText = "无图片";
                                 }
                                 else
                                 {
-                                    dgvc1.Style.ForeColor = Color.Orange;
-                                    dgvc1.ToolTipText = "有图片";
+                                    gridCell.Style.ForeColor = Color.Orange;
+                                    gridCell.ToolTipText = "有图片";
                                 }
                             }
                         }
@@ -401,89 +401,89 @@ namespace Inventory.UI
                             {
                                 if (!File.Exists(string.Format("{0}货品图片\\{1}.jpg", BomListBuilder.zbDir, rd["bm"].ToString())))
                                 {
-                                    dgvc1.Style.ForeColor = Color.Black;
-                                    dgvc1.ToolTipText = "无图片";
+                                    gridCell.Style.ForeColor = Color.Black;
+                                    gridCell.ToolTipText = "无图片";
                                 }
                                 else
                                 {
-                                    dgvc1.Style.ForeColor = Color.Orange;
-                                    dgvc1.ToolTipText = "有图片";
+                                    gridCell.Style.ForeColor = Color.Orange;
+                                    gridCell.ToolTipText = "有图片";
                                 }
                             }
                             else
                             {
                                 if (!File.Exists(string.Format("{0}货品图片\\{1}.jpg", AppSettings.AppPath, rd["bm"].ToString())))
                                 {
-                                    dgvc1.Style.ForeColor = Color.Black;
-                                    dgvc1.ToolTipText = "无图片";
+                                    gridCell.Style.ForeColor = Color.Black;
+                                    gridCell.ToolTipText = "无图片";
                                 }
                                 else
                                 {
-                                    dgvc1.Style.ForeColor = Color.Orange;
-                                    dgvc1.ToolTipText = "有图片";
+                                    gridCell.Style.ForeColor = Color.Orange;
+                                    gridCell.ToolTipText = "有图片";
                                 }
                             }
                         }
                         
-                        dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["gg"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["dw"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = string.Format(AppSettings.XswFmtStr_Sl, ddsl); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
+                        gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["gg"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["dw"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = string.Format(AppSettings.XswFmtStr_Sl, ddsl); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
                         // Unit price and amount are always written as formatted zero; these
                         // columns start hidden and are hidden again for operators marked NoSeeCbj.
-                        dgvc1.Value = string.Format(AppSettings.XswFmtStr_Dj, 0); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = string.Format(AppSettings.XswFmtStr_Je, 0); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = string.Format(AppSettings.XswFmtStr_Sl, sl3); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = string.Format(AppSettings.XswFmtStr_Sl, sl4); dgvr1.Cells.Add(dgvc1);
+                        gridCell.Value = string.Format(AppSettings.XswFmtStr_Dj, 0); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = string.Format(AppSettings.XswFmtStr_Je, 0); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = string.Format(AppSettings.XswFmtStr_Sl, sl3); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = string.Format(AppSettings.XswFmtStr_Sl, sl4); gridRow.Cells.Add(gridCell);
                          
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["zdy1"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["zdy2"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["zdy3"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["zdy4"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["zdy5"].ToString(); dgvr1.Cells.Add(dgvc1);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["zdy1"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["zdy2"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["zdy3"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["zdy4"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["zdy5"].ToString(); gridRow.Cells.Add(gridCell);
 
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["ysdh"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["ddkh"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["danzdy1"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = Convert.ToDateTime(rd["rq2"].ToString()).ToString("yyyy-MM-dd"); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["ry"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["jbr"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["zdr"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["shr"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["jdr"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["djfz"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["s20"].ToString(); dgvr1.Cells.Add(dgvc1);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["ysdh"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["ddkh"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["danzdy1"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = Convert.ToDateTime(rd["rq2"].ToString()).ToString("yyyy-MM-dd"); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["ry"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["jbr"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["zdr"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["shr"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["jdr"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["djfz"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["s20"].ToString(); gridRow.Cells.Add(gridCell);
 
                         // New rows with outstanding quantity above zero are shown in blue,
                         // matching the rule used for merged rows.
                         if (sl4 > 0)
                         {
-                            dgvr1.DefaultCellStyle.ForeColor = Color.Blue;
+                            gridRow.DefaultCellStyle.ForeColor = Color.Blue;
                         }
-                        dgv.Rows.Add(dgvr1);
+                        dgv.Rows.Add(gridRow);
                         i++;
                         // The title shows a running count of added rows while loading; oldText
                         // restores the original title afterwards.
@@ -626,45 +626,45 @@ namespace Inventory.UI
                     {
                         // Cell order here must match the designer column order, as in the OleDb
                         // branch.
-                        DataGridViewRow dgvr1 = new DataGridViewRow();
-                        DataGridViewCell dgvc1 = null;
+                        DataGridViewRow gridRow = new DataGridViewRow();
+                        DataGridViewCell gridCell = null;
 
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["dh"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = Convert.ToDateTime(rd["rq"].ToString()).ToString("yyyy-MM-dd"); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["xgdw"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["bm"].ToString(); dgvc1.Tag = rd["hpid"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["pm"].ToString();
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["dh"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = Convert.ToDateTime(rd["rq"].ToString()).ToString("yyyy-MM-dd"); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["xgdw"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["bm"].ToString(); gridCell.Tag = rd["hpid"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["pm"].ToString();
                         if (BomListBuilder.picNameUseHpid != 1)
                         {
                             if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 if (!File.Exists(string.Format("{0}货品图片\\{1}", BomListBuilder.zbDir, rd["s20"].ToString())))
                                 {
-                                    dgvc1.Style.ForeColor = Color.Black;
-                                    dgvc1.ToolTipText = "无图片";
+                                    gridCell.Style.ForeColor = Color.Black;
+                                    gridCell.ToolTipText = "无图片";
                                 }
                                 else
                                 {
-                                    dgvc1.Style.ForeColor = Color.Orange;
-                                    dgvc1.ToolTipText = "有图片";
+                                    gridCell.Style.ForeColor = Color.Orange;
+                                    gridCell.ToolTipText = "有图片";
                                 }
                             }
                             else
                             {
                                 if (!File.Exists(string.Format("{0}货品图片\\{1}", AppSettings.AppPath, rd["s20"].ToString())))
                                 {
-                                    dgvc1.Style.ForeColor = Color.Black;
-                                    dgvc1.ToolTipText = "无图片";
+                                    gridCell.Style.ForeColor = Color.Black;
+                                    gridCell.ToolTipText = "无图片";
                                 }
                                 else
                                 {
-                                    dgvc1.Style.ForeColor = Color.Orange;
-                                    dgvc1.ToolTipText = "有图片";
+                                    gridCell.Style.ForeColor = Color.Orange;
+                                    gridCell.ToolTipText = "有图片";
                                 }
                             }
                         }
@@ -674,85 +674,85 @@ namespace Inventory.UI
                             {
                                 if (!File.Exists(string.Format("{0}货品图片\\{1}.jpg", BomListBuilder.zbDir, rd["bm"].ToString())))
                                 {
-                                    dgvc1.Style.ForeColor = Color.Black;
-                                    dgvc1.ToolTipText = "无图片";
+                                    gridCell.Style.ForeColor = Color.Black;
+                                    gridCell.ToolTipText = "无图片";
                                 }
                                 else
                                 {
-                                    dgvc1.Style.ForeColor = Color.Orange;
-                                    dgvc1.ToolTipText = "有图片";
+                                    gridCell.Style.ForeColor = Color.Orange;
+                                    gridCell.ToolTipText = "有图片";
                                 }
                             }
                             else
                             {
                                 if (!File.Exists(string.Format("{0}货品图片\\{1}.jpg", AppSettings.AppPath, rd["bm"].ToString())))
                                 {
-                                    dgvc1.Style.ForeColor = Color.Black;
-                                    dgvc1.ToolTipText = "无图片";
+                                    gridCell.Style.ForeColor = Color.Black;
+                                    gridCell.ToolTipText = "无图片";
                                 }
                                 else
                                 {
-                                    dgvc1.Style.ForeColor = Color.Orange;
-                                    dgvc1.ToolTipText = "有图片";
+                                    gridCell.Style.ForeColor = Color.Orange;
+                                    gridCell.ToolTipText = "有图片";
                                 }
                             }
                         }
 
                        
-                        dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["gg"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["dw"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = string.Format(AppSettings.XswFmtStr_Sl, ddsl); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = string.Format(AppSettings.XswFmtStr_Dj, 0); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = string.Format(AppSettings.XswFmtStr_Je, 0); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = string.Format(AppSettings.XswFmtStr_Sl, sl3); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = string.Format(AppSettings.XswFmtStr_Sl, sl4); dgvr1.Cells.Add(dgvc1);
+                        gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["gg"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["dw"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = string.Format(AppSettings.XswFmtStr_Sl, ddsl); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = string.Format(AppSettings.XswFmtStr_Dj, 0); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = string.Format(AppSettings.XswFmtStr_Je, 0); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = string.Format(AppSettings.XswFmtStr_Sl, sl3); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = string.Format(AppSettings.XswFmtStr_Sl, sl4); gridRow.Cells.Add(gridCell);
 
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["zdy1"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["zdy2"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["zdy3"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["zdy4"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["zdy5"].ToString(); dgvr1.Cells.Add(dgvc1);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["zdy1"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["zdy2"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["zdy3"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["zdy4"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["zdy5"].ToString(); gridRow.Cells.Add(gridCell);
 
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["ysdh"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["ddkh"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["danzdy1"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = Convert.ToDateTime(rd["rq2"].ToString()).ToString("yyyy-MM-dd"); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["ry"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["jbr"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["zdr"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["shr"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["jdr"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["djfz"].ToString(); dgvr1.Cells.Add(dgvc1);
-                        dgvc1 = new DataGridViewTextBoxCell();
-                        dgvc1.Value = rd["s20"].ToString(); dgvr1.Cells.Add(dgvc1);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["ysdh"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["ddkh"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["danzdy1"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = Convert.ToDateTime(rd["rq2"].ToString()).ToString("yyyy-MM-dd"); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["ry"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["jbr"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["zdr"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["shr"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["jdr"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["djfz"].ToString(); gridRow.Cells.Add(gridCell);
+                        gridCell = new DataGridViewTextBoxCell();
+                        gridCell.Value = rd["s20"].ToString(); gridRow.Cells.Add(gridCell);
                         if (sl4 > 0)
                         {
-                            dgvr1.DefaultCellStyle.ForeColor = Color.Blue;
+                            gridRow.DefaultCellStyle.ForeColor = Color.Blue;
                         }
-                        dgv.Rows.Add(dgvr1);
+                        dgv.Rows.Add(gridRow);
                         i++;
                         frm.Text = oldText + "-正在生成数据，请稍等【" + i.ToString() + "】";
                     }
@@ -1394,10 +1394,10 @@ namespace Inventory.UI
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            DataSet ds1 = new DataSet();
-            DataTable dt2 = GetDgvToTable(Dgv);
-            dt2.TableName = "cktjb_hz";
-            ds1.Tables.Add(dt2);
+            DataSet reportData = new DataSet();
+            DataTable gridTable = GetDgvToTable(Dgv);
+            gridTable.TableName = "cktjb_hz";
+            reportData.Tables.Add(gridTable);
 
             string gsmc1 = string.Empty;
             string bt = string.Empty;
@@ -1437,8 +1437,8 @@ namespace Inventory.UI
                 myList.Add(string.Format("{0}|{1}", "bm", bm));
             }
 
-            FrmRptPrint fd = new FrmRptPrint(ds1, dt2.TableName, myList, dt2.TableName);
-            fd.Show();
+            FrmRptPrint printForm = new FrmRptPrint(reportData, gridTable.TableName, myList, gridTable.TableName);
+            printForm.Show();
 
 
         }
@@ -1449,11 +1449,11 @@ namespace Inventory.UI
         /// </summary>
         private void 打印报表仅数量ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DataSet ds1 = new DataSet();
-            DataTable dt2 = GetDgvToTable(Dgv);
+            DataSet reportData = new DataSet();
+            DataTable gridTable = GetDgvToTable(Dgv);
             // The table name cpwgjd is the data source name the template binds to.
-            dt2.TableName = "cpwgjd";
-            ds1.Tables.Add(dt2);
+            gridTable.TableName = "cpwgjd";
+            reportData.Tables.Add(gridTable);
 
             string gsmc1 = string.Empty;
             string bt = string.Empty;
@@ -1484,8 +1484,8 @@ namespace Inventory.UI
             myList.Add(string.Format("{0}|{1}", "p8", ""));
             myList.Add(string.Format("{0}|{1}", "p9", ""));
             myList.Add(string.Format("{0}|{1}", "p10", ""));
-            ReportPreviewForm rpf7 = new ReportPreviewForm(dt2, "scd_llqk.frx", myList);
-            rpf7.Show();
+            ReportPreviewForm previewForm = new ReportPreviewForm(gridTable, "scd_llqk.frx", myList);
+            previewForm.Show();
         }
 
         private void comboBox3_SelectedIndexChanged(object sender, EventArgs e)
