@@ -20,14 +20,14 @@ namespace Inventory.UI
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            DataSet _Ds = new DataSet();
+            DataSet reportData = new DataSet();
             // Every action names the table "ckchtjb"; that is the name the templates receive the
             // data under. The DataSet only holds the table; the preview is given the table itself.
-            DataTable _TableA1 = GetDgvToTable(InventoryGrid); _TableA1.TableName = "ckchtjb"; _Ds.Tables.Add(_TableA1);
-            string rptDateSj = "", rptUnit = "", rptCond = "", rptjg = "", rptzbr = "", rptkf = "", rptgm = "", rptfp = "";
+            DataTable gridTable = GetDgvToTable(InventoryGrid); gridTable.TableName = "ckchtjb"; reportData.Tables.Add(gridTable);
+            string companyName = "", reportTitle = "", rptCond = "", rptjg = "", rptzbr = "", rptkf = "", rptgm = "", rptfp = "";
             // The form caption becomes the report subtitle, so changing the window title changes
             // the printed heading.
-            rptUnit = this.Text;
+            reportTitle = this.Text;
             // An empty search box describes the report as covering all goods. Otherwise the search
             // text is quoted in the condition line, because the grid then shows a filtered list.
             if (String.IsNullOrEmpty(cmbSearch.Text))
@@ -47,36 +47,36 @@ namespace Inventory.UI
             // the company name held in the user settings.
             if (AppCore.AppSettings.iPrintZbMc == 1)
             {
-                rptDateSj = AppCore.AppSettings.zbMc;
+                companyName = AppCore.AppSettings.zbMc;
             }
             else
             {
-                rptDateSj = AppCore.AppSettings.softuser.mc;
+                companyName = AppCore.AppSettings.softuser.mc;
             }
            // Each header entry is a "key|value" string. The keys gsmc, s1, x1 and p1 to p10 are
            // always sent, with empty values for unused slots, so that every parameter the template
            // may reference exists.
-           ArrayList _ArrHead = new ArrayList();
-                _ArrHead.Add(string.Format("{0}|{1}", "gsmc", rptDateSj));
-                _ArrHead.Add(string.Format("{0}|{1}", "s1", rptUnit));
-                _ArrHead.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
-                _ArrHead.Add(string.Format("{0}|{1}", "p1", rptCond));
-                _ArrHead.Add(string.Format("{0}|{1}", "p2", rptzbr));
-                _ArrHead.Add(string.Format("{0}|{1}", "p3", rptjg));
+           ArrayList headerParams = new ArrayList();
+                headerParams.Add(string.Format("{0}|{1}", "gsmc", companyName));
+                headerParams.Add(string.Format("{0}|{1}", "s1", reportTitle));
+                headerParams.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
+                headerParams.Add(string.Format("{0}|{1}", "p1", rptCond));
+                headerParams.Add(string.Format("{0}|{1}", "p2", rptzbr));
+                headerParams.Add(string.Format("{0}|{1}", "p3", rptjg));
                 // The three custom label captions fill p4 to p6 in the stock report, but p1 to p3
                 // in the label templates. Keep this mapping in step with the templates when adding
                 // fields.
-                _ArrHead.Add(string.Format("{0}|{1}", "p4", Custom1Label.Text));
-                _ArrHead.Add(string.Format("{0}|{1}", "p5", Custom2Label.Text));
-                _ArrHead.Add(string.Format("{0}|{1}", "p6", Custom3Label.Text));
-                _ArrHead.Add(string.Format("{0}|{1}", "p7", ""));
-                _ArrHead.Add(string.Format("{0}|{1}", "p8", ""));
-                _ArrHead.Add(string.Format("{0}|{1}", "p9", ""));
-                _ArrHead.Add(string.Format("{0}|{1}", "p10", ""));
+                headerParams.Add(string.Format("{0}|{1}", "p4", Custom1Label.Text));
+                headerParams.Add(string.Format("{0}|{1}", "p5", Custom2Label.Text));
+                headerParams.Add(string.Format("{0}|{1}", "p6", Custom3Label.Text));
+                headerParams.Add(string.Format("{0}|{1}", "p7", ""));
+                headerParams.Add(string.Format("{0}|{1}", "p8", ""));
+                headerParams.Add(string.Format("{0}|{1}", "p9", ""));
+                headerParams.Add(string.Format("{0}|{1}", "p10", ""));
                 // The preview is opened modelessly, so the operator can keep using the stock
                 // screen while it is shown. Each click opens a new window.
-                ReportPreviewForm _TableA1Frm = new ReportPreviewForm(_TableA1, "ckchtjbb.frx", _ArrHead);
-                _TableA1Frm.Show();
+                ReportPreviewForm previewForm = new ReportPreviewForm(gridTable, "ckchtjbb.frx", headerParams);
+                previewForm.Show();
         }
         private void 手工输入打印份数ToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -198,44 +198,44 @@ namespace Inventory.UI
             {
                 sl = 1;
             }
-            DataSet _Ds = new DataSet();
+            DataSet reportData = new DataSet();
             // The copy count goes to the grid-to-table conversion along with the false flag.
             // Copies are therefore expanded in the data, not set on the printer.
-            DataTable _TableA1 = GetDgvToTable(InventoryGrid, false, sl); _TableA1.TableName = "ckchtjb"; _Ds.Tables.Add(_TableA1);
-            string rptDateSj = "";
+            DataTable gridTable = GetDgvToTable(InventoryGrid, false, sl); gridTable.TableName = "ckchtjb"; reportData.Tables.Add(gridTable);
+            string companyName = "";
 
 
             // The title choice is repeated in every label handler. All of them read the same
             // setting, so the title is always consistent with the stock report.
             if (AppCore.AppSettings.iPrintZbMc == 1)
             {
-                rptDateSj = AppCore.AppSettings.zbMc;
+                companyName = AppCore.AppSettings.zbMc;
             }
             else
             {
-                rptDateSj = AppCore.AppSettings.softuser.mc;
+                companyName = AppCore.AppSettings.softuser.mc;
             }
-            ArrayList _ArrHead = new ArrayList();
-            _ArrHead.Add(string.Format("{0}|{1}", "gsmc", rptDateSj));
+            ArrayList headerParams = new ArrayList();
+            headerParams.Add(string.Format("{0}|{1}", "gsmc", companyName));
             // The label templates get a fixed subtitle instead of the form caption, and they get
             // the date and operator in p4 and p5.
-            _ArrHead.Add(string.Format("{0}|{1}", "s1", "货品条形码"));
-            _ArrHead.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
-            _ArrHead.Add(string.Format("{0}|{1}", "p1", Custom1Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p2", Custom2Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p3", Custom3Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "s1", "货品条形码"));
+            headerParams.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
+            headerParams.Add(string.Format("{0}|{1}", "p1", Custom1Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p2", Custom2Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p3", Custom3Label.Text));
             // The date is fixed when the button is clicked, not when the page is printed.
-            _ArrHead.Add(string.Format("{0}|{1}", "p4", "制表日期：" + DateTime.Now.ToString("yyyy-MM-dd")));
-            _ArrHead.Add(string.Format("{0}|{1}", "p5", "制表人：" + AppCore.AppSettings.CurrentOperator.Name));
-            _ArrHead.Add(string.Format("{0}|{1}", "p6", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p7", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p8", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p9", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p10", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p4", "制表日期：" + DateTime.Now.ToString("yyyy-MM-dd")));
+            headerParams.Add(string.Format("{0}|{1}", "p5", "制表人：" + AppCore.AppSettings.CurrentOperator.Name));
+            headerParams.Add(string.Format("{0}|{1}", "p6", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p7", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p8", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p9", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p10", ""));
             // The custom-size template name must match the file copied above; if the two ever
             // differ, the copy no longer serves this preview.
-            ReportPreviewForm _TableA1Frm = new ReportPreviewForm(_TableA1, "hptmz1.frx", _ArrHead);
-            _TableA1Frm.Show();
+            ReportPreviewForm previewForm = new ReportPreviewForm(gridTable, "hptmz1.frx", headerParams);
+            previewForm.Show();
         }
 
         private void 标签自定义尺寸ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -254,37 +254,37 @@ namespace Inventory.UI
                 return;
             }
 
-            DataSet _Ds = new DataSet();
+            DataSet reportData = new DataSet();
             // This handler asks for no copy count. It builds its table with the other conversion
             // method, so the number of labels comes from that method, not from operator input.
-            DataTable _TableA1 = GetDgvToTableForKcsl(InventoryGrid); _TableA1.TableName = "ckchtjb"; _Ds.Tables.Add(_TableA1);
-            string rptDateSj = "";
+            DataTable gridTable = GetDgvToTableForKcsl(InventoryGrid); gridTable.TableName = "ckchtjb"; reportData.Tables.Add(gridTable);
+            string companyName = "";
 
 
             if (AppCore.AppSettings.iPrintZbMc == 1)
             {
-                rptDateSj = AppCore.AppSettings.zbMc;
+                companyName = AppCore.AppSettings.zbMc;
             }
             else
             {
-                rptDateSj = AppCore.AppSettings.softuser.mc;
+                companyName = AppCore.AppSettings.softuser.mc;
             }
-            ArrayList _ArrHead = new ArrayList();
-            _ArrHead.Add(string.Format("{0}|{1}", "gsmc", rptDateSj));
-            _ArrHead.Add(string.Format("{0}|{1}", "s1", "货品条形码"));
-            _ArrHead.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
-            _ArrHead.Add(string.Format("{0}|{1}", "p1", Custom1Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p2", Custom2Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p3", Custom3Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p4", "制表日期：" + DateTime.Now.ToString("yyyy-MM-dd")));
-            _ArrHead.Add(string.Format("{0}|{1}", "p5", "制表人：" + AppCore.AppSettings.CurrentOperator.Name));
-            _ArrHead.Add(string.Format("{0}|{1}", "p6", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p7", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p8", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p9", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p10", ""));
-            ReportPreviewForm _TableA1Frm = new ReportPreviewForm(_TableA1, "hptmz1.frx", _ArrHead);
-            _TableA1Frm.Show();
+            ArrayList headerParams = new ArrayList();
+            headerParams.Add(string.Format("{0}|{1}", "gsmc", companyName));
+            headerParams.Add(string.Format("{0}|{1}", "s1", "货品条形码"));
+            headerParams.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
+            headerParams.Add(string.Format("{0}|{1}", "p1", Custom1Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p2", Custom2Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p3", Custom3Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p4", "制表日期：" + DateTime.Now.ToString("yyyy-MM-dd")));
+            headerParams.Add(string.Format("{0}|{1}", "p5", "制表人：" + AppCore.AppSettings.CurrentOperator.Name));
+            headerParams.Add(string.Format("{0}|{1}", "p6", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p7", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p8", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p9", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p10", ""));
+            ReportPreviewForm previewForm = new ReportPreviewForm(gridTable, "hptmz1.frx", headerParams);
+            previewForm.Show();
         }
 
         private void toolStripMenuItem7_Click(object sender, EventArgs e)
@@ -295,39 +295,39 @@ namespace Inventory.UI
                 return;
             }
 
-            DataSet _Ds = new DataSet();
+            DataSet reportData = new DataSet();
             // Same data path as the custom-size handler: no copy prompt, table built by the
             // stock-quantity conversion, sent to the A4 template.
-            DataTable _TableA1 = GetDgvToTableForKcsl(InventoryGrid); _TableA1.TableName = "ckchtjb"; _Ds.Tables.Add(_TableA1);
-            string rptDateSj = "";
+            DataTable gridTable = GetDgvToTableForKcsl(InventoryGrid); gridTable.TableName = "ckchtjb"; reportData.Tables.Add(gridTable);
+            string companyName = "";
 
 
             if (AppCore.AppSettings.iPrintZbMc == 1)
             {
-                rptDateSj = AppCore.AppSettings.zbMc;
+                companyName = AppCore.AppSettings.zbMc;
             }
             else
             {
-                rptDateSj = AppCore.AppSettings.softuser.mc;
+                companyName = AppCore.AppSettings.softuser.mc;
             }
-            ArrayList _ArrHead = new ArrayList();
-            _ArrHead.Add(string.Format("{0}|{1}", "gsmc", rptDateSj));
-            _ArrHead.Add(string.Format("{0}|{1}", "s1", "货品条形码"));
-            _ArrHead.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
-            _ArrHead.Add(string.Format("{0}|{1}", "p1", Custom1Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p2", Custom2Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p3", Custom3Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p4", "制表日期：" + DateTime.Now.ToString("yyyy-MM-dd")));
-            _ArrHead.Add(string.Format("{0}|{1}", "p5", "制表人：" + AppCore.AppSettings.CurrentOperator.Name));
-            _ArrHead.Add(string.Format("{0}|{1}", "p6", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p7", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p8", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p9", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p10", ""));
+            ArrayList headerParams = new ArrayList();
+            headerParams.Add(string.Format("{0}|{1}", "gsmc", companyName));
+            headerParams.Add(string.Format("{0}|{1}", "s1", "货品条形码"));
+            headerParams.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
+            headerParams.Add(string.Format("{0}|{1}", "p1", Custom1Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p2", Custom2Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p3", Custom3Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p4", "制表日期：" + DateTime.Now.ToString("yyyy-MM-dd")));
+            headerParams.Add(string.Format("{0}|{1}", "p5", "制表人：" + AppCore.AppSettings.CurrentOperator.Name));
+            headerParams.Add(string.Format("{0}|{1}", "p6", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p7", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p8", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p9", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p10", ""));
             // The A4 sheet template is shared with the prompted A4 handler; only the data source
             // differs.
-            ReportPreviewForm _TableA1Frm = new ReportPreviewForm(_TableA1, "hptm210x297.frx", _ArrHead);
-            _TableA1Frm.Show();
+            ReportPreviewForm previewForm = new ReportPreviewForm(gridTable, "hptm210x297.frx", headerParams);
+            previewForm.Show();
 
 
         }
@@ -340,37 +340,37 @@ namespace Inventory.UI
                 return;
             }
 
-            DataSet _Ds = new DataSet();
+            DataSet reportData = new DataSet();
             // No copy prompt here; the stock-quantity table goes to the 50x40 template.
-            DataTable _TableA1 = GetDgvToTableForKcsl(InventoryGrid); _TableA1.TableName = "ckchtjb"; _Ds.Tables.Add(_TableA1);
-            string rptDateSj = "";
+            DataTable gridTable = GetDgvToTableForKcsl(InventoryGrid); gridTable.TableName = "ckchtjb"; reportData.Tables.Add(gridTable);
+            string companyName = "";
 
 
             if (AppCore.AppSettings.iPrintZbMc == 1)
             {
-                rptDateSj = AppCore.AppSettings.zbMc;
+                companyName = AppCore.AppSettings.zbMc;
             }
             else
             {
-                rptDateSj = AppCore.AppSettings.softuser.mc;
+                companyName = AppCore.AppSettings.softuser.mc;
             }
-            ArrayList _ArrHead = new ArrayList();
-            _ArrHead.Add(string.Format("{0}|{1}", "gsmc", rptDateSj));
-            _ArrHead.Add(string.Format("{0}|{1}", "s1", "货品条形码"));
-            _ArrHead.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
-            _ArrHead.Add(string.Format("{0}|{1}", "p1", Custom1Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p2", Custom2Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p3", Custom3Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p4", "制表日期：" + DateTime.Now.ToString("yyyy-MM-dd")));
-            _ArrHead.Add(string.Format("{0}|{1}", "p5", "制表人：" + AppCore.AppSettings.CurrentOperator.Name));
-            _ArrHead.Add(string.Format("{0}|{1}", "p6", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p7", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p8", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p9", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p10", ""));
+            ArrayList headerParams = new ArrayList();
+            headerParams.Add(string.Format("{0}|{1}", "gsmc", companyName));
+            headerParams.Add(string.Format("{0}|{1}", "s1", "货品条形码"));
+            headerParams.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
+            headerParams.Add(string.Format("{0}|{1}", "p1", Custom1Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p2", Custom2Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p3", Custom3Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p4", "制表日期：" + DateTime.Now.ToString("yyyy-MM-dd")));
+            headerParams.Add(string.Format("{0}|{1}", "p5", "制表人：" + AppCore.AppSettings.CurrentOperator.Name));
+            headerParams.Add(string.Format("{0}|{1}", "p6", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p7", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p8", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p9", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p10", ""));
             // The 50x40 template is shared with the prompted 50x40 handler.
-            ReportPreviewForm _TableA1Frm = new ReportPreviewForm(_TableA1, "hptm50x40.frx", _ArrHead);
-            _TableA1Frm.Show();
+            ReportPreviewForm previewForm = new ReportPreviewForm(gridTable, "hptm50x40.frx", headerParams);
+            previewForm.Show();
         }
 
         private void toolStripMenuItem5_Click(object sender, EventArgs e)
@@ -381,37 +381,37 @@ namespace Inventory.UI
                 return;
             }
 
-            DataSet _Ds = new DataSet();
+            DataSet reportData = new DataSet();
             // No copy prompt here; the stock-quantity table goes to the 40x30 template.
-            DataTable _TableA1 = GetDgvToTableForKcsl(InventoryGrid); _TableA1.TableName = "ckchtjb"; _Ds.Tables.Add(_TableA1);
-            string rptDateSj = "";
+            DataTable gridTable = GetDgvToTableForKcsl(InventoryGrid); gridTable.TableName = "ckchtjb"; reportData.Tables.Add(gridTable);
+            string companyName = "";
 
 
             if (AppCore.AppSettings.iPrintZbMc == 1)
             {
-                rptDateSj = AppCore.AppSettings.zbMc;
+                companyName = AppCore.AppSettings.zbMc;
             }
             else
             {
-                rptDateSj = AppCore.AppSettings.softuser.mc;
+                companyName = AppCore.AppSettings.softuser.mc;
             }
-            ArrayList _ArrHead = new ArrayList();
-            _ArrHead.Add(string.Format("{0}|{1}", "gsmc", rptDateSj));
-            _ArrHead.Add(string.Format("{0}|{1}", "s1", "货品条形码"));
-            _ArrHead.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
-            _ArrHead.Add(string.Format("{0}|{1}", "p1", Custom1Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p2", Custom2Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p3", Custom3Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p4", "制表日期：" + DateTime.Now.ToString("yyyy-MM-dd")));
-            _ArrHead.Add(string.Format("{0}|{1}", "p5", "制表人：" + AppCore.AppSettings.CurrentOperator.Name));
-            _ArrHead.Add(string.Format("{0}|{1}", "p6", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p7", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p8", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p9", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p10", ""));
+            ArrayList headerParams = new ArrayList();
+            headerParams.Add(string.Format("{0}|{1}", "gsmc", companyName));
+            headerParams.Add(string.Format("{0}|{1}", "s1", "货品条形码"));
+            headerParams.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
+            headerParams.Add(string.Format("{0}|{1}", "p1", Custom1Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p2", Custom2Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p3", Custom3Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p4", "制表日期：" + DateTime.Now.ToString("yyyy-MM-dd")));
+            headerParams.Add(string.Format("{0}|{1}", "p5", "制表人：" + AppCore.AppSettings.CurrentOperator.Name));
+            headerParams.Add(string.Format("{0}|{1}", "p6", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p7", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p8", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p9", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p10", ""));
             // The 40x30 template is shared with the prompted 40x30 handler.
-            ReportPreviewForm _TableA1Frm = new ReportPreviewForm(_TableA1, "hptm40x30.frx", _ArrHead);
-            _TableA1Frm.Show();
+            ReportPreviewForm previewForm = new ReportPreviewForm(gridTable, "hptm40x30.frx", headerParams);
+            previewForm.Show();
         }
         private void toolStripMenuItem3_Click(object sender, EventArgs e)
         {
@@ -421,37 +421,37 @@ namespace Inventory.UI
                 return;
             }
 
-            DataSet _Ds = new DataSet();
+            DataSet reportData = new DataSet();
             // No copy prompt here; the stock-quantity table goes to the 30x18 template.
-            DataTable _TableA1 = GetDgvToTableForKcsl(InventoryGrid); _TableA1.TableName = "ckchtjb"; _Ds.Tables.Add(_TableA1);
-            string rptDateSj = "";
+            DataTable gridTable = GetDgvToTableForKcsl(InventoryGrid); gridTable.TableName = "ckchtjb"; reportData.Tables.Add(gridTable);
+            string companyName = "";
 
 
             if (AppCore.AppSettings.iPrintZbMc == 1)
             {
-                rptDateSj = AppCore.AppSettings.zbMc;
+                companyName = AppCore.AppSettings.zbMc;
             }
             else
             {
-                rptDateSj = AppCore.AppSettings.softuser.mc;
+                companyName = AppCore.AppSettings.softuser.mc;
             }
-            ArrayList _ArrHead = new ArrayList();
-            _ArrHead.Add(string.Format("{0}|{1}", "gsmc", rptDateSj));
-            _ArrHead.Add(string.Format("{0}|{1}", "s1", "货品条形码"));
-            _ArrHead.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
-            _ArrHead.Add(string.Format("{0}|{1}", "p1", Custom1Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p2", Custom2Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p3", Custom3Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p4", "制表日期：" + DateTime.Now.ToString("yyyy-MM-dd")));
-            _ArrHead.Add(string.Format("{0}|{1}", "p5", "制表人：" + AppCore.AppSettings.CurrentOperator.Name));
-            _ArrHead.Add(string.Format("{0}|{1}", "p6", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p7", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p8", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p9", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p10", ""));
+            ArrayList headerParams = new ArrayList();
+            headerParams.Add(string.Format("{0}|{1}", "gsmc", companyName));
+            headerParams.Add(string.Format("{0}|{1}", "s1", "货品条形码"));
+            headerParams.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
+            headerParams.Add(string.Format("{0}|{1}", "p1", Custom1Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p2", Custom2Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p3", Custom3Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p4", "制表日期：" + DateTime.Now.ToString("yyyy-MM-dd")));
+            headerParams.Add(string.Format("{0}|{1}", "p5", "制表人：" + AppCore.AppSettings.CurrentOperator.Name));
+            headerParams.Add(string.Format("{0}|{1}", "p6", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p7", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p8", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p9", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p10", ""));
             // The 30x18 template is shared with the prompted 30x18 handler.
-            ReportPreviewForm _TableA1Frm = new ReportPreviewForm(_TableA1, "hptm30x18.frx", _ArrHead);
-            _TableA1Frm.Show();
+            ReportPreviewForm previewForm = new ReportPreviewForm(gridTable, "hptm30x18.frx", headerParams);
+            previewForm.Show();
         }
 
         private void 标签A4纸ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -476,35 +476,35 @@ namespace Inventory.UI
             {
                 sl = 1;
             }
-            DataSet _Ds = new DataSet();
-            DataTable _TableA1 = GetDgvToTable(InventoryGrid, false, sl); _TableA1.TableName = "ckchtjb"; _Ds.Tables.Add(_TableA1);
-            string rptDateSj = "";
+            DataSet reportData = new DataSet();
+            DataTable gridTable = GetDgvToTable(InventoryGrid, false, sl); gridTable.TableName = "ckchtjb"; reportData.Tables.Add(gridTable);
+            string companyName = "";
 
 
             if (AppCore.AppSettings.iPrintZbMc == 1)
             {
-                rptDateSj = AppCore.AppSettings.zbMc;
+                companyName = AppCore.AppSettings.zbMc;
             }
             else
             {
-                rptDateSj = AppCore.AppSettings.softuser.mc;
+                companyName = AppCore.AppSettings.softuser.mc;
             }
-            ArrayList _ArrHead = new ArrayList();
-            _ArrHead.Add(string.Format("{0}|{1}", "gsmc", rptDateSj));
-            _ArrHead.Add(string.Format("{0}|{1}", "s1", "货品条形码"));
-            _ArrHead.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
-            _ArrHead.Add(string.Format("{0}|{1}", "p1", Custom1Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p2", Custom2Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p3", Custom3Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p4", "制表日期：" + DateTime.Now.ToString("yyyy-MM-dd")));
-            _ArrHead.Add(string.Format("{0}|{1}", "p5", "制表人：" + AppCore.AppSettings.CurrentOperator.Name));
-            _ArrHead.Add(string.Format("{0}|{1}", "p6", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p7", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p8", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p9", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p10", ""));
-            ReportPreviewForm _TableA1Frm = new ReportPreviewForm(_TableA1, "hptm210x297.frx", _ArrHead);
-            _TableA1Frm.Show();
+            ArrayList headerParams = new ArrayList();
+            headerParams.Add(string.Format("{0}|{1}", "gsmc", companyName));
+            headerParams.Add(string.Format("{0}|{1}", "s1", "货品条形码"));
+            headerParams.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
+            headerParams.Add(string.Format("{0}|{1}", "p1", Custom1Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p2", Custom2Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p3", Custom3Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p4", "制表日期：" + DateTime.Now.ToString("yyyy-MM-dd")));
+            headerParams.Add(string.Format("{0}|{1}", "p5", "制表人：" + AppCore.AppSettings.CurrentOperator.Name));
+            headerParams.Add(string.Format("{0}|{1}", "p6", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p7", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p8", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p9", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p10", ""));
+            ReportPreviewForm previewForm = new ReportPreviewForm(gridTable, "hptm210x297.frx", headerParams);
+            previewForm.Show();
         }
 
         private void x40mm标签ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -529,35 +529,35 @@ namespace Inventory.UI
             {
                 sl = 1;
             }
-            DataSet _Ds = new DataSet();
-            DataTable _TableA1 = GetDgvToTable(InventoryGrid, false, sl); _TableA1.TableName = "ckchtjb"; _Ds.Tables.Add(_TableA1);
-            string rptDateSj = "";
+            DataSet reportData = new DataSet();
+            DataTable gridTable = GetDgvToTable(InventoryGrid, false, sl); gridTable.TableName = "ckchtjb"; reportData.Tables.Add(gridTable);
+            string companyName = "";
 
 
             if (AppCore.AppSettings.iPrintZbMc == 1)
             {
-                rptDateSj = AppCore.AppSettings.zbMc;
+                companyName = AppCore.AppSettings.zbMc;
             }
             else
             {
-                rptDateSj = AppCore.AppSettings.softuser.mc;
+                companyName = AppCore.AppSettings.softuser.mc;
             }
-            ArrayList _ArrHead = new ArrayList();
-            _ArrHead.Add(string.Format("{0}|{1}", "gsmc", rptDateSj));
-            _ArrHead.Add(string.Format("{0}|{1}", "s1", "货品条形码"));
-            _ArrHead.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
-            _ArrHead.Add(string.Format("{0}|{1}", "p1", Custom1Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p2", Custom2Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p3", Custom3Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p4", "制表日期：" + DateTime.Now.ToString("yyyy-MM-dd")));
-            _ArrHead.Add(string.Format("{0}|{1}", "p5", "制表人：" + AppCore.AppSettings.CurrentOperator.Name));
-            _ArrHead.Add(string.Format("{0}|{1}", "p6", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p7", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p8", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p9", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p10", ""));
-            ReportPreviewForm _TableA1Frm = new ReportPreviewForm(_TableA1, "hptm50x40.frx", _ArrHead);
-            _TableA1Frm.Show();
+            ArrayList headerParams = new ArrayList();
+            headerParams.Add(string.Format("{0}|{1}", "gsmc", companyName));
+            headerParams.Add(string.Format("{0}|{1}", "s1", "货品条形码"));
+            headerParams.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
+            headerParams.Add(string.Format("{0}|{1}", "p1", Custom1Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p2", Custom2Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p3", Custom3Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p4", "制表日期：" + DateTime.Now.ToString("yyyy-MM-dd")));
+            headerParams.Add(string.Format("{0}|{1}", "p5", "制表人：" + AppCore.AppSettings.CurrentOperator.Name));
+            headerParams.Add(string.Format("{0}|{1}", "p6", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p7", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p8", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p9", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p10", ""));
+            ReportPreviewForm previewForm = new ReportPreviewForm(gridTable, "hptm50x40.frx", headerParams);
+            previewForm.Show();
         }
 
         private void 标签ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -580,35 +580,35 @@ namespace Inventory.UI
             {
                 sl = 1;
             }
-            DataSet _Ds = new DataSet();
-            DataTable _TableA1 = GetDgvToTable(InventoryGrid, false, sl); _TableA1.TableName = "ckchtjb"; _Ds.Tables.Add(_TableA1);
-            string rptDateSj = "";
+            DataSet reportData = new DataSet();
+            DataTable gridTable = GetDgvToTable(InventoryGrid, false, sl); gridTable.TableName = "ckchtjb"; reportData.Tables.Add(gridTable);
+            string companyName = "";
 
 
             if (AppCore.AppSettings.iPrintZbMc == 1)
             {
-                rptDateSj = AppCore.AppSettings.zbMc;
+                companyName = AppCore.AppSettings.zbMc;
             }
             else
             {
-                rptDateSj = AppCore.AppSettings.softuser.mc;
+                companyName = AppCore.AppSettings.softuser.mc;
             }
-            ArrayList _ArrHead = new ArrayList();
-            _ArrHead.Add(string.Format("{0}|{1}", "gsmc", rptDateSj));
-            _ArrHead.Add(string.Format("{0}|{1}", "s1", "货品条形码"));
-            _ArrHead.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
-            _ArrHead.Add(string.Format("{0}|{1}", "p1", Custom1Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p2", Custom2Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p3", Custom3Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p4", "制表日期：" + DateTime.Now.ToString("yyyy-MM-dd")));
-            _ArrHead.Add(string.Format("{0}|{1}", "p5", "制表人：" + AppCore.AppSettings.CurrentOperator.Name));
-            _ArrHead.Add(string.Format("{0}|{1}", "p6", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p7", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p8", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p9", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p10", ""));
-            ReportPreviewForm _TableA1Frm = new ReportPreviewForm(_TableA1, "hptm40x30.frx", _ArrHead);
-            _TableA1Frm.Show();
+            ArrayList headerParams = new ArrayList();
+            headerParams.Add(string.Format("{0}|{1}", "gsmc", companyName));
+            headerParams.Add(string.Format("{0}|{1}", "s1", "货品条形码"));
+            headerParams.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
+            headerParams.Add(string.Format("{0}|{1}", "p1", Custom1Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p2", Custom2Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p3", Custom3Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p4", "制表日期：" + DateTime.Now.ToString("yyyy-MM-dd")));
+            headerParams.Add(string.Format("{0}|{1}", "p5", "制表人：" + AppCore.AppSettings.CurrentOperator.Name));
+            headerParams.Add(string.Format("{0}|{1}", "p6", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p7", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p8", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p9", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p10", ""));
+            ReportPreviewForm previewForm = new ReportPreviewForm(gridTable, "hptm40x30.frx", headerParams);
+            previewForm.Show();
         }
 
         private void 标签30x18MMToolStripMenuItem_Click(object sender, EventArgs e)
@@ -631,35 +631,35 @@ namespace Inventory.UI
             {
                 sl = 1;
             }
-            DataSet _Ds = new DataSet();
-            DataTable _TableA1 = GetDgvToTable(InventoryGrid, false, sl); _TableA1.TableName = "ckchtjb"; _Ds.Tables.Add(_TableA1);
-            string rptDateSj = "";
+            DataSet reportData = new DataSet();
+            DataTable gridTable = GetDgvToTable(InventoryGrid, false, sl); gridTable.TableName = "ckchtjb"; reportData.Tables.Add(gridTable);
+            string companyName = "";
             
 
             if (AppCore.AppSettings.iPrintZbMc == 1)
             {
-                rptDateSj = AppCore.AppSettings.zbMc;
+                companyName = AppCore.AppSettings.zbMc;
             }
             else
             {
-                rptDateSj = AppCore.AppSettings.softuser.mc;
+                companyName = AppCore.AppSettings.softuser.mc;
             }
-            ArrayList _ArrHead = new ArrayList();
-            _ArrHead.Add(string.Format("{0}|{1}", "gsmc", rptDateSj));
-            _ArrHead.Add(string.Format("{0}|{1}", "s1", "货品条形码"));
-            _ArrHead.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
-            _ArrHead.Add(string.Format("{0}|{1}", "p1", Custom1Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p2", Custom2Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p3", Custom3Label.Text));
-            _ArrHead.Add(string.Format("{0}|{1}", "p4", "制表日期：" + DateTime.Now.ToString("yyyy-MM-dd")));
-            _ArrHead.Add(string.Format("{0}|{1}", "p5", "制表人：" + AppCore.AppSettings.CurrentOperator.Name));
-            _ArrHead.Add(string.Format("{0}|{1}", "p6", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p7", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p8", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p9", ""));
-            _ArrHead.Add(string.Format("{0}|{1}", "p10", ""));
-            ReportPreviewForm _TableA1Frm = new ReportPreviewForm(_TableA1, "hptm30x18.frx", _ArrHead);
-            _TableA1Frm.Show();
+            ArrayList headerParams = new ArrayList();
+            headerParams.Add(string.Format("{0}|{1}", "gsmc", companyName));
+            headerParams.Add(string.Format("{0}|{1}", "s1", "货品条形码"));
+            headerParams.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
+            headerParams.Add(string.Format("{0}|{1}", "p1", Custom1Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p2", Custom2Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p3", Custom3Label.Text));
+            headerParams.Add(string.Format("{0}|{1}", "p4", "制表日期：" + DateTime.Now.ToString("yyyy-MM-dd")));
+            headerParams.Add(string.Format("{0}|{1}", "p5", "制表人：" + AppCore.AppSettings.CurrentOperator.Name));
+            headerParams.Add(string.Format("{0}|{1}", "p6", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p7", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p8", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p9", ""));
+            headerParams.Add(string.Format("{0}|{1}", "p10", ""));
+            ReportPreviewForm previewForm = new ReportPreviewForm(gridTable, "hptm30x18.frx", headerParams);
+            previewForm.Show();
         }
         #endregion
     }

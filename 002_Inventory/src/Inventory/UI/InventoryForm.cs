@@ -299,8 +299,8 @@ namespace Inventory.UI
                 OleDbDataReader dr = Sub.GetOleDbReader(sqlWhere);
                 while (dr.Read())
                 {
-                    decimal dclTd = 0;
-                    decimal dclT = 0;
+                    decimal minStock = 0;
+                    decimal maxStock = 0;
                     decimal kcsl = 0;
                     decimal kcjj = 0;
                     decimal kcje = 0;
@@ -310,8 +310,8 @@ namespace Inventory.UI
                     // Quantities, including the min and max levels, are rounded to XswSl places,
                     // unit prices to XswDj and amounts to XswJe, all away from zero, so 2.345 at
                     // two places becomes 2.35.
-                    dclTd = Math.Round(Convert.ToDecimal(dr["zdkc"]), AppSettings.XswSl, MidpointRounding.AwayFromZero);//最低库存
-                    dclT = Math.Round(Convert.ToDecimal(dr["zgkc"]), AppSettings.XswSl, MidpointRounding.AwayFromZero);//最高库存
+                    minStock = Math.Round(Convert.ToDecimal(dr["zdkc"]), AppSettings.XswSl, MidpointRounding.AwayFromZero);//最低库存
+                    maxStock = Math.Round(Convert.ToDecimal(dr["zgkc"]), AppSettings.XswSl, MidpointRounding.AwayFromZero);//最高库存
                     kcsl = Math.Round(Convert.ToDecimal(dr["kcsl"]), AppSettings.XswSl, MidpointRounding.AwayFromZero);//库存数量
                     kcjj = Math.Round(Convert.ToDecimal(dr["kcjj"]), AppSettings.XswDj, MidpointRounding.AwayFromZero);//库存均价
                     kcje = Math.Round(Convert.ToDecimal(dr["kcje"]), AppSettings.XswJe, MidpointRounding.AwayFromZero);//库存金额
@@ -400,11 +400,11 @@ namespace Inventory.UI
                     dgvr.Cells.Add(dgvc);
                     //库存预警最低库存
                     dgvc = new DataGridViewTextBoxCell();
-                    dgvc.Value = string.Format(AppSettings.XswFmtStr_Dj, dclTd);
+                    dgvc.Value = string.Format(AppSettings.XswFmtStr_Dj, minStock);
                     dgvr.Cells.Add(dgvc);
                     //库存预警最高库存
                     dgvc = new DataGridViewTextBoxCell();
-                    dgvc.Value = string.Format(AppSettings.XswFmtStr_Dj, dclT);
+                    dgvc.Value = string.Format(AppSettings.XswFmtStr_Dj, maxStock);
                     dgvr.Cells.Add(dgvc);
                     //备注
                     dgvc = new DataGridViewTextBoxCell();
@@ -425,16 +425,16 @@ namespace Inventory.UI
                 SqlDataReader dr = Sub.GetSqlReader(sqlWhere);
                 while (dr.Read())
                 {
-                    decimal dclTd = 0;
-                    decimal dclT = 0;
+                    decimal minStock = 0;
+                    decimal maxStock = 0;
                     decimal kcsl = 0;
                     decimal kcjj = 0;
                     decimal kcje = 0;
                     decimal zjrkj = 0;
                     decimal zjckj = 0;
 
-                    dclTd = Math.Round(Convert.ToDecimal(dr["zdkc"]), AppSettings.XswSl, MidpointRounding.AwayFromZero);//最低库存
-                    dclT = Math.Round(Convert.ToDecimal(dr["zgkc"]), AppSettings.XswSl, MidpointRounding.AwayFromZero);//最高库存
+                    minStock = Math.Round(Convert.ToDecimal(dr["zdkc"]), AppSettings.XswSl, MidpointRounding.AwayFromZero);//最低库存
+                    maxStock = Math.Round(Convert.ToDecimal(dr["zgkc"]), AppSettings.XswSl, MidpointRounding.AwayFromZero);//最高库存
                     kcsl = Math.Round(Convert.ToDecimal(dr["kcsl"]), AppSettings.XswSl, MidpointRounding.AwayFromZero);//库存数量
                     kcjj = Math.Round(Convert.ToDecimal(dr["kcjj"]), AppSettings.XswDj, MidpointRounding.AwayFromZero);//库存均价
                     kcje = Math.Round(Convert.ToDecimal(dr["kcje"]), AppSettings.XswJe, MidpointRounding.AwayFromZero);//库存金额
@@ -513,11 +513,11 @@ namespace Inventory.UI
                     dgvr.Cells.Add(dgvc);
                     //库存预警最低库存
                     dgvc = new DataGridViewTextBoxCell();
-                    dgvc.Value = string.Format(AppSettings.XswFmtStr_Dj, dclTd);
+                    dgvc.Value = string.Format(AppSettings.XswFmtStr_Dj, minStock);
                     dgvr.Cells.Add(dgvc);
                     //库存预警最高库存
                     dgvc = new DataGridViewTextBoxCell();
-                    dgvc.Value = string.Format(AppSettings.XswFmtStr_Dj, dclT);
+                    dgvc.Value = string.Format(AppSettings.XswFmtStr_Dj, maxStock);
                     dgvr.Cells.Add(dgvc);
                     //备注
                     dgvc = new DataGridViewTextBoxCell();

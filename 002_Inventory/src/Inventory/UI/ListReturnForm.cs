@@ -216,9 +216,9 @@ namespace Inventory.UI
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            int ii = 0;
-            int jj = 0;
-            string Smsg = string.Empty;
+            int doneCount = 0;
+            int refusedCount = 0;
+            string message = string.Empty;
             // Tab 0 acts on every checked row of the list. Tab 1 acts only on the order open in
             // the detail tab.
             if (Tc.SelectedIndex == 0)
@@ -240,17 +240,17 @@ namespace Inventory.UI
                         {
                             tmpsqlstrlst.Add(string.Format("delete from tb_35 where s01='{0}'", SqlValue(ddhm)));
                             tmpsqlstrlst.Add(string.Format("delete from tb_35b where s10='{0}'", SqlValue(ddhm)));
-                            ii++;
+                            doneCount++;
 
                         }
                         else
                         {
-                            jj++;
+                            refusedCount++;
                         }
                     }
                 }
-                // ii counts the orders queued for deletion and jj counts the ones refused.
-                Smsg = string.Format("删除操作执行完成！\n删除成功【{0}】条数据\n删除失败【{1}】条数据\n失败原因：单据已经被审核，不允许随意删除！\r\n如果一定要执行此操作，请先反审核单据！", ii.ToString(), jj.ToString());
+                // doneCount counts the orders queued for deletion and refusedCount counts the ones refused.
+                message = string.Format("删除操作执行完成！\n删除成功【{0}】条数据\n删除失败【{1}】条数据\n失败原因：单据已经被审核，不允许随意删除！\r\n如果一定要执行此操作，请先反审核单据！", doneCount.ToString(), refusedCount.ToString());
             }
             else
             {
@@ -271,7 +271,7 @@ namespace Inventory.UI
 
                     tmpsqlstrlst.Add(string.Format("delete from tb_35 where s01='{0}'", SqlValue(ddhmx)));
                     tmpsqlstrlst.Add(string.Format("delete from tb_35b where s10='{0}'", SqlValue(ddhmx)));
-                    Smsg = string.Format("单号为【{0}】的采购单已经成功删除了！", ddhmx);
+                    message = string.Format("单号为【{0}】的采购单已经成功删除了！", ddhmx);
                     // The detail tab does not re-query the list, so the row is removed from the
                     // grid directly.
                     if (dgvlb.CurrentRow != null)
@@ -279,8 +279,8 @@ namespace Inventory.UI
                 }
                 else
                 {
-                    Smsg = string.Format("单号【{0}】删除失败！\n失败原因：单据已经被审核，不允许随意删除！\r\n如果一定要执行此操作，请先反审核单据！", ddhmx);
-                    MessageBox.Show(Smsg, "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    message = string.Format("单号【{0}】删除失败！\n失败原因：单据已经被审核，不允许随意删除！\r\n如果一定要执行此操作，请先反审核单据！", ddhmx);
+                    MessageBox.Show(message, "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
             }
@@ -296,11 +296,11 @@ namespace Inventory.UI
             {
                 // Only the list tab re-runs the filter to refresh rows and counts.
                 if (Tc.SelectedIndex == 0) Bt_Cz_Click(null, null);
-                MessageBox.Show(string.Format(Smsg, ii.ToString()), "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(string.Format(message, doneCount.ToString()), "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
-                MessageBox.Show(string.Format("【删除】操作执行失败！请联系软件开发商进行检查！", ii.ToString()), "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(string.Format("【删除】操作执行失败！请联系软件开发商进行检查！", doneCount.ToString()), "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             // Recomputes the grid totals for column 7 after rows change.
             BomListBuilder.dgvsum(dgvlb, 7, string.Empty);
@@ -333,9 +333,9 @@ namespace Inventory.UI
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            int ii = 0;
-            int jj = 0;
-            string Smsg = string.Empty;
+            int doneCount = 0;
+            int refusedCount = 0;
+            string message = string.Empty;
             if (Tc.SelectedIndex == 0)
             {
                 tmpsqlstrlst.Clear();
@@ -352,12 +352,12 @@ namespace Inventory.UI
                             // Approving sets i01 to 1 and records the operator's name in s08. The
                             // name then serves as the "approved" marker instead of '-'.
                             tmpsqlstrlst.Add(string.Format("update tb_35 set i01=1, s08='{0}' where s01='{1}'", SqlValue(AppSettings.CurrentOperator.Name), SqlValue(ddhm)));
-                            ii++;
+                            doneCount++;
 
                         }
                         else
                         {
-                            jj++;
+                            refusedCount++;
                         }
                     }
                 }
@@ -366,7 +366,7 @@ namespace Inventory.UI
                 exesqlreturn = Sub.ExeSqlNonQuery(tmpsqlstrlst);
                 if (exesqlreturn == 1) Bt_Cz_Click(null, null);
 
-                Smsg = string.Format("审核操作执行完成！\n审核成功：{0}条数据\n审核失败：{1}条数据\r\n有以下情况的数据不能被审核：\r\n1.已经审核的 2.已经结单的\r\n请仔细检查相关数据！", ii.ToString(), jj.ToString());
+                message = string.Format("审核操作执行完成！\n审核成功：{0}条数据\n审核失败：{1}条数据\r\n有以下情况的数据不能被审核：\r\n1.已经审核的 2.已经结单的\r\n请仔细检查相关数据！", doneCount.ToString(), refusedCount.ToString());
             }
             else
             {
@@ -388,7 +388,7 @@ namespace Inventory.UI
                     tmpsqlstrlst.Clear();
 
                     tmpsqlstrlst.Add(string.Format("update tb_35 set i01=1, s08='{0}' where s01='{1}'", SqlValue(AppSettings.CurrentOperator.Name), SqlValue(ddhmx)));
-                    Smsg = string.Format("单号为【{0}】的采购单已经成功审核！", txtddhm.Text);
+                    message = string.Format("单号为【{0}】的采购单已经成功审核！", txtddhm.Text);
                     exesqlreturn = Sub.ExeSqlNonQuery(tmpsqlstrlst);
                     if (exesqlreturn == 1 && dgvlb.CurrentRow != null)
                     {
@@ -401,10 +401,10 @@ namespace Inventory.UI
                 }
                 else
                 {
-                    Smsg = string.Format("单据【{0}】审核操作执行失败！\r\n有以下情况的数据不能被审核：\r\n1.已经审核的 2.已经结单的\r\n请仔细检查相关数据！", ddhmx);
+                    message = string.Format("单据【{0}】审核操作执行失败！\r\n有以下情况的数据不能被审核：\r\n1.已经审核的 2.已经结单的\r\n请仔细检查相关数据！", ddhmx);
                 }
             }
-            MessageBox.Show(Smsg, "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(message, "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             dgvlb_CellClick(null, null);
         }
         /// <summary>
@@ -417,9 +417,9 @@ namespace Inventory.UI
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            int ii = 0;
-            int jj = 0;
-            string Smsg = string.Empty;
+            int doneCount = 0;
+            int refusedCount = 0;
+            string message = string.Empty;
             if (Tc.SelectedIndex == 0)
             {
                 tmpsqlstrlst.Clear();
@@ -437,21 +437,21 @@ namespace Inventory.UI
                             // Unapproving restores i01=0 and s08='-'. i01=0 is the state that
                             // delete accepts again.
                             tmpsqlstrlst.Add(string.Format("update tb_35 set i01={0},s08='-' where s01='{1}'", 0, SqlValue(ddhm)));
-                            ii++;
+                            doneCount++;
 
                         }
                         else
                         {
-                            jj++;
+                            refusedCount++;
                         }
                     }
                 }
                 exesqlreturn = Sub.ExeSqlNonQuery(tmpsqlstrlst);
-                // Smsg is set only on success. On failure the message box shows an empty message.
+                // message is set only on success. On failure the message box shows an empty message.
                 if (exesqlreturn == 1)
                 {
                     Bt_Cz_Click(null, null);
-                    Smsg = string.Format("反审操作执行完成！\n反审核成功：{0}条数据\n反审核失败：{1}条数据\r\n有以下情况的数据不能被反审核：\r\n1.还没有审核的 2.已经结单的\r\n请仔细检查相关数据！", ii.ToString(), jj.ToString());
+                    message = string.Format("反审操作执行完成！\n反审核成功：{0}条数据\n反审核失败：{1}条数据\r\n有以下情况的数据不能被反审核：\r\n1.还没有审核的 2.已经结单的\r\n请仔细检查相关数据！", doneCount.ToString(), refusedCount.ToString());
                 }
             }
             else
@@ -469,7 +469,7 @@ namespace Inventory.UI
                     tmpsqlstrlst.Clear();
 
                     tmpsqlstrlst.Add(string.Format("update tb_35 set i01={0},s08='-' where s01='{1}'", 0, SqlValue(ddhmx)));
-                    Smsg = string.Format("单号为【{0}】的采购单已经成功反审核了，您现在可以对它进行修改/删除等操作了！", ddhmx);
+                    message = string.Format("单号为【{0}】的采购单已经成功反审核了，您现在可以对它进行修改/删除等操作了！", ddhmx);
                     exesqlreturn = Sub.ExeSqlNonQuery(tmpsqlstrlst);
                     if (exesqlreturn == 1 && dgvlb.CurrentRow != null)
                     {
@@ -481,10 +481,10 @@ namespace Inventory.UI
                 }
                 else
                 {
-                    Smsg = string.Format("单据【{0}】反审核失败！\r\n有以下情况的数据不能被反审核：\r\n1.还没有审核的 2.已经结单的\r\n请仔细检查相关数据！", ddhmx);
+                    message = string.Format("单据【{0}】反审核失败！\r\n有以下情况的数据不能被反审核：\r\n1.还没有审核的 2.已经结单的\r\n请仔细检查相关数据！", ddhmx);
                 }
             }
-            MessageBox.Show(Smsg, "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(message, "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             dgvlb_CellClick(null, null);
         }
 
@@ -536,9 +536,9 @@ namespace Inventory.UI
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            int ii = 0;
-            int jj = 0;
-            string Smsg = string.Empty;
+            int doneCount = 0;
+            int refusedCount = 0;
+            string message = string.Empty;
             if (Tc.SelectedIndex == 0)
             {
                 tmpsqlstrlst.Clear();
@@ -556,12 +556,12 @@ namespace Inventory.UI
                             // Closing sets i01 to 3 and records the operator's name in s11. After
                             // that, both approve and unapprove refuse the order.
                             tmpsqlstrlst.Add(string.Format("update tb_35 set i01=3, s11='{0}' where s01='{1}'", SqlValue(AppSettings.CurrentOperator.Name), SqlValue(ddhm)));
-                            ii++;
+                            doneCount++;
 
                         }
                         else
                         {
-                            jj++;
+                            refusedCount++;
                         }
                     }
                 }
@@ -570,7 +570,7 @@ namespace Inventory.UI
                 {
                     Bt_Cz_Click(null, null);
                 }
-                Smsg = string.Format("结单操作执行完成！\n结单成功：{0}条数据\n结单失败：{1}条数据\r\n如果单据已经结单了，就会造成结单失败！", ii.ToString(), jj.ToString());
+                message = string.Format("结单操作执行完成！\n结单成功：{0}条数据\n结单失败：{1}条数据\r\n如果单据已经结单了，就会造成结单失败！", doneCount.ToString(), refusedCount.ToString());
             }
             else
             {
@@ -587,7 +587,7 @@ namespace Inventory.UI
                     tmpsqlstrlst.Clear();
 
                     tmpsqlstrlst.Add(string.Format("update tb_35 set i01=3, s11='{0}' where s01='{1}'", SqlValue(AppSettings.CurrentOperator.Name), SqlValue(ddhmx)));
-                    Smsg = string.Format("单号为【{0}】的采购单已经成功结单！", txtddhm.Text);
+                    message = string.Format("单号为【{0}】的采购单已经成功结单！", txtddhm.Text);
                     exesqlreturn = Sub.ExeSqlNonQuery(tmpsqlstrlst);
                     if (exesqlreturn == 1 && dgvlb.CurrentRow != null)
                     {
@@ -600,10 +600,10 @@ namespace Inventory.UI
                 }
                 else
                 {
-                    Smsg = string.Format("单据【{0}】结单失败！\r\n如果单据已经结单了，就会造成结单失败！", ddhmx);
+                    message = string.Format("单据【{0}】结单失败！\r\n如果单据已经结单了，就会造成结单失败！", ddhmx);
                 }
             }
-            MessageBox.Show(Smsg, "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(message, "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             dgvlb_CellClick(null, null);
         }
         #endregion

@@ -196,23 +196,23 @@ namespace Inventory.UI
                     decimal   ddsl = Convert.ToDecimal(rd["ddsl"]);
                     bool addrow = true;
 
-                    decimal sl3 = 0;
-                    decimal sl4 = 0;
+                    decimal issuedQty = 0;
+                    decimal outstandingQty = 0;
 
                     int hpid = Convert.ToInt32(rd["hpid"]);
                     string ysdh = rd["dh"].ToString();
                     // Total issued quantity for this item on this order number, summed over the
                     // tb_05b lines that match on i02 and s06 with i09=0.
-                    sl3 = BomListBuilder.GetOneDecimal("select sum(tb_05b.d01) as sl from tb_05,tb_05b where tb_05.s01=tb_05b.s01 and tb_05b.i09=0 and tb_05b.i02=" + hpid + " and tb_05.s06 = '" + SqlEscape(ysdh) + "'");
+                    issuedQty = BomListBuilder.GetOneDecimal("select sum(tb_05b.d01) as sl from tb_05,tb_05b where tb_05.s01=tb_05b.s01 and tb_05b.i09=0 and tb_05b.i02=" + hpid + " and tb_05.s06 = '" + SqlEscape(ysdh) + "'");
                     // The stored sum has the opposite sign, so it is negated to give a positive
                     // issued quantity. Zero is left as is so no negative zero appears.
-                    if(sl3!=0)
+                    if(issuedQty!=0)
                     {
-                        sl3 = -sl3;
+                        issuedQty = -issuedQty;
                     }
                     // Outstanding = planned - issued, rounded to AppSettings.XswSl decimals with
                     // halves away from zero. For example, 10 planned and 3.5 issued gives 6.5.
-                    sl4 = Math.Round(ddsl - sl3, AppSettings.XswSl, MidpointRounding.AwayFromZero);
+                    outstandingQty = Math.Round(ddsl - issuedQty, AppSettings.XswSl, MidpointRounding.AwayFromZero);
 
                     // Looks for a row already added with the same order number (dh column) and
                     // item id (stored in the bm cell's Tag). The issued total applies to the order
@@ -220,9 +220,9 @@ namespace Inventory.UI
                     // each showing the full issued amount.
                     for (int j = 0; j < dgv.NewRowIndex; j++)
                     {
-                        int i2 = Convert.ToInt32(dgv["bm", j].Tag.ToString());
+                        int rowItemId = Convert.ToInt32(dgv["bm", j].Tag.ToString());
                         string rh = dgv["dh", j].EditedFormattedValue.ToString();
-                        if (ysdh == rh && hpid == i2)
+                        if (ysdh == rh && hpid == rowItemId)
                         {
                             // Values are read back from the formatted cell text, so they must
                             // parse as decimals under the current culture.
@@ -233,7 +233,7 @@ namespace Inventory.UI
                             // already shown plus 5 from this line, with 12 issued, gives 15
                             // planned and 3 outstanding.
                             wgq = wgq + ddsl;
-                            decimal wwc1 = Math.Round(wgq - sl3, AppSettings.XswSl, MidpointRounding.AwayFromZero);
+                            decimal wwc1 = Math.Round(wgq - issuedQty, AppSettings.XswSl, MidpointRounding.AwayFromZero);
                             dgv["dsl", j].Value = string.Format(AppSettings.XswFmtStr_Sl, wgq);
                             dgv["ywc", j].Value = string.Format(AppSettings.XswFmtStr_Sl, ywc1);
                             dgv["wwc", j].Value = string.Format(AppSettings.XswFmtStr_Sl, wwc1);
@@ -281,7 +281,7 @@ namespace Inventory.UI
                         }
                     }
 
-                    // Issued-quantity filter on sl3. It is skipped once the line is already
+                    // Issued-quantity filter on issuedQty. It is skipped once the line is already
                     // excluded.
                     if (addrow && !string.IsNullOrEmpty(frm.txtywgs.Text) && !string.IsNullOrEmpty(frm.gxfywgs.Text))
                     {
@@ -289,50 +289,50 @@ namespace Inventory.UI
                         switch (frm.gxfywgs.Text)
                         {
                             case "大于":
-                                if (sl3 <= hs_js)
+                                if (issuedQty <= hs_js)
                                 { addrow = false; }
                                 break;
 
                             case "小于":
-                                if (sl3 >= hs_js)
+                                if (issuedQty >= hs_js)
                                 { addrow = false; }
                                 break;
 
                             case "等于":
-                                if (sl3 != hs_js)
+                                if (issuedQty != hs_js)
                                 { addrow = false; }
                                 break;
 
                             case "不等于":
-                                if (sl3 == hs_js)
+                                if (issuedQty == hs_js)
                                 { addrow = false; }
                                 break;
                         }
                     }
 
-                    // Outstanding-quantity filter on sl4, the rounded value computed above.
+                    // Outstanding-quantity filter on outstandingQty, the rounded value computed above.
                     if (addrow && !string.IsNullOrEmpty(frm.txtwwgs.Text) && !string.IsNullOrEmpty(frm.gxfwwgs.Text))
                     {
                         decimal hs_js = Convert.ToDecimal(frm.txtwwgs.Text);
                         switch (frm.gxfwwgs.Text)
                         {
                             case "大于":
-                                if (sl4 <= hs_js)
+                                if (outstandingQty <= hs_js)
                                 { addrow = false; }
                                 break;
 
                             case "小于":
-                                if (sl4 >= hs_js)
+                                if (outstandingQty >= hs_js)
                                 { addrow = false; }
                                 break;
 
                             case "等于":
-                                if (sl4 != hs_js)
+                                if (outstandingQty != hs_js)
                                 { addrow = false; }
                                 break;
 
                             case "不等于":
-                                if (sl4 == hs_js)
+                                if (outstandingQty == hs_js)
                                 { addrow = false; }
                                 break;
                         }
@@ -439,9 +439,9 @@ namespace Inventory.UI
                         gridCell = new DataGridViewTextBoxCell();
                         gridCell.Value = string.Format(AppSettings.XswFmtStr_Je, 0); gridRow.Cells.Add(gridCell);
                         gridCell = new DataGridViewTextBoxCell();
-                        gridCell.Value = string.Format(AppSettings.XswFmtStr_Sl, sl3); gridRow.Cells.Add(gridCell);
+                        gridCell.Value = string.Format(AppSettings.XswFmtStr_Sl, issuedQty); gridRow.Cells.Add(gridCell);
                         gridCell = new DataGridViewTextBoxCell();
-                        gridCell.Value = string.Format(AppSettings.XswFmtStr_Sl, sl4); gridRow.Cells.Add(gridCell);
+                        gridCell.Value = string.Format(AppSettings.XswFmtStr_Sl, outstandingQty); gridRow.Cells.Add(gridCell);
                          
                         gridCell = new DataGridViewTextBoxCell();
                         gridCell.Value = rd["zdy1"].ToString(); gridRow.Cells.Add(gridCell);
@@ -479,7 +479,7 @@ namespace Inventory.UI
 
                         // New rows with outstanding quantity above zero are shown in blue,
                         // matching the rule used for merged rows.
-                        if (sl4 > 0)
+                        if (outstandingQty > 0)
                         {
                             gridRow.DefaultCellStyle.ForeColor = Color.Blue;
                         }
@@ -504,31 +504,31 @@ namespace Inventory.UI
                     decimal ddsl = Convert.ToDecimal(rd["ddsl"].ToString());
                     bool addrow = true;
 
-                    decimal sl3 = 0;
-                    decimal sl4 = 0;
+                    decimal issuedQty = 0;
+                    decimal outstandingQty = 0;
 
                     int hpid = Convert.ToInt32(rd["hpid"].ToString());
                     string ysdh = rd["dh"].ToString();
                     // Same issued-quantity lookup as in the OleDb branch; the sign is flipped the
                     // same way.
-                    sl3 = BomListBuilder.GetOneDecimal("select sum(tb_05b.d01) as sl from tb_05,tb_05b where tb_05.s01=tb_05b.s01 and tb_05b.i09=0 and tb_05b.i02=" + hpid + " and tb_05.s06 = '" + SqlEscape(ysdh) + "'");
-                    if (sl3 != 0)
+                    issuedQty = BomListBuilder.GetOneDecimal("select sum(tb_05b.d01) as sl from tb_05,tb_05b where tb_05.s01=tb_05b.s01 and tb_05b.i09=0 and tb_05b.i02=" + hpid + " and tb_05.s06 = '" + SqlEscape(ysdh) + "'");
+                    if (issuedQty != 0)
                     {
-                        sl3 = -sl3;
+                        issuedQty = -issuedQty;
                     }
-                    sl4 = Math.Round(ddsl - sl3, AppSettings.XswSl, MidpointRounding.AwayFromZero);
+                    outstandingQty = Math.Round(ddsl - issuedQty, AppSettings.XswSl, MidpointRounding.AwayFromZero);
                     
                     // Same merge by order number and item id as in the OleDb branch.
                     for (int j = 0; j < dgv.NewRowIndex; j++)
                     {
-                        int i2 = Convert.ToInt32(dgv["bm", j].Tag.ToString());
+                        int rowItemId = Convert.ToInt32(dgv["bm", j].Tag.ToString());
                         string rh = dgv["dh", j].EditedFormattedValue.ToString();
-                        if (ysdh == rh && hpid == i2)
+                        if (ysdh == rh && hpid == rowItemId)
                         {
                             decimal wgq = Math.Round(Convert.ToDecimal(dgv["dsl", j].EditedFormattedValue.ToString()), AppSettings.XswSl, MidpointRounding.AwayFromZero);
                             decimal ywc1 = Math.Round(Convert.ToDecimal(dgv["ywc", j].EditedFormattedValue.ToString()), AppSettings.XswSl, MidpointRounding.AwayFromZero);
                             wgq = wgq + ddsl;
-                            decimal wwc1 = Math.Round(wgq - sl3, AppSettings.XswSl, MidpointRounding.AwayFromZero);
+                            decimal wwc1 = Math.Round(wgq - issuedQty, AppSettings.XswSl, MidpointRounding.AwayFromZero);
                             dgv["dsl", j].Value = string.Format(AppSettings.XswFmtStr_Sl, wgq);
                             dgv["ywc", j].Value = string.Format(AppSettings.XswFmtStr_Sl, ywc1);
                             dgv["wwc", j].Value = string.Format(AppSettings.XswFmtStr_Sl, wwc1);
@@ -575,22 +575,22 @@ namespace Inventory.UI
                         switch (frm.gxfywgs.Text)
                         {
                             case "大于":
-                                if (sl3 <= hs_js)
+                                if (issuedQty <= hs_js)
                                 { addrow = false; }
                                 break;
 
                             case "小于":
-                                if (sl3 >= hs_js)
+                                if (issuedQty >= hs_js)
                                 { addrow = false; }
                                 break;
 
                             case "等于":
-                                if (sl3 != hs_js)
+                                if (issuedQty != hs_js)
                                 { addrow = false; }
                                 break;
 
                             case "不等于":
-                                if (sl3 == hs_js)
+                                if (issuedQty == hs_js)
                                 { addrow = false; }
                                 break;
                         }
@@ -602,22 +602,22 @@ namespace Inventory.UI
                         switch (frm.gxfwwgs.Text)
                         {
                             case "大于":
-                                if (sl4 <= hs_js)
+                                if (outstandingQty <= hs_js)
                                 { addrow = false; }
                                 break;
 
                             case "小于":
-                                if (sl4 >= hs_js)
+                                if (outstandingQty >= hs_js)
                                 { addrow = false; }
                                 break;
 
                             case "等于":
-                                if (sl4 != hs_js)
+                                if (outstandingQty != hs_js)
                                 { addrow = false; }
                                 break;
 
                             case "不等于":
-                                if (sl4 == hs_js)
+                                if (outstandingQty == hs_js)
                                 { addrow = false; }
                                 break;
                         }
@@ -711,9 +711,9 @@ namespace Inventory.UI
                         gridCell = new DataGridViewTextBoxCell();
                         gridCell.Value = string.Format(AppSettings.XswFmtStr_Je, 0); gridRow.Cells.Add(gridCell);
                         gridCell = new DataGridViewTextBoxCell();
-                        gridCell.Value = string.Format(AppSettings.XswFmtStr_Sl, sl3); gridRow.Cells.Add(gridCell);
+                        gridCell.Value = string.Format(AppSettings.XswFmtStr_Sl, issuedQty); gridRow.Cells.Add(gridCell);
                         gridCell = new DataGridViewTextBoxCell();
-                        gridCell.Value = string.Format(AppSettings.XswFmtStr_Sl, sl4); gridRow.Cells.Add(gridCell);
+                        gridCell.Value = string.Format(AppSettings.XswFmtStr_Sl, outstandingQty); gridRow.Cells.Add(gridCell);
 
                         gridCell = new DataGridViewTextBoxCell();
                         gridCell.Value = rd["zdy1"].ToString(); gridRow.Cells.Add(gridCell);
@@ -748,7 +748,7 @@ namespace Inventory.UI
                         gridCell.Value = rd["djfz"].ToString(); gridRow.Cells.Add(gridCell);
                         gridCell = new DataGridViewTextBoxCell();
                         gridCell.Value = rd["s20"].ToString(); gridRow.Cells.Add(gridCell);
-                        if (sl4 > 0)
+                        if (outstandingQty > 0)
                         {
                             gridRow.DefaultCellStyle.ForeColor = Color.Blue;
                         }
