@@ -63,8 +63,8 @@ namespace Inventory.UI
             if (DateTime.TryParse(V("xdrq"), out d)) dtxdrq.Value = d;
             if (DateTime.TryParse(V("yjjhrq"), out d)) dtyjjhrq.Value = d;
             lblzt.Text = string.Format("制单人：{0}  审核人：{1}  结单人：{2}", V("zdr"), V("shr"), V("jdr"));
-            string b = tb + "b.";
-            BomListBuilder.ShowDanP(dgvmx, "sl,je", "select tb_01.id as id,tb_01.s01 as bm,tb_01.s02 as pm,tb_01.s03 as gg,tb_01.s05 as dw,tb_01.s11 as hpz1,tb_01.s12 as hpz2,tb_01.s13 as hpz3," + b + "d01 as sl," + (je == "0" ? "0 as dj,0 as je," : b + "d02 as dj," + b + "d03 as je,") + b + "s09 as bz from tb_01," + tb + "b where " + b + "s10=@p0 and tb_01.id=" + b + "i01 order by " + b + "st", txtddhm.Text);
+            string linePrefix = tb + "b.";
+            BomListBuilder.ShowDanP(dgvmx, "sl,je", "select tb_01.id as id,tb_01.s01 as bm,tb_01.s02 as pm,tb_01.s03 as gg,tb_01.s05 as dw,tb_01.s11 as hpz1,tb_01.s12 as hpz2,tb_01.s13 as hpz3," + linePrefix + "d01 as sl," + (je == "0" ? "0 as dj,0 as je," : linePrefix + "d02 as dj," + linePrefix + "d03 as je,") + linePrefix + "s09 as bz from tb_01," + tb + "b where " + linePrefix + "s10=@p0 and tb_01.id=" + linePrefix + "i01 order by " + linePrefix + "st", txtddhm.Text);
         }
 
         protected void Edit(bool on)
@@ -158,13 +158,13 @@ namespace Inventory.UI
                 MessageBox.Show(msg, "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            List<object[]> l = new List<object[]>();
-            foreach (string s in sqls) BomListBuilder.P9Add(l, s, txtddhm.Text, Czy);
-            BomListBuilder.P9Exec(l);
+            List<object[]> commands = new List<object[]>();
+            foreach (string s in sqls) BomListBuilder.P9Add(commands, s, txtddhm.Text, Czy);
+            BomListBuilder.P9Exec(commands);
             string id = txtddhm.Text;
-            int i = dgvlb.CurrentRow == null ? 0 : dgvlb.CurrentRow.Index;
+            int rowIndex = dgvlb.CurrentRow == null ? 0 : dgvlb.CurrentRow.Index;
             Bt_Cz_Click(null, null);
-            if (i < dgvlb.Rows.Count) { dgvlb.CurrentCell = dgvlb["ddhm", i]; dgvlb_CellClick(null, null); }
+            if (rowIndex < dgvlb.Rows.Count) { dgvlb.CurrentCell = dgvlb["ddhm", rowIndex]; dgvlb_CellClick(null, null); }
         }
 
         protected void tsbSC_Click(object sender, EventArgs e)

@@ -232,13 +232,13 @@ namespace Inventory.UI
             // The first row (index 0) cannot move up.
             if (dgv.CurrentRow != null && dgv.CurrentRow.Index > 0)
             {
-                string s01 = "";
-                bool i99 = false;
-                string s101 = "";
-                bool ii99 = false;
+                string neighbourName = "";
+                bool neighbourDisabled = false;
+                string currentName = "";
+                bool currentDisabled = false;
 
-                string s02 = "";
-                string s0102 = "";
+                string neighbourPriceRule = "";
+                string currentPriceRule = "";
                 int uprow = dgv.CurrentRow.Index - 1;
                 int currow = dgv.CurrentRow.Index;
                 if (rdbtRk.Checked)
@@ -249,22 +249,22 @@ namespace Inventory.UI
                 {
                     jclx = 2;
                 }
-                s01 = dgv.Rows[uprow].Cells["s01"].Value.ToString();
-                i99 = (bool)dgv.Rows[uprow].Cells["i99"].Value;
+                neighbourName = dgv.Rows[uprow].Cells["s01"].Value.ToString();
+                neighbourDisabled = (bool)dgv.Rows[uprow].Cells["i99"].Value;
 
-                s101 = dgv.Rows[currow].Cells["s01"].Value.ToString();
-                ii99 = (bool)dgv.Rows[currow].Cells["i99"].Value;
+                currentName = dgv.Rows[currow].Cells["s01"].Value.ToString();
+                currentDisabled = (bool)dgv.Rows[currow].Cells["i99"].Value;
 
-                s02 = dgv.Rows[uprow].Cells["s02"].Value.ToString();
-                s0102 = dgv.Rows[currow].Cells["s02"].Value.ToString();
+                neighbourPriceRule = dgv.Rows[uprow].Cells["s02"].Value.ToString();
+                currentPriceRule = dgv.Rows[currow].Cells["s02"].Value.ToString();
 
-                dgv.Rows[currow].Cells["s02"].Value = s02;
-                dgv.Rows[uprow].Cells["s02"].Value = s0102;
+                dgv.Rows[currow].Cells["s02"].Value = neighbourPriceRule;
+                dgv.Rows[uprow].Cells["s02"].Value = currentPriceRule;
 
-                dgv.Rows[currow].Cells["s01"].Value = s01;
-                dgv.Rows[currow].Cells["i99"].Value = i99;
-                dgv.Rows[uprow].Cells["s01"].Value = s101;
-                dgv.Rows[uprow].Cells["i99"].Value = ii99;
+                dgv.Rows[currow].Cells["s01"].Value = neighbourName;
+                dgv.Rows[currow].Cells["i99"].Value = neighbourDisabled;
+                dgv.Rows[uprow].Cells["s01"].Value = currentName;
+                dgv.Rows[uprow].Cells["i99"].Value = currentDisabled;
 
                 // The highlight follows the moved row, so repeated clicks keep moving the same
                 // type.
@@ -274,31 +274,31 @@ namespace Inventory.UI
 
                 if (dgvdjlx.Rows.Count > 0)
                 {
-                    ArrayList z = new ArrayList();
+                    ArrayList sqlList = new ArrayList();
                     // The order is saved by deleting every type of this direction and inserting
                     // them again from the grid. Each row gets i02 = position + 1, so the stored
                     // order always matches the grid after a move.
-                    z.Add(string.Format("delete from tb_07 where i03=2003 and i01={0}", jclx));
+                    sqlList.Add(string.Format("delete from tb_07 where i03=2003 and i01={0}", jclx));
 
                     foreach (DataGridViewRow dr in dgvdjlx.Rows)
                     {
-                        int i12 = -1;
+                        int disabledFlag = -1;
                         if ((bool)dr.Cells["i99"].Value)
                         {
-                            i12 = 1;
+                            disabledFlag = 1;
                         }
                         else
                         {
-                            i12 = 0;
+                            disabledFlag = 0;
                         }
                         // Names and price rules are trimmed and quote-escaped, and the disabled
                         // flag is written as 1 or 0.
-                        z.Add(string.Format("insert into tb_07 (s01,i01,i02,i03,i99,s02) values ('{0}',{1},{2},2003,{3},'{4}')", SqlText(dr.Cells["s01"].Value.ToString().Trim()), jclx, dr.Index + 1, i12, SqlText(dr.Cells["s02"].Value.ToString().Trim())));
+                        sqlList.Add(string.Format("insert into tb_07 (s01,i01,i02,i03,i99,s02) values ('{0}',{1},{2},2003,{3},'{4}')", SqlText(dr.Cells["s01"].Value.ToString().Trim()), jclx, dr.Index + 1, disabledFlag, SqlText(dr.Cells["s02"].Value.ToString().Trim())));
 
                     }
-                    if (z.Count > 0)
+                    if (sqlList.Count > 0)
                     {
-                        Sub.ExeSqlNonQuery(z);
+                        Sub.ExeSqlNonQuery(sqlList);
                     }
                 }
             }
@@ -314,14 +314,14 @@ namespace Inventory.UI
             // The last row cannot move down.
             if (dgv.CurrentRow != null && dgv.CurrentRow.Index > -1 && dgv.CurrentRow.Index != dgv.Rows.Count - 1)
             {
-                string s01 = "";
-                bool i99 = false;
-                string s101 = "";
-                bool ii99 = false;
+                string neighbourName = "";
+                bool neighbourDisabled = false;
+                string currentName = "";
+                bool currentDisabled = false;
 
-                string s02 = "";
-                string s0102 = "";
-                int uprow = dgv.CurrentRow.Index + 1;
+                string neighbourPriceRule = "";
+                string currentPriceRule = "";
+                int downrow = dgv.CurrentRow.Index + 1;
                 int currow = dgv.CurrentRow.Index;
                 if (rdbtRk.Checked)
                 {
@@ -331,50 +331,50 @@ namespace Inventory.UI
                 {
                     jclx = 2;
                 }
-                s01 = dgv.Rows[uprow].Cells["s01"].Value.ToString();
-                i99 = (bool)dgv.Rows[uprow].Cells["i99"].Value;
-                s101 = dgv.Rows[currow].Cells["s01"].Value.ToString();
-                ii99 = (bool)dgv.Rows[currow].Cells["i99"].Value;
+                neighbourName = dgv.Rows[downrow].Cells["s01"].Value.ToString();
+                neighbourDisabled = (bool)dgv.Rows[downrow].Cells["i99"].Value;
+                currentName = dgv.Rows[currow].Cells["s01"].Value.ToString();
+                currentDisabled = (bool)dgv.Rows[currow].Cells["i99"].Value;
 
 
-                s02 = dgv.Rows[uprow].Cells["s02"].Value.ToString();
-                s0102 = dgv.Rows[currow].Cells["s02"].Value.ToString();
+                neighbourPriceRule = dgv.Rows[downrow].Cells["s02"].Value.ToString();
+                currentPriceRule = dgv.Rows[currow].Cells["s02"].Value.ToString();
 
-                dgv.Rows[currow].Cells["s02"].Value = s02;
-                dgv.Rows[uprow].Cells["s02"].Value = s0102;
+                dgv.Rows[currow].Cells["s02"].Value = neighbourPriceRule;
+                dgv.Rows[downrow].Cells["s02"].Value = currentPriceRule;
 
 
-                dgv.Rows[currow].Cells["s01"].Value = s01;
-                dgv.Rows[currow].Cells["i99"].Value = i99;
-                dgv.Rows[uprow].Cells["s01"].Value = s101;
-                dgv.Rows[uprow].Cells["i99"].Value = ii99;
+                dgv.Rows[currow].Cells["s01"].Value = neighbourName;
+                dgv.Rows[currow].Cells["i99"].Value = neighbourDisabled;
+                dgv.Rows[downrow].Cells["s01"].Value = currentName;
+                dgv.Rows[downrow].Cells["i99"].Value = currentDisabled;
 
                 dgv.ClearSelection();
-                dgv.Rows[uprow].Selected = true;
-                dgv.CurrentCell = dgv[0, uprow];
+                dgv.Rows[downrow].Selected = true;
+                dgv.CurrentCell = dgv[0, downrow];
 
                 if (dgvdjlx.Rows.Count > 0)
                 {
-                    ArrayList z = new ArrayList();
-                    z.Add(string.Format("delete from tb_07 where i03=2003 and i01={0}", jclx));
+                    ArrayList sqlList = new ArrayList();
+                    sqlList.Add(string.Format("delete from tb_07 where i03=2003 and i01={0}", jclx));
 
                     foreach (DataGridViewRow dr in dgvdjlx.Rows)
                     {
-                        int i12 = -1;
+                        int disabledFlag = -1;
                         if ((bool)dr.Cells["i99"].Value)
                         {
-                            i12 = 1;
+                            disabledFlag = 1;
                         }
                         else
                         {
-                            i12 = 0;
+                            disabledFlag = 0;
                         }
-                        z.Add(string.Format("insert into tb_07 (s01,i01,i02,i03,i99,s02) values ('{0}',{1},{2},2003,{3},'{4}')", SqlText(dr.Cells["s01"].Value.ToString().Trim()), jclx, dr.Index + 1, i12, SqlText(dr.Cells["s02"].Value.ToString().Trim())));
+                        sqlList.Add(string.Format("insert into tb_07 (s01,i01,i02,i03,i99,s02) values ('{0}',{1},{2},2003,{3},'{4}')", SqlText(dr.Cells["s01"].Value.ToString().Trim()), jclx, dr.Index + 1, disabledFlag, SqlText(dr.Cells["s02"].Value.ToString().Trim())));
 
                     }
-                    if (z.Count > 0)
+                    if (sqlList.Count > 0)
                     {
-                        Sub.ExeSqlNonQuery(z);
+                        Sub.ExeSqlNonQuery(sqlList);
                     }
                 }
             }
@@ -443,7 +443,7 @@ namespace Inventory.UI
                 return;
             }
             ArrayList list = new ArrayList();
-            string s02 = "";
+            string priceRule = "";
             if (rdbtRk.Checked)
             {
                 jclx = 1;
@@ -454,22 +454,22 @@ namespace Inventory.UI
                 jclx = 2;
                 if (cmbCklx.SelectedIndex == 0)
                 {
-                    s02 = "成本价出库";
+                    priceRule = "成本价出库";
                 }
                 else
                 {
-                    s02 = "销售价出库";
+                    priceRule = "销售价出库";
                 }
             }
 
-            int i99 = -1;
+            int disabledFlag = -1;
             if (chkJy.Checked)
             {
-                i99 = 1;
+                disabledFlag = 1;
             }
             else
             {
-                i99 = 0;
+                disabledFlag = 0;
             }
 
             if (isAdd)
@@ -486,7 +486,7 @@ namespace Inventory.UI
                 if (!BomListBuilder.Exist(string.Format("select top 1 id from tb_07 where i03=2003 and i01={0} and s01='{1}'", jclx, SqlText(txtDjlx.Text.Trim()))))
                 {
                     // The new type is placed last, so with 5 rows it gets i02 = 6.
-                    list.Add(string.Format("insert into tb_07 (s01,i01,i02,i03,i99,s02) values ('{0}',{1},{2},2003,{3},'{4}')", SqlText(txtDjlx.Text.Trim()), jclx, dgvdjlx.Rows.Count + 1, i99, SqlText(s02)));
+                    list.Add(string.Format("insert into tb_07 (s01,i01,i02,i03,i99,s02) values ('{0}',{1},{2},2003,{3},'{4}')", SqlText(txtDjlx.Text.Trim()), jclx, dgvdjlx.Rows.Count + 1, disabledFlag, SqlText(priceRule)));
 
                     // The grid row is added only when the execute call returns 1. Any other result
                     // leaves the grid unchanged, although edit mode still ends below.
@@ -494,7 +494,7 @@ namespace Inventory.UI
                     {
                         dgvdjlx.Rows.Add();//刷新表格增加一行
                         dgvdjlx.Rows[dgvdjlx.Rows.Count - 1].Cells["s01"].Value = txtDjlx.Text.Trim();
-                        dgvdjlx.Rows[dgvdjlx.Rows.Count - 1].Cells["s02"].Value = s02;
+                        dgvdjlx.Rows[dgvdjlx.Rows.Count - 1].Cells["s02"].Value = priceRule;
                         dgvdjlx.Rows[dgvdjlx.Rows.Count - 1].Cells["i02"].Value = dgvdjlx.Rows.Count.ToString("00");
                         dgvdjlx.Rows[dgvdjlx.Rows.Count - 1].Cells["i99"].Value = chkJy.Checked;
 
@@ -528,14 +528,14 @@ namespace Inventory.UI
                             return;
                         }
                         //如果不存在先执行修改操作
-                        list.Add("update tb_07 set s01='" + SqlText(txtDjlx.Text.Trim()) + "',s02='" + SqlText(s02) + "',i99=" + i99 + " where i03=2003 and i01=" + jclx + " and s01='" + SqlText(txtDjlx.Tag.ToString().Trim()) + "'");
+                        list.Add("update tb_07 set s01='" + SqlText(txtDjlx.Text.Trim()) + "',s02='" + SqlText(priceRule) + "',i99=" + disabledFlag + " where i03=2003 and i01=" + jclx + " and s01='" + SqlText(txtDjlx.Tag.ToString().Trim()) + "'");
                         //在这里增加一个命令，表格中如何使用了要修改的单据类型，也得跟着一起修改，否则程序报错
                         list.Add("update tb_05 set s20='" + SqlText(txtDjlx.Text.Trim()) + "' where s20='" + SqlText(txtDjlx.Tag.ToString().Trim()) + "' and i09=" + jclx);
 
                         if (Sub.ExeSqlNonQuery(list) == 1)
                         {
                             dgvdjlx.CurrentRow.Cells["s01"].Value = txtDjlx.Text.Trim();
-                            dgvdjlx.CurrentRow.Cells["s02"].Value = s02;
+                            dgvdjlx.CurrentRow.Cells["s02"].Value = priceRule;
                             dgvdjlx.CurrentRow.Cells["i99"].Value = chkJy.Checked;
 
                         }

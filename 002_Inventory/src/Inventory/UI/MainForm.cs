@@ -260,15 +260,15 @@ namespace Inventory.UI
             AppSettings.DanRkZdy1 = "自己设置";
             if (dr.Length > 0)
             {
-                string s1 = dr[0]["s01"].ToString();
-                string s2 = dr[0]["s02"].ToString();
-                if (!string.IsNullOrEmpty(s1))
+                string inboundCaption = dr[0]["s01"].ToString();
+                string outboundCaption = dr[0]["s02"].ToString();
+                if (!string.IsNullOrEmpty(inboundCaption))
                 {
-                    AppSettings.DanRkZdy1 = s1;
+                    AppSettings.DanRkZdy1 = inboundCaption;
                 }
-                if (!string.IsNullOrEmpty(s2))
+                if (!string.IsNullOrEmpty(outboundCaption))
                 {
-                    AppSettings.DanCkZdy1 = s2;
+                    AppSettings.DanCkZdy1 = outboundCaption;
                 }
             }
             else
