@@ -7,47 +7,47 @@ namespace Inventory.UI {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetryNull() {
-                this[this.approvalTable.ryColumn] = global::System.Convert.DBNull;
+                this[this.tablecgdddhjd.ryColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsjbrNull() {
-                return this.IsNull(this.approvalTable.jbrColumn);
+                return this.IsNull(this.tablecgdddhjd.jbrColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetjbrNull() {
-                this[this.approvalTable.jbrColumn] = global::System.Convert.DBNull;
+                this[this.tablecgdddhjd.jbrColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IszdrNull() {
-                return this.IsNull(this.approvalTable.zdrColumn);
+                return this.IsNull(this.tablecgdddhjd.zdrColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetzdrNull() {
-                this[this.approvalTable.zdrColumn] = global::System.Convert.DBNull;
+                this[this.tablecgdddhjd.zdrColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsshrNull() {
-                return this.IsNull(this.approvalTable.shrColumn);
+                return this.IsNull(this.tablecgdddhjd.shrColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetshrNull() {
-                this[this.approvalTable.shrColumn] = global::System.Convert.DBNull;
+                this[this.tablecgdddhjd.shrColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsjdrNull() {
-                return this.IsNull(this.approvalTable.jdrColumn);
+                return this.IsNull(this.tablecgdddhjd.jdrColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetjdrNull() {
-                this[this.approvalTable.jdrColumn] = global::System.Convert.DBNull;
+                this[this.tablecgdddhjd.jdrColumn] = global::System.Convert.DBNull;
             }
         }
         
@@ -56,26 +56,26 @@ namespace Inventory.UI {
         ///</summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public class PurchaseDetailRow : global::System.Data.DataRow {
-            private cpwgjdDataTable purchaseDetailTable;
+            private cpwgjdDataTable tablecpwgjd;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             internal PurchaseDetailRow(global::System.Data.DataRowBuilder rb) : 
                     base(rb) {
-                this.purchaseDetailTable = ((cpwgjdDataTable)(this.Table));
+                this.tablecpwgjd = ((cpwgjdDataTable)(this.Table));
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public string DocumentNo {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.dhColumn]));
+                        return ((string)(this[this.tablecpwgjd.dhColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“dh”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.dhColumn] = value;
+                    this[this.tablecpwgjd.dhColumn] = value;
                 }
             }
             
@@ -83,14 +83,14 @@ namespace Inventory.UI {
             public string Date {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.rqColumn]));
+                        return ((string)(this[this.tablecpwgjd.rqColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“rq”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.rqColumn] = value;
+                    this[this.tablecpwgjd.rqColumn] = value;
                 }
             }
             
@@ -98,14 +98,14 @@ namespace Inventory.UI {
             public string RelatedUnit {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.xgdwColumn]));
+                        return ((string)(this[this.tablecpwgjd.xgdwColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“xgdw”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.xgdwColumn] = value;
+                    this[this.tablecpwgjd.xgdwColumn] = value;
                 }
             }
             
@@ -113,14 +113,14 @@ namespace Inventory.UI {
             public string Department {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.bmColumn]));
+                        return ((string)(this[this.tablecpwgjd.bmColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“bm”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.bmColumn] = value;
+                    this[this.tablecpwgjd.bmColumn] = value;
                 }
             }
             
@@ -128,14 +128,14 @@ namespace Inventory.UI {
             public string ProductName {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.pmColumn]));
+                        return ((string)(this[this.tablecpwgjd.pmColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“pm”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.pmColumn] = value;
+                    this[this.tablecpwgjd.pmColumn] = value;
                 }
             }
             
@@ -143,14 +143,14 @@ namespace Inventory.UI {
             public string Specification {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.ggColumn]));
+                        return ((string)(this[this.tablecpwgjd.ggColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“gg”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.ggColumn] = value;
+                    this[this.tablecpwgjd.ggColumn] = value;
                 }
             }
             
@@ -158,14 +158,14 @@ namespace Inventory.UI {
             public string Category {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.lbColumn]));
+                        return ((string)(this[this.tablecpwgjd.lbColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“lb”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.lbColumn] = value;
+                    this[this.tablecpwgjd.lbColumn] = value;
                 }
             }
             
@@ -173,14 +173,14 @@ namespace Inventory.UI {
             public string Extra1 {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.z1Column]));
+                        return ((string)(this[this.tablecpwgjd.z1Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“z1”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.z1Column] = value;
+                    this[this.tablecpwgjd.z1Column] = value;
                 }
             }
             
@@ -188,14 +188,14 @@ namespace Inventory.UI {
             public string Extra2 {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.z2Column]));
+                        return ((string)(this[this.tablecpwgjd.z2Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“z2”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.z2Column] = value;
+                    this[this.tablecpwgjd.z2Column] = value;
                 }
             }
             
@@ -203,14 +203,14 @@ namespace Inventory.UI {
             public string Extra3 {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.z3Column]));
+                        return ((string)(this[this.tablecpwgjd.z3Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“z3”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.z3Column] = value;
+                    this[this.tablecpwgjd.z3Column] = value;
                 }
             }
             
@@ -218,14 +218,14 @@ namespace Inventory.UI {
             public string Unit {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.dwColumn]));
+                        return ((string)(this[this.tablecpwgjd.dwColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“dw”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.dwColumn] = value;
+                    this[this.tablecpwgjd.dwColumn] = value;
                 }
             }
             
@@ -233,14 +233,14 @@ namespace Inventory.UI {
             public string Quantity {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.dslColumn]));
+                        return ((string)(this[this.tablecpwgjd.dslColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“dsl”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.dslColumn] = value;
+                    this[this.tablecpwgjd.dslColumn] = value;
                 }
             }
             
@@ -248,14 +248,14 @@ namespace Inventory.UI {
             public string UnitPrice {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.djColumn]));
+                        return ((string)(this[this.tablecpwgjd.djColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“dj”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.djColumn] = value;
+                    this[this.tablecpwgjd.djColumn] = value;
                 }
             }
             
@@ -263,14 +263,14 @@ namespace Inventory.UI {
             public string Amount {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.jeColumn]));
+                        return ((string)(this[this.tablecpwgjd.jeColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“je”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.jeColumn] = value;
+                    this[this.tablecpwgjd.jeColumn] = value;
                 }
             }
             
@@ -278,14 +278,14 @@ namespace Inventory.UI {
             public string CompletedQty {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.ywcColumn]));
+                        return ((string)(this[this.tablecpwgjd.ywcColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“ywc”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.ywcColumn] = value;
+                    this[this.tablecpwgjd.ywcColumn] = value;
                 }
             }
             
@@ -293,14 +293,14 @@ namespace Inventory.UI {
             public string PendingQty {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.wwcColumn]));
+                        return ((string)(this[this.tablecpwgjd.wwcColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“wwc”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.wwcColumn] = value;
+                    this[this.tablecpwgjd.wwcColumn] = value;
                 }
             }
             
@@ -308,14 +308,14 @@ namespace Inventory.UI {
             public string UnitPriceBasis {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.djfzColumn]));
+                        return ((string)(this[this.tablecpwgjd.djfzColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“djfz”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.djfzColumn] = value;
+                    this[this.tablecpwgjd.djfzColumn] = value;
                 }
             }
             
@@ -323,14 +323,14 @@ namespace Inventory.UI {
             public string SecondDate {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.rq2Column]));
+                        return ((string)(this[this.tablecpwgjd.rq2Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“rq2”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.rq2Column] = value;
+                    this[this.tablecpwgjd.rq2Column] = value;
                 }
             }
             
@@ -338,14 +338,14 @@ namespace Inventory.UI {
             public string SourceOrderNo {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.ysdhColumn]));
+                        return ((string)(this[this.tablecpwgjd.ysdhColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“ysdh”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.ysdhColumn] = value;
+                    this[this.tablecpwgjd.ysdhColumn] = value;
                 }
             }
             
@@ -353,14 +353,14 @@ namespace Inventory.UI {
             public string Handler {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.jbrColumn]));
+                        return ((string)(this[this.tablecpwgjd.jbrColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“jbr”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.jbrColumn] = value;
+                    this[this.tablecpwgjd.jbrColumn] = value;
                 }
             }
             
@@ -368,14 +368,14 @@ namespace Inventory.UI {
             public string Preparer {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.zdrColumn]));
+                        return ((string)(this[this.tablecpwgjd.zdrColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“zdr”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.zdrColumn] = value;
+                    this[this.tablecpwgjd.zdrColumn] = value;
                 }
             }
             
@@ -383,14 +383,14 @@ namespace Inventory.UI {
             public string Reviewer {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.shrColumn]));
+                        return ((string)(this[this.tablecpwgjd.shrColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“shr”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.shrColumn] = value;
+                    this[this.tablecpwgjd.shrColumn] = value;
                 }
             }
             
@@ -398,14 +398,14 @@ namespace Inventory.UI {
             public string Receiver {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.jdrColumn]));
+                        return ((string)(this[this.tablecpwgjd.jdrColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“jdr”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.jdrColumn] = value;
+                    this[this.tablecpwgjd.jdrColumn] = value;
                 }
             }
             
@@ -413,14 +413,14 @@ namespace Inventory.UI {
             public string Staff {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.ryColumn]));
+                        return ((string)(this[this.tablecpwgjd.ryColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“ry”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.ryColumn] = value;
+                    this[this.tablecpwgjd.ryColumn] = value;
                 }
             }
             
@@ -428,14 +428,14 @@ namespace Inventory.UI {
             public string DetailSlot1 {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.dgvMx_s01Column]));
+                        return ((string)(this[this.tablecpwgjd.dgvMx_s01Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“dgvMx_s01”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.dgvMx_s01Column] = value;
+                    this[this.tablecpwgjd.dgvMx_s01Column] = value;
                 }
             }
             
@@ -443,14 +443,14 @@ namespace Inventory.UI {
             public string DetailSlot2 {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.dgvMx_s02Column]));
+                        return ((string)(this[this.tablecpwgjd.dgvMx_s02Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“dgvMx_s02”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.dgvMx_s02Column] = value;
+                    this[this.tablecpwgjd.dgvMx_s02Column] = value;
                 }
             }
             
@@ -458,14 +458,14 @@ namespace Inventory.UI {
             public string DetailSlot3 {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.dgvMx_s03Column]));
+                        return ((string)(this[this.tablecpwgjd.dgvMx_s03Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“dgvMx_s03”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.dgvMx_s03Column] = value;
+                    this[this.tablecpwgjd.dgvMx_s03Column] = value;
                 }
             }
             
@@ -473,14 +473,14 @@ namespace Inventory.UI {
             public string DetailSlot4 {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.dgvMx_s04Column]));
+                        return ((string)(this[this.tablecpwgjd.dgvMx_s04Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“dgvMx_s04”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.dgvMx_s04Column] = value;
+                    this[this.tablecpwgjd.dgvMx_s04Column] = value;
                 }
             }
             
@@ -488,14 +488,14 @@ namespace Inventory.UI {
             public string DetailSlot5 {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.dgvMx_s05Column]));
+                        return ((string)(this[this.tablecpwgjd.dgvMx_s05Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“dgvMx_s05”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.dgvMx_s05Column] = value;
+                    this[this.tablecpwgjd.dgvMx_s05Column] = value;
                 }
             }
             
@@ -503,14 +503,14 @@ namespace Inventory.UI {
             public string CustomerOrderNo {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.ddkhColumn]));
+                        return ((string)(this[this.tablecpwgjd.ddkhColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“ddkh”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.ddkhColumn] = value;
+                    this[this.tablecpwgjd.ddkhColumn] = value;
                 }
             }
             
@@ -518,325 +518,325 @@ namespace Inventory.UI {
             public string CustomField1 {
                 get {
                     try {
-                        return ((string)(this[this.purchaseDetailTable.danzdy1Column]));
+                        return ((string)(this[this.tablecpwgjd.danzdy1Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cpwgjd”中列“danzdy1”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseDetailTable.danzdy1Column] = value;
+                    this[this.tablecpwgjd.danzdy1Column] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsdhNull() {
-                return this.IsNull(this.purchaseDetailTable.dhColumn);
+                return this.IsNull(this.tablecpwgjd.dhColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetdhNull() {
-                this[this.purchaseDetailTable.dhColumn] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.dhColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsrqNull() {
-                return this.IsNull(this.purchaseDetailTable.rqColumn);
+                return this.IsNull(this.tablecpwgjd.rqColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetrqNull() {
-                this[this.purchaseDetailTable.rqColumn] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.rqColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsRelatedUnitNull() {
-                return this.IsNull(this.purchaseDetailTable.xgdwColumn);
+                return this.IsNull(this.tablecpwgjd.xgdwColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetxgdwNull() {
-                this[this.purchaseDetailTable.xgdwColumn] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.xgdwColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsbmNull() {
-                return this.IsNull(this.purchaseDetailTable.bmColumn);
+                return this.IsNull(this.tablecpwgjd.bmColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetbmNull() {
-                this[this.purchaseDetailTable.bmColumn] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.bmColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IspmNull() {
-                return this.IsNull(this.purchaseDetailTable.pmColumn);
+                return this.IsNull(this.tablecpwgjd.pmColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetpmNull() {
-                this[this.purchaseDetailTable.pmColumn] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.pmColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsggNull() {
-                return this.IsNull(this.purchaseDetailTable.ggColumn);
+                return this.IsNull(this.tablecpwgjd.ggColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetggNull() {
-                this[this.purchaseDetailTable.ggColumn] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.ggColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IslbNull() {
-                return this.IsNull(this.purchaseDetailTable.lbColumn);
+                return this.IsNull(this.tablecpwgjd.lbColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetlbNull() {
-                this[this.purchaseDetailTable.lbColumn] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.lbColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool Isz1Null() {
-                return this.IsNull(this.purchaseDetailTable.z1Column);
+                return this.IsNull(this.tablecpwgjd.z1Column);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void Setz1Null() {
-                this[this.purchaseDetailTable.z1Column] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.z1Column] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool Isz2Null() {
-                return this.IsNull(this.purchaseDetailTable.z2Column);
+                return this.IsNull(this.tablecpwgjd.z2Column);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void Setz2Null() {
-                this[this.purchaseDetailTable.z2Column] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.z2Column] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool Isz3Null() {
-                return this.IsNull(this.purchaseDetailTable.z3Column);
+                return this.IsNull(this.tablecpwgjd.z3Column);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void Setz3Null() {
-                this[this.purchaseDetailTable.z3Column] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.z3Column] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsdwNull() {
-                return this.IsNull(this.purchaseDetailTable.dwColumn);
+                return this.IsNull(this.tablecpwgjd.dwColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetdwNull() {
-                this[this.purchaseDetailTable.dwColumn] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.dwColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsdslNull() {
-                return this.IsNull(this.purchaseDetailTable.dslColumn);
+                return this.IsNull(this.tablecpwgjd.dslColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetdslNull() {
-                this[this.purchaseDetailTable.dslColumn] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.dslColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsdjNull() {
-                return this.IsNull(this.purchaseDetailTable.djColumn);
+                return this.IsNull(this.tablecpwgjd.djColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetdjNull() {
-                this[this.purchaseDetailTable.djColumn] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.djColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsjeNull() {
-                return this.IsNull(this.purchaseDetailTable.jeColumn);
+                return this.IsNull(this.tablecpwgjd.jeColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetjeNull() {
-                this[this.purchaseDetailTable.jeColumn] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.jeColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsCompletedQtyNull() {
-                return this.IsNull(this.purchaseDetailTable.ywcColumn);
+                return this.IsNull(this.tablecpwgjd.ywcColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetywcNull() {
-                this[this.purchaseDetailTable.ywcColumn] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.ywcColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsPendingQtyNull() {
-                return this.IsNull(this.purchaseDetailTable.wwcColumn);
+                return this.IsNull(this.tablecpwgjd.wwcColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetwwcNull() {
-                this[this.purchaseDetailTable.wwcColumn] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.wwcColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsUnitPriceBasisNull() {
-                return this.IsNull(this.purchaseDetailTable.djfzColumn);
+                return this.IsNull(this.tablecpwgjd.djfzColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetUnitPriceBasisNull() {
-                this[this.purchaseDetailTable.djfzColumn] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.djfzColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool Isrq2Null() {
-                return this.IsNull(this.purchaseDetailTable.rq2Column);
+                return this.IsNull(this.tablecpwgjd.rq2Column);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void Setrq2Null() {
-                this[this.purchaseDetailTable.rq2Column] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.rq2Column] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsysdhNull() {
-                return this.IsNull(this.purchaseDetailTable.ysdhColumn);
+                return this.IsNull(this.tablecpwgjd.ysdhColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetysdhNull() {
-                this[this.purchaseDetailTable.ysdhColumn] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.ysdhColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsjbrNull() {
-                return this.IsNull(this.purchaseDetailTable.jbrColumn);
+                return this.IsNull(this.tablecpwgjd.jbrColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetjbrNull() {
-                this[this.purchaseDetailTable.jbrColumn] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.jbrColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IszdrNull() {
-                return this.IsNull(this.purchaseDetailTable.zdrColumn);
+                return this.IsNull(this.tablecpwgjd.zdrColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetzdrNull() {
-                this[this.purchaseDetailTable.zdrColumn] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.zdrColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsshrNull() {
-                return this.IsNull(this.purchaseDetailTable.shrColumn);
+                return this.IsNull(this.tablecpwgjd.shrColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetshrNull() {
-                this[this.purchaseDetailTable.shrColumn] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.shrColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsjdrNull() {
-                return this.IsNull(this.purchaseDetailTable.jdrColumn);
+                return this.IsNull(this.tablecpwgjd.jdrColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetjdrNull() {
-                this[this.purchaseDetailTable.jdrColumn] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.jdrColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsryNull() {
-                return this.IsNull(this.purchaseDetailTable.ryColumn);
+                return this.IsNull(this.tablecpwgjd.ryColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetryNull() {
-                this[this.purchaseDetailTable.ryColumn] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.ryColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsdgvMx_s01Null() {
-                return this.IsNull(this.purchaseDetailTable.dgvMx_s01Column);
+                return this.IsNull(this.tablecpwgjd.dgvMx_s01Column);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetdgvMx_s01Null() {
-                this[this.purchaseDetailTable.dgvMx_s01Column] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.dgvMx_s01Column] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsdgvMx_s02Null() {
-                return this.IsNull(this.purchaseDetailTable.dgvMx_s02Column);
+                return this.IsNull(this.tablecpwgjd.dgvMx_s02Column);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetdgvMx_s02Null() {
-                this[this.purchaseDetailTable.dgvMx_s02Column] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.dgvMx_s02Column] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsdgvMx_s03Null() {
-                return this.IsNull(this.purchaseDetailTable.dgvMx_s03Column);
+                return this.IsNull(this.tablecpwgjd.dgvMx_s03Column);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetdgvMx_s03Null() {
-                this[this.purchaseDetailTable.dgvMx_s03Column] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.dgvMx_s03Column] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsdgvMx_s04Null() {
-                return this.IsNull(this.purchaseDetailTable.dgvMx_s04Column);
+                return this.IsNull(this.tablecpwgjd.dgvMx_s04Column);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetdgvMx_s04Null() {
-                this[this.purchaseDetailTable.dgvMx_s04Column] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.dgvMx_s04Column] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsdgvMx_s05Null() {
-                return this.IsNull(this.purchaseDetailTable.dgvMx_s05Column);
+                return this.IsNull(this.tablecpwgjd.dgvMx_s05Column);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetdgvMx_s05Null() {
-                this[this.purchaseDetailTable.dgvMx_s05Column] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.dgvMx_s05Column] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsCustomerOrderNoNull() {
-                return this.IsNull(this.purchaseDetailTable.ddkhColumn);
+                return this.IsNull(this.tablecpwgjd.ddkhColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetddkhNull() {
-                this[this.purchaseDetailTable.ddkhColumn] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.ddkhColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool Isdanzdy1Null() {
-                return this.IsNull(this.purchaseDetailTable.danzdy1Column);
+                return this.IsNull(this.tablecpwgjd.danzdy1Column);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void Setdanzdy1Null() {
-                this[this.purchaseDetailTable.danzdy1Column] = global::System.Convert.DBNull;
+                this[this.tablecpwgjd.danzdy1Column] = global::System.Convert.DBNull;
             }
         }
         
@@ -845,26 +845,26 @@ namespace Inventory.UI {
         ///</summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class ProductionRow : global::System.Data.DataRow {
-            private gxwgjdDataTable productionTable;
+            private gxwgjdDataTable tablegxwgjd;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             internal ProductionRow(global::System.Data.DataRowBuilder rb) : 
                     base(rb) {
-                this.productionTable = ((gxwgjdDataTable)(this.Table));
+                this.tablegxwgjd = ((gxwgjdDataTable)(this.Table));
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public string ProductionNo {
                 get {
                     try {
-                        return ((string)(this[this.productionTable.scdhColumn]));
+                        return ((string)(this[this.tablegxwgjd.scdhColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“gxwgjd”中列“scdh”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.productionTable.scdhColumn] = value;
+                    this[this.tablegxwgjd.scdhColumn] = value;
                 }
             }
             
@@ -872,14 +872,14 @@ namespace Inventory.UI {
             public string OrderDate {
                 get {
                     try {
-                        return ((string)(this[this.productionTable.xdrqColumn]));
+                        return ((string)(this[this.tablegxwgjd.xdrqColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“gxwgjd”中列“xdrq”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.productionTable.xdrqColumn] = value;
+                    this[this.tablegxwgjd.xdrqColumn] = value;
                 }
             }
             
@@ -887,14 +887,14 @@ namespace Inventory.UI {
             public string CustomerOrderNo {
                 get {
                     try {
-                        return ((string)(this[this.productionTable.ddkhColumn]));
+                        return ((string)(this[this.tablegxwgjd.ddkhColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“gxwgjd”中列“ddkh”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.productionTable.ddkhColumn] = value;
+                    this[this.tablegxwgjd.ddkhColumn] = value;
                 }
             }
             
@@ -902,14 +902,14 @@ namespace Inventory.UI {
             public string Department {
                 get {
                     try {
-                        return ((string)(this[this.productionTable.bmColumn]));
+                        return ((string)(this[this.tablegxwgjd.bmColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“gxwgjd”中列“bm”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.productionTable.bmColumn] = value;
+                    this[this.tablegxwgjd.bmColumn] = value;
                 }
             }
             
@@ -917,14 +917,14 @@ namespace Inventory.UI {
             public string ProductName {
                 get {
                     try {
-                        return ((string)(this[this.productionTable.pmColumn]));
+                        return ((string)(this[this.tablegxwgjd.pmColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“gxwgjd”中列“pm”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.productionTable.pmColumn] = value;
+                    this[this.tablegxwgjd.pmColumn] = value;
                 }
             }
             
@@ -932,14 +932,14 @@ namespace Inventory.UI {
             public string Specification {
                 get {
                     try {
-                        return ((string)(this[this.productionTable.ggColumn]));
+                        return ((string)(this[this.tablegxwgjd.ggColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“gxwgjd”中列“gg”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.productionTable.ggColumn] = value;
+                    this[this.tablegxwgjd.ggColumn] = value;
                 }
             }
             
@@ -947,14 +947,14 @@ namespace Inventory.UI {
             public string Category {
                 get {
                     try {
-                        return ((string)(this[this.productionTable.lbColumn]));
+                        return ((string)(this[this.tablegxwgjd.lbColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“gxwgjd”中列“lb”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.productionTable.lbColumn] = value;
+                    this[this.tablegxwgjd.lbColumn] = value;
                 }
             }
             
@@ -962,14 +962,14 @@ namespace Inventory.UI {
             public string Extra1 {
                 get {
                     try {
-                        return ((string)(this[this.productionTable.z1Column]));
+                        return ((string)(this[this.tablegxwgjd.z1Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“gxwgjd”中列“z1”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.productionTable.z1Column] = value;
+                    this[this.tablegxwgjd.z1Column] = value;
                 }
             }
             
@@ -977,14 +977,14 @@ namespace Inventory.UI {
             public string Extra2 {
                 get {
                     try {
-                        return ((string)(this[this.productionTable.z2Column]));
+                        return ((string)(this[this.tablegxwgjd.z2Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“gxwgjd”中列“z2”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.productionTable.z2Column] = value;
+                    this[this.tablegxwgjd.z2Column] = value;
                 }
             }
             
@@ -992,14 +992,14 @@ namespace Inventory.UI {
             public string Extra3 {
                 get {
                     try {
-                        return ((string)(this[this.productionTable.z3Column]));
+                        return ((string)(this[this.tablegxwgjd.z3Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“gxwgjd”中列“z3”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.productionTable.z3Column] = value;
+                    this[this.tablegxwgjd.z3Column] = value;
                 }
             }
         }

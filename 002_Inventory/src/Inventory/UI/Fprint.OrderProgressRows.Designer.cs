@@ -449,26 +449,26 @@ namespace Inventory.UI {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class ApprovalRow : global::System.Data.DataRow {
             
-            private cgdddhjdDataTable approvalTable;
+            private cgdddhjdDataTable tablecgdddhjd;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             internal ApprovalRow(global::System.Data.DataRowBuilder rb) : 
                     base(rb) {
-                this.approvalTable = ((cgdddhjdDataTable)(this.Table));
+                this.tablecgdddhjd = ((cgdddhjdDataTable)(this.Table));
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public string DocumentNo {
                 get {
                     try {
-                        return ((string)(this[this.approvalTable.dhColumn]));
+                        return ((string)(this[this.tablecgdddhjd.dhColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cgdddhjd”中列“dh”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.approvalTable.dhColumn] = value;
+                    this[this.tablecgdddhjd.dhColumn] = value;
                 }
             }
             
@@ -476,14 +476,14 @@ namespace Inventory.UI {
             public string Date {
                 get {
                     try {
-                        return ((string)(this[this.approvalTable.rqColumn]));
+                        return ((string)(this[this.tablecgdddhjd.rqColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cgdddhjd”中列“rq”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.approvalTable.rqColumn] = value;
+                    this[this.tablecgdddhjd.rqColumn] = value;
                 }
             }
             
@@ -491,14 +491,14 @@ namespace Inventory.UI {
             public string ModifiedUnit {
                 get {
                     try {
-                        return ((string)(this[this.approvalTable.xgdwColumn]));
+                        return ((string)(this[this.tablecgdddhjd.xgdwColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cgdddhjd”中列“xgdw”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.approvalTable.xgdwColumn] = value;
+                    this[this.tablecgdddhjd.xgdwColumn] = value;
                 }
             }
             
@@ -506,14 +506,14 @@ namespace Inventory.UI {
             public string Department {
                 get {
                     try {
-                        return ((string)(this[this.approvalTable.bmColumn]));
+                        return ((string)(this[this.tablecgdddhjd.bmColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cgdddhjd”中列“bm”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.approvalTable.bmColumn] = value;
+                    this[this.tablecgdddhjd.bmColumn] = value;
                 }
             }
             
@@ -521,14 +521,14 @@ namespace Inventory.UI {
             public string ItemName {
                 get {
                     try {
-                        return ((string)(this[this.approvalTable.pmColumn]));
+                        return ((string)(this[this.tablecgdddhjd.pmColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cgdddhjd”中列“pm”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.approvalTable.pmColumn] = value;
+                    this[this.tablecgdddhjd.pmColumn] = value;
                 }
             }
             
@@ -536,14 +536,14 @@ namespace Inventory.UI {
             public string Specification {
                 get {
                     try {
-                        return ((string)(this[this.approvalTable.ggColumn]));
+                        return ((string)(this[this.tablecgdddhjd.ggColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cgdddhjd”中列“gg”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.approvalTable.ggColumn] = value;
+                    this[this.tablecgdddhjd.ggColumn] = value;
                 }
             }
             
@@ -551,14 +551,14 @@ namespace Inventory.UI {
             public string Category {
                 get {
                     try {
-                        return ((string)(this[this.approvalTable.lbColumn]));
+                        return ((string)(this[this.tablecgdddhjd.lbColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cgdddhjd”中列“lb”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.approvalTable.lbColumn] = value;
+                    this[this.tablecgdddhjd.lbColumn] = value;
                 }
             }
             
@@ -566,14 +566,14 @@ namespace Inventory.UI {
             public string Note1 {
                 get {
                     try {
-                        return ((string)(this[this.approvalTable.z1Column]));
+                        return ((string)(this[this.tablecgdddhjd.z1Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cgdddhjd”中列“z1”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.approvalTable.z1Column] = value;
+                    this[this.tablecgdddhjd.z1Column] = value;
                 }
             }
             
@@ -581,14 +581,14 @@ namespace Inventory.UI {
             public string Note2 {
                 get {
                     try {
-                        return ((string)(this[this.approvalTable.z2Column]));
+                        return ((string)(this[this.tablecgdddhjd.z2Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cgdddhjd”中列“z2”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.approvalTable.z2Column] = value;
+                    this[this.tablecgdddhjd.z2Column] = value;
                 }
             }
             
@@ -596,14 +596,14 @@ namespace Inventory.UI {
             public string Note3 {
                 get {
                     try {
-                        return ((string)(this[this.approvalTable.z3Column]));
+                        return ((string)(this[this.tablecgdddhjd.z3Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cgdddhjd”中列“z3”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.approvalTable.z3Column] = value;
+                    this[this.tablecgdddhjd.z3Column] = value;
                 }
             }
             
@@ -611,14 +611,14 @@ namespace Inventory.UI {
             public string Unit {
                 get {
                     try {
-                        return ((string)(this[this.approvalTable.dwColumn]));
+                        return ((string)(this[this.tablecgdddhjd.dwColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cgdddhjd”中列“dw”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.approvalTable.dwColumn] = value;
+                    this[this.tablecgdddhjd.dwColumn] = value;
                 }
             }
             
@@ -626,14 +626,14 @@ namespace Inventory.UI {
             public string Quantity {
                 get {
                     try {
-                        return ((string)(this[this.approvalTable.dslColumn]));
+                        return ((string)(this[this.tablecgdddhjd.dslColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cgdddhjd”中列“dsl”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.approvalTable.dslColumn] = value;
+                    this[this.tablecgdddhjd.dslColumn] = value;
                 }
             }
             
@@ -641,14 +641,14 @@ namespace Inventory.UI {
             public string UnitPrice {
                 get {
                     try {
-                        return ((string)(this[this.approvalTable.djColumn]));
+                        return ((string)(this[this.tablecgdddhjd.djColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cgdddhjd”中列“dj”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.approvalTable.djColumn] = value;
+                    this[this.tablecgdddhjd.djColumn] = value;
                 }
             }
             
@@ -656,14 +656,14 @@ namespace Inventory.UI {
             public string Amount {
                 get {
                     try {
-                        return ((string)(this[this.approvalTable.jeColumn]));
+                        return ((string)(this[this.tablecgdddhjd.jeColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cgdddhjd”中列“je”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.approvalTable.jeColumn] = value;
+                    this[this.tablecgdddhjd.jeColumn] = value;
                 }
             }
             
@@ -671,14 +671,14 @@ namespace Inventory.UI {
             public string Completed {
                 get {
                     try {
-                        return ((string)(this[this.approvalTable.ywcColumn]));
+                        return ((string)(this[this.tablecgdddhjd.ywcColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cgdddhjd”中列“ywc”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.approvalTable.ywcColumn] = value;
+                    this[this.tablecgdddhjd.ywcColumn] = value;
                 }
             }
             
@@ -686,14 +686,14 @@ namespace Inventory.UI {
             public string Pending {
                 get {
                     try {
-                        return ((string)(this[this.approvalTable.wwcColumn]));
+                        return ((string)(this[this.tablecgdddhjd.wwcColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cgdddhjd”中列“wwc”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.approvalTable.wwcColumn] = value;
+                    this[this.tablecgdddhjd.wwcColumn] = value;
                 }
             }
             
@@ -701,14 +701,14 @@ namespace Inventory.UI {
             public string Date2 {
                 get {
                     try {
-                        return ((string)(this[this.approvalTable.rq2Column]));
+                        return ((string)(this[this.tablecgdddhjd.rq2Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cgdddhjd”中列“rq2”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.approvalTable.rq2Column] = value;
+                    this[this.tablecgdddhjd.rq2Column] = value;
                 }
             }
             
@@ -716,14 +716,14 @@ namespace Inventory.UI {
             public string SourceNo {
                 get {
                     try {
-                        return ((string)(this[this.approvalTable.ysdhColumn]));
+                        return ((string)(this[this.tablecgdddhjd.ysdhColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cgdddhjd”中列“ysdh”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.approvalTable.ysdhColumn] = value;
+                    this[this.tablecgdddhjd.ysdhColumn] = value;
                 }
             }
             
@@ -731,14 +731,14 @@ namespace Inventory.UI {
             public string UnitCostBasis {
                 get {
                     try {
-                        return ((string)(this[this.approvalTable.djfzColumn]));
+                        return ((string)(this[this.tablecgdddhjd.djfzColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cgdddhjd”中列“djfz”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.approvalTable.djfzColumn] = value;
+                    this[this.tablecgdddhjd.djfzColumn] = value;
                 }
             }
             
@@ -746,14 +746,14 @@ namespace Inventory.UI {
             public string Staff {
                 get {
                     try {
-                        return ((string)(this[this.approvalTable.ryColumn]));
+                        return ((string)(this[this.tablecgdddhjd.ryColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cgdddhjd”中列“ry”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.approvalTable.ryColumn] = value;
+                    this[this.tablecgdddhjd.ryColumn] = value;
                 }
             }
             
@@ -761,14 +761,14 @@ namespace Inventory.UI {
             public string Handler {
                 get {
                     try {
-                        return ((string)(this[this.approvalTable.jbrColumn]));
+                        return ((string)(this[this.tablecgdddhjd.jbrColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cgdddhjd”中列“jbr”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.approvalTable.jbrColumn] = value;
+                    this[this.tablecgdddhjd.jbrColumn] = value;
                 }
             }
             
@@ -776,14 +776,14 @@ namespace Inventory.UI {
             public string Creator {
                 get {
                     try {
-                        return ((string)(this[this.approvalTable.zdrColumn]));
+                        return ((string)(this[this.tablecgdddhjd.zdrColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cgdddhjd”中列“zdr”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.approvalTable.zdrColumn] = value;
+                    this[this.tablecgdddhjd.zdrColumn] = value;
                 }
             }
             
@@ -791,14 +791,14 @@ namespace Inventory.UI {
             public string Approver {
                 get {
                     try {
-                        return ((string)(this[this.approvalTable.shrColumn]));
+                        return ((string)(this[this.tablecgdddhjd.shrColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cgdddhjd”中列“shr”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.approvalTable.shrColumn] = value;
+                    this[this.tablecgdddhjd.shrColumn] = value;
                 }
             }
             
@@ -806,210 +806,210 @@ namespace Inventory.UI {
             public string Deliverer {
                 get {
                     try {
-                        return ((string)(this[this.approvalTable.jdrColumn]));
+                        return ((string)(this[this.tablecgdddhjd.jdrColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“cgdddhjd”中列“jdr”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.approvalTable.jdrColumn] = value;
+                    this[this.tablecgdddhjd.jdrColumn] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsDocumentNoNull() {
-                return this.IsNull(this.approvalTable.dhColumn);
+                return this.IsNull(this.tablecgdddhjd.dhColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetDocumentNoNull() {
-                this[this.approvalTable.dhColumn] = global::System.Convert.DBNull;
+                this[this.tablecgdddhjd.dhColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsDateNull() {
-                return this.IsNull(this.approvalTable.rqColumn);
+                return this.IsNull(this.tablecgdddhjd.rqColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetDateNull() {
-                this[this.approvalTable.rqColumn] = global::System.Convert.DBNull;
+                this[this.tablecgdddhjd.rqColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsModifiedUnitNull() {
-                return this.IsNull(this.approvalTable.xgdwColumn);
+                return this.IsNull(this.tablecgdddhjd.xgdwColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetModifiedUnitNull() {
-                this[this.approvalTable.xgdwColumn] = global::System.Convert.DBNull;
+                this[this.tablecgdddhjd.xgdwColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsDepartmentNull() {
-                return this.IsNull(this.approvalTable.bmColumn);
+                return this.IsNull(this.tablecgdddhjd.bmColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetDepartmentNull() {
-                this[this.approvalTable.bmColumn] = global::System.Convert.DBNull;
+                this[this.tablecgdddhjd.bmColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsItemNameNull() {
-                return this.IsNull(this.approvalTable.pmColumn);
+                return this.IsNull(this.tablecgdddhjd.pmColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetItemNameNull() {
-                this[this.approvalTable.pmColumn] = global::System.Convert.DBNull;
+                this[this.tablecgdddhjd.pmColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsSpecificationNull() {
-                return this.IsNull(this.approvalTable.ggColumn);
+                return this.IsNull(this.tablecgdddhjd.ggColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetSpecificationNull() {
-                this[this.approvalTable.ggColumn] = global::System.Convert.DBNull;
+                this[this.tablecgdddhjd.ggColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsCategoryNull() {
-                return this.IsNull(this.approvalTable.lbColumn);
+                return this.IsNull(this.tablecgdddhjd.lbColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetCategoryNull() {
-                this[this.approvalTable.lbColumn] = global::System.Convert.DBNull;
+                this[this.tablecgdddhjd.lbColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsNote1Null() {
-                return this.IsNull(this.approvalTable.z1Column);
+                return this.IsNull(this.tablecgdddhjd.z1Column);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetNote1Null() {
-                this[this.approvalTable.z1Column] = global::System.Convert.DBNull;
+                this[this.tablecgdddhjd.z1Column] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsNote2Null() {
-                return this.IsNull(this.approvalTable.z2Column);
+                return this.IsNull(this.tablecgdddhjd.z2Column);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetNote2Null() {
-                this[this.approvalTable.z2Column] = global::System.Convert.DBNull;
+                this[this.tablecgdddhjd.z2Column] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsNote3Null() {
-                return this.IsNull(this.approvalTable.z3Column);
+                return this.IsNull(this.tablecgdddhjd.z3Column);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetNote3Null() {
-                this[this.approvalTable.z3Column] = global::System.Convert.DBNull;
+                this[this.tablecgdddhjd.z3Column] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsUnitNull() {
-                return this.IsNull(this.approvalTable.dwColumn);
+                return this.IsNull(this.tablecgdddhjd.dwColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetUnitNull() {
-                this[this.approvalTable.dwColumn] = global::System.Convert.DBNull;
+                this[this.tablecgdddhjd.dwColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsQuantityNull() {
-                return this.IsNull(this.approvalTable.dslColumn);
+                return this.IsNull(this.tablecgdddhjd.dslColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetQuantityNull() {
-                this[this.approvalTable.dslColumn] = global::System.Convert.DBNull;
+                this[this.tablecgdddhjd.dslColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsUnitPriceNull() {
-                return this.IsNull(this.approvalTable.djColumn);
+                return this.IsNull(this.tablecgdddhjd.djColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetUnitPriceNull() {
-                this[this.approvalTable.djColumn] = global::System.Convert.DBNull;
+                this[this.tablecgdddhjd.djColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsAmountNull() {
-                return this.IsNull(this.approvalTable.jeColumn);
+                return this.IsNull(this.tablecgdddhjd.jeColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetAmountNull() {
-                this[this.approvalTable.jeColumn] = global::System.Convert.DBNull;
+                this[this.tablecgdddhjd.jeColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsCompletedNull() {
-                return this.IsNull(this.approvalTable.ywcColumn);
+                return this.IsNull(this.tablecgdddhjd.ywcColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetCompletedNull() {
-                this[this.approvalTable.ywcColumn] = global::System.Convert.DBNull;
+                this[this.tablecgdddhjd.ywcColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsPendingNull() {
-                return this.IsNull(this.approvalTable.wwcColumn);
+                return this.IsNull(this.tablecgdddhjd.wwcColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetPendingNull() {
-                this[this.approvalTable.wwcColumn] = global::System.Convert.DBNull;
+                this[this.tablecgdddhjd.wwcColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsDate2Null() {
-                return this.IsNull(this.approvalTable.rq2Column);
+                return this.IsNull(this.tablecgdddhjd.rq2Column);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetDate2Null() {
-                this[this.approvalTable.rq2Column] = global::System.Convert.DBNull;
+                this[this.tablecgdddhjd.rq2Column] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsSourceNoNull() {
-                return this.IsNull(this.approvalTable.ysdhColumn);
+                return this.IsNull(this.tablecgdddhjd.ysdhColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetSourceNoNull() {
-                this[this.approvalTable.ysdhColumn] = global::System.Convert.DBNull;
+                this[this.tablecgdddhjd.ysdhColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsUnitCostBasisNull() {
-                return this.IsNull(this.approvalTable.djfzColumn);
+                return this.IsNull(this.tablecgdddhjd.djfzColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetUnitCostBasisNull() {
-                this[this.approvalTable.djfzColumn] = global::System.Convert.DBNull;
+                this[this.tablecgdddhjd.djfzColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsStaffNull() {
-                return this.IsNull(this.approvalTable.ryColumn);
+                return this.IsNull(this.tablecgdddhjd.ryColumn);
             }
         }
     }

@@ -474,26 +474,26 @@ namespace Inventory.UI {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public class jcchzbRow : global::System.Data.DataRow {
             
-            private jcchzbDataTable purchaseSummaryTable;
+            private jcchzbDataTable tablejcchzb;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             internal jcchzbRow(global::System.Data.DataRowBuilder rb) : 
                     base(rb) {
-                this.purchaseSummaryTable = ((jcchzbDataTable)(this.Table));
+                this.tablejcchzb = ((jcchzbDataTable)(this.Table));
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public string Code {
                 get {
                     try {
-                        return ((string)(this[this.purchaseSummaryTable.bmColumn]));
+                        return ((string)(this[this.tablejcchzb.bmColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“jcchzb”中列“bm”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseSummaryTable.bmColumn] = value;
+                    this[this.tablejcchzb.bmColumn] = value;
                 }
             }
             
@@ -501,14 +501,14 @@ namespace Inventory.UI {
             public string ProductName {
                 get {
                     try {
-                        return ((string)(this[this.purchaseSummaryTable.pmColumn]));
+                        return ((string)(this[this.tablejcchzb.pmColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“jcchzb”中列“pm”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseSummaryTable.pmColumn] = value;
+                    this[this.tablejcchzb.pmColumn] = value;
                 }
             }
             
@@ -516,14 +516,14 @@ namespace Inventory.UI {
             public string Specification {
                 get {
                     try {
-                        return ((string)(this[this.purchaseSummaryTable.ggColumn]));
+                        return ((string)(this[this.tablejcchzb.ggColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“jcchzb”中列“gg”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseSummaryTable.ggColumn] = value;
+                    this[this.tablejcchzb.ggColumn] = value;
                 }
             }
             
@@ -531,14 +531,14 @@ namespace Inventory.UI {
             public string Category {
                 get {
                     try {
-                        return ((string)(this[this.purchaseSummaryTable.lbColumn]));
+                        return ((string)(this[this.tablejcchzb.lbColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“jcchzb”中列“lb”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseSummaryTable.lbColumn] = value;
+                    this[this.tablejcchzb.lbColumn] = value;
                 }
             }
             
@@ -546,14 +546,14 @@ namespace Inventory.UI {
             public string Unit {
                 get {
                     try {
-                        return ((string)(this[this.purchaseSummaryTable.dwColumn]));
+                        return ((string)(this[this.tablejcchzb.dwColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“jcchzb”中列“dw”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseSummaryTable.dwColumn] = value;
+                    this[this.tablejcchzb.dwColumn] = value;
                 }
             }
             
@@ -561,14 +561,14 @@ namespace Inventory.UI {
             public string RequestQuantity {
                 get {
                     try {
-                        return ((string)(this[this.purchaseSummaryTable.sqslColumn]));
+                        return ((string)(this[this.tablejcchzb.sqslColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“jcchzb”中列“sqsl”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseSummaryTable.sqslColumn] = value;
+                    this[this.tablejcchzb.sqslColumn] = value;
                 }
             }
             
@@ -576,14 +576,14 @@ namespace Inventory.UI {
             public string RequestAmount {
                 get {
                     try {
-                        return ((string)(this[this.purchaseSummaryTable.sqjeColumn]));
+                        return ((string)(this[this.tablejcchzb.sqjeColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“jcchzb”中列“sqje”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseSummaryTable.sqjeColumn] = value;
+                    this[this.tablejcchzb.sqjeColumn] = value;
                 }
             }
             
@@ -591,14 +591,14 @@ namespace Inventory.UI {
             public string ReceivedQuantity {
                 get {
                     try {
-                        return ((string)(this[this.purchaseSummaryTable.rslColumn]));
+                        return ((string)(this[this.tablejcchzb.rslColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“jcchzb”中列“rsl”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseSummaryTable.rslColumn] = value;
+                    this[this.tablejcchzb.rslColumn] = value;
                 }
             }
             
@@ -606,14 +606,14 @@ namespace Inventory.UI {
             public string ReceivedAmount {
                 get {
                     try {
-                        return ((string)(this[this.purchaseSummaryTable.rjeColumn]));
+                        return ((string)(this[this.tablejcchzb.rjeColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“jcchzb”中列“rje”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseSummaryTable.rjeColumn] = value;
+                    this[this.tablejcchzb.rjeColumn] = value;
                 }
             }
             
@@ -621,14 +621,14 @@ namespace Inventory.UI {
             public string IssuedQuantity {
                 get {
                     try {
-                        return ((string)(this[this.purchaseSummaryTable.cslColumn]));
+                        return ((string)(this[this.tablejcchzb.cslColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“jcchzb”中列“csl”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseSummaryTable.cslColumn] = value;
+                    this[this.tablejcchzb.cslColumn] = value;
                 }
             }
             
@@ -636,14 +636,14 @@ namespace Inventory.UI {
             public string IssuedAmount {
                 get {
                     try {
-                        return ((string)(this[this.purchaseSummaryTable.cjeColumn]));
+                        return ((string)(this[this.tablejcchzb.cjeColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“jcchzb”中列“cje”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseSummaryTable.cjeColumn] = value;
+                    this[this.tablejcchzb.cjeColumn] = value;
                 }
             }
             
@@ -651,14 +651,14 @@ namespace Inventory.UI {
             public string BalanceQuantity {
                 get {
                     try {
-                        return ((string)(this[this.purchaseSummaryTable.jcslColumn]));
+                        return ((string)(this[this.tablejcchzb.jcslColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“jcchzb”中列“jcsl”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseSummaryTable.jcslColumn] = value;
+                    this[this.tablejcchzb.jcslColumn] = value;
                 }
             }
             
@@ -666,14 +666,14 @@ namespace Inventory.UI {
             public string BalanceAmount {
                 get {
                     try {
-                        return ((string)(this[this.purchaseSummaryTable.jcjeColumn]));
+                        return ((string)(this[this.tablejcchzb.jcjeColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“jcchzb”中列“jcje”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseSummaryTable.jcjeColumn] = value;
+                    this[this.tablejcchzb.jcjeColumn] = value;
                 }
             }
             
@@ -681,14 +681,14 @@ namespace Inventory.UI {
             public string Remark {
                 get {
                     try {
-                        return ((string)(this[this.purchaseSummaryTable.bzColumn]));
+                        return ((string)(this[this.tablejcchzb.bzColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“jcchzb”中列“bz”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseSummaryTable.bzColumn] = value;
+                    this[this.tablejcchzb.bzColumn] = value;
                 }
             }
             
@@ -696,14 +696,14 @@ namespace Inventory.UI {
             public string CustomField1 {
                 get {
                     try {
-                        return ((string)(this[this.purchaseSummaryTable.zdy1Column]));
+                        return ((string)(this[this.tablejcchzb.zdy1Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“jcchzb”中列“zdy1”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseSummaryTable.zdy1Column] = value;
+                    this[this.tablejcchzb.zdy1Column] = value;
                 }
             }
             
@@ -711,14 +711,14 @@ namespace Inventory.UI {
             public string CustomField2 {
                 get {
                     try {
-                        return ((string)(this[this.purchaseSummaryTable.zdy2Column]));
+                        return ((string)(this[this.tablejcchzb.zdy2Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“jcchzb”中列“zdy2”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseSummaryTable.zdy2Column] = value;
+                    this[this.tablejcchzb.zdy2Column] = value;
                 }
             }
             
@@ -726,185 +726,185 @@ namespace Inventory.UI {
             public string CustomField3 {
                 get {
                     try {
-                        return ((string)(this[this.purchaseSummaryTable.zdy3Column]));
+                        return ((string)(this[this.tablejcchzb.zdy3Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("表“jcchzb”中列“zdy3”的值为 DBNull。", e);
                     }
                 }
                 set {
-                    this[this.purchaseSummaryTable.zdy3Column] = value;
+                    this[this.tablejcchzb.zdy3Column] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsbmNull() {
-                return this.IsNull(this.purchaseSummaryTable.bmColumn);
+                return this.IsNull(this.tablejcchzb.bmColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetbmNull() {
-                this[this.purchaseSummaryTable.bmColumn] = global::System.Convert.DBNull;
+                this[this.tablejcchzb.bmColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IspmNull() {
-                return this.IsNull(this.purchaseSummaryTable.pmColumn);
+                return this.IsNull(this.tablejcchzb.pmColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetpmNull() {
-                this[this.purchaseSummaryTable.pmColumn] = global::System.Convert.DBNull;
+                this[this.tablejcchzb.pmColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsggNull() {
-                return this.IsNull(this.purchaseSummaryTable.ggColumn);
+                return this.IsNull(this.tablejcchzb.ggColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetggNull() {
-                this[this.purchaseSummaryTable.ggColumn] = global::System.Convert.DBNull;
+                this[this.tablejcchzb.ggColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IslbNull() {
-                return this.IsNull(this.purchaseSummaryTable.lbColumn);
+                return this.IsNull(this.tablejcchzb.lbColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetlbNull() {
-                this[this.purchaseSummaryTable.lbColumn] = global::System.Convert.DBNull;
+                this[this.tablejcchzb.lbColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsdwNull() {
-                return this.IsNull(this.purchaseSummaryTable.dwColumn);
+                return this.IsNull(this.tablejcchzb.dwColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetdwNull() {
-                this[this.purchaseSummaryTable.dwColumn] = global::System.Convert.DBNull;
+                this[this.tablejcchzb.dwColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IssqslNull() {
-                return this.IsNull(this.purchaseSummaryTable.sqslColumn);
+                return this.IsNull(this.tablejcchzb.sqslColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetsqslNull() {
-                this[this.purchaseSummaryTable.sqslColumn] = global::System.Convert.DBNull;
+                this[this.tablejcchzb.sqslColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IssqjeNull() {
-                return this.IsNull(this.purchaseSummaryTable.sqjeColumn);
+                return this.IsNull(this.tablejcchzb.sqjeColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetsqjeNull() {
-                this[this.purchaseSummaryTable.sqjeColumn] = global::System.Convert.DBNull;
+                this[this.tablejcchzb.sqjeColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsrslNull() {
-                return this.IsNull(this.purchaseSummaryTable.rslColumn);
+                return this.IsNull(this.tablejcchzb.rslColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetrslNull() {
-                this[this.purchaseSummaryTable.rslColumn] = global::System.Convert.DBNull;
+                this[this.tablejcchzb.rslColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsrjeNull() {
-                return this.IsNull(this.purchaseSummaryTable.rjeColumn);
+                return this.IsNull(this.tablejcchzb.rjeColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetrjeNull() {
-                this[this.purchaseSummaryTable.rjeColumn] = global::System.Convert.DBNull;
+                this[this.tablejcchzb.rjeColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IscslNull() {
-                return this.IsNull(this.purchaseSummaryTable.cslColumn);
+                return this.IsNull(this.tablejcchzb.cslColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetcslNull() {
-                this[this.purchaseSummaryTable.cslColumn] = global::System.Convert.DBNull;
+                this[this.tablejcchzb.cslColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IscjeNull() {
-                return this.IsNull(this.purchaseSummaryTable.cjeColumn);
+                return this.IsNull(this.tablejcchzb.cjeColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetcjeNull() {
-                this[this.purchaseSummaryTable.cjeColumn] = global::System.Convert.DBNull;
+                this[this.tablejcchzb.cjeColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsBalanceQuantityNull() {
-                return this.IsNull(this.purchaseSummaryTable.jcslColumn);
+                return this.IsNull(this.tablejcchzb.jcslColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetjcslNull() {
-                this[this.purchaseSummaryTable.jcslColumn] = global::System.Convert.DBNull;
+                this[this.tablejcchzb.jcslColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsjcjeNull() {
-                return this.IsNull(this.purchaseSummaryTable.jcjeColumn);
+                return this.IsNull(this.tablejcchzb.jcjeColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetjcjeNull() {
-                this[this.purchaseSummaryTable.jcjeColumn] = global::System.Convert.DBNull;
+                this[this.tablejcchzb.jcjeColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsRemarkNull() {
-                return this.IsNull(this.purchaseSummaryTable.bzColumn);
+                return this.IsNull(this.tablejcchzb.bzColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetbzNull() {
-                this[this.purchaseSummaryTable.bzColumn] = global::System.Convert.DBNull;
+                this[this.tablejcchzb.bzColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool Iszdy1Null() {
-                return this.IsNull(this.purchaseSummaryTable.zdy1Column);
+                return this.IsNull(this.tablejcchzb.zdy1Column);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void Setzdy1Null() {
-                this[this.purchaseSummaryTable.zdy1Column] = global::System.Convert.DBNull;
+                this[this.tablejcchzb.zdy1Column] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool Iszdy2Null() {
-                return this.IsNull(this.purchaseSummaryTable.zdy2Column);
+                return this.IsNull(this.tablejcchzb.zdy2Column);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void Setzdy2Null() {
-                this[this.purchaseSummaryTable.zdy2Column] = global::System.Convert.DBNull;
+                this[this.tablejcchzb.zdy2Column] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool Iszdy3Null() {
-                return this.IsNull(this.purchaseSummaryTable.zdy3Column);
+                return this.IsNull(this.tablejcchzb.zdy3Column);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void Setzdy3Null() {
-                this[this.purchaseSummaryTable.zdy3Column] = global::System.Convert.DBNull;
+                this[this.tablejcchzb.zdy3Column] = global::System.Convert.DBNull;
             }
         }
         

@@ -11,47 +11,47 @@ namespace Inventory.UI {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetdjNull() {
-                this[this.customerSalesTable.djColumn] = global::System.Convert.DBNull;
+                this[this.tablekhddfx.djColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsjeNull() {
-                return this.IsNull(this.customerSalesTable.jeColumn);
+                return this.IsNull(this.tablekhddfx.jeColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetjeNull() {
-                this[this.customerSalesTable.jeColumn] = global::System.Convert.DBNull;
+                this[this.tablekhddfx.jeColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IskcsNull() {
-                return this.IsNull(this.customerSalesTable.kcsColumn);
+                return this.IsNull(this.tablekhddfx.kcsColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetkcsNull() {
-                this[this.customerSalesTable.kcsColumn] = global::System.Convert.DBNull;
+                this[this.tablekhddfx.kcsColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsxcsNull() {
-                return this.IsNull(this.customerSalesTable.xcsColumn);
+                return this.IsNull(this.tablekhddfx.xcsColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetxcsNull() {
-                this[this.customerSalesTable.xcsColumn] = global::System.Convert.DBNull;
+                this[this.tablekhddfx.xcsColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsRemarkNull() {
-                return this.IsNull(this.customerSalesTable.bzColumn);
+                return this.IsNull(this.tablekhddfx.bzColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetbzNull() {
-                this[this.customerSalesTable.bzColumn] = global::System.Convert.DBNull;
+                this[this.tablekhddfx.bzColumn] = global::System.Convert.DBNull;
             }
         }
         

@@ -768,8 +768,8 @@ namespace Inventory.UI {
         }
 
         public partial class CustomerOrderShareRow : global::System.Data.DataRow {
-            private khddfxDataTable customerSalesTable;
-            internal CustomerOrderShareRow(global::System.Data.DataRowBuilder rb) : base(rb) { this.customerSalesTable = ((khddfxDataTable)(this.Table)); }
+            private khddfxDataTable tablekhddfx;
+            internal CustomerOrderShareRow(global::System.Data.DataRowBuilder rb) : base(rb) { this.tablekhddfx = ((khddfxDataTable)(this.Table)); }
         }
 
         public class PurchaseOrderRow : global::System.Data.DataRow {
