@@ -50,32 +50,32 @@ namespace Inventory.UI
             WaitThread = new System.Threading.Thread(new System.Threading.ThreadStart(this.ShowWaitFrm));
             WaitThread.Start();
 
-            string xx;
-            xx = "全部";
+            string filterKind;
+            filterKind = "全部";
             // The filter is chosen by a keyword found in the combo text, and the first match wins.
             // Only the purchase filter shows the purchase-plan button, and only the production
             // filter shows the production button.
             if (AnalysisTypeComboBox.Text.IndexOf("采购") >= 0)
             {
-                xx = "采购";
+                filterKind = "采购";
                 PurchaseOrderButton.Visible = true;
                 btn_scd.Visible = false;
             }
             else if (AnalysisTypeComboBox.Text.IndexOf("生产") >= 0)
             {
-                xx = "生产";
+                filterKind = "生产";
                 PurchaseOrderButton.Visible = false;
                 btn_scd.Visible = true;
             }
             else if (AnalysisTypeComboBox.Text.IndexOf("足够") >= 0)
             {
-                xx = "足够";
+                filterKind = "足够";
                 PurchaseOrderButton.Visible = false;
                 btn_scd.Visible = false;
             }
             else if (AnalysisTypeComboBox.Text.IndexOf("全部") >= 0)
             {
-                xx = "全部";
+                filterKind = "全部";
                 PurchaseOrderButton.Visible = false;
                 btn_scd.Visible = false;
             }
@@ -85,7 +85,7 @@ namespace Inventory.UI
             //获取货品列表
             ItemList = BomListBuilder.GetHplistFromDdfx(OrderDetailGrid, ddhmList);
 
-            showFx(AnalysisGrid, ItemList,xx);
+            showFx(AnalysisGrid, ItemList,filterKind);
             }
             finally
             {
@@ -93,7 +93,7 @@ namespace Inventory.UI
             }
 
             // One row or fewer means only the new row is left, so nothing is short for purchase.
-            if (xx == "采购" && AnalysisGrid.Rows.Count <= 1)
+            if (filterKind == "采购" && AnalysisGrid.Rows.Count <= 1)
             {
                 System.Windows.Forms.MessageBox.Show("仓库里的配件库存数足够进行生产，或者仓库里的成品数足够给客户发货！\r\n您可以选择显示分析结果为【列出全部相关货品】进行查看！", "小贴士", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             }
@@ -147,36 +147,36 @@ namespace Inventory.UI
         /// </summary>
         private void cmbFxlx_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string xx;
-            xx = "全部";
+            string filterKind;
+            filterKind = "全部";
             if (AnalysisTypeComboBox.Text.IndexOf("采购") >= 0)
             {
-                xx = "采购";
+                filterKind = "采购";
                 PurchaseOrderButton.Visible = true;
                 btn_scd.Visible = false;
             }
             else if (AnalysisTypeComboBox.Text.IndexOf("生产") >= 0)
             {
-                xx = "生产";
+                filterKind = "生产";
                 PurchaseOrderButton.Visible = false;
                 btn_scd.Visible = true;
             }
             else if (AnalysisTypeComboBox.Text.IndexOf("足够") >= 0)
             {
-                xx = "足够";
+                filterKind = "足够";
                 PurchaseOrderButton.Visible = false;
                 btn_scd.Visible = false;
             }
             else if (AnalysisTypeComboBox.Text.IndexOf("全部") >= 0)
             {
-                xx = "全部";
+                filterKind = "全部";
                 PurchaseOrderButton.Visible = false;
                 btn_scd.Visible = false;
             }
 
             // ItemList comes from the last analysis. Before any analysis has run, it holds
             // whatever value it started with.
-            showFx(AnalysisGrid, ItemList, xx);
+            showFx(AnalysisGrid, ItemList, filterKind);
         }
 
         private void btn_sctzd_Click(object sender, EventArgs e)

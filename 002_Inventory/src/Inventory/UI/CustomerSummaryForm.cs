@@ -249,14 +249,14 @@ namespace Inventory.UI
                 //加载数据
                 while (dr.Read())
                 {
-                    System.Windows.Forms.DataGridViewRow xz = new System.Windows.Forms.DataGridViewRow();
+                    System.Windows.Forms.DataGridViewRow gridRow = new System.Windows.Forms.DataGridViewRow();
                     DataGridViewCell cell = null;
                     cell = new DataGridViewTextBoxCell();
                     cell.Value = dr["XGDW"].ToString();
-                    xz.Cells.Add(cell);
+                    gridRow.Cells.Add(cell);
                     cell = new DataGridViewTextBoxCell();
                     cell.Value = dr["BM"].ToString();
-                    xz.Cells.Add(cell);
+                    gridRow.Cells.Add(cell);
                     cell = new DataGridViewTextBoxCell();
                     cell.Value = dr["PM"].ToString();
                     // Colours the product name orange when a picture file exists. When
@@ -322,25 +322,25 @@ namespace Inventory.UI
                         }
                     }
 
-                    xz.Cells.Add(cell);
+                    gridRow.Cells.Add(cell);
                     cell = new DataGridViewTextBoxCell();
                     cell.Value = dr["GG"].ToString();
-                    xz.Cells.Add(cell);
+                    gridRow.Cells.Add(cell);
                     cell = new DataGridViewTextBoxCell();
                     cell.Value = dr["LB"].ToString();
-                    xz.Cells.Add(cell);
+                    gridRow.Cells.Add(cell);
                     cell = new DataGridViewTextBoxCell();
                     cell.Value = dr["z1"].ToString();
-                    xz.Cells.Add(cell);
+                    gridRow.Cells.Add(cell);
                     cell = new DataGridViewTextBoxCell();
                     cell.Value = dr["z2"].ToString();
-                    xz.Cells.Add(cell);
+                    gridRow.Cells.Add(cell);
                     cell = new DataGridViewTextBoxCell();
                     cell.Value = dr["z3"].ToString();
-                    xz.Cells.Add(cell);
+                    gridRow.Cells.Add(cell);
                     cell = new DataGridViewTextBoxCell();
                     cell.Value = dr["DW"].ToString();
-                    xz.Cells.Add(cell);
+                    gridRow.Cells.Add(cell);
                     //增加平均价格
 
                     decimal dsl = Convert.ToDecimal(dr["SL"]);
@@ -357,18 +357,18 @@ namespace Inventory.UI
 
                     cell = new DataGridViewTextBoxCell();
                     cell.Value = string.Format(AppCore.AppSettings.XswFmtStr_Sl, dsl);
-                    xz.Cells.Add(cell);
+                    gridRow.Cells.Add(cell);
                     //显示当前客户对此货品的平均单价
                     cell = new DataGridViewTextBoxCell();
                     cell.Value = string.Format(AppCore.AppSettings.XswFmtStr_Dj, ddj);
-                    xz.Cells.Add(cell);
+                    gridRow.Cells.Add(cell);
                     cell = new DataGridViewTextBoxCell();
                     cell.Value = string.Format(AppCore.AppSettings.XswFmtStr_Je, dje);
-                    xz.Cells.Add(cell);
+                    gridRow.Cells.Add(cell);
                     cell = new DataGridViewTextBoxCell();
                     cell.Value = dr["s20"].ToString();
-                    xz.Cells.Add(cell);
-                    dgv.Rows.Add(xz);
+                    gridRow.Cells.Add(cell);
+                    dgv.Rows.Add(gridRow);
                     i++;
                     // The title shows a running row count while loading. DoEvents lets that title
                     // repaint, and the original title is put back at the end.
@@ -382,14 +382,14 @@ namespace Inventory.UI
                 //取值并绑定数据
                 while (dr.Read())
                 {
-                    System.Windows.Forms.DataGridViewRow xz = new System.Windows.Forms.DataGridViewRow();
+                    System.Windows.Forms.DataGridViewRow gridRow = new System.Windows.Forms.DataGridViewRow();
                     DataGridViewCell cell = null;
                     cell = new DataGridViewTextBoxCell();
                     cell.Value = dr["XGDW"].ToString();
-                    xz.Cells.Add(cell);
+                    gridRow.Cells.Add(cell);
                     cell = new DataGridViewTextBoxCell();
                     cell.Value = dr["BM"].ToString();
-                    xz.Cells.Add(cell);
+                    gridRow.Cells.Add(cell);
                     cell = new DataGridViewTextBoxCell();
                     cell.Value = dr["PM"].ToString();
                     if (BomListBuilder.picNameUseHpid != 1)
@@ -450,25 +450,25 @@ namespace Inventory.UI
                             }
                         }
                     }
-                    xz.Cells.Add(cell);
+                    gridRow.Cells.Add(cell);
                     cell = new DataGridViewTextBoxCell();
                     cell.Value = dr["GG"].ToString();
-                    xz.Cells.Add(cell);
+                    gridRow.Cells.Add(cell);
                     cell = new DataGridViewTextBoxCell();
                     cell.Value = dr["LB"].ToString();
-                    xz.Cells.Add(cell);
+                    gridRow.Cells.Add(cell);
                     cell = new DataGridViewTextBoxCell();
                     cell.Value = dr["z1"].ToString();
-                    xz.Cells.Add(cell);
+                    gridRow.Cells.Add(cell);
                     cell = new DataGridViewTextBoxCell();
                     cell.Value = dr["z2"].ToString();
-                    xz.Cells.Add(cell);
+                    gridRow.Cells.Add(cell);
                     cell = new DataGridViewTextBoxCell();
                     cell.Value = dr["z3"].ToString();
-                    xz.Cells.Add(cell);
+                    gridRow.Cells.Add(cell);
                     cell = new DataGridViewTextBoxCell();
                     cell.Value = dr["DW"].ToString();
-                    xz.Cells.Add(cell);
+                    gridRow.Cells.Add(cell);
                     //增加平均价格
 
                     decimal dsl = Convert.ToDecimal(dr["SL"]);
@@ -484,18 +484,18 @@ namespace Inventory.UI
                     }
                     cell = new DataGridViewTextBoxCell();
                     cell.Value = string.Format(AppCore.AppSettings.XswFmtStr_Sl, dsl);
-                    xz.Cells.Add(cell);
+                    gridRow.Cells.Add(cell);
                     //显示当前客户对此货品的平均单价
                     cell = new DataGridViewTextBoxCell();
                     cell.Value = string.Format(AppCore.AppSettings.XswFmtStr_Dj, ddj);
-                    xz.Cells.Add(cell);
+                    gridRow.Cells.Add(cell);
                     cell = new DataGridViewTextBoxCell();
                     cell.Value = string.Format(AppCore.AppSettings.XswFmtStr_Je, dje);
-                    xz.Cells.Add(cell);
+                    gridRow.Cells.Add(cell);
                     cell = new DataGridViewTextBoxCell();
                     cell.Value = dr["s20"].ToString();
-                    xz.Cells.Add(cell);
-                    dgv.Rows.Add(xz);
+                    gridRow.Cells.Add(cell);
+                    dgv.Rows.Add(gridRow);
                     i++;
                     frm.Text = string.Format("{0}-正在生成数据，请稍等【{1}】", t, i.ToString());
                     System.Windows.Forms.Application.DoEvents();

@@ -2333,16 +2333,16 @@ namespace Inventory.UI
             // along with the full report layout. The quantity-only print stays available.
             if (AppSettings.CurrentOperator.NoSeeCbj)
             {
-                bool _v = false;
-                this.Dgv.Columns["rdj"].Visible = _v;
-                this.Dgv.Columns["rje"].Visible = _v;
-                this.label9.Visible = _v;
-                this.Gxfdj.Visible = _v;
-                this.txtdj.Visible = _v;
-                this.label10.Visible = _v;
-                this.Gxfje.Visible = _v;
-                this.txtje.Visible = _v;
-                this.tsbPrint01b.Visible = _v;
+                bool costVisible = false;
+                this.Dgv.Columns["rdj"].Visible = costVisible;
+                this.Dgv.Columns["rje"].Visible = costVisible;
+                this.label9.Visible = costVisible;
+                this.Gxfdj.Visible = costVisible;
+                this.txtdj.Visible = costVisible;
+                this.label10.Visible = costVisible;
+                this.Gxfje.Visible = costVisible;
+                this.txtje.Visible = costVisible;
+                this.tsbPrint01b.Visible = costVisible;
             }
 
             // The value stored with i99=1501 is a list of 0/1 flags split on AppSettings.ch. The
@@ -2357,14 +2357,14 @@ namespace Inventory.UI
                     bool _vzdy1 = true;
                     bool _vzdy2 = true;
                     bool _vzdy3 = true;
-                    bool _va = true;
-                    bool _vb = true;
+                    bool field4Visible = true;
+                    bool field5Visible = true;
                     // int.Parse throws on a non-numeric flag.
                     if (int.Parse(_zxs[0]) == 0) { _vzdy1 = false; }
                     if (int.Parse(_zxs[1]) == 0) { _vzdy2 = false; }
                     if (int.Parse(_zxs[2]) == 0) { _vzdy3 = false; }
-                    if (int.Parse(_zxs[3]) == 0) { _va = false; }
-                    if (int.Parse(_zxs[4]) == 0) { _vb = false; }
+                    if (int.Parse(_zxs[3]) == 0) { field4Visible = false; }
+                    if (int.Parse(_zxs[4]) == 0) { field5Visible = false; }
 
                     this.Dgv.Columns["zdy1"].Visible = _vzdy1;
                     this.lblzdy1cz.Visible = _vzdy1;

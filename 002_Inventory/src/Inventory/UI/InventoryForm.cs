@@ -292,8 +292,8 @@ namespace Inventory.UI
             SearchGroup.Enabled = false;
             InventoryGrid.Rows.Clear();
             InventoryGrid.Visible = false;
-            string WithText=this.Text;
-            int num=0;
+            string originalTitle=this.Text;
+            int rowCount=0;
             if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)//Access
             {
                 OleDbDataReader dr = Sub.GetOleDbReader(sqlWhere);
@@ -411,10 +411,10 @@ namespace Inventory.UI
                     dgvc.Value = dr["bz"].ToString();
                     dgvr.Cells.Add(dgvc);
                     InventoryGrid.Rows.Add(dgvr);
-                    num++;
+                    rowCount++;
                     // The caption shows a running row count and DoEvents lets the window repaint
                     // during a long read; the original caption is restored at the end.
-                    this.Text = string.Format("{0}-正在生成数据，请稍等【{1}】", WithText,num.ToString());
+                    this.Text = string.Format("{0}-正在生成数据，请稍等【{1}】", originalTitle,rowCount.ToString());
                     Application.DoEvents();
                   
                 }
@@ -525,8 +525,8 @@ namespace Inventory.UI
                     dgvr.Cells.Add(dgvc);
 
                     InventoryGrid.Rows.Add(dgvr);
-                    num++;
-                    this.Text = string.Format("{0}-正在生成数据，请稍等【{1}】", WithText, num.ToString());
+                    rowCount++;
+                    this.Text = string.Format("{0}-正在生成数据，请稍等【{1}】", originalTitle, rowCount.ToString());
                     Application.DoEvents();
                 }
                 dr.Close();
@@ -549,7 +549,7 @@ namespace Inventory.UI
 
             InventoryGrid.Columns["chk"].HeaderText = "全选";
             InventoryGrid.Visible = true;
-            this.Text = WithText;
+            this.Text = originalTitle;
             GC.Collect();//垃圾回收
             }
             finally
@@ -611,7 +611,7 @@ namespace Inventory.UI
                MessageBoxButtons.OKCancel,
                MessageBoxIcon.Question)==DialogResult.OK)
           {
-             string WithText = this.Text;
+             string originalTitle = this.Text;
              this.Text = "正在刷新,请稍候...";
              // The form is disabled for the whole recalculation, so no other action can start
              // while every item is processed.
@@ -620,7 +620,7 @@ namespace Inventory.UI
              ArrayList arrBm = Sub.GetStrLst("select id from tb_01");
              BomListBuilder.SxJccmx(arrBm);
              this.Enabled = true;
-             this.Text = WithText;
+             this.Text = originalTitle;
              // The list is reloaded after the full recalculation so the grid shows the new
              // figures.
              btSearch_Click(null,null);

@@ -418,21 +418,21 @@ namespace Inventory.UI
 
             // Each report parameter is passed as "name|value". The logo entry bm is added only
             // when PrintLogo is 1.
-            ArrayList x = new ArrayList();
-            x.Add(string.Format("{0}|{1}", "tm1", tm));
-            x.Add(string.Format("{0}|{1}", "tm2", this.Text));
-            x.Add(string.Format("{0}|{1}", "ml", ml));
-            x.Add(string.Format("{0}|{1}", "mm", mm));
-            x.Add(string.Format("{0}|{1}", "mr", mr));
-            x.Add(string.Format("{0}|{1}", "bl", bl));
-            x.Add(string.Format("{0}|{1}", "br", br));
+            ArrayList reportParams = new ArrayList();
+            reportParams.Add(string.Format("{0}|{1}", "tm1", tm));
+            reportParams.Add(string.Format("{0}|{1}", "tm2", this.Text));
+            reportParams.Add(string.Format("{0}|{1}", "ml", ml));
+            reportParams.Add(string.Format("{0}|{1}", "mm", mm));
+            reportParams.Add(string.Format("{0}|{1}", "mr", mr));
+            reportParams.Add(string.Format("{0}|{1}", "bl", bl));
+            reportParams.Add(string.Format("{0}|{1}", "br", br));
             if (AppCore.AppSettings.PrintLogo == 1)
             {
                 bm = string.Format("file:///{0}{1}", AppCore.AppSettings.AppPath, AppCore.AppSettings.PrintLogoFilename);
-                x.Add(string.Format("{0}|{1}", "bm", bm));
+                reportParams.Add(string.Format("{0}|{1}", "bm", bm));
             }
 
-            FrmRptPrint f = new FrmRptPrint(ds, "cgddlb", x, dgvtable.TableName);
+            FrmRptPrint f = new FrmRptPrint(ds, "cgddlb", reportParams, dgvtable.TableName);
             f.Show();
         }
         #endregion

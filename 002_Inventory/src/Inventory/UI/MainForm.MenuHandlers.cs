@@ -16,7 +16,7 @@ namespace Inventory.UI
         #region 进入新的子窗体
         public void openChildFrmNew(Type childType, bool isMax)
         {
-            bool bo = false;
+            bool found = false;
             foreach (Form fm in this.MdiChildren)
             {
                 if (fm.GetType() == childType)
@@ -24,11 +24,11 @@ namespace Inventory.UI
                     fm.Top = 0;
                     fm.Left = 0;
                     fm.Activate();
-                    bo = true;
+                    found = true;
                     break;
                 }
             }
-            if (!bo)
+            if (!found)
             {
                 Form f = (Form)Activator.CreateInstance(childType);
                 f.MdiParent = this;
@@ -64,8 +64,8 @@ namespace Inventory.UI
                 else
                 {
                     //进入备份
-                    FrmZbbfhf frmi = new FrmZbbfhf();
-                    frmi.ShowDialog();
+                    FrmZbbfhf backupForm = new FrmZbbfhf();
+                    backupForm.ShowDialog();
                 }
             }
             if (MessageBox.Show(string.Format("您真的确定要退出{0}吗?", AppSettings.SoftTitle), "小贴士", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)

@@ -109,43 +109,43 @@ namespace Inventory.UI
         /// <param name="rje">金额列序号</param>
         public static void SumColumns(RowMergeView dgv, int rsl, int rje)
         {
-            decimal h1 = 0;
-            decimal h2 = 0;
-            decimal s1;
-            decimal s2;
+            decimal quantityTotal = 0;
+            decimal amountTotal = 0;
+            decimal quantity;
+            decimal amount;
             // Rows.Count > 1 means there is at least one data row besides the new-row slot.
             if (dgv.Rows.Count > 1)
             {
                 // Stops at NewRowIndex so the totals row never adds itself into the sum.
-                for (int rn1 = 0; rn1 < dgv.NewRowIndex; rn1++)
+                for (int rowIndex = 0; rowIndex < dgv.NewRowIndex; rowIndex++)
                 {
                     // Blank or null cells count as zero instead of failing the decimal conversion.
-                    if (dgv[rsl, rn1].Value == null || string.IsNullOrEmpty(dgv[rsl, rn1].Value.ToString().Trim()))
+                    if (dgv[rsl, rowIndex].Value == null || string.IsNullOrEmpty(dgv[rsl, rowIndex].Value.ToString().Trim()))
                     {
-                        s1 = 0;
+                        quantity = 0;
                     }
                     else
                     {
-                        s1 = Convert.ToDecimal(dgv[rsl, rn1].Value);
+                        quantity = Convert.ToDecimal(dgv[rsl, rowIndex].Value);
                     }
-                    if (dgv[rje, rn1].Value == null || string.IsNullOrEmpty(dgv[rje, rn1].Value.ToString().Trim()))
+                    if (dgv[rje, rowIndex].Value == null || string.IsNullOrEmpty(dgv[rje, rowIndex].Value.ToString().Trim()))
                     {
-                        s2 = 0;
+                        amount = 0;
                     }
                     else
                     {
-                        s2 = Convert.ToDecimal(dgv[rje, rn1].Value);
+                        amount = Convert.ToDecimal(dgv[rje, rowIndex].Value);
                     }
-                    h1 += s1;
-                    h2 += s2;
+                    quantityTotal += quantity;
+                    amountTotal += amount;
                 }
                 dgv[rsl - 2, dgv.NewRowIndex].Value = "合计";
                 dgv[rsl - 2, dgv.NewRowIndex].Style.ForeColor = Color.Red;
-                dgv[rsl, dgv.NewRowIndex].Value = h1.ToString();
+                dgv[rsl, dgv.NewRowIndex].Value = quantityTotal.ToString();
                 dgv[rsl, dgv.NewRowIndex].Style.ForeColor = Color.Red;
                 // The amount total uses the configured amount format, while the quantity total is
                 // written with plain ToString.
-                dgv[rje, dgv.NewRowIndex].Value = string.Format(AppSettings.XswFmtStr_Je, h2);
+                dgv[rje, dgv.NewRowIndex].Value = string.Format(AppSettings.XswFmtStr_Je, amountTotal);
                 dgv[rje, dgv.NewRowIndex].Style.ForeColor = Color.Red;
             }
             else if (dgv.NewRowIndex != -1)
@@ -902,11 +902,11 @@ namespace Inventory.UI
             gxfywgs.Text = "大于";
             gxfwwgs.Text = "大于";
 
-            DateTime dt0 = DateTime.Now;
+            DateTime now = DateTime.Now;
             dtTo.Value = DateTime.Now;
             // AddDays(1 - Day) moves to the first day of the current month. For example, on the
             // 17th this adds -16 days.
-            dtFrom.Value = dt0.AddDays(1 - dt0.Day);
+            dtFrom.Value = now.AddDays(1 - now.Day);
             dtFrom2.Value = BomListBuilder.FirstDay(DateTime.Today);
             dtTo2.Value = BomListBuilder.LastDay(DateTime.Today);
           
@@ -930,26 +930,26 @@ namespace Inventory.UI
 
             // Captions and visibility of the five custom columns come from the tb_07 row with
             // i99=1901, stored as "caption|flag" pairs. A flag of "1" shows the column.
-            String bts1 = "";
-            bts1 = Sub.GetOneStr("select s01 from tb_07 where i99=1901");
+            String customCaptions = "";
+            customCaptions = Sub.GetOneStr("select s01 from tb_07 where i99=1901");
             // With no stored setting, a default of five captions, all visible, is written back so
             // later loads find a value.
-            if (string.IsNullOrEmpty(bts1))
+            if (string.IsNullOrEmpty(customCaptions))
             {
-                bts1 = "自定义一" + '|' + "1" + '|' + "自定义二" + '|' + "1" + '|' + "自定义三" + '|' + "1" + '|' + "自定义四" + '|' + "1" + '|' + "自定义五" + '|' + "1";
+                customCaptions = "自定义一" + '|' + "1" + '|' + "自定义二" + '|' + "1" + '|' + "自定义三" + '|' + "1" + '|' + "自定义四" + '|' + "1" + '|' + "自定义五" + '|' + "1";
                 ArrayList strSql = new ArrayList();
-                strSql.Add(string.Format(Sub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s01='{0}' where i99=1901" : "insert into tb_07 (s01,i99) values ('{0}',1901)", bts1));
+                strSql.Add(string.Format(Sub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s01='{0}' where i99=1901" : "insert into tb_07 (s01,i99) values ('{0}',1901)", customCaptions));
                 Sub.ExeSqlNonQuery(strSql);
             }
             // Split must give at least 10 parts (fields 0 to 9); a stored value with fewer pairs
             // throws an index error.
-            string[] btn1 = bts1.Trim().Split(AppSettings.ch);
-            Dgv.Columns["dgvMx_s01"].HeaderText = btn1[0].Trim();
-            Dgv.Columns["dgvMx_s02"].HeaderText = btn1[2].Trim();
-            Dgv.Columns["dgvMx_s03"].HeaderText = btn1[4].Trim();
-            Dgv.Columns["dgvMx_s04"].HeaderText = btn1[6].Trim();
-            Dgv.Columns["dgvMx_s05"].HeaderText = btn1[8].Trim();
-            if (btn1[1].Trim() == "1")
+            string[] captionParts = customCaptions.Trim().Split(AppSettings.ch);
+            Dgv.Columns["dgvMx_s01"].HeaderText = captionParts[0].Trim();
+            Dgv.Columns["dgvMx_s02"].HeaderText = captionParts[2].Trim();
+            Dgv.Columns["dgvMx_s03"].HeaderText = captionParts[4].Trim();
+            Dgv.Columns["dgvMx_s04"].HeaderText = captionParts[6].Trim();
+            Dgv.Columns["dgvMx_s05"].HeaderText = captionParts[8].Trim();
+            if (captionParts[1].Trim() == "1")
             {
                 Dgv.Columns["dgvMx_s01"].Visible = true;
 
@@ -958,7 +958,7 @@ namespace Inventory.UI
             {
                 Dgv.Columns["dgvMx_s01"].Visible = false;
             }
-            if (btn1[3].Trim() == "1")
+            if (captionParts[3].Trim() == "1")
             {
                 Dgv.Columns["dgvMx_s02"].Visible = true;
 
@@ -967,7 +967,7 @@ namespace Inventory.UI
             {
                 Dgv.Columns["dgvMx_s02"].Visible = false;
             }
-            if (btn1[5].Trim() == "1")
+            if (captionParts[5].Trim() == "1")
             {
                 Dgv.Columns["dgvMx_s03"].Visible = true;
 
@@ -976,7 +976,7 @@ namespace Inventory.UI
             {
                 Dgv.Columns["dgvMx_s03"].Visible = false;
             }
-            if (btn1[7].Trim() == "1")
+            if (captionParts[7].Trim() == "1")
             {
                 Dgv.Columns["dgvMx_s04"].Visible = true;
 
@@ -985,7 +985,7 @@ namespace Inventory.UI
             {
                 Dgv.Columns["dgvMx_s04"].Visible = false;
             }
-            if (btn1[9].Trim() == "1")
+            if (captionParts[9].Trim() == "1")
             {
                 Dgv.Columns["dgvMx_s05"].Visible = true;
 
@@ -995,18 +995,18 @@ namespace Inventory.UI
                 Dgv.Columns["dgvMx_s05"].Visible = false;
             }
 
-            bts1 = "";
+            customCaptions = "";
             // The caption for the danzdy1 column and its filter label comes from s02 of the same
             // tb_07 row; "自己设置" is the fallback.
-            bts1 = Sub.GetOneStr("select s02 from tb_07 where i99=1901");
-            if (string.IsNullOrEmpty(bts1))
+            customCaptions = Sub.GetOneStr("select s02 from tb_07 where i99=1901");
+            if (string.IsNullOrEmpty(customCaptions))
             {
-                bts1 = "自己设置" ;
+                customCaptions = "自己设置" ;
                 ArrayList strSql = new ArrayList();
-                strSql.Add(string.Format("update tb_07 set s02='{0}' where i99=1901", bts1));
+                strSql.Add(string.Format("update tb_07 set s02='{0}' where i99=1901", customCaptions));
                 Sub.ExeSqlNonQuery(strSql);
             }
-            lbldanzdy1.Text = bts1;
+            lbldanzdy1.Text = customCaptions;
             Dgv.Columns["danzdy1"].HeaderText = lbldanzdy1.Text;
 
             // The automatic first search is skipped when SoftType is 3.
@@ -1024,23 +1024,23 @@ namespace Inventory.UI
             gp.Enabled = false;
             try
             {
-            string cx4 = string.Empty;
-            string cx5 = string.Empty;
+            string fromKey = string.Empty;
+            string toKey = string.Empty;
             // "B" is not a date specifier, so it is written literally. The result is a 9-character
             // key of "B" plus yyyyMMdd, compared with left(tb_55.ST, 9). The date part is fixed
             // width, so text order equals date order.
-            cx4 = dtFrom.Value.ToString("ByyyyMMdd");
-            cx5 = dtTo.Value.ToString("ByyyyMMdd");
+            fromKey = dtFrom.Value.ToString("ByyyyMMdd");
+            toKey = dtTo.Value.ToString("ByyyyMMdd");
   
-            string sqlstr1;
-            sqlstr1 = string.Format(@"select tb_55.s01 as dh,tb_55.s02 as ysdh,tb_55.s03 as ddkh,tb_55.s04 as xgdw,tb_55.s12 as ry,tb_55.s06 as jbr,tb_55.s07 as zdr,tb_55.s08 as shr,tb_55.s11 as jdr,tb_55.s09 as djfz,tb_55.dt01 as rq,tb_55.dt02 as rq2,tb_01.id as hpid,tb_01.s01 as bm,tb_01.s02 as pm,tb_01.s03 as gg,tb_01.s05 as dw,tb_65c.d01 as ddsl,tb_55.s13 as danzdy1,tb_65c.s04 as zdy1,tb_65c.s05 as zdy2,tb_65c.s06 as zdy3,tb_65c.s07 as zdy4,tb_65c.s08 as zdy5,tb_01.s20 as s20 from tb_01,tb_55,tb_65c where tb_55.i01<>0 and tb_55.s01=tb_65c.s10 and tb_65c.i01=tb_01.id and (left(tb_55.ST,9)>='{0}') and (left(tb_55.ST,9)<='{1}')", cx4, cx5);
+            string querySql;
+            querySql = string.Format(@"select tb_55.s01 as dh,tb_55.s02 as ysdh,tb_55.s03 as ddkh,tb_55.s04 as xgdw,tb_55.s12 as ry,tb_55.s06 as jbr,tb_55.s07 as zdr,tb_55.s08 as shr,tb_55.s11 as jdr,tb_55.s09 as djfz,tb_55.dt01 as rq,tb_55.dt02 as rq2,tb_01.id as hpid,tb_01.s01 as bm,tb_01.s02 as pm,tb_01.s03 as gg,tb_01.s05 as dw,tb_65c.d01 as ddsl,tb_55.s13 as danzdy1,tb_65c.s04 as zdy1,tb_65c.s05 as zdy2,tb_65c.s06 as zdy3,tb_65c.s07 as zdy4,tb_65c.s08 as zdy5,tb_01.s20 as s20 from tb_01,tb_55,tb_65c where tb_55.i01<>0 and tb_55.s01=tb_65c.s10 and tb_65c.i01=tb_01.id and (left(tb_55.ST,9)>='{0}') and (left(tb_55.ST,9)<='{1}')", fromKey, toKey);
 
             // The expected-completion date filter applies only when chkdt2 is ticked, and covers
             // whole days from 00:00:00 to 23:59:59.
             if (chkdt2.Checked)
             {
                 // AppSettings.dateStr supplies the date delimiter for the active database type.
-                sqlstr1 += " AND (tb_55.dt02 between " + AppSettings.dateStr + dtFrom2.Value.ToString("yyyy-MM-dd 00:00:00") + AppSettings.dateStr + " and " + AppSettings.dateStr + dtTo2.Value.ToString("yyyy-MM-dd 23:59:59") + AppSettings.dateStr + ")";
+                querySql += " AND (tb_55.dt02 between " + AppSettings.dateStr + dtFrom2.Value.ToString("yyyy-MM-dd 00:00:00") + AppSettings.dateStr + " and " + AppSettings.dateStr + dtTo2.Value.ToString("yyyy-MM-dd 23:59:59") + AppSettings.dateStr + ")";
             }
             // Each text filter is added only when both the value and the operator are set. "包含"
             // and "不包含" wrap the value in % for LIKE; "等于" and "不等于" compare exactly.
@@ -1049,19 +1049,19 @@ namespace Inventory.UI
                 switch (Gxfxgdw.Text)
                 {
                     case "等于":
-                        sqlstr1 += " AND (tb_55.s04 ='" + SqlEscape(cmbxgdw.Text) + "')" ;
+                        querySql += " AND (tb_55.s04 ='" + SqlEscape(cmbxgdw.Text) + "')" ;
                         break;
 
                     case "不等于":
-                       sqlstr1 += " AND (tb_55.s04 <>'" + SqlEscape(cmbxgdw.Text) + "')" ;
+                       querySql += " AND (tb_55.s04 <>'" + SqlEscape(cmbxgdw.Text) + "')" ;
                         break;
 
                     case "包含":
-                       sqlstr1 += " AND (tb_55.s04 like '%" + SqlEscape(cmbxgdw.Text) + "%')" ;
+                       querySql += " AND (tb_55.s04 like '%" + SqlEscape(cmbxgdw.Text) + "%')" ;
                         break;
 
                     case "不包含":
-                        sqlstr1 += " AND (tb_55.s04 not like '%" + SqlEscape(cmbxgdw.Text) + "%')" ;
+                        querySql += " AND (tb_55.s04 not like '%" + SqlEscape(cmbxgdw.Text) + "%')" ;
                         break;
                 }
             }
@@ -1070,19 +1070,19 @@ namespace Inventory.UI
                 switch (gxfddkh.Text)
                 {
                     case "等于":
-                        sqlstr1 += " AND (tb_55.s03 ='" + SqlEscape(cmbddkh.Text) + "')" ;
+                        querySql += " AND (tb_55.s03 ='" + SqlEscape(cmbddkh.Text) + "')" ;
                         break;
 
                     case "不等于":
-                       sqlstr1 += " AND (tb_55.s03 <>'" + SqlEscape(cmbddkh.Text) + "')" ;
+                       querySql += " AND (tb_55.s03 <>'" + SqlEscape(cmbddkh.Text) + "')" ;
                         break;
 
                     case "包含":
-                       sqlstr1 += " AND (tb_55.s03 like '%" + SqlEscape(cmbddkh.Text) + "%')" ;
+                       querySql += " AND (tb_55.s03 like '%" + SqlEscape(cmbddkh.Text) + "%')" ;
                         break;
 
                     case "不包含":
-                        sqlstr1 += " AND (tb_55.s03 not like '%" + SqlEscape(cmbddkh.Text) + "%')" ;
+                        querySql += " AND (tb_55.s03 not like '%" + SqlEscape(cmbddkh.Text) + "%')" ;
                         break;
                 }
             }
@@ -1091,19 +1091,19 @@ namespace Inventory.UI
                 switch (gxfysdh.Text)
                 {
                     case "等于":
-                        sqlstr1 += " AND (tb_55.s01 ='" + SqlEscape(cmbysdh.Text) + "')" ;
+                        querySql += " AND (tb_55.s01 ='" + SqlEscape(cmbysdh.Text) + "')" ;
                         break;
 
                     case "不等于":
-                       sqlstr1 += " AND (tb_55.s01 <>'" + SqlEscape(cmbysdh.Text) + "')" ;
+                       querySql += " AND (tb_55.s01 <>'" + SqlEscape(cmbysdh.Text) + "')" ;
                         break;
 
                     case "包含":
-                       sqlstr1 += " AND (tb_55.s01 like '%" + SqlEscape(cmbysdh.Text) + "%')" ;
+                       querySql += " AND (tb_55.s01 like '%" + SqlEscape(cmbysdh.Text) + "%')" ;
                         break;
 
                     case "不包含":
-                        sqlstr1 += " AND (tb_55.s01 not like '%" + SqlEscape(cmbysdh.Text) + "%')" ;
+                        querySql += " AND (tb_55.s01 not like '%" + SqlEscape(cmbysdh.Text) + "%')" ;
                         break;
                 }
             }
@@ -1112,19 +1112,19 @@ namespace Inventory.UI
                 switch (gxfddhm.Text)
                 {
                     case "等于":
-                        sqlstr1 += " AND (tb_55.s02 ='" + SqlEscape(cmbddhm.Text) + "')" ;
+                        querySql += " AND (tb_55.s02 ='" + SqlEscape(cmbddhm.Text) + "')" ;
                         break;
 
                     case "不等于":
-                       sqlstr1 += " AND (tb_55.s02 <>'" + SqlEscape(cmbddhm.Text) + "')" ;
+                       querySql += " AND (tb_55.s02 <>'" + SqlEscape(cmbddhm.Text) + "')" ;
                         break;
 
                     case "包含":
-                       sqlstr1 += " AND (tb_55.s02 like '%" + SqlEscape(cmbddhm.Text) + "%')" ;
+                       querySql += " AND (tb_55.s02 like '%" + SqlEscape(cmbddhm.Text) + "%')" ;
                         break;
 
                     case "不包含":
-                        sqlstr1 += " AND (tb_55.s02 not like '%" + SqlEscape(cmbddhm.Text) + "%')" ;
+                        querySql += " AND (tb_55.s02 not like '%" + SqlEscape(cmbddhm.Text) + "%')" ;
                         break;
                 }
             }
@@ -1133,19 +1133,19 @@ namespace Inventory.UI
                 switch (gxfdanzdy1.Text)
                 {
                     case "等于":
-                        sqlstr1 += " AND (tb_55.s13 ='" + SqlEscape(cmbdanzdy1.Text) + "')" ;
+                        querySql += " AND (tb_55.s13 ='" + SqlEscape(cmbdanzdy1.Text) + "')" ;
                         break;
 
                     case "不等于":
-                       sqlstr1 += " AND (tb_55.s13 <>'" + SqlEscape(cmbdanzdy1.Text) + "')" ;
+                       querySql += " AND (tb_55.s13 <>'" + SqlEscape(cmbdanzdy1.Text) + "')" ;
                         break;
 
                     case "包含":
-                       sqlstr1 += " AND (tb_55.s13 like '%" + SqlEscape(cmbdanzdy1.Text) + "%')" ;
+                       querySql += " AND (tb_55.s13 like '%" + SqlEscape(cmbdanzdy1.Text) + "%')" ;
                         break;
 
                     case "不包含":
-                        sqlstr1 += " AND (tb_55.s13 not like '%" + SqlEscape(cmbdanzdy1.Text) + "%')" ;
+                        querySql += " AND (tb_55.s13 not like '%" + SqlEscape(cmbdanzdy1.Text) + "%')" ;
                         break;
                 }
             }
@@ -1154,19 +1154,19 @@ namespace Inventory.UI
                 switch (Gxfhpbm.Text)
                 {
                     case "等于":
-                        sqlstr1 += " AND (tb_01.S01 ='" + SqlEscape(txthpbm.Text) + "')" ;
+                        querySql += " AND (tb_01.S01 ='" + SqlEscape(txthpbm.Text) + "')" ;
                         break;
 
                     case "不等于":
-                       sqlstr1 += " AND (tb_01.S01 <>'" + SqlEscape(txthpbm.Text) + "')" ;
+                       querySql += " AND (tb_01.S01 <>'" + SqlEscape(txthpbm.Text) + "')" ;
                         break;
 
                     case "包含":
-                       sqlstr1 += " AND (tb_01.S01 like '%" + SqlEscape(txthpbm.Text) + "%')" ;
+                       querySql += " AND (tb_01.S01 like '%" + SqlEscape(txthpbm.Text) + "%')" ;
                         break;
 
                     case "不包含":
-                        sqlstr1 += " AND (tb_01.S01 not like '%" + SqlEscape(txthpbm.Text) + "%')" ;
+                        querySql += " AND (tb_01.S01 not like '%" + SqlEscape(txthpbm.Text) + "%')" ;
                         break;
                 }
             }
@@ -1175,19 +1175,19 @@ namespace Inventory.UI
                 switch (Gxfpm.Text)
                 {
                     case "等于":
-                        sqlstr1 += " AND (tb_01.S02 ='" + SqlEscape(txtpm.Text) + "')" ;
+                        querySql += " AND (tb_01.S02 ='" + SqlEscape(txtpm.Text) + "')" ;
                         break;
 
                     case "不等于":
-                       sqlstr1 += " AND (tb_01.S02 <>'" + SqlEscape(txtpm.Text) + "')" ;
+                       querySql += " AND (tb_01.S02 <>'" + SqlEscape(txtpm.Text) + "')" ;
                         break;
 
                     case "包含":
-                       sqlstr1 += " AND (tb_01.S02 like '%" + SqlEscape(txtpm.Text) + "%')" ;
+                       querySql += " AND (tb_01.S02 like '%" + SqlEscape(txtpm.Text) + "%')" ;
                         break;
 
                     case "不包含":
-                        sqlstr1 += " AND (tb_01.S02 not like '%" + SqlEscape(txtpm.Text) + "%')" ;
+                        querySql += " AND (tb_01.S02 not like '%" + SqlEscape(txtpm.Text) + "%')" ;
                         break;
                 }
             }
@@ -1198,19 +1198,19 @@ namespace Inventory.UI
                 switch (Gxfgg.Text)
                 {
                     case "等于":
-                        sqlstr1 += " AND (tb_01.s03 ='" + SqlEscape(cmbgg.Text) + "')" ;
+                        querySql += " AND (tb_01.s03 ='" + SqlEscape(cmbgg.Text) + "')" ;
                         break;
 
                     case "不等于":
-                       sqlstr1 += " AND (tb_01.s03 <>'" + SqlEscape(cmbgg.Text) + "')" ;
+                       querySql += " AND (tb_01.s03 <>'" + SqlEscape(cmbgg.Text) + "')" ;
                         break;
 
                     case "包含":
-                       sqlstr1 += " AND (tb_01.s03 like '%" + SqlEscape(cmbgg.Text) + "%')" ;
+                       querySql += " AND (tb_01.s03 like '%" + SqlEscape(cmbgg.Text) + "%')" ;
                         break;
 
                     case "不包含":
-                        sqlstr1 += " AND (tb_01.s03 not like '%" + SqlEscape(cmbgg.Text) + "%')" ;
+                        querySql += " AND (tb_01.s03 not like '%" + SqlEscape(cmbgg.Text) + "%')" ;
                         break;
                 }
             }
@@ -1220,19 +1220,19 @@ namespace Inventory.UI
                 switch (gxfjbr.Text)
                 {
                     case "等于":
-                        sqlstr1 += " AND (tb_55.s06 ='" + SqlEscape(cmbjbr.Text) + "')" ;
+                        querySql += " AND (tb_55.s06 ='" + SqlEscape(cmbjbr.Text) + "')" ;
                         break;
 
                     case "不等于":
-                       sqlstr1 += " AND (tb_55.s06 <>'" + SqlEscape(cmbjbr.Text) + "')" ;
+                       querySql += " AND (tb_55.s06 <>'" + SqlEscape(cmbjbr.Text) + "')" ;
                         break;
 
                     case "包含":
-                       sqlstr1 += " AND (tb_55.s06 like '%" + SqlEscape(cmbjbr.Text) + "%')" ;
+                       querySql += " AND (tb_55.s06 like '%" + SqlEscape(cmbjbr.Text) + "%')" ;
                         break;
 
                     case "不包含":
-                        sqlstr1 += " AND (tb_55.s06 not like '%" + SqlEscape(cmbjbr.Text) + "%')" ;
+                        querySql += " AND (tb_55.s06 not like '%" + SqlEscape(cmbjbr.Text) + "%')" ;
                         break;
                 }
             }
@@ -1241,19 +1241,19 @@ namespace Inventory.UI
                 switch (gxfdjfz.Text)
                 {
                     case "等于":
-                        sqlstr1 += " AND (tb_55.s09 ='" + SqlEscape(cmbdjfz.Text) + "')" ;
+                        querySql += " AND (tb_55.s09 ='" + SqlEscape(cmbdjfz.Text) + "')" ;
                         break;
 
                     case "不等于":
-                       sqlstr1 += " AND (tb_55.s09 <>'" + SqlEscape(cmbdjfz.Text) + "')" ;
+                       querySql += " AND (tb_55.s09 <>'" + SqlEscape(cmbdjfz.Text) + "')" ;
                         break;
 
                     case "包含":
-                       sqlstr1 += " AND (tb_55.s09 like '%" + SqlEscape(cmbdjfz.Text) + "%')" ;
+                       querySql += " AND (tb_55.s09 like '%" + SqlEscape(cmbdjfz.Text) + "%')" ;
                         break;
 
                     case "不包含":
-                        sqlstr1 += " AND (tb_55.s09 not like '%" + SqlEscape(cmbdjfz.Text) + "%')" ;
+                        querySql += " AND (tb_55.s09 not like '%" + SqlEscape(cmbdjfz.Text) + "%')" ;
                         break;
                 }
             }
@@ -1261,8 +1261,8 @@ namespace Inventory.UI
 
             // Ordering by tb_65c.st keeps lines in entry order, which decides which line of a
             // merged order and item creates its row.
-            sqlstr1 += "  order by tb_65c.st";
-            ShowDb(Dgv, sqlstr1, this);
+            querySql += "  order by tb_65c.st";
+            ShowDb(Dgv, querySql, this);
             // The count excludes the new-row slot, which holds the totals.
             if (Dgv.Rows.Count > 1)
             {
@@ -1575,17 +1575,17 @@ namespace Inventory.UI
                 {
                     if (BomListBuilder.picNameUseHpid == 1)
                     {
-                        string imgFaile1 = "";
-                        imgFaile1 = string.Format("{0}货品图片\\{1}.jpg", AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access ? BomListBuilder.zbDir : AppSettings.AppPath, dgv["bm", e.RowIndex].Value.ToString());
-                        if (File.Exists(imgFaile1))
-                        { System.Diagnostics.Process.Start(imgFaile1); }
+                        string imageFile = "";
+                        imageFile = string.Format("{0}货品图片\\{1}.jpg", AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access ? BomListBuilder.zbDir : AppSettings.AppPath, dgv["bm", e.RowIndex].Value.ToString());
+                        if (File.Exists(imageFile))
+                        { System.Diagnostics.Process.Start(imageFile); }
                     }
                     else
                     {
-                        string file1 = "";
-                        string file2 = "";
-                        file2 = dgv.CurrentRow.Cells["s20"].EditedFormattedValue.ToString();
-                        if (!string.IsNullOrEmpty(file2))
+                        string picFolder = "";
+                        string picName = "";
+                        picName = dgv.CurrentRow.Cells["s20"].EditedFormattedValue.ToString();
+                        if (!string.IsNullOrEmpty(picName))
                         {
                             try
                             {
@@ -1593,14 +1593,14 @@ namespace Inventory.UI
                                 {
                                     // For CnDbType 0 the image folder sits beside the file named
                                     // by zbPath, so zbPath must contain a backslash.
-                                    file1 = AppSettings.zbPath.Substring(0, AppSettings.zbPath.LastIndexOf("\\")) + "\\货品图片";
+                                    picFolder = AppSettings.zbPath.Substring(0, AppSettings.zbPath.LastIndexOf("\\")) + "\\货品图片";
                                 }
                                 else
                                 {
-                                    file1 = string.Format("{0}货品图片", AppSettings.AppPath);
+                                    picFolder = string.Format("{0}货品图片", AppSettings.AppPath);
                                 }
-                                if (File.Exists(file1 + "\\" + file2))
-                                { System.Diagnostics.Process.Start(file1 + "\\" + file2); }
+                                if (File.Exists(picFolder + "\\" + picName))
+                                { System.Diagnostics.Process.Start(picFolder + "\\" + picName); }
                                 else
                                 {
                                     MessageBox.Show("执行完成！\r\n没有可供显示的图片。有以下几种可能：1.没有设置货品图片 2.图片被移动了 3.图片被删除了 请检查！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
