@@ -1636,8 +1636,8 @@ namespace Inventory.UI
         {
             if (_xgdwlst.Count > 0)
             {
-                string[] _xd = _xgdwlst[0].Trim().Split(AppSettings.ch);
-                this.cmbxgdw.Text = _xd[0].Trim();
+                string[] partnerFields = _xgdwlst[0].Trim().Split(AppSettings.ch);
+                this.cmbxgdw.Text = partnerFields[0].Trim();
             }
         }
 
@@ -1673,14 +1673,14 @@ namespace Inventory.UI
         /// </summary>
         public static void setDbtocmb(string sqlstr, ComboBox cmb)
         {
-            ArrayList _Lst = new ArrayList();
-            _Lst = Sub.GetStrLst(sqlstr);
+            ArrayList items = new ArrayList();
+            items = Sub.GetStrLst(sqlstr);
             cmb.Items.Clear();
-            if (_Lst.Count > 0)
+            if (items.Count > 0)
             {
-                for (int i = 0; i < _Lst.Count; i++)
+                for (int i = 0; i < items.Count; i++)
                 {
-                    cmb.Items.Add(_Lst[i].ToString());
+                    cmb.Items.Add(items[i].ToString());
                 }
             }
             GC.Collect();
@@ -1718,10 +1718,10 @@ namespace Inventory.UI
         /// </summary>
         public static void SumTotals(RowMergeView dgv, int rsl, int rje)
         {
-            decimal _rsl = 0;
-            decimal _rje = 0;
-            decimal _rsl_sum = 0;
-            decimal _rje_sum = 0;
+            decimal quantity = 0;
+            decimal amount = 0;
+            decimal quantityTotal = 0;
+            decimal amountTotal = 0;
 
             // More than one row means at least one data row exists besides the new row. With only
             // the new row present, the totals cells are blanked instead.
@@ -1733,31 +1733,31 @@ namespace Inventory.UI
                     // or the loop throws.
                     if (dgv[rsl, i].Value == null || string.IsNullOrEmpty(dgv[rsl, i].Value.ToString().Trim()))
                     {
-                        _rsl = 0;
+                        quantity = 0;
                     }
                     else
                     {
-                        _rsl = Convert.ToDecimal(dgv[rsl, i].Value);
+                        quantity = Convert.ToDecimal(dgv[rsl, i].Value);
                     }
                     if (dgv[rje, i].Value == null || string.IsNullOrEmpty(dgv[rje, i].Value.ToString().Trim()))
                     {
-                        _rje = 0;
+                        amount = 0;
                     }
                     else
                     {
-                        _rje = Convert.ToDecimal(dgv[rje, i].Value);
+                        amount = Convert.ToDecimal(dgv[rje, i].Value);
                     }
-                    _rsl_sum = _rsl_sum + _rsl;
-                    _rje_sum = _rje_sum + _rje;
+                    quantityTotal = quantityTotal + quantity;
+                    amountTotal = amountTotal + amount;
                 }
 
                 dgv[rsl - 2, dgv.NewRowIndex].Value = "合计";
                 dgv[rsl - 2, dgv.NewRowIndex].Style.ForeColor = Color.Red;
                 // The quantity total uses plain decimal ToString, while the amount uses the amount
                 // format. For example, 3 rows of 1.5 give "4.5".
-                dgv[rsl, dgv.NewRowIndex].Value = _rsl_sum.ToString();
+                dgv[rsl, dgv.NewRowIndex].Value = quantityTotal.ToString();
                 dgv[rsl, dgv.NewRowIndex].Style.ForeColor = Color.Red;
-                dgv[rje, dgv.NewRowIndex].Value = string.Format(AppSettings.XswFmtStr_Je, _rje_sum);
+                dgv[rje, dgv.NewRowIndex].Value = string.Format(AppSettings.XswFmtStr_Je, amountTotal);
                 dgv[rje, dgv.NewRowIndex].Style.ForeColor = Color.Red;
 
             }
@@ -1782,7 +1782,7 @@ namespace Inventory.UI
             dgv.Rows.Clear();
             dgv.Visible = false;
             string _name = frm.Text;
-            int _I_N = 0;
+            int rowCount = 0;
             // CnDbType 0 reads through OleDb and 1 through SqlClient. Any other value leaves the
             // grid empty, but the totals step below still runs.
             if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
@@ -1958,10 +1958,10 @@ namespace Inventory.UI
                    
 
                     dgv.Rows.Add(row);
-                    _I_N++;
+                    rowCount++;
                     // The title shows a running row count while loading. The original title is
                     // restored at the end of the method.
-                    frm.Text = string.Format("{0}-正在生成数据，请稍等【{1}】", _name, _I_N.ToString());
+                    frm.Text = string.Format("{0}-正在生成数据，请稍等【{1}】", _name, rowCount.ToString());
                     // DoEvents keeps the window painting during long reads. It is also why the
                     // filter panel is disabled for the duration of the search.
                     Application.DoEvents();
@@ -2126,8 +2126,8 @@ namespace Inventory.UI
                     row.Cells.Add(dgvc);
 
                     dgv.Rows.Add(row);
-                    _I_N++;
-                    frm.Text = string.Format("{0}-正在生成数据，请稍等【{1}】", _name, _I_N.ToString());
+                    rowCount++;
+                    frm.Text = string.Format("{0}-正在生成数据，请稍等【{1}】", _name, rowCount.ToString());
                     Application.DoEvents();
                 }
             }
@@ -2435,19 +2435,19 @@ namespace Inventory.UI
             try
             {
 
-            string _dj_yesterday = string.Empty, _dj_today = string.Empty;
+            string fromKey = string.Empty, toKey = string.Empty;
             string sqlstr;
             // This format must stay identical to the one used for dtTo and must match the layout
             // of the ST prefix. Otherwise the string comparison in the query no longer orders rows
             // by day.
-            _dj_yesterday = (this.dtFrom.Value).ToString("ByyyyMMdd");
-            _dj_today = (this.dtTo.Value).ToString("ByyyyMMdd");
+            fromKey = (this.dtFrom.Value).ToString("ByyyyMMdd");
+            toKey = (this.dtTo.Value).ToString("ByyyyMMdd");
             // The date range filters on the first nine characters of TB_05B.ST, not on a date
             // column. 'B' is not a .NET date format specifier, so it is copied as a literal, and
             // each bound becomes "B" followed by eight digits (yyyyMMdd). Both sides have the same
             // fixed width, so comparing the strings orders them by day. Because both bounds are
             // compared on the day prefix, every row of the To day is included.
-            sqlstr = string.Format("SELECT TB_05.S01 AS DH, TB_05.DT01 AS RQ,TB_05.S02 AS YSDH, TB_05.S20 AS DJLX, TB_05.S07 AS CGDH,TB_05.S08 AS SCDH,TB_05.S03 AS XGDW, TB_05.S09 AS DJFZ,TB_01.S01 AS BM,TB_01.S02 AS PM, TB_01.S03 AS GG, TB_01.S04 AS LB, TB_01.S05 AS DW, TB_05B.D01 AS SL, TB_05B.D02 AS DJ, TB_05B.D03 AS JE,TB_05B.S09 AS HPBZ,tb_01.s11 as zdy1,tb_01.s12 as zdy2,tb_01.s13 as zdy3,tb_05b.s06 as z1,tb_05b.s07 as z2,tb_05b.s08 as z3,tb_01.s20 as s20 FROM TB_05B, TB_05, TB_01 WHERE (TB_05B.I02=TB_01.ID) And (TB_05B.S01=TB_05.S01) AND (TB_05B.I99=0) AND (TB_05B.I09=1) AND (TB_05B.S01<>'-1') AND (LEFT(TB_05B.ST,9)>='{0}') AND (LEFT(TB_05B.ST,9)<='{1}' and tb_05b.i05=1)", _dj_yesterday, _dj_today);
+            sqlstr = string.Format("SELECT TB_05.S01 AS DH, TB_05.DT01 AS RQ,TB_05.S02 AS YSDH, TB_05.S20 AS DJLX, TB_05.S07 AS CGDH,TB_05.S08 AS SCDH,TB_05.S03 AS XGDW, TB_05.S09 AS DJFZ,TB_01.S01 AS BM,TB_01.S02 AS PM, TB_01.S03 AS GG, TB_01.S04 AS LB, TB_01.S05 AS DW, TB_05B.D01 AS SL, TB_05B.D02 AS DJ, TB_05B.D03 AS JE,TB_05B.S09 AS HPBZ,tb_01.s11 as zdy1,tb_01.s12 as zdy2,tb_01.s13 as zdy3,tb_05b.s06 as z1,tb_05b.s07 as z2,tb_05b.s08 as z3,tb_01.s20 as s20 FROM TB_05B, TB_05, TB_01 WHERE (TB_05B.I02=TB_01.ID) And (TB_05B.S01=TB_05.S01) AND (TB_05B.I99=0) AND (TB_05B.I09=1) AND (TB_05B.S01<>'-1') AND (LEFT(TB_05B.ST,9)>='{0}') AND (LEFT(TB_05B.ST,9)<='{1}' and tb_05b.i05=1)", fromKey, toKey);
 
             // This link text means the panel is collapsed (simple mode). Only the keyword box and
             // the document-type filter apply here. The detailed filters in the else branch run
@@ -3215,12 +3215,12 @@ namespace Inventory.UI
         //列表排序
         private void Dgv_SortCompare(object sender, DataGridViewSortCompareEventArgs e)
         {
-            DataGridView _D = Dgv;
+            DataGridView dgv = Dgv;
 
             // The grid stores numbers as formatted strings, so these columns are compared as
             // decimals. Text compare would put "10" before "9". If parsing fails, Handled stays
             // false and the default text comparison applies.
-            if (_D.Columns[e.Column.Index].Name == "rsl" || _D.Columns[e.Column.Index].Name == "rdj" || _D.Columns[e.Column.Index].Name == "rje" || _D.Columns[e.Column.Index].Name == "szz1" || _D.Columns[e.Column.Index].Name == "szz2")
+            if (dgv.Columns[e.Column.Index].Name == "rsl" || dgv.Columns[e.Column.Index].Name == "rdj" || dgv.Columns[e.Column.Index].Name == "rje" || dgv.Columns[e.Column.Index].Name == "szz1" || dgv.Columns[e.Column.Index].Name == "szz2")
                 try
                 {
                     e.SortResult = (Convert.ToDecimal(e.CellValue1) - Convert.ToDecimal(e.CellValue2)) > 0 ? 1 : ((Convert.ToDecimal(e.CellValue1) - Convert.ToDecimal(e.CellValue2)) < 0 ? -1 : 0);
