@@ -238,8 +238,8 @@ namespace Inventory.UI
             dgv.Visible = false;
 
             //标题
-            string t = frm.Text;
-            int i = 0;
+            string originalTitle = frm.Text;
+            int rowCount = 0;
             // 0 reads through OleDb and 1 through SqlClient. Any other value adds no rows, but the
             // totals and current-cell steps below still run.
             if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
@@ -369,10 +369,10 @@ namespace Inventory.UI
                     cell.Value = dr["s20"].ToString();
                     gridRow.Cells.Add(cell);
                     dgv.Rows.Add(gridRow);
-                    i++;
+                    rowCount++;
                     // The title shows a running row count while loading. DoEvents lets that title
                     // repaint, and the original title is put back at the end.
-                    frm.Text = string.Format("{0}-正在生成数据，请稍等【{1}】", t, i.ToString());
+                    frm.Text = string.Format("{0}-正在生成数据，请稍等【{1}】", originalTitle, rowCount.ToString());
                     System.Windows.Forms.Application.DoEvents();
                 }
             }
@@ -496,8 +496,8 @@ namespace Inventory.UI
                     cell.Value = dr["s20"].ToString();
                     gridRow.Cells.Add(cell);
                     dgv.Rows.Add(gridRow);
-                    i++;
-                    frm.Text = string.Format("{0}-正在生成数据，请稍等【{1}】", t, i.ToString());
+                    rowCount++;
+                    frm.Text = string.Format("{0}-正在生成数据，请稍等【{1}】", originalTitle, rowCount.ToString());
                     System.Windows.Forms.Application.DoEvents();
                 }
             }
@@ -508,7 +508,7 @@ namespace Inventory.UI
             // cannot be made current.
             dgv.CurrentCell = dgv[1, dgv.NewRowIndex];
             dgv.Visible = true;
-            frm.Text = t;
+            frm.Text = originalTitle;
             GC.Collect();
         }
 

@@ -439,8 +439,8 @@ AppCore.AppSettings.EndTD = false;
 		InventoryGrid.Rows.Clear();
 			InventoryGrid.Visible = false;
 			
-			string oldtxt = this.Text;
-			int j = 0;
+			string originalTitle = this.Text;
+			int rowCount = 0;
 			
 			// CnDbType 0 reads through OleDb and anything else through SqlClient. The two loops
 			// below build identical rows, so a change to one must be copied to the other.
@@ -660,8 +660,8 @@ AppCore.AppSettings.EndTD = false;
 					// quantity, amount, in value, out value and the two profit columns.
 					InventoryGrid.Rows.Add(Row);
 
-					j += 1;
-					this.Text = string.Format("{0}-正在生成数据，请稍等【{1}】", oldtxt, j.ToString());
+					rowCount += 1;
+					this.Text = string.Format("{0}-正在生成数据，请稍等【{1}】", originalTitle, rowCount.ToString());
 					// DoEvents repaints the title counter and the wait form between rows.
 					// SearchGroup is disabled during the loop so the filters cannot be changed
 					// meanwhile.
@@ -867,8 +867,8 @@ AppCore.AppSettings.EndTD = false;
 
 					InventoryGrid.Rows.Add(Row);
 
-					j += 1;
-					this.Text = string.Format("{0}-正在生成数据，请稍等【{1}】", oldtxt, j.ToString());
+					rowCount += 1;
+					this.Text = string.Format("{0}-正在生成数据，请稍等【{1}】", originalTitle, rowCount.ToString());
 					Application.DoEvents();
 				}
 			}
@@ -894,7 +894,7 @@ AppCore.AppSettings.EndTD = false;
 			// selected.
 			InventoryGrid.CurrentCell = InventoryGrid[1, InventoryGrid.NewRowIndex];
 			InventoryGrid.Visible = true;
-			this.Text = oldtxt;
+			this.Text = originalTitle;
 			GC.Collect();
 			}
 			finally

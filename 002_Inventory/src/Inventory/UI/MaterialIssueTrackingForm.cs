@@ -179,7 +179,7 @@ namespace Inventory.UI
             // is shown again at the end.
             dgv.Visible = false;
             string oldText = frm.Text;
-            int i = 0;
+            int rowCount = 0;
 
             // CnDbType selects the data-access path: 0 reads through OleDb, 1 through SqlClient.
             // Both branches build identical rows.
@@ -484,10 +484,10 @@ namespace Inventory.UI
                             gridRow.DefaultCellStyle.ForeColor = Color.Blue;
                         }
                         dgv.Rows.Add(gridRow);
-                        i++;
+                        rowCount++;
                         // The title shows a running count of added rows while loading; oldText
                         // restores the original title afterwards.
-                        frm.Text = oldText + "-正在生成数据，请稍等【" + i.ToString() + "】";
+                        frm.Text = oldText + "-正在生成数据，请稍等【" + rowCount.ToString() + "】";
                     }
                 }
             }
@@ -753,8 +753,8 @@ namespace Inventory.UI
                             gridRow.DefaultCellStyle.ForeColor = Color.Blue;
                         }
                         dgv.Rows.Add(gridRow);
-                        i++;
-                        frm.Text = oldText + "-正在生成数据，请稍等【" + i.ToString() + "】";
+                        rowCount++;
+                        frm.Text = oldText + "-正在生成数据，请稍等【" + rowCount.ToString() + "】";
                     }
                 }
             }
