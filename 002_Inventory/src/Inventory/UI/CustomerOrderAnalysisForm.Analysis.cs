@@ -182,7 +182,7 @@ namespace Inventory.UI
         private void btn_sctzd_Click(object sender, EventArgs e)
         {
             // Permission 24/i02 is needed to raise production orders.
-            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, 24, "i02"))
+            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i02"))
             {
                 System.Windows.Forms.MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 return;

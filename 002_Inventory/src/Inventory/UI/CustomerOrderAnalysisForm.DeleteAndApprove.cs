@@ -29,7 +29,7 @@ namespace Inventory.UI
         private void tsbSC_Click(object sender, EventArgs e)
         {
             //权限检查
-            if(!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, 24, "i04"))
+            if(!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i04"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -164,7 +164,7 @@ namespace Inventory.UI
         private void tsbSh_Click(object sender, EventArgs e)
         {
             //权限检查
-            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, 24, "i08"))
+            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i08"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -250,7 +250,7 @@ namespace Inventory.UI
         private void tsbFs_Click(object sender, EventArgs e)
         {
             //权限检查
-            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, 24, "i09"))
+            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i09"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -672,7 +672,7 @@ namespace Inventory.UI
         private void tsbDr_Click(object sender, EventArgs e)
         {
             //权限检查
-            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, 24, "i05"))
+            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i05"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -680,7 +680,7 @@ namespace Inventory.UI
         private void tsbDY_Click(object sender, EventArgs e)
         {
             //权限检查
-            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, 24, "i07"))
+            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i07"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }

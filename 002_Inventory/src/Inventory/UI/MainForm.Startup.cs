@@ -267,7 +267,7 @@ namespace Inventory.UI
             if (tsmnuScgl.Visible)
             {
                 i = 0;
-                if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, 24, "i01"))
+                if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i01"))
                 {
                     生产单ToolStripMenuItem.Visible = false;
                     i++;
