@@ -43,9 +43,9 @@ namespace Inventory.UI
         {
             string mc = txtMc.Text.Trim();
             if (mc.Length == 0 || lstLb.Items.Contains(mc)) return;
-            List<object[]> l = new List<object[]>();
-            BomListBuilder.P9Add(l, "insert into tb_03 (s01,i99) values (@p0,0)", mc);
-            BomListBuilder.P9Exec(l);
+            List<object[]> commands = new List<object[]>();
+            BomListBuilder.P9Add(commands, "insert into tb_03 (s01,i99) values (@p0,0)", mc);
+            BomListBuilder.P9Exec(commands);
             showDb();
             lstLb.SelectedItem = mc;
         }
@@ -55,10 +55,10 @@ namespace Inventory.UI
             string mc = txtMc.Text.Trim();
             if (lstLb.SelectedItem == null || mc.Length == 0 || lstLb.Items.Contains(mc)) return;
             string old = lstLb.SelectedItem.ToString();
-            List<object[]> l = new List<object[]>();
-            BomListBuilder.P9Add(l, "update tb_03 set s01=@p0 where s01=@p1", mc, old);
-            BomListBuilder.P9Add(l, "update tb_01 set s04=@p0 where s04=@p1", mc, old);
-            BomListBuilder.P9Exec(l);
+            List<object[]> commands = new List<object[]>();
+            BomListBuilder.P9Add(commands, "update tb_03 set s01=@p0 where s01=@p1", mc, old);
+            BomListBuilder.P9Add(commands, "update tb_01 set s04=@p0 where s04=@p1", mc, old);
+            BomListBuilder.P9Exec(commands);
             showDb();
             lstLb.SelectedItem = mc;
         }
@@ -68,9 +68,9 @@ namespace Inventory.UI
             if (lstLb.SelectedItem == null) return;
             string old = lstLb.SelectedItem.ToString();
             if (MessageBox.Show(string.Format("确定要删除类别【{0}】吗？", old), "小提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
-            List<object[]> l = new List<object[]>();
-            BomListBuilder.P9Add(l, "delete from tb_03 where s01=@p0", old);
-            BomListBuilder.P9Exec(l);
+            List<object[]> commands = new List<object[]>();
+            BomListBuilder.P9Add(commands, "delete from tb_03 where s01=@p0", old);
+            BomListBuilder.P9Exec(commands);
             txtMc.Text = "";
             showDb();
         }
