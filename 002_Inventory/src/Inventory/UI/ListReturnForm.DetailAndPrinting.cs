@@ -135,7 +135,7 @@ namespace Inventory.UI
         /// </summary>
         private void Tc_Selected(object sender, TabControlEventArgs e)
         {
-            DataGridView d = this.dgvmx;
+            DataGridView dgv = this.dgvmx;
             if (e.TabPageIndex == 0)
             {
                 this.tsbPrinDanLb01.Visible = true;
@@ -147,11 +147,11 @@ namespace Inventory.UI
                 {
                     // The last row is taken to be the new-row placeholder. Its code cell shows a
                     // hint when editing is possible (tsbQX visible) and is blank otherwise.
-                    d["bm", d.Rows.Count - 1].Value = "点击这里添加货品";
+                    dgv["bm", dgv.Rows.Count - 1].Value = "点击这里添加货品";
                 }
                 else
                 {
-                    d["bm", d.Rows.Count - 1].Value = "";
+                    dgv["bm", dgv.Rows.Count - 1].Value = "";
                 }
                 this.tsbPrinDanLb01.Visible = false;
                 this.tsbPrintNew.Visible = true;
@@ -163,13 +163,13 @@ namespace Inventory.UI
         /// </summary>
         private void dgvmx_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            DataGridView d = (DataGridView)sender;
+            DataGridView dgv = (DataGridView)sender;
             // Editing quantity or price recomputes the amount as sl × dj. Editing the amount
             // recomputes the price as je ÷ sl.
-            if (d.Columns[e.ColumnIndex].Name == "sl")
+            if (dgv.Columns[e.ColumnIndex].Name == "sl")
             {
-                string sl = d["sl", e.RowIndex].EditedFormattedValue.ToString().Trim();
-                string dj = d["dj", e.RowIndex].EditedFormattedValue.ToString().Trim();
+                string sl = dgv["sl", e.RowIndex].EditedFormattedValue.ToString().Trim();
+                string dj = dgv["dj", e.RowIndex].EditedFormattedValue.ToString().Trim();
 
                 // Full-width digits are converted to half-width before the number test, so input
                 // such as "１２" is accepted as 12.
@@ -177,7 +177,7 @@ namespace Inventory.UI
                 if (BomListBuilder.IsQuanJiao(dj)) { dj = BomListBuilder.ToBanJiao(dj); }
                 if (string.IsNullOrEmpty(dj) || !BomListBuilder.IsNumberByRegex(dj))
                 {
-                    d["dj", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Dj, 0);
+                    dgv["dj", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Dj, 0);
                     dj = string.Format(AppCore.AppSettings.XswFmtStr_Dj, 0);
                 }
 
@@ -186,85 +186,85 @@ namespace Inventory.UI
                 // price 2.50 gives an amount of 2.50.
                 if (string.IsNullOrEmpty(sl) || !BomListBuilder.IsNumberByRegex(sl))
                 {
-                    d["sl", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Sl, 1);
+                    dgv["sl", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Sl, 1);
                     sl = string.Format(AppCore.AppSettings.XswFmtStr_Sl, 1);
                 }
                 else
                 {
-                    d["sl", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Sl, Convert.ToDecimal(sl));
+                    dgv["sl", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Sl, Convert.ToDecimal(sl));
                 }
 
-                d["je", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Je, Convert.ToDecimal(sl) * Convert.ToDecimal(dj));
+                dgv["je", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Je, Convert.ToDecimal(sl) * Convert.ToDecimal(dj));
             }
-            else if (d.Columns[e.ColumnIndex].Name == "dj")
+            else if (dgv.Columns[e.ColumnIndex].Name == "dj")
             {
-                string dj = d["dj", e.RowIndex].EditedFormattedValue.ToString().Trim();
+                string dj = dgv["dj", e.RowIndex].EditedFormattedValue.ToString().Trim();
                 if (BomListBuilder.IsQuanJiao(dj)) { dj = BomListBuilder.ToBanJiao(dj); }
                 if (string.IsNullOrEmpty(dj) || !BomListBuilder.IsNumberByRegex(dj))
                 {
-                    d["dj", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Dj, 0);
+                    dgv["dj", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Dj, 0);
                     dj = string.Format(AppCore.AppSettings.XswFmtStr_Dj, 0);
                 }
                 else
                 {
-                    d["dj", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Dj, Convert.ToDecimal(dj));
+                    dgv["dj", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Dj, Convert.ToDecimal(dj));
                 }
 
-                string sl = d["sl", e.RowIndex].EditedFormattedValue.ToString().Trim();
+                string sl = dgv["sl", e.RowIndex].EditedFormattedValue.ToString().Trim();
                 if (BomListBuilder.IsQuanJiao(sl)) { sl = BomListBuilder.ToBanJiao(sl); }
                 if (string.IsNullOrEmpty(sl) || !BomListBuilder.IsNumberByRegex(sl))
                 {
-                    d["sl", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Sl, 1);
+                    dgv["sl", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Sl, 1);
                     sl = string.Format(AppCore.AppSettings.XswFmtStr_Sl, 1);
                 }
                 else
                 {
-                    d["sl", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Sl, Convert.ToDecimal(sl));
+                    dgv["sl", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Sl, Convert.ToDecimal(sl));
                 }
-                d["je", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Je, Convert.ToDecimal(sl) * Convert.ToDecimal(dj));
+                dgv["je", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Je, Convert.ToDecimal(sl) * Convert.ToDecimal(dj));
             }
-            else if (d.Columns[e.ColumnIndex].Name == "je")
+            else if (dgv.Columns[e.ColumnIndex].Name == "je")
             {
-                string je = d["je", e.RowIndex].EditedFormattedValue.ToString().Trim();
+                string je = dgv["je", e.RowIndex].EditedFormattedValue.ToString().Trim();
                 if (BomListBuilder.IsQuanJiao(je)) { je = BomListBuilder.ToBanJiao(je); }
                 // If the amount entered is not a number, it is discarded and rebuilt from the
                 // quantity and price, after cleaning both. The early return then skips the total
                 // refresh at the end of this method.
                 if (string.IsNullOrEmpty(je) || !BomListBuilder.IsNumberByRegex(je))
                 {
-                    string sl = d["sl", e.RowIndex].EditedFormattedValue.ToString().Trim();
+                    string sl = dgv["sl", e.RowIndex].EditedFormattedValue.ToString().Trim();
                     if (BomListBuilder.IsQuanJiao(sl)) { sl = BomListBuilder.ToBanJiao(sl); }
                     if (string.IsNullOrEmpty(sl) || !BomListBuilder.IsNumberByRegex(sl))
                     {
-                        d["sl", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Sl, 1);
+                        dgv["sl", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Sl, 1);
                         sl = string.Format(AppCore.AppSettings.XswFmtStr_Sl, 1);
                     }
                     else
                     {
-                        d["sl", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Sl, Convert.ToDecimal(sl));
+                        dgv["sl", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Sl, Convert.ToDecimal(sl));
                     }
 
-                    string dj = d["dj", e.RowIndex].EditedFormattedValue.ToString().Trim();
+                    string dj = dgv["dj", e.RowIndex].EditedFormattedValue.ToString().Trim();
                     if (BomListBuilder.IsQuanJiao(dj)) { dj = BomListBuilder.ToBanJiao(dj); }
                     if (string.IsNullOrEmpty(dj) || !BomListBuilder.IsNumberByRegex(dj))
                     {
-                        d["dj", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Dj, 0);
+                        dgv["dj", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Dj, 0);
                         dj = string.Format(AppCore.AppSettings.XswFmtStr_Dj, 0);
                     }
                     else
                     {
-                        d["dj", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Dj, Convert.ToDecimal(dj));
+                        dgv["dj", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Dj, Convert.ToDecimal(dj));
                     }
-                    d["je", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Je, Convert.ToDecimal(sl) * Convert.ToDecimal(dj));
+                    dgv["je", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Je, Convert.ToDecimal(sl) * Convert.ToDecimal(dj));
                     return;
                 }
                 else
                 {
-                    string sl = d["sl", e.RowIndex].EditedFormattedValue.ToString().Trim();
+                    string sl = dgv["sl", e.RowIndex].EditedFormattedValue.ToString().Trim();
                     if (BomListBuilder.IsQuanJiao(sl)) { sl = BomListBuilder.ToBanJiao(sl); }
                     if (string.IsNullOrEmpty(sl) || !BomListBuilder.IsNumberByRegex(sl))
                     {
-                        d["sl", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Sl, 1);
+                        dgv["sl", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Sl, 1);
                         sl = string.Format(AppCore.AppSettings.XswFmtStr_Sl, 1);
                     }
                     // Zero quantity would divide by zero, so the price is set to 0 instead.
@@ -272,26 +272,26 @@ namespace Inventory.UI
                     // je 10 and sl 3 with 2 places gives a price of 3.33.
                     if (Convert.ToDecimal(sl) != 0)
                     {
-                        d["dj", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Dj, Math.Round(Convert.ToDecimal(je) / Convert.ToDecimal(sl), AppCore.AppSettings.XswDj, MidpointRounding.AwayFromZero));
+                        dgv["dj", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Dj, Math.Round(Convert.ToDecimal(je) / Convert.ToDecimal(sl), AppCore.AppSettings.XswDj, MidpointRounding.AwayFromZero));
                     }
                     else
                     {
-                        d["dj", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Dj, 0);
+                        dgv["dj", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Dj, 0);
                     }
 
                     // The amount keeps the value that was typed. Because the price is rounded, sl
                     // × dj may not reproduce it exactly.
-                    d["je", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Je, Convert.ToDecimal(je));
+                    dgv["je", e.RowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Je, Convert.ToDecimal(je));
                 }
             }
 
             // Columns 5 and 7 are totalled with the quantity and amount formats, so those column
             // positions must stay fixed.
-            BomListBuilder.dgvsum(true, d, 5, AppCore.AppSettings.XswFmtStr_Sl, 7, AppCore.AppSettings.XswFmtStr_Je);
+            BomListBuilder.dgvsum(true, dgv, 5, AppCore.AppSettings.XswFmtStr_Sl, 7, AppCore.AppSettings.XswFmtStr_Je);
 
             // The quantity total is read from the new-row cell. This assumes dgvsum keeps totals
             // on that row.
-            txtslsum.Text = d["sl", d.NewRowIndex].Value.ToString();
+            txtslsum.Text = dgv["sl", dgv.NewRowIndex].Value.ToString();
         }
 
         /// <summary>
@@ -299,9 +299,9 @@ namespace Inventory.UI
         /// </summary>
         private void scslcz_Click(object sender, EventArgs e)
         {
-            TextBox t = (TextBox)sender;
-            t.SelectAll();
-            t.Focus();
+            TextBox box = (TextBox)sender;
+            box.SelectAll();
+            box.Focus();
         }
 
         /// <summary>
@@ -309,9 +309,9 @@ namespace Inventory.UI
         /// </summary>
         private void txtslsum_Click(object sender, EventArgs e)
         {
-            TextBox t = (TextBox)sender;
-            t.SelectAll();
-            t.Focus();
+            TextBox box = (TextBox)sender;
+            box.SelectAll();
+            box.Focus();
         }
 
         #region Excle导入
