@@ -2999,23 +2999,23 @@ namespace Inventory.UI
         /// </summary>
         private void txtsl_Click(object sender, EventArgs e)
         {
-            TextBox _ctr = (TextBox)sender;
-            _ctr.SelectAll();
-            _ctr.Focus();
+            TextBox box = (TextBox)sender;
+            box.SelectAll();
+            box.Focus();
         }
 
         private void txtdj_Click(object sender, EventArgs e)
         {
-            TextBox _ctr = (TextBox)sender;
-            _ctr.SelectAll();
-            _ctr.Focus();
+            TextBox box = (TextBox)sender;
+            box.SelectAll();
+            box.Focus();
         }
 
         private void txtje_Click(object sender, EventArgs e)
         {
-            TextBox _ctr = (TextBox)sender;
-            _ctr.SelectAll();
-            _ctr.Focus();
+            TextBox box = (TextBox)sender;
+            box.SelectAll();
+            box.Focus();
         }
      
         /// <summary>
