@@ -1532,12 +1532,12 @@ namespace Inventory.UI
 
         private void txtwwgs_Leave(object sender, EventArgs e)
         {
-            ComboBox tx = (ComboBox)sender;
-            if (!string.IsNullOrEmpty(tx.Text))
+            ComboBox combo = (ComboBox)sender;
+            if (!string.IsNullOrEmpty(combo.Text))
             {
-                if (BomListBuilder.IsQuanJiao(tx.Text)) { tx.Text = BomListBuilder.ToBanJiao(tx.Text); }
-                if (!BomListBuilder.IsNumberByRegex(tx.Text)) { tx.Text = ""; }
-                else { tx.Text = string.Format(AppSettings.XswFmtStr_Sl, Convert.ToDecimal(tx.Text)); }
+                if (BomListBuilder.IsQuanJiao(combo.Text)) { combo.Text = BomListBuilder.ToBanJiao(combo.Text); }
+                if (!BomListBuilder.IsNumberByRegex(combo.Text)) { combo.Text = ""; }
+                else { combo.Text = string.Format(AppSettings.XswFmtStr_Sl, Convert.ToDecimal(combo.Text)); }
             }
         }
 
