@@ -745,25 +745,25 @@ namespace Inventory.UI
             mrstr = string.Format("制表人：{0}　　　制表日期：{1}", AppCore.AppSettings.CurrentOperator.Name, DateTime.Now.ToString("yyyy-MM-dd"));
             blstr = AppCore.AppSettings.softuser.bq;
             string ph = string.Empty;
-            System.Collections.ArrayList alp = new System.Collections.ArrayList();
-            alp.Add(string.Format("{0}|{1}", "tm1", tm1str));
-            alp.Add(string.Format("{0}|{1}", "tm2", tm2str));
-            alp.Add(string.Format("{0}|{1}", "ml", mlstr));
-            alp.Add(string.Format("{0}|{1}", "mm", mmstr));
-            alp.Add(string.Format("{0}|{1}", "mr", mrstr));
-            alp.Add(string.Format("{0}|{1}", "bl", blstr));
-            alp.Add(string.Format("{0}|{1}", "br", brstr));
+            System.Collections.ArrayList reportParams = new System.Collections.ArrayList();
+            reportParams.Add(string.Format("{0}|{1}", "tm1", tm1str));
+            reportParams.Add(string.Format("{0}|{1}", "tm2", tm2str));
+            reportParams.Add(string.Format("{0}|{1}", "ml", mlstr));
+            reportParams.Add(string.Format("{0}|{1}", "mm", mmstr));
+            reportParams.Add(string.Format("{0}|{1}", "mr", mrstr));
+            reportParams.Add(string.Format("{0}|{1}", "bl", blstr));
+            reportParams.Add(string.Format("{0}|{1}", "br", brstr));
             #region logo
 
             if (AppCore.AppSettings.PrintLogo == 1)
             {
                 // The logo path is passed as a file URL built from the application folder.
                 ph = $"file:///{AppCore.AppSettings.AppPath}{AppCore.AppSettings.PrintLogoFilename}";
-                alp.Add(string.Format("{0}|{1}", "bm", ph));
+                reportParams.Add(string.Format("{0}|{1}", "bm", ph));
             }
 
             #endregion
-            FrmRptPrint dan = new FrmRptPrint(ads, "khddlb", alp, dtb.TableName);
+            FrmRptPrint dan = new FrmRptPrint(ads, "khddlb", reportParams, dtb.TableName);
             dan.Show();
         }
         #endregion

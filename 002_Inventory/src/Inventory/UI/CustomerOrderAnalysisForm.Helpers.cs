@@ -96,12 +96,12 @@ namespace Inventory.UI
             DataTable dt = GetDgvToTable(OrderDetailGrid);
             dt.TableName = "khddfx";
             ds.Tables.Add(dt);
-            ArrayList alp = new ArrayList();
-            alp.Add("tm1|" + (AppCore.AppSettings.iPrintZbMc == 1 ? AppCore.AppSettings.zbMc : AppCore.AppSettings.softuser.mc));
-            alp.Add("tm2|" + Text);
-            alp.Add("ml|订单号码：" + OrderNumberTextBox.Text);
-            alp.Add("mr|客户：" + CustomerComboBox.Text);
-            new FrmDanPrint(ds, rdlcName, alp, dt.TableName).Show();
+            ArrayList reportParams = new ArrayList();
+            reportParams.Add("tm1|" + (AppCore.AppSettings.iPrintZbMc == 1 ? AppCore.AppSettings.zbMc : AppCore.AppSettings.softuser.mc));
+            reportParams.Add("tm2|" + Text);
+            reportParams.Add("ml|订单号码：" + OrderNumberTextBox.Text);
+            reportParams.Add("mr|客户：" + CustomerComboBox.Text);
+            new FrmDanPrint(ds, rdlcName, reportParams, dt.TableName).Show();
         }
     }
 }

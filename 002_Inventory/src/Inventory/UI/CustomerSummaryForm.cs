@@ -126,14 +126,14 @@ namespace Inventory.UI
         public static void setDbtocmb(string sqlstr, System.Windows.Forms.ComboBox cmb)
         {
             // 设置combox类控件的下拉值
-            System.Collections.ArrayList al = new System.Collections.ArrayList();
-            al = AppCore.Sub.GetStrLst(sqlstr);
+            System.Collections.ArrayList items = new System.Collections.ArrayList();
+            items = AppCore.Sub.GetStrLst(sqlstr);
             cmb.Items.Clear();
-            if (al.Count > 0)
+            if (items.Count > 0)
             {
-                for (int i = 0; i < al.Count; i++)
+                for (int i = 0; i < items.Count; i++)
                 {
-                    cmb.Items.Add(al[i].ToString());
+                    cmb.Items.Add(items[i].ToString());
                 }
             }
             GC.Collect();
@@ -1066,23 +1066,23 @@ namespace Inventory.UI
                 czhm = tb.Rows[0]["s04"].ToString();
             }
 
-            ArrayList al = new ArrayList();
-            al.Add(string.Format("{0}|{1}", "gsmc", gsmc));
-            al.Add(string.Format("{0}|{1}", "s1", s1));
-            al.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
-            al.Add(string.Format("{0}|{1}", "p1", p1));
-            al.Add(string.Format("{0}|{1}", "p2", p2));
-            al.Add(string.Format("{0}|{1}", "p3", p3));
-            al.Add(string.Format("{0}|{1}", "p4",lblz1.Text));
-            al.Add(string.Format("{0}|{1}", "p5",lblz2.Text));
-            al.Add(string.Format("{0}|{1}", "p6",lblz3.Text));
-            al.Add(string.Format("{0}|{1}", "p7", xgmc));
-            al.Add(string.Format("{0}|{1}", "p8", string.Format("{0} {1}", lxr, dz)));
-            al.Add(string.Format("{0}|{1}", "p9", dh));
-            al.Add(string.Format("{0}|{1}", "p10", czhm));
-            al.Add(string.Format("{0}|{1}", "p11", cmbxgdw.Text));
-            al.Add(string.Format("{0}|{1}", "p12", ""));//客户备注未
-            ReportPreviewForm frm = new ReportPreviewForm(dt, "ckdzhzb_kh.frx", al);
+            ArrayList reportParams = new ArrayList();
+            reportParams.Add(string.Format("{0}|{1}", "gsmc", gsmc));
+            reportParams.Add(string.Format("{0}|{1}", "s1", s1));
+            reportParams.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
+            reportParams.Add(string.Format("{0}|{1}", "p1", p1));
+            reportParams.Add(string.Format("{0}|{1}", "p2", p2));
+            reportParams.Add(string.Format("{0}|{1}", "p3", p3));
+            reportParams.Add(string.Format("{0}|{1}", "p4",lblz1.Text));
+            reportParams.Add(string.Format("{0}|{1}", "p5",lblz2.Text));
+            reportParams.Add(string.Format("{0}|{1}", "p6",lblz3.Text));
+            reportParams.Add(string.Format("{0}|{1}", "p7", xgmc));
+            reportParams.Add(string.Format("{0}|{1}", "p8", string.Format("{0} {1}", lxr, dz)));
+            reportParams.Add(string.Format("{0}|{1}", "p9", dh));
+            reportParams.Add(string.Format("{0}|{1}", "p10", czhm));
+            reportParams.Add(string.Format("{0}|{1}", "p11", cmbxgdw.Text));
+            reportParams.Add(string.Format("{0}|{1}", "p12", ""));//客户备注未
+            ReportPreviewForm frm = new ReportPreviewForm(dt, "ckdzhzb_kh.frx", reportParams);
             frm.Show();
         }
 
@@ -1133,23 +1133,23 @@ namespace Inventory.UI
                 czhm = tb.Rows[0]["s04"].ToString();
             }
 
-            ArrayList al = new ArrayList();
-            al.Add(string.Format("{0}|{1}", "gsmc", gsmc));
-            al.Add(string.Format("{0}|{1}", "s1", s1));
-            al.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
-            al.Add(string.Format("{0}|{1}", "p1", p1));
-            al.Add(string.Format("{0}|{1}", "p2", p2));
-            al.Add(string.Format("{0}|{1}", "p3", p3));
-            al.Add(string.Format("{0}|{1}", "p4", lblz1.Text));
-            al.Add(string.Format("{0}|{1}", "p5", lblz2.Text));
-            al.Add(string.Format("{0}|{1}", "p6", lblz3.Text));
-            al.Add(string.Format("{0}|{1}", "p7", xgmc));
-            al.Add(string.Format("{0}|{1}", "p8", string.Format("{0} {1}", lxr, dz)));
-            al.Add(string.Format("{0}|{1}", "p9", dh));
-            al.Add(string.Format("{0}|{1}", "p10", czhm));
-            al.Add(string.Format("{0}|{1}", "p11", cmbxgdw.Text));
-            al.Add(string.Format("{0}|{1}", "p12", ""));//客户备注未
-            ReportPreviewForm frm = new ReportPreviewForm(dt, "ckdzhzbb_kh.frx", al);
+            ArrayList reportParams = new ArrayList();
+            reportParams.Add(string.Format("{0}|{1}", "gsmc", gsmc));
+            reportParams.Add(string.Format("{0}|{1}", "s1", s1));
+            reportParams.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
+            reportParams.Add(string.Format("{0}|{1}", "p1", p1));
+            reportParams.Add(string.Format("{0}|{1}", "p2", p2));
+            reportParams.Add(string.Format("{0}|{1}", "p3", p3));
+            reportParams.Add(string.Format("{0}|{1}", "p4", lblz1.Text));
+            reportParams.Add(string.Format("{0}|{1}", "p5", lblz2.Text));
+            reportParams.Add(string.Format("{0}|{1}", "p6", lblz3.Text));
+            reportParams.Add(string.Format("{0}|{1}", "p7", xgmc));
+            reportParams.Add(string.Format("{0}|{1}", "p8", string.Format("{0} {1}", lxr, dz)));
+            reportParams.Add(string.Format("{0}|{1}", "p9", dh));
+            reportParams.Add(string.Format("{0}|{1}", "p10", czhm));
+            reportParams.Add(string.Format("{0}|{1}", "p11", cmbxgdw.Text));
+            reportParams.Add(string.Format("{0}|{1}", "p12", ""));//客户备注未
+            ReportPreviewForm frm = new ReportPreviewForm(dt, "ckdzhzbb_kh.frx", reportParams);
             frm.Show();
         }
         /// <summary>

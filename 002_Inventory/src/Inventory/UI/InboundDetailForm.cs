@@ -3058,22 +3058,22 @@ namespace Inventory.UI
             }
 
             _s1 = this.Text;
-            ArrayList _strlst = new ArrayList();
-            _strlst.Add(string.Format("{0}|{1}", "gsmc", _gs));
-            _strlst.Add(string.Format("{0}|{1}", "s1", _s1));
-            _strlst.Add(string.Format("{0}|{1}", "x1", AppSettings.softuser.bq));
-            _strlst.Add(string.Format("{0}|{1}", "p1", _p1));
-            _strlst.Add(string.Format("{0}|{1}", "p2", _p2));
-            _strlst.Add(string.Format("{0}|{1}", "p3", _p3));
+            ArrayList reportParams = new ArrayList();
+            reportParams.Add(string.Format("{0}|{1}", "gsmc", _gs));
+            reportParams.Add(string.Format("{0}|{1}", "s1", _s1));
+            reportParams.Add(string.Format("{0}|{1}", "x1", AppSettings.softuser.bq));
+            reportParams.Add(string.Format("{0}|{1}", "p1", _p1));
+            reportParams.Add(string.Format("{0}|{1}", "p2", _p2));
+            reportParams.Add(string.Format("{0}|{1}", "p3", _p3));
 
-            _strlst.Add(string.Format("{0}|{1}", "p4", lblrkzdy1.Text));
-            _strlst.Add(string.Format("{0}|{1}", "p5", ""));
-            _strlst.Add(string.Format("{0}|{1}", "p6", ""));
-            _strlst.Add(string.Format("{0}|{1}", "p7", ""));
-            _strlst.Add(string.Format("{0}|{1}", "p8", ""));
-            _strlst.Add(string.Format("{0}|{1}", "p9", ""));
-            _strlst.Add(string.Format("{0}|{1}", "p10", ""));
-            ReportPreviewForm frm = new ReportPreviewForm(_db, "rkmxb.frx", _strlst);
+            reportParams.Add(string.Format("{0}|{1}", "p4", lblrkzdy1.Text));
+            reportParams.Add(string.Format("{0}|{1}", "p5", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p6", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p7", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p8", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p9", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p10", ""));
+            ReportPreviewForm frm = new ReportPreviewForm(_db, "rkmxb.frx", reportParams);
             frm.Show();
             #endregion
         }
@@ -3114,22 +3114,22 @@ namespace Inventory.UI
             }
 
             _s1 = this.Text;
-            ArrayList _strlst = new ArrayList();
-            _strlst.Add(string.Format("{0}|{1}", "gsmc", _gs));
-            _strlst.Add(string.Format("{0}|{1}", "s1", _s1));
-            _strlst.Add(string.Format("{0}|{1}", "x1", AppSettings.softuser.bq));
-            _strlst.Add(string.Format("{0}|{1}", "p1", _p1));
-            _strlst.Add(string.Format("{0}|{1}", "p2", _p2));
-            _strlst.Add(string.Format("{0}|{1}", "p3", _p3));
+            ArrayList reportParams = new ArrayList();
+            reportParams.Add(string.Format("{0}|{1}", "gsmc", _gs));
+            reportParams.Add(string.Format("{0}|{1}", "s1", _s1));
+            reportParams.Add(string.Format("{0}|{1}", "x1", AppSettings.softuser.bq));
+            reportParams.Add(string.Format("{0}|{1}", "p1", _p1));
+            reportParams.Add(string.Format("{0}|{1}", "p2", _p2));
+            reportParams.Add(string.Format("{0}|{1}", "p3", _p3));
 
-            _strlst.Add(string.Format("{0}|{1}", "p4", lblrkzdy1.Text));
-            _strlst.Add(string.Format("{0}|{1}", "p5", ""));
-            _strlst.Add(string.Format("{0}|{1}", "p6", ""));
-            _strlst.Add(string.Format("{0}|{1}", "p7", ""));
-            _strlst.Add(string.Format("{0}|{1}", "p8", ""));
-            _strlst.Add(string.Format("{0}|{1}", "p9", ""));
-            _strlst.Add(string.Format("{0}|{1}", "p10", ""));
-            ReportPreviewForm frm = new ReportPreviewForm(_db, "rkmxbb.frx", _strlst);
+            reportParams.Add(string.Format("{0}|{1}", "p4", lblrkzdy1.Text));
+            reportParams.Add(string.Format("{0}|{1}", "p5", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p6", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p7", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p8", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p9", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p10", ""));
+            ReportPreviewForm frm = new ReportPreviewForm(_db, "rkmxbb.frx", reportParams);
             frm.Show();
             #endregion
         }

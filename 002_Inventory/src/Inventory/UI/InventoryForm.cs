@@ -751,24 +751,24 @@ namespace Inventory.UI
            {
                dwmc = AppSettings.softuser.mc;
            }
-           ArrayList arrPub = new ArrayList();
+           ArrayList reportParams = new ArrayList();
            // Each report parameter is passed as name|value; the names must match the parameters of
            // ckchtjb.frx.
-           arrPub.Add(string.Format("{0}|{1}", "gsmc", dwmc));
-           arrPub.Add(string.Format("{0}|{1}", "s1", bbmc));
-           arrPub.Add(string.Format("{0}|{1}", "x1", AppSettings.softuser.bq));
-           arrPub.Add(string.Format("{0}|{1}", "p1", ss));
-           arrPub.Add(string.Format("{0}|{1}", "p2", czy));
-           arrPub.Add(string.Format("{0}|{1}", "p3", rq));
-           arrPub.Add(string.Format("{0}|{1}", "p4", Custom1Label.Text));
-           arrPub.Add(string.Format("{0}|{1}", "p5", Custom2Label.Text));
-           arrPub.Add(string.Format("{0}|{1}", "p6", Custom3Label.Text));
+           reportParams.Add(string.Format("{0}|{1}", "gsmc", dwmc));
+           reportParams.Add(string.Format("{0}|{1}", "s1", bbmc));
+           reportParams.Add(string.Format("{0}|{1}", "x1", AppSettings.softuser.bq));
+           reportParams.Add(string.Format("{0}|{1}", "p1", ss));
+           reportParams.Add(string.Format("{0}|{1}", "p2", czy));
+           reportParams.Add(string.Format("{0}|{1}", "p3", rq));
+           reportParams.Add(string.Format("{0}|{1}", "p4", Custom1Label.Text));
+           reportParams.Add(string.Format("{0}|{1}", "p5", Custom2Label.Text));
+           reportParams.Add(string.Format("{0}|{1}", "p6", Custom3Label.Text));
            // p7 to p10 are passed empty so the report still finds every parameter it reads.
-           arrPub.Add(string.Format("{0}|{1}", "p7", ""));
-           arrPub.Add(string.Format("{0}|{1}", "p8", ""));
-           arrPub.Add(string.Format("{0}|{1}", "p9", ""));
-           arrPub.Add(string.Format("{0}|{1}", "p10", ""));
-           ReportPreviewForm previewForm = new ReportPreviewForm(gridTable, "ckchtjb.frx", arrPub);
+           reportParams.Add(string.Format("{0}|{1}", "p7", ""));
+           reportParams.Add(string.Format("{0}|{1}", "p8", ""));
+           reportParams.Add(string.Format("{0}|{1}", "p9", ""));
+           reportParams.Add(string.Format("{0}|{1}", "p10", ""));
+           ReportPreviewForm previewForm = new ReportPreviewForm(gridTable, "ckchtjb.frx", reportParams);
            previewForm.Show();
        }
     }

@@ -175,13 +175,13 @@ namespace Inventory.UI
 
         private ArrayList DanParams()
         {
-            ArrayList alp = new ArrayList();
-            alp.Add("tm1|" + (AppCore.AppSettings.iPrintZbMc == 1 ? AppCore.AppSettings.zbMc : AppCore.AppSettings.softuser.mc));
-            alp.Add("tm2|" + Text);
-            alp.Add(string.Format("ml|采购单号：{0} 下单日期：{1}", txtddhm.Text, dtxdrq.Value.ToString("yyyy-MM-dd")));
-            alp.Add(string.Format("mr|供应商：{0}", txtddkh.Text));
-            alp.Add(string.Format("bl|{0} {1}", lblleft.Text, lblright.Text));
-            return alp;
+            ArrayList reportParams = new ArrayList();
+            reportParams.Add("tm1|" + (AppCore.AppSettings.iPrintZbMc == 1 ? AppCore.AppSettings.zbMc : AppCore.AppSettings.softuser.mc));
+            reportParams.Add("tm2|" + Text);
+            reportParams.Add(string.Format("ml|采购单号：{0} 下单日期：{1}", txtddhm.Text, dtxdrq.Value.ToString("yyyy-MM-dd")));
+            reportParams.Add(string.Format("mr|供应商：{0}", txtddkh.Text));
+            reportParams.Add(string.Format("bl|{0} {1}", lblleft.Text, lblright.Text));
+            return reportParams;
         }
 
         private bool CanPrint()

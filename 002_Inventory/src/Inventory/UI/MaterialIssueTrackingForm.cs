@@ -1422,22 +1422,22 @@ namespace Inventory.UI
             ml = "下单日期：从" + dtFrom.Value.ToString("yyyy-MM-dd") + "到" + dtTo.Value.ToString("yyyy-MM-dd");
             mr = "制表人：" + AppSettings.CurrentOperator.Name + "　　　制表日期：" + DateTime.Now.ToString("yyyy-MM-dd");
             bl = AppSettings.softuser.bq;
-            ArrayList myList = new ArrayList();
-            myList.Add(string.Format("{0}|{1}", "tm1", gsmc1));
-            myList.Add(string.Format("{0}|{1}", "tm2", this.Text));
-            myList.Add(string.Format("{0}|{1}", "ml", ml));
-            myList.Add(string.Format("{0}|{1}", "mm", mm));
-            myList.Add(string.Format("{0}|{1}", "mr", mr));
-            myList.Add(string.Format("{0}|{1}", "bl", bl));
-            myList.Add(string.Format("{0}|{1}", "br", br));
+            ArrayList reportParams = new ArrayList();
+            reportParams.Add(string.Format("{0}|{1}", "tm1", gsmc1));
+            reportParams.Add(string.Format("{0}|{1}", "tm2", this.Text));
+            reportParams.Add(string.Format("{0}|{1}", "ml", ml));
+            reportParams.Add(string.Format("{0}|{1}", "mm", mm));
+            reportParams.Add(string.Format("{0}|{1}", "mr", mr));
+            reportParams.Add(string.Format("{0}|{1}", "bl", bl));
+            reportParams.Add(string.Format("{0}|{1}", "br", br));
             if (AppSettings.PrintLogo == 1)
             {
                 bm = "file:///" + AppSettings.AppPath + AppSettings.PrintLogoFilename;
 
-                myList.Add(string.Format("{0}|{1}", "bm", bm));
+                reportParams.Add(string.Format("{0}|{1}", "bm", bm));
             }
 
-            FrmRptPrint printForm = new FrmRptPrint(reportData, gridTable.TableName, myList, gridTable.TableName);
+            FrmRptPrint printForm = new FrmRptPrint(reportData, gridTable.TableName, reportParams, gridTable.TableName);
             printForm.Show();
 
 
@@ -1470,21 +1470,21 @@ namespace Inventory.UI
             }
 
             bt = this.Text;
-            ArrayList myList = new ArrayList();
-            myList.Add(string.Format("{0}|{1}", "gsmc", gsmc1));
-            myList.Add(string.Format("{0}|{1}", "s1", bt));
-            myList.Add(string.Format("{0}|{1}", "x1", AppSettings.softuser.bq));
-            myList.Add(string.Format("{0}|{1}", "p1", bbrq2));
-            myList.Add(string.Format("{0}|{1}", "p2", zbr));
-            myList.Add(string.Format("{0}|{1}", "p3", bbrq));
-            myList.Add(string.Format("{0}|{1}", "p4", ""));
-            myList.Add(string.Format("{0}|{1}", "p5", ""));
-            myList.Add(string.Format("{0}|{1}", "p6", ""));
-            myList.Add(string.Format("{0}|{1}", "p7", ""));
-            myList.Add(string.Format("{0}|{1}", "p8", ""));
-            myList.Add(string.Format("{0}|{1}", "p9", ""));
-            myList.Add(string.Format("{0}|{1}", "p10", ""));
-            ReportPreviewForm previewForm = new ReportPreviewForm(gridTable, "scd_llqk.frx", myList);
+            ArrayList reportParams = new ArrayList();
+            reportParams.Add(string.Format("{0}|{1}", "gsmc", gsmc1));
+            reportParams.Add(string.Format("{0}|{1}", "s1", bt));
+            reportParams.Add(string.Format("{0}|{1}", "x1", AppSettings.softuser.bq));
+            reportParams.Add(string.Format("{0}|{1}", "p1", bbrq2));
+            reportParams.Add(string.Format("{0}|{1}", "p2", zbr));
+            reportParams.Add(string.Format("{0}|{1}", "p3", bbrq));
+            reportParams.Add(string.Format("{0}|{1}", "p4", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p5", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p6", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p7", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p8", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p9", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p10", ""));
+            ReportPreviewForm previewForm = new ReportPreviewForm(gridTable, "scd_llqk.frx", reportParams);
             previewForm.Show();
         }
 
