@@ -32,7 +32,7 @@ namespace Inventory.UI
             string str = frm.Text;
             // CnDbType 0 reads through OleDb and 1 through SqlClient; any other value leaves the
             // grid empty.
-            if(AppSettings.CnDbType==0)
+            if(AppSettings.CnDbType==MiNiPb.DataModel.DbType.Access)
             {
                 using (OleDbDataReader m_reader = Sub.GetOleDbReader(sqlstr))
                 while (m_reader.Read())
@@ -54,7 +54,7 @@ namespace Inventory.UI
                     Application.DoEvents(); 
                 }
             }
-            else if (AppSettings.CnDbType == 1)
+            else if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.SqlServer)
             {
                 using (SqlDataReader m_reader = Sub.GetSqlReader(sqlstr))
                 while (m_reader.Read())
@@ -113,7 +113,7 @@ namespace Inventory.UI
             if (m_loading) return;
             string sqlstr = "";
             string sqlstr2 = "";
-            if(AppSettings.CnDbType==0)
+            if(AppSettings.CnDbType==MiNiPb.DataModel.DbType.Access)
             {
                 // Access needs dates wrapped in # and SQL Server needs them quoted; both bounds
                 // cover the whole of each picked day.

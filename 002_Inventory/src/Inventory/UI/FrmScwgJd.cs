@@ -379,7 +379,7 @@ namespace Inventory.UI
             #region 分数据源查询
             // The Access (OleDb) and SQL Server branches run identical row logic. Any change to
             // filtering or cell layout has to be made in both.
-            if (AppSettings.CnDbType == 0)//access数据库
+            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)//access数据库
             {
                 using (OleDbDataReader dr = dbSub.GetOleDbReader(sqlstr))
 

@@ -49,7 +49,7 @@ namespace Inventory.UI
             string mm = frm.Text;
             int k = 0;
             //如果是单机版使用以下代码：
-            if (AppSettings.CnDbType == 0)
+            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 OleDbDataReader dr = Sub.GetOleDbReader(sqlstr);
                 while (dr.Read())
@@ -82,7 +82,7 @@ namespace Inventory.UI
                 }
                 dr.Close();
             }
-            else if (AppSettings.CnDbType == 1)
+            else if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.SqlServer)
             {
                 System.Data.SqlClient.SqlDataReader dr = Sub.GetSqlReader(sqlstr);
                 while (dr.Read())

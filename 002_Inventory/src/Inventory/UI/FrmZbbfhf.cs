@@ -19,7 +19,7 @@ namespace Inventory.UI
             txtDir.Text = Sub.GetOneStr("select s01 from tb_07 where i01=88 and i99=0");
             chkAuto.Checked = Sub.GetOneStr("select i03 from tb_07 where i01=88 and i99=0") == "1";
             lblZb.Text = string.Format("账本：{0}  {1}", AppSettings.zbMc, AppSettings.zbPath);
-            btBf.Enabled = btHf.Enabled = AppSettings.CnDbType == 0;
+            btBf.Enabled = btHf.Enabled = AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access;
         }
 
         private void btSave_Click(object sender, EventArgs e)

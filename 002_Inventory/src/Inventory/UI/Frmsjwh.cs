@@ -31,7 +31,7 @@ namespace Inventory.UI
             }
             else if (lx == 1)
             {
-                if (AppSettings.CnDbType == 0) BomListBuilder.AccessCompact(AppSettings.zbPath, "ACCESS_DB_PASSWORD");
+                if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access) BomListBuilder.AccessCompact(AppSettings.zbPath, "ACCESS_DB_PASSWORD");
                 else MessageBox.Show("此为SQL数据库版，不需要进行此操作！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
