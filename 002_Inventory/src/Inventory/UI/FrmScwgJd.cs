@@ -202,8 +202,8 @@ namespace Inventory.UI
             DataTable dt = new DataTable();
             //数据列
             DataColumn dc;
-            //行索引
-            int rowIndex = 0;
+            //列索引
+            int columnIndex = 0;
 
             //创建数据列
             for (int count = 0; count < dgv.Columns.Count; count++)
@@ -218,11 +218,11 @@ namespace Inventory.UI
                 DataRow dr = dt.NewRow();
 
                 //开始转数据
-                for (rowIndex = 0; rowIndex < dgv.Columns.Count; rowIndex++)
+                for (columnIndex = 0; columnIndex < dgv.Columns.Count; columnIndex++)
                 {
                     // Convert.ToString turns null cells into empty strings, so no DataRow field is
                     // left null.
-                    dr[rowIndex] = Convert.ToString(dgv.Rows[count].Cells[rowIndex].Value);
+                    dr[columnIndex] = Convert.ToString(dgv.Rows[count].Cells[columnIndex].Value);
                 }
                 dt.Rows.Add(dr);
             }
@@ -1007,15 +1007,15 @@ namespace Inventory.UI
                     {
                         // GetStrLst joins the two requested columns of a row with AppSettings.ch,
                         // so the split yields the d04 sum at index 0 and the d05 sum at index 1.
-                        string[] str = rks[0].ToString().Split(AppSettings.ch);
-                        if (!string.IsNullOrEmpty(str[0]))
+                        string[] sums = rks[0].ToString().Split(AppSettings.ch);
+                        if (!string.IsNullOrEmpty(sums[0]))
                         {
-                            dbhg = AppHelper.StrToDecimal(str[0]);
+                            dbhg = AppHelper.StrToDecimal(sums[0]);
                         }
 
-                        if (!string.IsNullOrEmpty(str[1]))
+                        if (!string.IsNullOrEmpty(sums[1]))
                         {
-                            dlfs = AppHelper.StrToDecimal(str[1]);
+                            dlfs = AppHelper.StrToDecimal(sums[1]);
                         }
                     }
                     dgv["bhg", i].Value = string.Format(AppSettings.XswFmtStr_Sl, dbhg);
@@ -1084,7 +1084,7 @@ namespace Inventory.UI
                 myStream = myDlg.OpenFile();
                 // Encoding.GetEncoding(0) gives the system default ANSI code page, not UTF-8.
                 System.IO.StreamWriter sw = new System.IO.StreamWriter(myStream, System.Text.Encoding.GetEncoding(0));
-                string str = "";
+                string headerLine = "";
                 try
                 {
                     //写标题   
@@ -1094,11 +1094,11 @@ namespace Inventory.UI
                     {
                         if (i > 0)
                         {
-                            str += "\t";
+                            headerLine += "\t";
                         }
-                        str += dgv.Columns[i].HeaderText;
+                        headerLine += dgv.Columns[i].HeaderText;
                     }
-                    sw.WriteLine(str);
+                    sw.WriteLine(headerLine);
 
                     //写内容   
                     int ii = AppSettings.IntZs;
@@ -1240,9 +1240,9 @@ namespace Inventory.UI
                 // The default value follows that layout: five headers, each followed by 1 so all
                 // five columns start visible.
                 zdyMc = "自定义一|1|自定义二|1|自定义三|1|自定义四|1|自定义五|1";
-                ArrayList lst1 = new ArrayList();
-                lst1.Add(string.Format(dbSub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s01='{0}' where i99=1901" : "insert into tb_07 (s01,i99) values ('{0}',1901)", zdyMc));
-                dbSub.ExeSqlNonQuery(lst1);
+                ArrayList sqls = new ArrayList();
+                sqls.Add(string.Format(dbSub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s01='{0}' where i99=1901" : "insert into tb_07 (s01,i99) values ('{0}',1901)", zdyMc));
+                dbSub.ExeSqlNonQuery(sqls);
             }
             string[] zdy = zdyMc.Trim().Split(AppSettings.ch);
 
@@ -1305,25 +1305,24 @@ namespace Inventory.UI
             if (string.IsNullOrEmpty(zdyMc))
             {
                 zdyMc = "自己设置";
-                ArrayList lst1 = new ArrayList();
-                lst1.Add(string.Format(dbSub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s02='{0}' where i99=1901" : "insert into tb_07 (s02,i99) values ('{0}',1901)", zdyMc));
-                dbSub.ExeSqlNonQuery(lst1);
+                ArrayList sqls = new ArrayList();
+                sqls.Add(string.Format(dbSub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s02='{0}' where i99=1901" : "insert into tb_07 (s02,i99) values ('{0}',1901)", zdyMc));
+                dbSub.ExeSqlNonQuery(sqls);
             }
             lbldanzdy1.Text = zdyMc;
             Dgv.Columns["danzdy1"].HeaderText = lbldanzdy1.Text;
 
 
-            DataGridView dgvtmp = Dgv;
-            dgvtmp.Columns["hpz1"].HeaderText = AppSettings.HpZdy1;
-            dgvtmp.Columns["hpz2"].HeaderText = AppSettings.HpZdy2;
-            dgvtmp.Columns["hpz3"].HeaderText = AppSettings.HpZdy3;
-            dgvtmp.Columns["hpz4"].HeaderText = AppHelper.HpZdy4;
-            dgvtmp.Columns["hpz5"].HeaderText = AppHelper.HpZdy5;
-            dgvtmp.Columns["hpz1"].Visible = Convert.ToBoolean(AppHelper.iScd_ShowHpz1);
-            dgvtmp.Columns["hpz2"].Visible = Convert.ToBoolean(AppHelper.iScd_ShowHpz2);
-            dgvtmp.Columns["hpz3"].Visible = Convert.ToBoolean(AppHelper.iScd_ShowHpz3);
-            dgvtmp.Columns["hpz4"].Visible = Convert.ToBoolean(AppHelper.iScd_ShowSzz1);
-            dgvtmp.Columns["hpz5"].Visible = Convert.ToBoolean(AppHelper.iScd_ShowSzz2);
+            Dgv.Columns["hpz1"].HeaderText = AppSettings.HpZdy1;
+            Dgv.Columns["hpz2"].HeaderText = AppSettings.HpZdy2;
+            Dgv.Columns["hpz3"].HeaderText = AppSettings.HpZdy3;
+            Dgv.Columns["hpz4"].HeaderText = AppHelper.HpZdy4;
+            Dgv.Columns["hpz5"].HeaderText = AppHelper.HpZdy5;
+            Dgv.Columns["hpz1"].Visible = Convert.ToBoolean(AppHelper.iScd_ShowHpz1);
+            Dgv.Columns["hpz2"].Visible = Convert.ToBoolean(AppHelper.iScd_ShowHpz2);
+            Dgv.Columns["hpz3"].Visible = Convert.ToBoolean(AppHelper.iScd_ShowHpz3);
+            Dgv.Columns["hpz4"].Visible = Convert.ToBoolean(AppHelper.iScd_ShowSzz1);
+            Dgv.Columns["hpz5"].Visible = Convert.ToBoolean(AppHelper.iScd_ShowSzz2);
 
 
             #endregion
