@@ -16,22 +16,19 @@ namespace Inventory.UI
                 this.openFileDialog.Filter = "*.jpg|*.jpg";
                 if (this.openFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    string str = this.openFileDialog.FileName.ToString();
-                    if (str.Substring(str.Length - 4).ToLower() != ".jpg")
+                    string fileName = this.openFileDialog.FileName;
+                    if (fileName.Substring(fileName.Length - 4).ToLower() != ".jpg")
                     {
-                        str = str + ".jpg";
+                        fileName = fileName + ".jpg";
                     }
-                    if (System.IO.File.Exists(str))
+                    if (System.IO.File.Exists(fileName))
                     {
-                        Image image = Image.FromFile(str);
-                        int num;
-                        int num2;
-                        SizeF physicalDimension = image.PhysicalDimension;
-                        num = Convert.ToInt32(physicalDimension.Width);
-                        num2 = Convert.ToInt32(image.PhysicalDimension.Height);
-                        if ((num != 0x48) || (num2 != 0x27))
+                        Image image = Image.FromFile(fileName);
+                        int width = Convert.ToInt32(image.PhysicalDimension.Width);
+                        int height = Convert.ToInt32(image.PhysicalDimension.Height);
+                        if ((width != 0x48) || (height != 0x27))
                         {
-                            if (MessageBox.Show(string.Format("您选择的LOGO图片大小为：{0}x{1}像素！ 与软件要求的尺寸：72x39像素不一致，为了图片能清晰显示，建议您先对LOGO图片进行处理，再进行设置！\r\n否则，程序会自动将其缩放为：72x39像素的标准尺寸，但是这样很有可能会影响图片的显示效果！\r\n您是否要继续用现在选择的图片进行设置？点[是]继续，点[否]取消！", num, num2), "小贴士", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                            if (MessageBox.Show(string.Format("您选择的LOGO图片大小为：{0}x{1}像素！ 与软件要求的尺寸：72x39像素不一致，为了图片能清晰显示，建议您先对LOGO图片进行处理，再进行设置！\r\n否则，程序会自动将其缩放为：72x39像素的标准尺寸，但是这样很有可能会影响图片的显示效果！\r\n您是否要继续用现在选择的图片进行设置？点[是]继续，点[否]取消！", width, height), "小贴士", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                             {
                                 return;
                             }
@@ -49,7 +46,7 @@ namespace Inventory.UI
                         {
                             System.IO.File.Delete(picName);
                         }
-                        BomListBuilder.SmallPic(str, picName, 0x48, 0x27);
+                        BomListBuilder.SmallPic(fileName, picName, 0x48, 0x27);
                         MessageBox.Show("您的公司LOGO图片设置成功！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     else
