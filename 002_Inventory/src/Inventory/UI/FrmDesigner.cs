@@ -17,10 +17,10 @@ namespace Inventory.UI
         private void FrmDesigner_Load(object sender, EventArgs e)
         {
             this.Text = string.Format("设计 - {0}", rpt.FileName);
-            FastReport.Preview.PreviewControl p = rpt.Preview;
+            FastReport.Preview.PreviewControl savedPreview = rpt.Preview;
             rpt.Preview = pc;
             rpt.ShowPrepared();
-            rpt.Preview = p;
+            rpt.Preview = savedPreview;
         }
     }
 }

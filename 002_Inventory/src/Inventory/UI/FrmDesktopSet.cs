@@ -19,20 +19,20 @@ namespace Inventory.UI
 
         private void FrmDesktopSet_Load(object sender, EventArgs e)
         {
-            string s = "";
+            string saved = "";
             if (File.Exists(dset))
             {
-                string[] str = File.ReadAllLines(dset);
-                if (str.Length > 0 && str[0].Length >= 2) s = AppSettings.ch + BomListBuilder.jiajiemi(str[0], 0) + AppSettings.ch;
+                string[] lines = File.ReadAllLines(dset);
+                if (lines.Length > 0 && lines[0].Length >= 2) saved = AppSettings.ch + BomListBuilder.jiajiemi(lines[0], 0) + AppSettings.ch;
             }
-            for (int i = 0; i < tags.Length; i++) clbTsb.Items.Add(mcs[i], s.Contains(AppSettings.ch + tags[i] + "1" + AppSettings.ch));
+            for (int i = 0; i < tags.Length; i++) clbTsb.Items.Add(mcs[i], saved.Contains(AppSettings.ch + tags[i] + "1" + AppSettings.ch));
         }
 
         private void btSave_Click(object sender, EventArgs e)
         {
-            string[] v = new string[tags.Length];
-            for (int i = 0; i < tags.Length; i++) v[i] = tags[i] + (clbTsb.GetItemChecked(i) ? "1" : "0");
-            File.WriteAllText(dset, BomListBuilder.jiajiemi(string.Join(AppSettings.ch.ToString(), v), 1));
+            string[] items = new string[tags.Length];
+            for (int i = 0; i < tags.Length; i++) items[i] = tags[i] + (clbTsb.GetItemChecked(i) ? "1" : "0");
+            File.WriteAllText(dset, BomListBuilder.jiajiemi(string.Join(AppSettings.ch.ToString(), items), 1));
             DialogResult = DialogResult.OK;
             Close();
         }

@@ -27,34 +27,34 @@ namespace Inventory.UI
         protected override int Import()
         {
             string sql = string.Format("insert into tb_01 ({0},i05,i06,i99) values ({1},0,0,0)", string.Join(",", map.Select(m => m[0])), string.Join(",", map.Select((m, i) => "@p" + i)));
-            List<object[]> l = new List<object[]>();
+            List<object[]> commands = new List<object[]>();
             HashSet<string> bms = new HashSet<string>(StringComparer.OrdinalIgnoreCase), lbs = new HashSet<string>();
-            int n = 0;
+            int imported = 0;
             foreach (DataRow r in dt.Rows)
             {
                 string bm = V(r, "编码");
                 if (bm == "" || !bms.Add(bm) || BomListBuilder.P9Obj("select top 1 id from tb_01 where s01=@p0", bm) != null) { Bad(r, bm == "" ? "编码为空" : "编码 " + bm + " 已存在"); continue; }
-                object[] v = new object[map.Length];
-                for (int i = 0; i < map.Length && v != null; i++)
+                object[] values = new object[map.Length];
+                for (int i = 0; i < map.Length && values != null; i++)
                 {
-                    string s = V(r, map[i].Skip(1).ToArray());
-                    decimal d;
-                    if (map[i][0][0] != 'd') v[i] = s;
-                    else if (Num(s, 0, out d)) v[i] = d;
-                    else { Bad(r, map[i][1] + "不是数字"); v = null; }
+                    string text = V(r, map[i].Skip(1).ToArray());
+                    decimal number;
+                    if (map[i][0][0] != 'd') values[i] = text;
+                    else if (Num(text, 0, out number)) values[i] = number;
+                    else { Bad(r, map[i][1] + "不是数字"); values = null; }
                 }
-                if (v == null) continue;
-                BomListBuilder.P9Add(l, sql, v);
-                if (v[3].ToString() != "" && lbs.Add(v[3].ToString()) && BomListBuilder.P9Obj("select top 1 id from tb_03 where s01=@p0", v[3]) == null)
-                    BomListBuilder.P9Add(l, "insert into tb_03 (s01) values (@p0)", v[3]);
-                n++;
+                if (values == null) continue;
+                BomListBuilder.P9Add(commands, sql, values);
+                if (values[3].ToString() != "" && lbs.Add(values[3].ToString()) && BomListBuilder.P9Obj("select top 1 id from tb_03 where s01=@p0", values[3]) == null)
+                    BomListBuilder.P9Add(commands, "insert into tb_03 (s01) values (@p0)", values[3]);
+                imported++;
             }
-            if (n > 0)
+            if (imported > 0)
             {
-                BomListBuilder.P9Exec(l);
+                BomListBuilder.P9Exec(commands);
                 if (e_sxhp != null) e_sxhp();
             }
-            return n;
+            return imported;
         }
     }
 }

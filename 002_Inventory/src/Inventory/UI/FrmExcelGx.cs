@@ -16,16 +16,16 @@ namespace Inventory.UI
 
         protected override int Import()
         {
-            ArrayList l = new ArrayList();
+            ArrayList gxlst = new ArrayList();
             foreach (DataRow r in dt.Rows)
             {
                 string mc = V(r, "工序");
                 decimal dj;
                 if (mc == "" || !Num(V(r, "工价", "单价"), 0, out dj)) { Bad(r, mc == "" ? "工序名称为空" : "工价不是数字"); continue; }
-                l.Add(string.Join(AppCore.AppSettings.ch.ToString(), mc, dj, V(r, "备注")));
+                gxlst.Add(string.Join(AppCore.AppSettings.ch.ToString(), mc, dj, V(r, "备注")));
             }
-            if (l.Count > 0 && e_return_gxlst != null) e_return_gxlst(l);
-            return l.Count;
+            if (gxlst.Count > 0 && e_return_gxlst != null) e_return_gxlst(gxlst);
+            return gxlst.Count;
         }
     }
 }

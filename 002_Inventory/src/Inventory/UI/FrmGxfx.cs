@@ -25,11 +25,11 @@ namespace Inventory.UI
             foreach (string c in new string[] { "ywc", "wwc", "jjgz" }) dt.Columns.Add(c, typeof(decimal));
             foreach (DataRow r in dt.Rows)
             {
-                string w = string.Format("i01={0} and s07='{1}'", r["i01"], r["gx"].ToString().Replace("'", "''"));
-                decimal ywc = BomListBuilder.StrToDecimal(wc.Compute("sum(d01)", w));
+                string filter = string.Format("i01={0} and s07='{1}'", r["i01"], r["gx"].ToString().Replace("'", "''"));
+                decimal ywc = BomListBuilder.StrToDecimal(wc.Compute("sum(d01)", filter));
                 r["ywc"] = ywc;
                 r["wwc"] = BomListBuilder.StrToDecimal(r["jhsl"]) - ywc;
-                r["jjgz"] = BomListBuilder.StrToDecimal(wc.Compute("sum(d03)", w));
+                r["jjgz"] = BomListBuilder.StrToDecimal(wc.Compute("sum(d03)", filter));
             }
             Dgv.DataSource = dt;
             lbl1.Text = string.Format("生产单【{0}】共 {1} 道工序", dh, dt.Rows.Count);

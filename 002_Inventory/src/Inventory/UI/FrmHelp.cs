@@ -15,8 +15,8 @@ namespace Inventory.UI
 
         private void FrmHelp_Load(object sender, EventArgs e)
         {
-            string f = AppSettings.AppPath + "help.txt";
-            txtHelp.Text = File.Exists(f) ? File.ReadAllText(f) : "1.先在【基础数据】中录入供应商、客户、货品资料。\r\n2.进货时开【入库单】，出货时开【出库单】，审核后计入库存。\r\n3.【统计报表】中查询库存与进出存情况。";
+            string helpFile = AppSettings.AppPath + "help.txt";
+            txtHelp.Text = File.Exists(helpFile) ? File.ReadAllText(helpFile) : "1.先在【基础数据】中录入供应商、客户、货品资料。\r\n2.进货时开【入库单】，出货时开【出库单】，审核后计入库存。\r\n3.【统计报表】中查询库存与进出存情况。";
         }
 
         private void btClose_Click(object sender, EventArgs e)

@@ -23,15 +23,15 @@ namespace Inventory.UI
 
         private void btSearch_Click(object sender, EventArgs e)
         {
-            string k1 = dtFrom.Value.ToString("ByyyyMMdd"), k2 = dtTo.Value.ToString("ByyyyMMdd"), kw = "%" + cmbSearch.Text.Trim() + "%";
-            string v = " from tb_05b b where b.i02=@p0 and b.i99=0 and b.i05=1";
+            string fromKey = dtFrom.Value.ToString("ByyyyMMdd"), toKey = dtTo.Value.ToString("ByyyyMMdd"), kw = "%" + cmbSearch.Text.Trim() + "%";
+            string fromLines = " from tb_05b b where b.i02=@p0 and b.i99=0 and b.i05=1";
             Dgv.Rows.Clear();
-            foreach (DataRow h in BomListBuilder.P9Dt("select id,s01,s02,s03,s05 from tb_01 where i99=0 and (s01 like @p0 or s02 like @p0 or s03 like @p0) and id in (select i02 from tb_05b where i99=0 and i05=1 and left(st,9)<=@p1) order by s01", kw, k2).Rows)
+            foreach (DataRow h in BomListBuilder.P9Dt("select id,s01,s02,s03,s05 from tb_01 where i99=0 and (s01 like @p0 or s02 like @p0 or s03 like @p0) and id in (select i02 from tb_05b where i99=0 and i05=1 and left(st,9)<=@p1) order by s01", kw, toKey).Rows)
             {
                 int id = Convert.ToInt32(h["id"]);
-                decimal sl = BomListBuilder.P9Dec("select sum(b.d01)" + v + " and left(b.st,9)<@p1", id, k1), je = BomListBuilder.P9Dec("select sum(b.d03)" + v + " and left(b.st,9)<@p1", id, k1);
+                decimal sl = BomListBuilder.P9Dec("select sum(b.d01)" + fromLines + " and left(b.st,9)<@p1", id, fromKey), je = BomListBuilder.P9Dec("select sum(b.d03)" + fromLines + " and left(b.st,9)<@p1", id, fromKey);
                 AddRow(h, "", "期初", "", "", 0, 0, 0, 0, sl, je);
-                foreach (DataRow r in BomListBuilder.P9Dt("select a.dt01,a.s01,a.s20,a.s03,b.st,b.d01,b.d03" + v.Replace("where", ",tb_05 a where b.s01=a.s01 and") + " and left(b.st,9)>=@p1 and left(b.st,9)<=@p2 order by b.st", id, k1, k2).Rows)
+                foreach (DataRow r in BomListBuilder.P9Dt("select a.dt01,a.s01,a.s20,a.s03,b.st,b.d01,b.d03" + fromLines.Replace("where", ",tb_05 a where b.s01=a.s01 and") + " and left(b.st,9)>=@p1 and left(b.st,9)<=@p2 order by b.st", id, fromKey, toKey).Rows)
                 {
                     decimal d01 = Convert.ToDecimal(r["d01"]), d03 = Convert.ToDecimal(r["d03"]);
                     bool rk = r["st"].ToString().EndsWith("1");
@@ -44,8 +44,8 @@ namespace Inventory.UI
 
         private void AddRow(DataRow h, string rq, string dh, string djlx, string xgdw, decimal rsl, decimal rje, decimal csl, decimal cje, decimal jcsl, decimal jcje)
         {
-            string s = AppSettings.XswFmtStr_Sl, j = AppSettings.XswFmtStr_Je;
-            Dgv.Rows.Add(rq, dh, djlx, xgdw, h["s01"], h["s02"], h["s03"], h["s05"], string.Format(s, rsl), string.Format(j, rje), string.Format(s, csl), string.Format(j, cje), string.Format(s, jcsl), string.Format(j, jcje));
+            string slFmt = AppSettings.XswFmtStr_Sl, jeFmt = AppSettings.XswFmtStr_Je;
+            Dgv.Rows.Add(rq, dh, djlx, xgdw, h["s01"], h["s02"], h["s03"], h["s05"], string.Format(slFmt, rsl), string.Format(jeFmt, rje), string.Format(slFmt, csl), string.Format(jeFmt, cje), string.Format(slFmt, jcsl), string.Format(jeFmt, jcje));
         }
 
         private void tsbPrint01_Click(object sender, EventArgs e)

@@ -29,7 +29,7 @@ namespace Inventory.UI
             dgv.Visible = false;
             int cnt = 0;
             // Keeps the original title so the progress counter can be removed once loading ends.
-            string str = frm.Text;
+            string title = frm.Text;
             // CnDbType 0 reads through OleDb and 1 through SqlClient; any other value leaves the
             // grid empty.
             if(AppSettings.CnDbType==MiNiPb.DataModel.DbType.Access)
@@ -48,7 +48,7 @@ namespace Inventory.UI
                     cell = new DataGridViewTextBoxCell(); cell.Value = m_reader["bz"].ToString(); row.Cells.Add(cell);
                     dgv.Rows.Add(row);
                      cnt++;
-                    frm.Text =string.Format( "{0}-正在生成数据，请稍等【{1}】",str,cnt.ToString());
+                    frm.Text =string.Format( "{0}-正在生成数据，请稍等【{1}】",title,cnt.ToString());
                     // Pumps messages so the title counter repaints during a long load; clicks on
                     // the form can also be handled while rows are still being added.
                     Application.DoEvents(); 
@@ -68,12 +68,12 @@ namespace Inventory.UI
                     cell = new DataGridViewTextBoxCell(); cell.Value = m_reader["bz"].ToString(); row.Cells.Add(cell);
                     dgv.Rows.Add(row);
                     cnt++;
-                    frm.Text = string.Format("{0}-正在生成数据，请稍等【{1}】", str, cnt.ToString());
+                    frm.Text = string.Format("{0}-正在生成数据，请稍等【{1}】", title, cnt.ToString());
                     Application.DoEvents();
                 }
             } 
             dgv.Visible = true;
-            frm.Text = str;
+            frm.Text = title;
             GC.Collect();
         }
 
@@ -82,9 +82,9 @@ namespace Inventory.UI
             DateTime now = DateTime.Now;
             // Moves back to day 1 of the current month, e.g. the 17th minus 16 days gives the 1st,
             // keeping the time of day.
-            DateTime First = now.AddDays(-1 * now.Day + 1);
+            DateTime firstDay = now.AddDays(-1 * now.Day + 1);
 
-            this.dtFrom.Value = First;
+            this.dtFrom.Value = firstDay;
             this.dtTo.Value = now;
 
             // Index 1 is 包含, so the three text filters start out as contains matches.

@@ -25,8 +25,8 @@ namespace Inventory.UI
         private void btSearch_Click(object sender, EventArgs e)
         {
             bool hp = cmbFz.SelectedIndex == 0;
-            string g = hp ? "t.s01,t.s02,t.s03,t.s05" : "a.s03";
-            DataTable dt = BomListBuilder.P9Dt("select " + g + ",sum(b.d07) as sl,sum(b.d09) as xsje,sum(-b.d03) as cbje from tb_05b b,tb_05 a,tb_01 t where b.s01=a.s01 and t.id=b.i02 and b.i09=0 and b.i05=1 and b.i99=0 and b.s01<>'-1' and left(b.st,9) between @p0 and @p1 group by " + g + " order by " + g,
+            string groupBy = hp ? "t.s01,t.s02,t.s03,t.s05" : "a.s03";
+            DataTable dt = BomListBuilder.P9Dt("select " + groupBy + ",sum(b.d07) as sl,sum(b.d09) as xsje,sum(-b.d03) as cbje from tb_05b b,tb_05 a,tb_01 t where b.s01=a.s01 and t.id=b.i02 and b.i09=0 and b.i05=1 and b.i99=0 and b.s01<>'-1' and left(b.st,9) between @p0 and @p1 group by " + groupBy + " order by " + groupBy,
                 "B" + dtFrom.Value.ToString("yyyyMMdd"), "B" + dtTo.Value.ToString("yyyyMMdd"));
             Dgv.Rows.Clear();
             Dgv.Columns.Clear();
@@ -36,13 +36,13 @@ namespace Inventory.UI
             foreach (DataRow r in dt.Rows)
             {
                 decimal xs = F.StrToDecimal(r["xsje"]), cb = F.StrToDecimal(r["cbje"]);
-                object[] v = hp ? new object[] { r[0], r[1], r[2], r[3] } : new object[] { r[0] };
-                int i = Dgv.Rows.Add(v);
-                Dgv["sl", i].Value = string.Format(AppCore.AppSettings.XswFmtStr_Sl, F.StrToDecimal(r["sl"]));
-                Dgv["xsje", i].Value = string.Format(fj, xs);
-                Dgv["cbje", i].Value = string.Format(fj, cb);
-                Dgv["lr", i].Value = string.Format(fj, xs - cb);
-                Dgv["lrl", i].Value = xs == 0 ? "" : string.Format("{0:#0.00}", (xs - cb) * 100 / xs);
+                object[] keys = hp ? new object[] { r[0], r[1], r[2], r[3] } : new object[] { r[0] };
+                int rowIndex = Dgv.Rows.Add(keys);
+                Dgv["sl", rowIndex].Value = string.Format(AppCore.AppSettings.XswFmtStr_Sl, F.StrToDecimal(r["sl"]));
+                Dgv["xsje", rowIndex].Value = string.Format(fj, xs);
+                Dgv["cbje", rowIndex].Value = string.Format(fj, cb);
+                Dgv["lr", rowIndex].Value = string.Format(fj, xs - cb);
+                Dgv["lrl", rowIndex].Value = xs == 0 ? "" : string.Format("{0:#0.00}", (xs - cb) * 100 / xs);
             }
         }
 

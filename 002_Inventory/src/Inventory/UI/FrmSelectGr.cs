@@ -46,37 +46,37 @@ namespace Inventory.UI
             dgv.Visible = false;
             // The title is saved so the progress text can be written over it and restored at the
             // end.
-            string mm = frm.Text;
-            int k = 0;
+            string title = frm.Text;
+            int rowCount = 0;
             //如果是单机版使用以下代码：
             if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 OleDbDataReader dr = Sub.GetOleDbReader(sqlstr);
                 while (dr.Read())
                 {
-                    DataGridViewRow dr1 = new DataGridViewRow();
+                    DataGridViewRow row = new DataGridViewRow();
                     DataGridViewCell dc;
                     //姓名
                     dc = new DataGridViewTextBoxCell();
                     dc.Value = dr["grmc"].ToString();
                     // The Tag keeps the name alongside the displayed value.
-                    dc.Tag = dc.Value; dr1.Cells.Add(dc);
+                    dc.Tag = dc.Value; row.Cells.Add(dc);
                     //所在班组
                     dc = new DataGridViewTextBoxCell();
                     dc.Value = dr["szbz"].ToString();
-                    dr1.Cells.Add(dc);
+                    row.Cells.Add(dc);
                     //备注
                     dc = new DataGridViewTextBoxCell();
                     dc.Value = dr["bz"].ToString();
-                    dr1.Cells.Add(dc);
+                    row.Cells.Add(dc);
                     //写按钮
                     dc = new DataGridViewButtonCell();
                     dc.Value = "添加";
-                    dr1.Cells.Add(dc);
-                    dgv.Rows.Add(dr1);
-                    k++;
+                    row.Cells.Add(dc);
+                    dgv.Rows.Add(row);
+                    rowCount++;
                     // The title shows the running count, e.g. the 3rd row gives "<title>-…【3】".
-                    frm.Text = string.Format("{0}-正在生成数据，请稍等【{1}】", mm, k.ToString());
+                    frm.Text = string.Format("{0}-正在生成数据，请稍等【{1}】", title, rowCount.ToString());
                     // This lets the title update repaint between rows.
                     Application.DoEvents();
                 }
@@ -87,23 +87,23 @@ namespace Inventory.UI
                 System.Data.SqlClient.SqlDataReader dr = Sub.GetSqlReader(sqlstr);
                 while (dr.Read())
                 {
-                    DataGridViewRow dr1 = new DataGridViewRow();
+                    DataGridViewRow row = new DataGridViewRow();
                     DataGridViewCell dc;
                     dc = new DataGridViewTextBoxCell();
                     dc.Value = dr["grmc"].ToString();
-                    dc.Tag = dc.Value; dr1.Cells.Add(dc);
+                    dc.Tag = dc.Value; row.Cells.Add(dc);
                     dc = new DataGridViewTextBoxCell();
                     dc.Value = dr["szbz"].ToString();
-                    dr1.Cells.Add(dc);
+                    row.Cells.Add(dc);
                     dc = new DataGridViewTextBoxCell();
                     dc.Value = dr["bz"].ToString();
-                    dr1.Cells.Add(dc);
+                    row.Cells.Add(dc);
                     dc = new DataGridViewButtonCell();
                     dc.Value = "添加";
-                    dr1.Cells.Add(dc);
-                    dgv.Rows.Add(dr1);
-                    k++;
-                    frm.Text = string.Format("{0}-正在生成数据，请稍等【{1}】", mm, k.ToString());
+                    row.Cells.Add(dc);
+                    dgv.Rows.Add(row);
+                    rowCount++;
+                    frm.Text = string.Format("{0}-正在生成数据，请稍等【{1}】", title, rowCount.ToString());
                     Application.DoEvents();
                 }
                 dr.Close();
@@ -114,7 +114,7 @@ namespace Inventory.UI
                 lbl1.Text = string.Format("{0}", dgv.Rows.Count.ToString());
             }
             dgv.Visible = true;
-            frm.Text = mm;
+            frm.Text = title;
             GC.Collect();
         }
 
@@ -138,11 +138,11 @@ namespace Inventory.UI
         private void DgvHP_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             DataGridView dgv = Dgv;
-            // Only the name goes back. s1 is read but not sent.
-            string s0 = dgv["ygxm", dgv.CurrentRow.Index].Value.ToString();
-            string s1 = dgv["bz", dgv.CurrentRow.Index].Value.ToString();
+            // Only the name goes back. The remark is read but not sent.
+            string name = dgv["ygxm", dgv.CurrentRow.Index].Value.ToString();
+            string remark = dgv["bz", dgv.CurrentRow.Index].Value.ToString();
             ArrayList rec = new ArrayList();
-            rec.Add(s0);
+            rec.Add(name);
             // The caller receives a one-element list holding the name. The dialog closes right
             // after.
             MyEvnt(rec);

@@ -50,7 +50,7 @@ namespace Inventory.UI
         {
             if (dt == null) return;
             Dgv.EndEdit();
-            List<object[]> l = new List<object[]>();
+            List<object[]> commands = new List<object[]>();
             string st = "B" + dtRq.Value.ToString("yyyyMMdd") + DateTime.Now.ToString("HHmmssfff");
             for (int i = 0; i < dt.Rows.Count; i++)
             {
@@ -69,15 +69,15 @@ namespace Inventory.UI
                     MessageBox.Show(string.Format("第{0}行【{1}】的完成数量大于计划数量，不能保存！", i + 1, r["gx"]), "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                BomListBuilder.P9Add(l, "insert into tb_55d (st,s10,i01,s07,s05,d01,d02,d03,d04,d05,s09,s06,dt01) values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,0,@p9,@p10,@p11)",
+                BomListBuilder.P9Add(commands, "insert into tb_55d (st,s10,i01,s07,s05,d01,d02,d03,d04,d05,s09,s06,dt01) values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,0,@p9,@p10,@p11)",
                     st + i.ToString("0000"), cmbScdh.Text, r["id"], r["gx"], sgr, sl, dj, Math.Round(sl * dj, AppSettings.XswJe, MidpointRounding.AwayFromZero), bhg, r["bz"].ToString(), AppSettings.CurrentOperator.Name, dtRq.Value.Date);
             }
-            if (l.Count == 0)
+            if (commands.Count == 0)
             {
                 MessageBox.Show("请先输入工人的完成数量！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            BomListBuilder.P9Exec(l);
+            BomListBuilder.P9Exec(commands);
             MessageBox.Show("保存成功！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Information);
             ShowGx();
         }

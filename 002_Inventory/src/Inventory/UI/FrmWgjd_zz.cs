@@ -26,16 +26,16 @@ namespace Inventory.UI
                 + " from tb_65,tb_65b,tb_01 where tb_65.i99=0 and tb_65.s01 like 'ZZ%' and tb_65.s08<>'-' and tb_65b.s10=tb_65.s01 and tb_65b.i99=0 and tb_01.id=tb_65b.i01 and tb_65.dt01 between @p0 and @p1"
                 + (chkNoJd.Checked ? " and tb_65.s11='-'" : "") + (cmbScbm.Text.Trim() != "" ? " and tb_65.s04=@p2" : "") + " order by tb_65.dt01 desc,tb_65.s01";
             DataTable dt = BomListBuilder.P9Dt(sql, dtFrom.Value.Date, dtTo.Value.Date.AddDays(1).AddSeconds(-1), cmbScbm.Text.Trim());
-            DataTable r = new DataTable();
-            foreach (string c in new[] { "dh", "xdrq", "yjwcrq", "ddkh", "scbm", "bm", "pm", "gg", "dw", "sl", "ysl", "wsl", "wcl", "jdr" }) r.Columns.Add(c);
-            foreach (DataRow d in dt.Rows)
+            DataTable progress = new DataTable();
+            foreach (string c in new[] { "dh", "xdrq", "yjwcrq", "ddkh", "scbm", "bm", "pm", "gg", "dw", "sl", "ysl", "wsl", "wcl", "jdr" }) progress.Columns.Add(c);
+            foreach (DataRow row in dt.Rows)
             {
-                decimal sl = BomListBuilder.StrToDecimal(d["sl"]), ysl = BomListBuilder.GetRksByScd(d["dh"].ToString(), Convert.ToInt32(d["id"]), "");
-                r.Rows.Add(d["dh"], Convert.ToDateTime(d["xdrq"]).ToString("yyyy-MM-dd"), Convert.ToDateTime(d["yjwcrq"]).ToString("yyyy-MM-dd"), d["ddkh"], d["scbm"], d["bm"], d["pm"], d["gg"], d["dw"],
+                decimal sl = BomListBuilder.StrToDecimal(row["sl"]), ysl = BomListBuilder.GetRksByScd(row["dh"].ToString(), Convert.ToInt32(row["id"]), "");
+                progress.Rows.Add(row["dh"], Convert.ToDateTime(row["xdrq"]).ToString("yyyy-MM-dd"), Convert.ToDateTime(row["yjwcrq"]).ToString("yyyy-MM-dd"), row["ddkh"], row["scbm"], row["bm"], row["pm"], row["gg"], row["dw"],
                     string.Format(AppCore.AppSettings.XswFmtStr_Sl, sl), string.Format(AppCore.AppSettings.XswFmtStr_Sl, ysl), string.Format(AppCore.AppSettings.XswFmtStr_Sl, sl - ysl),
-                    sl == 0 ? "0" : Math.Round(ysl * 100 / sl, 2).ToString("0.##"), d["jdr"]);
+                    sl == 0 ? "0" : Math.Round(ysl * 100 / sl, 2).ToString("0.##"), row["jdr"]);
             }
-            Dgv.DataSource = r;
+            Dgv.DataSource = progress;
         }
 
         private void btDc_Click(object sender, EventArgs e)

@@ -16,8 +16,8 @@ namespace Inventory.UI
 
         private void FrmWx_Load(object sender, EventArgs e)
         {
-            string f = AppSettings.AppPath + "wx.jpg";
-            if (File.Exists(f)) picWx.Image = Image.FromFile(f);
+            string picFile = AppSettings.AppPath + "wx.jpg";
+            if (File.Exists(picFile)) picWx.Image = Image.FromFile(picFile);
             lblTel.Text = AppSettings.MyTel;
         }
     }

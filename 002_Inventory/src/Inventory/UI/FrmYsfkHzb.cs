@@ -32,18 +32,18 @@ namespace Inventory.UI
         {
             Dgv.Rows.Clear();
             string dw = cmbXgdw.Text.Trim();
-            SortedDictionary<string, decimal[]> h = new SortedDictionary<string, decimal[]>();
-            foreach (DataRow d in FrmYsfkMxb.Moves(lx, dtTo.Value).Rows)
+            SortedDictionary<string, decimal[]> totals = new SortedDictionary<string, decimal[]>();
+            foreach (DataRow row in FrmYsfkMxb.Moves(lx, dtTo.Value).Rows)
             {
-                string k = d["xgdw"].ToString();
-                if (dw != "" && k != dw) continue;
-                if (!h.ContainsKey(k)) h[k] = new decimal[3];
-                if ((DateTime)d["rq"] < dtFrom.Value.Date) h[k][0] += (decimal)d["ys"] - (decimal)d["ss"];
-                else { h[k][1] += (decimal)d["ys"]; h[k][2] += (decimal)d["ss"]; }
+                string unit = row["xgdw"].ToString();
+                if (dw != "" && unit != dw) continue;
+                if (!totals.ContainsKey(unit)) totals[unit] = new decimal[3];
+                if ((DateTime)row["rq"] < dtFrom.Value.Date) totals[unit][0] += (decimal)row["ys"] - (decimal)row["ss"];
+                else { totals[unit][1] += (decimal)row["ys"]; totals[unit][2] += (decimal)row["ss"]; }
             }
-            string f = AppCore.AppSettings.XswFmtStr_Je;
-            foreach (KeyValuePair<string, decimal[]> p in h)
-                Dgv.Rows.Add(p.Key, string.Format(f, p.Value[0]), string.Format(f, p.Value[1]), string.Format(f, p.Value[2]), string.Format(f, p.Value[0] + p.Value[1] - p.Value[2]));
+            string jeFmt = AppCore.AppSettings.XswFmtStr_Je;
+            foreach (KeyValuePair<string, decimal[]> entry in totals)
+                Dgv.Rows.Add(entry.Key, string.Format(jeFmt, entry.Value[0]), string.Format(jeFmt, entry.Value[1]), string.Format(jeFmt, entry.Value[2]), string.Format(jeFmt, entry.Value[0] + entry.Value[1] - entry.Value[2]));
         }
 
         private void tsbDC_Click(object sender, EventArgs e)

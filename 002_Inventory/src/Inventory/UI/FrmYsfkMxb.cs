@@ -24,20 +24,20 @@ namespace Inventory.UI
         /// <summary>截至 dt 的往来：rq,djhm,xgdw,zy,ys,ss，按日期排序</summary>
         internal static DataTable Moves(int lx, DateTime dt)
         {
-            DataTable t = BomListBuilder.P9Dt("select left(st,9) as st,s01 as djhm,s03 as xgdw,s20 as zy,d07 as ys,d02 as ss from tb_05 where i99=0 and s05<>'-' and s01<>'-1' and i09=@p0 and left(st,9)<=@p1",
+            DataTable docs = BomListBuilder.P9Dt("select left(st,9) as st,s01 as djhm,s03 as xgdw,s20 as zy,d07 as ys,d02 as ss from tb_05 where i99=0 and s05<>'-' and s01<>'-1' and i09=@p0 and left(st,9)<=@p1",
                 lx == 0 ? 0 : 1, "B" + dt.ToString("yyyyMMdd"));
-            DataTable r = new DataTable();
-            r.Columns.Add("rq", typeof(DateTime)); r.Columns.Add("djhm"); r.Columns.Add("xgdw"); r.Columns.Add("zy");
-            r.Columns.Add("ys", typeof(decimal)); r.Columns.Add("ss", typeof(decimal));
-            foreach (DataRow d in BomListBuilder.P9Dt("select s01,d01 from tb_02 where i01=@p0 and d01<>0", lx).Rows)
-                r.Rows.Add(DateTime.MinValue, "", d["s01"], "期初款", F.StrToDecimal(d["d01"]), 0m);
-            foreach (DataRow d in t.Rows)
-                r.Rows.Add(DateTime.ParseExact(d["st"].ToString().Substring(1, 8), "yyyyMMdd", null), d["djhm"], d["xgdw"], d["zy"], F.StrToDecimal(d["ys"]), F.StrToDecimal(d["ss"]));
-            foreach (DataRow d in BomListBuilder.P9Dt("select fsrq,szbm,xgry,szfl,srje,zcje from plist where szlx=@p0 and fsrq<=@p1 and xgry in (select s01 from tb_02 where i01=@p2)",
+            DataTable moves = new DataTable();
+            moves.Columns.Add("rq", typeof(DateTime)); moves.Columns.Add("djhm"); moves.Columns.Add("xgdw"); moves.Columns.Add("zy");
+            moves.Columns.Add("ys", typeof(decimal)); moves.Columns.Add("ss", typeof(decimal));
+            foreach (DataRow row in BomListBuilder.P9Dt("select s01,d01 from tb_02 where i01=@p0 and d01<>0", lx).Rows)
+                moves.Rows.Add(DateTime.MinValue, "", row["s01"], "期初款", F.StrToDecimal(row["d01"]), 0m);
+            foreach (DataRow row in docs.Rows)
+                moves.Rows.Add(DateTime.ParseExact(row["st"].ToString().Substring(1, 8), "yyyyMMdd", null), row["djhm"], row["xgdw"], row["zy"], F.StrToDecimal(row["ys"]), F.StrToDecimal(row["ss"]));
+            foreach (DataRow row in BomListBuilder.P9Dt("select fsrq,szbm,xgry,szfl,srje,zcje from plist where szlx=@p0 and fsrq<=@p1 and xgry in (select s01 from tb_02 where i01=@p2)",
                 lx == 0 ? "收入" : "支出", dt.Date.AddDays(1).AddSeconds(-1), lx).Rows)
-                r.Rows.Add(Convert.ToDateTime(d["fsrq"]).Date, d["szbm"], d["xgry"], d["szfl"], 0m, F.StrToDecimal(d[lx == 0 ? "srje" : "zcje"]));
-            r.DefaultView.Sort = "rq,djhm";
-            return r.DefaultView.ToTable();
+                moves.Rows.Add(Convert.ToDateTime(row["fsrq"]).Date, row["szbm"], row["xgry"], row["szfl"], 0m, F.StrToDecimal(row[lx == 0 ? "srje" : "zcje"]));
+            moves.DefaultView.Sort = "rq,djhm";
+            return moves.DefaultView.ToTable();
         }
 
         private void FrmYsfkMxb_Load(object sender, EventArgs e)
@@ -53,14 +53,14 @@ namespace Inventory.UI
             Dgv.Rows.Clear();
             decimal ye = 0;
             string dw = cmbXgdw.Text.Trim();
-            foreach (DataRow d in Moves(lx, dtTo.Value).Rows)
+            foreach (DataRow row in Moves(lx, dtTo.Value).Rows)
             {
-                if (dw != "" && d["xgdw"].ToString() != dw) continue;
-                decimal je = (decimal)d["ys"] - (decimal)d["ss"];
+                if (dw != "" && row["xgdw"].ToString() != dw) continue;
+                decimal je = (decimal)row["ys"] - (decimal)row["ss"];
                 ye += je;
-                if ((DateTime)d["rq"] < dtFrom.Value.Date) continue;
+                if ((DateTime)row["rq"] < dtFrom.Value.Date) continue;
                 if (Dgv.Rows.Count == 0) Dgv.Rows.Add("", "", dw, "上期结余", "", "", string.Format(AppCore.AppSettings.XswFmtStr_Je, ye - je));
-                Dgv.Rows.Add(((DateTime)d["rq"]).ToString("yyyy-MM-dd"), d["djhm"], d["xgdw"], d["zy"], string.Format(AppCore.AppSettings.XswFmtStr_Je, d["ys"]), string.Format(AppCore.AppSettings.XswFmtStr_Je, d["ss"]), string.Format(AppCore.AppSettings.XswFmtStr_Je, ye));
+                Dgv.Rows.Add(((DateTime)row["rq"]).ToString("yyyy-MM-dd"), row["djhm"], row["xgdw"], row["zy"], string.Format(AppCore.AppSettings.XswFmtStr_Je, row["ys"]), string.Format(AppCore.AppSettings.XswFmtStr_Je, row["ss"]), string.Format(AppCore.AppSettings.XswFmtStr_Je, ye));
             }
             if (Dgv.Rows.Count == 0) Dgv.Rows.Add("", "", dw, "上期结余", "", "", string.Format(AppCore.AppSettings.XswFmtStr_Je, ye));
         }

@@ -39,9 +39,9 @@ namespace Inventory.UI
             string dir = txtDir.Text.Trim().Length > 0 ? txtDir.Text.Trim() : AppSettings.AppPath + "dbbak";
             Directory.CreateDirectory(dir);
             Sub.CloseDb();
-            string f = Path.Combine(dir, string.Format("{0}_bak_{1}.7j3", AppSettings.zbMc, DateTime.Now.ToString("yyyyMMddHHmmss")));
-            File.Copy(AppSettings.zbPath, f, true);
-            lblMsg.Text = "备份成功：" + f;
+            string backupFile = Path.Combine(dir, string.Format("{0}_bak_{1}.7j3", AppSettings.zbMc, DateTime.Now.ToString("yyyyMMddHHmmss")));
+            File.Copy(AppSettings.zbPath, backupFile, true);
+            lblMsg.Text = "备份成功：" + backupFile;
         }
 
         private void btHf_Click(object sender, EventArgs e)

@@ -16,9 +16,9 @@ namespace Inventory.UI
         {
             InitializeComponent();
             lx = _lx;
-            string[] t = { "数据刷新", "数据库压缩", "数据清除" };
+            string[] titles = { "数据刷新", "数据库压缩", "数据清除" };
             string[] sm = { "按全部已审核的出入库单明细，重新计算每种货品的库存数量、单价与金额。", "压缩整理账本数据库文件。", "清除账本中的全部单据（出入库单、订单、生产单、采购单等），货品、相关单位等基础资料保留。此操作不可恢复！" };
-            Text = t[lx];
+            Text = titles[lx];
             lblSm.Text = sm[lx];
         }
 
