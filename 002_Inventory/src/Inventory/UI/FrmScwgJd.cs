@@ -1125,7 +1125,7 @@ namespace Inventory.UI
                             {
                                 // A null cell adds nothing, so the tab still keeps later values in
                                 // their columns.
-                                tempStr += (string)null;
+                                tempStr += null;
                             }
                             else
                             {
@@ -2110,9 +2110,8 @@ namespace Inventory.UI
                 return;
             }
 
-            DataGridView dgv = Dgv;
             // Uses the same export right i06 as the file export.
-            AppHelper.CreateYunRpt(dgv, "产成品生产完工入库情况跟踪");
+            AppHelper.CreateYunRpt(Dgv, "产成品生产完工入库情况跟踪");
         }
 
         private void timer1_Tick(object sender, EventArgs e)
