@@ -113,14 +113,14 @@ namespace Inventory.UI
         //有 key 行则更新，没有则插入
         static void Put(List<KeyValuePair<string, object[]>> lst, string key, string cols, params object[] vals)
         {
-            string[] c = cols.Split(',');
-            string[] set = new string[c.Length], par = new string[c.Length];
-            for (int i = 0; i < c.Length; i++) { par[i] = "@p" + i; set[i] = c[i] + "=" + par[i]; }
-            string[] k = key.Split('=');
+            string[] columns = cols.Split(',');
+            string[] set = new string[columns.Length], par = new string[columns.Length];
+            for (int i = 0; i < columns.Length; i++) { par[i] = "@p" + i; set[i] = columns[i] + "=" + par[i]; }
+            string[] keyParts = key.Split('=');
             if (BomListBuilder.GetDtByParam("select id from tb_07 where " + key).Rows.Count > 0)
                 lst.Add(new KeyValuePair<string, object[]>(string.Format("update tb_07 set {0} where {1}", string.Join(",", set), key), vals));
             else
-                lst.Add(new KeyValuePair<string, object[]>(string.Format("insert into tb_07 ({0},{1}) values ({2},{3})", cols, k[0], string.Join(",", par), k[1]), vals));
+                lst.Add(new KeyValuePair<string, object[]>(string.Format("insert into tb_07 ({0},{1}) values ({2},{3})", cols, keyParts[0], string.Join(",", par), keyParts[1]), vals));
         }
 
         private void label9_Click(object sender, EventArgs e)

@@ -68,19 +68,19 @@ namespace Inventory.UI
                 return;
             }
             List<KeyValuePair<string, object[]>> lst = new List<KeyValuePair<string, object[]>>();
-            object[] p = { txtMc.Text.Trim(), txtPwd.Text, chkNoSeeCbj.Checked ? 1 : 0, chkNoSeeXsj.Checked ? 1 : 0, chkNoSeeOtherYwy.Checked ? 1 : 0, bm };
+            object[] values = { txtMc.Text.Trim(), txtPwd.Text, chkNoSeeCbj.Checked ? 1 : 0, chkNoSeeXsj.Checked ? 1 : 0, chkNoSeeOtherYwy.Checked ? 1 : 0, bm };
             if (BomListBuilder.GetDtByParam("select id from tb_06 where s04=@p0", bm).Rows.Count > 0)
-                lst.Add(new KeyValuePair<string, object[]>("update tb_06 set s01=@p0,s02=@p1,i01=@p2,i03=@p3,i04=@p4 where s04=@p5", p));
+                lst.Add(new KeyValuePair<string, object[]>("update tb_06 set s01=@p0,s02=@p1,i01=@p2,i03=@p3,i04=@p4 where s04=@p5", values));
             else
-                lst.Add(new KeyValuePair<string, object[]>("insert into tb_06 (s01,s02,i01,i03,i04,s04) values (@p0,@p1,@p2,@p3,@p4,@p5)", p));
+                lst.Add(new KeyValuePair<string, object[]>("insert into tb_06 (s01,s02,i01,i03,i04,s04) values (@p0,@p1,@p2,@p3,@p4,@p5)", values));
             lst.Add(new KeyValuePair<string, object[]>("delete from tb_06b where s04=@p0", new object[] { bm }));
             foreach (DataGridViewRow row in dgvQx.Rows)
             {
-                object[] q = new object[13];
-                q[0] = bm;
-                q[1] = row.Cells[0].Value;
-                for (int c = 1; c <= 11; c++) q[c + 1] = Convert.ToBoolean(row.Cells[c + 1].Value ?? false) ? 1 : 0;
-                lst.Add(new KeyValuePair<string, object[]>("insert into tb_06b (s04,i00,i01,i02,i03,i04,i05,i06,i07,i08,i09,i10,i11) values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,@p12)", q));
+                object[] rights = new object[13];
+                rights[0] = bm;
+                rights[1] = row.Cells[0].Value;
+                for (int c = 1; c <= 11; c++) rights[c + 1] = Convert.ToBoolean(row.Cells[c + 1].Value ?? false) ? 1 : 0;
+                lst.Add(new KeyValuePair<string, object[]>("insert into tb_06b (s04,i00,i01,i02,i03,i04,i05,i06,i07,i08,i09,i10,i11) values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,@p12)", rights));
             }
             BomListBuilder.ExeSqlByParam(lst);
             txtBm.ReadOnly = true;
