@@ -41,8 +41,8 @@ namespace Inventory.UI
         //加载设计好的报表
         private void FrmRptPrint_Tb_Load(object sender, EventArgs e)
         {
-            string[] mypam;
-            char[] myspl = { '|' };
+            string[] nameValue;
+            char[] separator = { '|' };
             // Unknown keys fall back to the plain "打印" title. The jjgz_mxb key gets that same
             // title.
             switch (DsName)
@@ -131,12 +131,12 @@ namespace Inventory.UI
             {
                 // Each entry must look like "name|value". For example, "title|Stock" gives name
                 // "title" and value "Stock". An entry with no '|' has no second element, and
-                // reading mypam[1] then throws. Anything after a second '|' is ignored.
-                mypam = cslst[i].ToString().Split(myspl);
-                ReportParameter mypa = new ReportParameter(mypam[0], mypam[1]);
+                // reading nameValue[1] then throws. Anything after a second '|' is ignored.
+                nameValue = cslst[i].ToString().Split(separator);
+                ReportParameter parameter = new ReportParameter(nameValue[0], nameValue[1]);
                 // Parameters are set one call at a time. Each name must be declared in the layout,
                 // or SetParameters throws.
-                rptview.LocalReport.SetParameters(new ReportParameter[] { mypa });
+                rptview.LocalReport.SetParameters(new ReportParameter[] { parameter });
             }
             // Trial copies lose the toolbar, export and print. Other copies get all three turned
             // back on.

@@ -54,8 +54,8 @@ namespace Inventory.UI
             for (int i = 0; i < cslst.Count; i++)
             {
                 // "title|Orders" gives parameter name "title" and value "Orders".
-                string[] tmpcls = cslst[i].ToString().Split(ch);
-                ReportParameter csvalue = new ReportParameter(tmpcls[0], tmpcls[1]);
+                string[] nameValue = cslst[i].ToString().Split(ch);
+                ReportParameter csvalue = new ReportParameter(nameValue[0], nameValue[1]);
                 rptview.LocalReport.SetParameters(new ReportParameter[] { csvalue });
             }
             // Trial builds hide the whole toolbar, which removes print and export.
