@@ -702,7 +702,7 @@ namespace Inventory.UI
                             // With CnDbType 0, pictures live in the folder that holds zbPath,
                             // found by cutting at its last backslash. For example, C:\data\x.mdb
                             // gives C:\data\货品图片. Otherwise they live under the program folder.
-                            if (AppSettings.CnDbType == 0)
+                            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 picPath = string.Format("{0}\\货品图片", AppSettings.zbPath.Substring(0, AppSettings.zbPath.LastIndexOf("\\")));
                             }

@@ -422,7 +422,7 @@ namespace Inventory.UI
 
             // Type 0 uses #date# literals, as in Access. Other databases use quoted strings. The
             // range covers whole days, from 00:00:00 to 23:59:59.
-            if (AppSettings.CnDbType == 0)
+            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 // Fixed filters: i03=1, s01 not '-1', i99=0, and st ending in '0'.
                 strsql = string.Format("select id,s01,s02,s03,s09,s19,s20,d01,d03,dt01,i03,st,d04,d05,d07,d08,s10,d02,s08,s06,s05 from tb_05 where i03=1 and s01<>'-1' and i99=0 and right(st,1)='0' and dt01 between #{0}# and #{1}#", dtFrom.Value.ToString("yyyy-MM-dd 00:00:00"), EndDatePicker.Value.ToString("yyyy-MM-dd 23:59:59"));

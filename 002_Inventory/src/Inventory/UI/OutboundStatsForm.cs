@@ -214,7 +214,7 @@ namespace Inventory.UI
             Int32 RowNum = 0;
             // CnDbType 0 reads through OleDb and 1 through SqlClient. For any other value no rows
             // are read, but the totals and the title reset below still run.
-            if (AppCore.AppSettings.CnDbType == 0)
+            if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 OleDbDataReader dr = AppCore.Sub.GetOleDbReader(sqlstr);
                 while (dr.Read())
@@ -265,7 +265,7 @@ namespace Inventory.UI
                     {
                         // With CnDbType 0 the picture folder sits under zbDir; otherwise it sits
                         // under the application path.
-                        if (AppCore.AppSettings.CnDbType == 0)
+                        if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!System.IO.File.Exists(String.Format("{0}货品图片\\{1}", BomListBuilder.zbDir, dr["s20"].ToString())))
                             {
@@ -292,7 +292,7 @@ namespace Inventory.UI
                     }
                     else
                     {
-                        if (AppCore.AppSettings.CnDbType == 0)
+                        if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!System.IO.File.Exists(String.Format("{0}货品图片\\{1}.jpg", BomListBuilder.zbDir, dr["bm"].ToString())))
                             {
@@ -385,7 +385,7 @@ namespace Inventory.UI
                 }
                 dr.Close();
             }
-            else if (AppCore.AppSettings.CnDbType == 1)
+            else if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.SqlServer)
             {
                 SqlDataReader dr = AppCore.Sub.GetSqlReader(sqlstr);
                 while (dr.Read())
@@ -431,7 +431,7 @@ namespace Inventory.UI
                     tc.Value = (dr)["PM"].ToString();
                     if (BomListBuilder.picNameUseHpid != 1)
                     {
-                        if (AppCore.AppSettings.CnDbType == 0)
+                        if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!System.IO.File.Exists(String.Format("{0}货品图片\\{1}", BomListBuilder.zbDir, dr["s20"].ToString())))
                             {
@@ -459,7 +459,7 @@ namespace Inventory.UI
                     }
                     else
                     {
-                        if (AppCore.AppSettings.CnDbType == 0)
+                        if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!System.IO.File.Exists(String.Format("{0}货品图片\\{1}.jpg", BomListBuilder.zbDir, dr["bm"].ToString())))
                             {
@@ -1558,7 +1558,7 @@ namespace Inventory.UI
                 if (BomListBuilder.picNameUseHpid == 1)
                 {
                     string PicPath = "";
-                    PicPath = String.Format("{0}货品图片\\{1}.jpg", AppCore.AppSettings.CnDbType == 0 ? BomListBuilder.zbDir : AppCore.AppSettings.AppPath, dgv["bm", e.RowIndex].Value.ToString());
+                    PicPath = String.Format("{0}货品图片\\{1}.jpg", AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access ? BomListBuilder.zbDir : AppCore.AppSettings.AppPath, dgv["bm", e.RowIndex].Value.ToString());
                     
                     if (File.Exists(PicPath))
                     {
@@ -1576,7 +1576,7 @@ namespace Inventory.UI
                     {
                         try
                         {
-                            if (AppCore.AppSettings.CnDbType == 0)
+                            if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 // With CnDbType 0 the picture folder is a sibling of the zbPath
                                 // file, taken from the part of zbPath before its last backslash.

@@ -182,7 +182,7 @@ namespace Inventory.UI
             string strBak = frm.Text;
             int iRow = 0;
 
-            if (AppSettings.CnDbType == 0)
+            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 //OleDb连接
                 OleDbDataReader objOdbcReader = AppCore.Sub.GetOleDbReader(sqlstr);
@@ -208,7 +208,7 @@ namespace Inventory.UI
                     {
                         // The picture folder sits under zbDir when CnDbType is 0, and under
                         // AppPath otherwise. Line 941 has to resolve the same folder.
-                        if (AppSettings.CnDbType == 0)
+                        if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (System.IO.File.Exists(string.Format("{0}货品图片\\{1}", BomListBuilder.zbDir, objOdbcReader["s20"].ToString())))
                             {
@@ -227,7 +227,7 @@ namespace Inventory.UI
                     }
                     else
                     {
-                        if (AppSettings.CnDbType == 0)
+                        if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (System.IO.File.Exists(string.Format("{0}货品图片\\{1}.jpg", BomListBuilder.zbDir, objOdbcReader["bm"].ToString())))
                             {
@@ -302,7 +302,7 @@ namespace Inventory.UI
                 }
                 objOdbcReader.Close();
             }
-            else if (AppSettings.CnDbType == 1)
+            else if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.SqlServer)
             {
                 //SQL连接
                 SqlDataReader objSqlReader = AppCore.Sub.GetSqlReader(sqlstr);
@@ -323,7 +323,7 @@ namespace Inventory.UI
                     objCell.Value = objSqlReader["PM"].ToString();
                     if (BomListBuilder.picNameUseHpid != 1)
                     {
-                        if (AppSettings.CnDbType == 0)
+                        if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (System.IO.File.Exists(string.Format("{0}货品图片\\{1}", BomListBuilder.zbDir, objSqlReader["s20"].ToString())))
                             {
@@ -342,7 +342,7 @@ namespace Inventory.UI
                     }
                     else
                     {
-                        if (AppSettings.CnDbType == 0)
+                        if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (System.IO.File.Exists(string.Format("{0}货品图片\\{1}.jpg", BomListBuilder.zbDir, objSqlReader["bm"].ToString())))
                             {
@@ -1015,7 +1015,7 @@ namespace Inventory.UI
                 if (BomListBuilder.picNameUseHpid == 1)
                 {
                     string strPicPath = "";
-                    strPicPath = string.Format("{0}货品图片\\{1}.jpg", AppSettings.CnDbType == 0 ? BomListBuilder.zbDir : AppSettings.AppPath, objDgv["bm", e.RowIndex].Value.ToString());
+                    strPicPath = string.Format("{0}货品图片\\{1}.jpg", AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access ? BomListBuilder.zbDir : AppSettings.AppPath, objDgv["bm", e.RowIndex].Value.ToString());
                     if (System.IO.File.Exists(strPicPath))
                     {
                         System.Diagnostics.Process.Start(strPicPath);
@@ -1034,7 +1034,7 @@ namespace Inventory.UI
                         {
                             // When CnDbType is 0, the folder is the picture directory beside the
                             // file in zbPath, found by cutting at its last backslash.
-                            if (AppSettings.CnDbType == 0)
+                            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                             { strPath = string.Format(@"{0}\货品图片", AppSettings.zbPath.Substring(0, AppSettings.zbPath.LastIndexOf("\\"))); }
                             else
                             { strPath = string.Format(@"{0}货品图片", AppSettings.AppPath); }

@@ -56,7 +56,7 @@ namespace Inventory.UI
             dgv.Visible = false;
             // CnDbType 0 reads through OleDb and 1 through SqlClient. Any other value leaves the
             // grid as it was and only adds the totals.
-            if (AppSettings.CnDbType == 0) //access
+            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access) //access
             {
                 //根据查询语句生成数据表
                 OleDbDataReader sqldr = null;
@@ -181,7 +181,7 @@ namespace Inventory.UI
                 }
                 sqldr.Close();
             }
-            else if (AppSettings.CnDbType == 1) //sqlserver
+            else if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.SqlServer) //sqlserver
             {
                 //根据查询语句生成数据表
                 SqlDataReader sqldr = null;
@@ -603,7 +603,7 @@ namespace Inventory.UI
             // Access needs #date# literals and SQL Server takes quoted strings. Both query pairs
             // must keep the same columns and aliases, because the readers below fetch fields by
             // alias.
-            if (AppSettings.CnDbType == 0)  //ACCESS数据库
+            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)  //ACCESS数据库
             {
                 //生成查询语句
                 sqlstr = string.Format("select tb_55.s01 as scdh,tb_55.s02 as ysdh,tb_55.s03 as ddkh,tb_55.s04 as scbm,tb_55.s06 as jbr,tb_55.s09 as djfz,tb_55.dt01 as xdrq,tb_01.id as hpid,tb_01.s01 as hpbm,tb_01.s02 as hppm,tb_01.s03 as ggxh,tb_01.s05 as jldw,tb_55c.s07 as gx,tb_55c.d03 as jhsl,tb_55c.s09 as gxbz,tb_01.s20 as s20 from tb_01,tb_55,tb_55c where (tb_55.s01=tb_55c.s10 and tb_55c.i01=tb_01.id) and (tb_55.dt01 between #{0}# and #{1}#)", sksrq, sjsrq);
@@ -1002,7 +1002,7 @@ namespace Inventory.UI
             // one and earlier results never mix with new ones.
             dgvEdit.Rows.Clear();
             int jlts = 0;
-            if (AppSettings.CnDbType == 0)  //ACCESS数据库
+            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)  //ACCESS数据库
             {
                 OleDbDataReader sqldr = null;
                 sqldr = Sub.GetOleDbReader(sqlstr);
@@ -1072,7 +1072,7 @@ namespace Inventory.UI
                     // ".jpg". Otherwise the s20 file name is used as stored.
                     if (BomListBuilder.picNameUseHpid == 1)
                     {
-                        if (AppSettings.CnDbType == 0)
+                        if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (System.IO.File.Exists(string.Format("{0}货品图片\\{1}.jpg", BomListBuilder.zbDir, sqldr["hpbm"].ToString())))
                             {
@@ -1104,7 +1104,7 @@ namespace Inventory.UI
                     }
                     else
                     {
-                        if (AppSettings.CnDbType == 0)
+                        if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (System.IO.File.Exists(string.Format("{0}货品图片\\{1}", BomListBuilder.zbDir, sqldr["s20"].ToString())))
                             {
@@ -1368,7 +1368,7 @@ namespace Inventory.UI
                     dgvtc.Value = sqldr["hppm"].ToString();  //货品品名
                     if (BomListBuilder.picNameUseHpid == 1)
                     {
-                        if (AppSettings.CnDbType == 0)
+                        if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (System.IO.File.Exists(string.Format("{0}货品图片\\{1}.jpg", BomListBuilder.zbDir, sqldr["hpbm"].ToString())))
                             {
@@ -1397,7 +1397,7 @@ namespace Inventory.UI
                     }
                     else
                     {
-                        if (AppSettings.CnDbType == 0)
+                        if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (System.IO.File.Exists(string.Format("{0}货品图片\\{1}", BomListBuilder.zbDir, sqldr["s20"].ToString())))
                             {
@@ -1910,7 +1910,7 @@ namespace Inventory.UI
                 {
                     try
                     {
-                        if (AppSettings.CnDbType == 0)
+                        if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             // For Access, pictures sit in a 货品图片 folder beside the file at zbPath,
                             // found by cutting that path at its last backslash. For SQL Server

@@ -348,7 +348,7 @@ namespace Inventory.UI
                 if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     string dir0 = "";
-                    if (AppCore.AppSettings.CnDbType == 0)
+                    if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                     {
                         dir0 = string.Format(@"{0}\货品图片", AppCore.AppSettings.zbPath.Substring(0, AppCore.AppSettings.zbPath.LastIndexOf(@"\")));
                     }
@@ -397,7 +397,7 @@ namespace Inventory.UI
                 }
                 else if (!string.IsNullOrEmpty(hpPic.Tag.ToString()))
                 {
-                    if (AppCore.AppSettings.CnDbType == 0)
+                    if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                     {
                         fpath = string.Format(@"{0}\货品图片", AppCore.AppSettings.zbPath.Substring(0, AppCore.AppSettings.zbPath.LastIndexOf(@"\")));
                     }
@@ -431,7 +431,7 @@ namespace Inventory.UI
                 }
                 else if (!string.IsNullOrEmpty(hpPic.Tag.ToString()))
                 {
-                    if (AppCore.AppSettings.CnDbType == 0)
+                    if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                     {
                         fpath = string.Format(@"{0}\货品图片", AppCore.AppSettings.zbPath.Substring(0, AppCore.AppSettings.zbPath.LastIndexOf(@"\")));
                     }
@@ -468,7 +468,7 @@ namespace Inventory.UI
                     string fname = hpPic.Tag.ToString();
                     if (!string.IsNullOrEmpty(fname))
                     {
-                        if (AppCore.AppSettings.CnDbType == 0)
+                        if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             fpath = string.Format(@"{0}\货品图片", AppCore.AppSettings.zbPath.Substring(0, AppCore.AppSettings.zbPath.LastIndexOf(@"\")));
                         }

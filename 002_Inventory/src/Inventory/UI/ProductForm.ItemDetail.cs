@@ -10,7 +10,7 @@ namespace Inventory.UI
             if (BomListBuilder.Exist(string.Format("select top 1 id from tb_01 where id={0}", hpid)))
             {
               
-                if (AppCore.AppSettings.CnDbType == 0)
+                if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                 {
                     using (System.Data.OleDb.OleDbDataReader rds = AppCore.Sub.GetOleDbReader(string.Format("SELECT top 1 * FROM TB_01 where id={0}", hpid)))
 
@@ -229,7 +229,7 @@ namespace Inventory.UI
                                 try
                                 {
                                     string paths = "";
-                                    if (AppCore.AppSettings.CnDbType == 0)
+                                    if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                                     { // MDB
                                         paths = string.Format("{0}\\货品图片", AppCore.AppSettings.zbPath.Substring(0, AppCore.AppSettings.zbPath.LastIndexOf("\\")));
                                     }
@@ -625,7 +625,7 @@ namespace Inventory.UI
                                 try
                                 {
                                     string paths = "";
-                                    if (AppCore.AppSettings.CnDbType == 0)
+                                    if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                                     { // MDB
                                         paths = string.Format("{0}\\货品图片", AppCore.AppSettings.zbPath.Substring(0, AppCore.AppSettings.zbPath.LastIndexOf("\\")));
                                     }

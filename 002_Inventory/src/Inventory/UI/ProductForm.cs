@@ -271,7 +271,7 @@ namespace Inventory.UI {
             }
 
             string ImagePath = string.Empty;
-            if (AppCore.AppSettings.CnDbType == 0) {
+            if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access) {
                 // For database type 0, the image folder sits next to the directory holding zbPath.
                 // For example, "D:\data\a.mdb" gives "D:\data\货品图片". A path with no backslash
                 // makes Substring throw.

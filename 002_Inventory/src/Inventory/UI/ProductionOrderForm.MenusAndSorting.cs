@@ -71,7 +71,7 @@ namespace Inventory.UI
                     String fn = "";
                     // In this mode the picture file is named after the item code in the "bm"
                     // column with a .jpg extension; a missing file is ignored silently.
-                    fn = string.Format("{0}货品图片\\{1}.jpg", AppSettings.CnDbType == 0 ? BomListBuilder.zbDir : AppSettings.AppPath, dgv1["bm", e.RowIndex].Value.ToString());
+                    fn = string.Format("{0}货品图片\\{1}.jpg", AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access ? BomListBuilder.zbDir : AppSettings.AppPath, dgv1["bm", e.RowIndex].Value.ToString());
                     if (File.Exists(fn))
                         System.Diagnostics.Process.Start(fn);
                 }
@@ -84,7 +84,7 @@ namespace Inventory.UI
                     {
                         try
                         {
-                            if (AppSettings.CnDbType == 0)
+                            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 // For CnDbType 0 the picture folder sits beside the directory part
                                 // of zbPath, i.e. everything before its last backslash.

@@ -310,7 +310,7 @@ namespace Inventory.UI
                 // The detail query is built in two dialects. When CnDbType is 0, dates are wrapped
                 // in # marks; otherwise they are quoted strings. Both forms stretch the end date
                 // to 23:59:59 so orders placed on the last chosen day are still included.
-                if (AppCore.AppSettings.CnDbType == 0)
+                if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                 {
                     // Gives one row per order line. Each header is joined to its lines through
                     // tb_55.s01 = tb_55b.s10, and each line is joined to its item through

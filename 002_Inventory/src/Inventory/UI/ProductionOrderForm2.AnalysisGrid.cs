@@ -222,7 +222,7 @@ namespace Inventory.UI
                 if (BomListBuilder.picNameUseHpid == 1)
                 {
                     string picPath = "";
-                    picPath = string.Format("{0}货品图片\\{1}.jpg", AppCore.AppSettings.CnDbType == 0 ? BomListBuilder.zbDir : AppCore.AppSettings.AppPath, dg_mx["bm", e.RowIndex].Value.ToString());
+                    picPath = string.Format("{0}货品图片\\{1}.jpg", AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access ? BomListBuilder.zbDir : AppCore.AppSettings.AppPath, dg_mx["bm", e.RowIndex].Value.ToString());
                     if (File.Exists(picPath))
                     {
                         Process.Start(picPath);
@@ -239,7 +239,7 @@ namespace Inventory.UI
                             // When CnDbType is 0, pictures are looked for next to the zbPath
                             // file's folder; otherwise they are looked for under the application
                             // folder.
-                            if (AppCore.AppSettings.CnDbType == 0)
+                            if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 dirPath = string.Format("{0}\\货品图片", AppCore.AppSettings.zbPath.Substring(0, AppCore.AppSettings.zbPath.LastIndexOf("\\")));
                             }
@@ -278,7 +278,7 @@ namespace Inventory.UI
                 if (BomListBuilder.picNameUseHpid == 1)
                 {
                     string picPath = "";
-                    picPath = string.Format("{0}货品图片\\{1}.jpg", AppCore.AppSettings.CnDbType == 0 ? BomListBuilder.zbDir : AppCore.AppSettings.AppPath, dg_mx["bm_Fx", e.RowIndex].Value.ToString());
+                    picPath = string.Format("{0}货品图片\\{1}.jpg", AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access ? BomListBuilder.zbDir : AppCore.AppSettings.AppPath, dg_mx["bm_Fx", e.RowIndex].Value.ToString());
                     if (File.Exists(picPath))
                     {
                         Process.Start(picPath);
@@ -293,7 +293,7 @@ namespace Inventory.UI
                         try
                         {
                             // Same choice of picture folder as the detail grid.
-                            if (AppCore.AppSettings.CnDbType == 0)
+                            if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 dirPath = string.Format("{0}\\货品图片", AppCore.AppSettings.zbPath.Substring(0, AppCore.AppSettings.zbPath.LastIndexOf("\\")));
                             }

@@ -275,7 +275,7 @@ namespace Inventory.UI
                 // forms carry 00:00:00 on the start date and 23:59:59 on the end date, so the
                 // whole last day is included. For example, 2024-01-01 to 2024-01-31 covers up to
                 // 2024-01-31 23:59:59.
-                if (AppSettings.CnDbType == 0)
+                if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                 {
                     lbshowsql = string.Format("select tb_55.s01 as scdh,tb_55.s02 as ysdh,tb_55.s03 as ddkh,tb_55.s04 as scbm,tb_55.s06 as jbr,tb_55.s07 as zdr,tb_55.s08 as shr,tb_55.s09 as djfz,tb_55.s13 as danzdy1,tb_55.st as st,tb_55.i01 as sczt,tb_55.dt01 as xdrq,tb_55.dt02 as yjwcrq,tb_55.s11 as jdr,tb_55.s12 as gxshr,tb_01.s01 as hpbm,tb_01.s02 as hppm,tb_01.s03 as ggxh,tb_01.s05 as dw,tb_55b.d01 as scsl,tb_55b.s04 as zdy1,tb_55b.s05 as zdy2,tb_55b.s06 as zdy3,tb_55b.s07 as zdy4,tb_55b.s08 as zdy5,tb_55b.s09 as hpbz from tb_01,tb_55,tb_55b where tb_55b.i99=0 and (tb_55.dt01 between #{0}# and #{1}#) and tb_55.s01=tb_55b.s10 and tb_55b.i01=tb_01.id", orderDateFromPicker.Value.ToString("yyyy-MM-dd 00:00:00"), orderDateToPicker.Value.ToString("yyyy-MM-dd 23:59:59"));//明细模式
                 }
@@ -731,7 +731,7 @@ namespace Inventory.UI
             string escaped = value.Replace("'", "''");
             // For database types other than 0 a backslash is doubled as well, so a value like A\B
             // is sent as A\\B and reaches the table as A\B. Type 0 keeps backslashes unchanged.
-            if (AppSettings.CnDbType != 0)
+            if (AppSettings.CnDbType != MiNiPb.DataModel.DbType.Access)
             {
                 escaped = escaped.Replace("\\", "\\\\");
             }

@@ -24,7 +24,7 @@ namespace Inventory.UI
             if (chkEasyShow.Checked == true)
             {
                 //只显示必要条目的查询语句
-                if (AppCore.AppSettings.CnDbType == 0)
+                if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                 {
                     // CnDbType 0 takes Access-style date literals wrapped in '#'; any other value
                     // takes quoted strings. Both branches must keep the same select list, because
@@ -38,7 +38,7 @@ namespace Inventory.UI
                 //预计完成日期
                 if (chkyjwcrq_cz.Checked == true)
                 {
-                    if (AppCore.AppSettings.CnDbType == 0)
+                    if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                     {
                         strWhere += string.Format(" and (dt02 between #{0}# and #{1}#)", expectedFromPicker.Value.ToString("yyyy-MM-dd"), expectedToPicker.Value.ToString("yyyy-MM-dd"));
                     }
@@ -329,7 +329,7 @@ namespace Inventory.UI
             else
             {
                 //显示明细条目的查询语句
-                if (AppCore.AppSettings.CnDbType == 0)
+                if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                 {
                     // The detail query uses full-day bounds (00:00:00 to 23:59:59), so orders
                     // placed at any time on the last day are included. The summary query uses
@@ -566,7 +566,7 @@ namespace Inventory.UI
                 //预计完成日期
                 if (chkyjwcrq_cz.Checked == true)
                 {
-                    if (AppCore.AppSettings.CnDbType == 0)
+                    if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                     {
                         strWhere += string.Format(" and (tb_55.dt02 between #{0}# and #{1}#)", expectedFromPicker.Value.ToString("yyyy-MM-dd"), expectedToPicker.Value.ToString("yyyy-MM-dd"));
                     }

@@ -429,7 +429,7 @@ namespace Inventory.UI
             // CnDbType 0 uses # date delimiters; other types take the dates as quoted strings. The
             // range covers whole days, from 00:00:00 on the start date to 23:59:59 on the end
             // date.
-            if (AppCore.AppSettings.CnDbType == 0)
+            if (AppCore.AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 // The fixed filters keep only active rows: i03=0, i99=0, s01 not '-1', and st
                 // ending in '0'. Changing them changes which documents can ever appear in the

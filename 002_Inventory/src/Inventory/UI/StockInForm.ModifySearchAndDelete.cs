@@ -566,7 +566,7 @@ namespace Inventory.UI
             // CnDbType 0 uses #…# date literals; other databases get quoted strings. The range
             // runs from 00:00:00 on the start day to 23:59:59 on the end day, so both days are
             // included in full.
-            if (AppSettings.CnDbType == 0)
+            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 // The base query always excludes s01 '-1' and rows with i99 other than 0, and
                 // keeps only st values ending in '1'.

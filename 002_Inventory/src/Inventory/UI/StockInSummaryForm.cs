@@ -206,7 +206,7 @@ namespace Inventory.UI
             dgv.Visible = false;
             string fmcaption = frm.Text;
             Int32 i = 0;
-            if (AppSettings.CnDbType == 0)
+            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 using (OleDbDataReader dr = Sub.GetOleDbReader(sqlstr))
                 while (dr.Read())
@@ -231,7 +231,7 @@ namespace Inventory.UI
                     // Orange text and the tooltip mark items whose picture file exists.
                     if (BomListBuilder.picNameUseHpid != 1)
                     {
-                        if (AppSettings.CnDbType == 0)
+                        if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!File.Exists(BomListBuilder.zbDir + "货品图片\\" + dr["s20"].ToString()))
                             {
@@ -260,7 +260,7 @@ namespace Inventory.UI
                     }
                     else
                     {
-                        if (AppSettings.CnDbType == 0)
+                        if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!File.Exists(BomListBuilder.zbDir + "货品图片\\" + dr["bm"].ToString() + ".jpg"))
                             {
@@ -350,7 +350,7 @@ namespace Inventory.UI
                     System.Windows.Forms.Application.DoEvents();
                 }
             }
-            else if (AppSettings.CnDbType == 1)
+            else if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.SqlServer)
             {
                 using (SqlDataReader dr = Sub.GetSqlReader(sqlstr))
                 while (dr.Read())
@@ -371,7 +371,7 @@ namespace Inventory.UI
                     cel.Value = dr["PM"].ToString();
                     if (BomListBuilder.picNameUseHpid != 1)
                     {
-                        if (AppSettings.CnDbType == 0)
+                        if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!File.Exists(BomListBuilder.zbDir + "货品图片\\" + dr["s20"].ToString()))
                             {
@@ -400,7 +400,7 @@ namespace Inventory.UI
                     }
                     else
                     {
-                        if (AppSettings.CnDbType == 0)
+                        if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!File.Exists(BomListBuilder.zbDir + "货品图片\\" + dr["bm"].ToString() + ".jpg"))
                             {
@@ -1150,7 +1150,7 @@ namespace Inventory.UI
                 if (BomListBuilder.picNameUseHpid == 1)
                 {
                     string picName = "";
-                    picName = (AppSettings.CnDbType == 0 ? BomListBuilder.zbDir : AppSettings.AppPath) + "货品图片\\" + dgv["bm", e.RowIndex].Value.ToString() + ".jpg";
+                    picName = (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access ? BomListBuilder.zbDir : AppSettings.AppPath) + "货品图片\\" + dgv["bm", e.RowIndex].Value.ToString() + ".jpg";
                     if (File.Exists(picName))
                     {
                         System.Diagnostics.Process.Start(picName);
@@ -1167,7 +1167,7 @@ namespace Inventory.UI
                         try
                         {
 
-                            if (AppSettings.CnDbType == 0)
+                            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 // In CnDbType 0 the picture folder sits beside the file named by
                                 // zbPath; otherwise it is under AppPath.
