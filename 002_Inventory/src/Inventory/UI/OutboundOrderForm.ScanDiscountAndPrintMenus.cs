@@ -133,7 +133,7 @@ namespace Inventory.UI
                 // line is appended to the grid and nothing here removes lines added earlier.
                 if (MessageBox.Show(String.Format("确定要根据货品：【{0}】的BOM表(物料清单)，\r\n\r\n自动将生产组装：【{1}】套该货品所需要的零配件列表添加到下面的表格中吗？", ProductNameSpecBox.Text, SetCountBox.Text), "小贴士", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.OK)
                 {
-                    string[] strArray2 = null;
+                    string[] bomLine = null;
                     int iJsxsw = 0;
                     // The character at index 1 of the BOM calculation combo must be a single
                     // digit. It is passed on as the decimal-place count for the BOM quantity
@@ -144,8 +144,8 @@ namespace Inventory.UI
                     List<string> listhps = BomListBuilder.GetHpList_FromBom(System.Convert.ToInt32(ProductCodeBox.Tag.ToString()) + "|" + SetCountBox.Text, iJsxsw);
                     for (int i = 0; i < listhps.Count; i++)
                     {
-                        strArray2 = listhps[i].ToString().Split(SplitChars);
-                        int iid = System.Convert.ToInt32(strArray2[0]);
+                        bomLine = listhps[i].ToString().Split(SplitChars);
+                        int itemId = System.Convert.ToInt32(bomLine[0]);
                         // The second argument is the number of selected columns. Each returned row
                         // is split on AppSettings.ch, so strhpinfo indexes follow the select
                         // order: 0 rkj, 1 ckj, 2 kcjj, 3 zl, 4 z1, 5 z2, 6 z3, 7 lb.
@@ -159,26 +159,26 @@ namespace Inventory.UI
                             " s12 as z2," +
                             " s13 as z3," +
                             " s04 as lb" +
-                            " from tb_01 where id=" + iid, 8);
+                            " from tb_01 where id=" + itemId, 8);
                         string[] strhpinfo = strlst[0].ToString().Split(AppCore.AppSettings.ch);
-                        string t = strArray2[3];
-                        string y = strArray2[4];
-                        string z = strArray2[5];
-                        string bz = strhpinfo[7];
-                        string s = strArray2[6];
-                        string n = strhpinfo[4];
-                        string m = strhpinfo[5];
-                        string w = strhpinfo[6];
-                        decimal mz = System.Convert.ToDecimal(strhpinfo[0]);
-                        decimal kz = System.Convert.ToDecimal(strhpinfo[1]);
-                        decimal jz = System.Convert.ToDecimal(strhpinfo[2]);
-                        decimal numbjz = System.Convert.ToDecimal(strhpinfo[3]);
+                        string code = bomLine[3];
+                        string name = bomLine[4];
+                        string spec = bomLine[5];
+                        string category = strhpinfo[7];
+                        string unit = bomLine[6];
+                        string custom1 = strhpinfo[4];
+                        string custom2 = strhpinfo[5];
+                        string custom3 = strhpinfo[6];
+                        decimal inPrice = System.Convert.ToDecimal(strhpinfo[0]);
+                        decimal outPrice = System.Convert.ToDecimal(strhpinfo[1]);
+                        decimal stockPrice = System.Convert.ToDecimal(strhpinfo[2]);
+                        decimal weight = System.Convert.ToDecimal(strhpinfo[3]);
                         // Index 1 of each BOM entry is the required quantity for all sets and
                         // index 2 is the unit price. Both must parse as decimal, or the loop stops
                         // partway with earlier lines already added.
-                        decimal numsl = System.Convert.ToDecimal(strArray2[1]);
-                        decimal numdj = System.Convert.ToDecimal(strArray2[2]);
-                        selecthp_MyEvnt_Bom2(iid, t, y, z, s, mz, kz, numdj, jz, numbjz, n, m, w, numsl, bz);
+                        decimal quantity = System.Convert.ToDecimal(bomLine[1]);
+                        decimal unitPrice = System.Convert.ToDecimal(bomLine[2]);
+                        selecthp_MyEvnt_Bom2(itemId, code, name, spec, unit, inPrice, outPrice, unitPrice, stockPrice, weight, custom1, custom2, custom3, quantity, category);
                     }
                 }
             }
@@ -227,24 +227,24 @@ namespace Inventory.UI
                         {
                             //填充相关数据
                             string[] strhpinfo = strlst[0].ToString().Split(AppCore.AppSettings.ch);
-                            int i1 = System.Convert.ToInt32(strhpinfo[0]);
-                            string st1 = strhpinfo[1];
-                            string st2 = strhpinfo[2];
-                            string st3 = strhpinfo[3];
-                            string st9 = strhpinfo[4];
-                            string st8 = strhpinfo[5];
+                            int itemId = System.Convert.ToInt32(strhpinfo[0]);
+                            string code = strhpinfo[1];
+                            string name = strhpinfo[2];
+                            string spec = strhpinfo[3];
+                            string category = strhpinfo[4];
+                            string unit = strhpinfo[5];
                             // Prices are rounded to XswDj places and stock figures to XswSl
                             // places, half away from zero. For example, 2.345 with two places
                             // becomes 2.35.
-                            decimal ml3 = Math.Round(System.Convert.ToDecimal(strhpinfo[12]), AppCore.AppSettings.XswDj, MidpointRounding.AwayFromZero);
-                            decimal ml4 = Math.Round(System.Convert.ToDecimal(strhpinfo[13]), AppCore.AppSettings.XswDj, MidpointRounding.AwayFromZero);
-                            decimal ml6 = Math.Round(System.Convert.ToDecimal(strhpinfo[7]), AppCore.AppSettings.XswSl, MidpointRounding.AwayFromZero);
-                            decimal ml7 = Math.Round(System.Convert.ToDecimal(strhpinfo[8]), AppCore.AppSettings.XswDj, MidpointRounding.AwayFromZero);
-                            decimal ml9 = Math.Round(System.Convert.ToDecimal(strhpinfo[14]), AppCore.AppSettings.XswSl, MidpointRounding.AwayFromZero);
-                            string st11 = strhpinfo[15];
-                            string st12 = strhpinfo[16];
-                            string str13 = strhpinfo[17];
-                            selecthp_MyEvnt(i1, st1, st2, st3, st8, ml3, ml4, ml6, ml7, ml9, st11, st12, str13, st9);
+                            decimal inPrice = Math.Round(System.Convert.ToDecimal(strhpinfo[12]), AppCore.AppSettings.XswDj, MidpointRounding.AwayFromZero);
+                            decimal outPrice = Math.Round(System.Convert.ToDecimal(strhpinfo[13]), AppCore.AppSettings.XswDj, MidpointRounding.AwayFromZero);
+                            decimal stockQty = Math.Round(System.Convert.ToDecimal(strhpinfo[7]), AppCore.AppSettings.XswSl, MidpointRounding.AwayFromZero);
+                            decimal stockPrice = Math.Round(System.Convert.ToDecimal(strhpinfo[8]), AppCore.AppSettings.XswDj, MidpointRounding.AwayFromZero);
+                            decimal weight = Math.Round(System.Convert.ToDecimal(strhpinfo[14]), AppCore.AppSettings.XswSl, MidpointRounding.AwayFromZero);
+                            string custom1 = strhpinfo[15];
+                            string custom2 = strhpinfo[16];
+                            string custom3 = strhpinfo[17];
+                            selecthp_MyEvnt(itemId, code, name, spec, unit, inPrice, outPrice, stockQty, stockPrice, weight, custom1, custom2, custom3, category);
                         }
                         else
                         {

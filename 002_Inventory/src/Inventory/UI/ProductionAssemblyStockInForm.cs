@@ -267,39 +267,39 @@ namespace Inventory.UI
                 // Reads the total row's quantity: the cell on the grid's new-row index, not a data
                 // row, holds the value converted to Chinese capitals for the report. If the grid
                 // does not allow adding rows, NewRowIndex is -1 and this indexer throws.
-                string str12 = this.DetailGrid.Rows[this.DetailGrid.NewRowIndex].Cells["sl"].EditedFormattedValue.ToString();
-                string str9 = BomListBuilder.ToDaXie(str12);
+                string totalQty = this.DetailGrid.Rows[this.DetailGrid.NewRowIndex].Cells["sl"].EditedFormattedValue.ToString();
+                string totalQtyInWords = BomListBuilder.ToDaXie(totalQty);
                 // The company name printed at the top follows the iPrintZbMc setting: 1 selects
                 // zbMc, any other value selects softuser.mc.
-                string str1 = AppSettings.iPrintZbMc == 1 ? AppSettings.zbMc : AppSettings.softuser.mc;
-                string str = string.Format("NO.{0}", this.ProductionNo.Text);
-                string str2 = string.Format("{0}", this.SourceNo.Text);
-                string str7 = string.Format("{0}", this.EntryDate.Value.ToString("yyyy-MM-dd"));
-                string str82 = string.Format("{0}", this.ProductionDept.Text);
-                string str3 = string.Format("{0}", this.OrderCode.Text);
-                string str4 = string.Format("{0}", this.HandlerName.Text);
-                string str5 = string.Format("{0}", this.VoucherGroup.Text);
-                string str30 = AppSettings.softuser.bq;
+                string companyName = AppSettings.iPrintZbMc == 1 ? AppSettings.zbMc : AppSettings.softuser.mc;
+                string slipNo = string.Format("NO.{0}", this.ProductionNo.Text);
+                string sourceNo = string.Format("{0}", this.SourceNo.Text);
+                string entryDate = string.Format("{0}", this.EntryDate.Value.ToString("yyyy-MM-dd"));
+                string productionDept = string.Format("{0}", this.ProductionDept.Text);
+                string orderCode = string.Format("{0}", this.OrderCode.Text);
+                string handlerName = string.Format("{0}", this.HandlerName.Text);
+                string voucherGroup = string.Format("{0}", this.VoucherGroup.Text);
+                string footerText = AppSettings.softuser.bq;
                 // The label caption gains a trailing colon so the report can print it directly as
                 // a field caption.
-                string str8 = string.Format("{0}:", this.label2.Text);
+                string customCaption = string.Format("{0}:", this.label2.Text);
                 ArrayList objs = new ArrayList();
-                objs.Add(string.Format("{0}|{1}", "tm1", str1));
+                objs.Add(string.Format("{0}|{1}", "tm1", companyName));
                 objs.Add(string.Format("{0}|{1}", "tm2", this.Text));
-                objs.Add(string.Format("{0}|{1}", "ml", str));
-                objs.Add(string.Format("{0}|{1}", "mm", str2));
-                objs.Add(string.Format("{0}|{1}", "mr", str82));
-                objs.Add(string.Format("{0}|{1}", "ml2", str3));
-                objs.Add(string.Format("{0}|{1}", "mm2", str7));
-                objs.Add(string.Format("{0}|{1}", "mr2", str4));
-                objs.Add(string.Format("{0}|{1}", "fz", str5));
-                objs.Add(string.Format("{0}|{1}", "bl", str30));
+                objs.Add(string.Format("{0}|{1}", "ml", slipNo));
+                objs.Add(string.Format("{0}|{1}", "mm", sourceNo));
+                objs.Add(string.Format("{0}|{1}", "mr", productionDept));
+                objs.Add(string.Format("{0}|{1}", "ml2", orderCode));
+                objs.Add(string.Format("{0}|{1}", "mm2", entryDate));
+                objs.Add(string.Format("{0}|{1}", "mr2", handlerName));
+                objs.Add(string.Format("{0}|{1}", "fz", voucherGroup));
+                objs.Add(string.Format("{0}|{1}", "bl", footerText));
                 // Parameters with no value on this screen are still sent as empty strings, so a
                 // layout that declares them gets a value.
                 objs.Add(string.Format("{0}|{1}", "br", ""));
                 objs.Add(string.Format("{0}|{1}", "url", "http://www.vendor.example"));
-                objs.Add(string.Format("{0}|{1}", "zdy1", str8));
-                objs.Add(string.Format("{0}|{1}", "jedx", str9));
+                objs.Add(string.Format("{0}|{1}", "zdy1", customCaption));
+                objs.Add(string.Format("{0}|{1}", "jedx", totalQtyInWords));
                 objs.Add(string.Format("{0}|{1}", "khinfo", ""));
                 objs.Add(string.Format("{0}|{1}", "shdz", ""));
                 objs.Add(string.Format("{0}|{1}", "lxdh", ""));
@@ -312,8 +312,8 @@ namespace Inventory.UI
                 // end with a path separator.
                 if (AppSettings.PrintLogo == 1)
                 {
-                    string str17 = string.Format("file:///{0}{1}", AppSettings.AppPath, AppSettings.PrintLogoFilename);
-                    objs.Add(string.Format("{0}|{1}", "bm", str17));
+                    string logoUrl = string.Format("file:///{0}{1}", AppSettings.AppPath, AppSettings.PrintLogoFilename);
+                    objs.Add(string.Format("{0}|{1}", "bm", logoUrl));
                 }
                 // Layouts whose name contains "_z" also print the five user-defined detail
                 // columns. Their current header captions are passed as z1 to z5 so the printed
@@ -399,8 +399,8 @@ namespace Inventory.UI
         {
             if (_xgdwlst.Count > 0)
             {
-                string[] strArray = _xgdwlst[0].Trim().Split(AppSettings.ch);
-                this.OrderCode.Text = strArray[0].Trim();
+                string[] fields = _xgdwlst[0].Trim().Split(AppSettings.ch);
+                this.OrderCode.Text = fields[0].Trim();
             }
         }
 
@@ -412,8 +412,8 @@ namespace Inventory.UI
         {
             if (_xgdwlst.Count > 0)
             {
-                string[] strArray = _xgdwlst[0].Trim().Split(AppSettings.ch);
-                this.ProductionDept.Text = strArray[0].Trim();
+                string[] fields = _xgdwlst[0].Trim().Split(AppSettings.ch);
+                this.ProductionDept.Text = fields[0].Trim();
             }
         }
 
@@ -533,54 +533,51 @@ namespace Inventory.UI
                 string qzw = string.Empty;
                 // Same total-row read as in PrintDan: the quantity in capitals comes from the cell
                 // at NewRowIndex, so the grid must keep its new row for this to work.
-                string str11 = BomListBuilder.ToDaXie(this.DetailGrid.Rows[this.DetailGrid.NewRowIndex].Cells["sl"].EditedFormattedValue.ToString());
-                string str2 = string.Format("NO.{0}", this.ProductionNo.Text);
-                string str3 = string.Format("{0}", this.SourceNo.Text);
-                string str4 = string.Format("{0}", this.EntryDate.Value.ToString("yyyy-MM-dd"));
-                string str5 = string.Format("{0}", this.ProductionDept.Text);
-                string str6 = string.Format("{0}", this.OrderCode.Text);
-                string str7 = string.Format("{0}", this.HandlerName.Text);
-                string str8 = string.Format("{0}", this.VoucherGroup.Text);
-                string str9 = AppSettings.softuser.bq;
-                string str10 = string.Format("{0}:", this.label2.Text);
-                string empty2 = AppSettings.softuser.mc;
-                string str12 = this.Text;
-                string zipcode = "";
-                string str21 = "";
-                string str18 = "";
+                string totalQtyInWords = BomListBuilder.ToDaXie(this.DetailGrid.Rows[this.DetailGrid.NewRowIndex].Cells["sl"].EditedFormattedValue.ToString());
+                string slipNo = string.Format("NO.{0}", this.ProductionNo.Text);
+                string sourceNo = string.Format("{0}", this.SourceNo.Text);
+                string entryDate = string.Format("{0}", this.EntryDate.Value.ToString("yyyy-MM-dd"));
+                string productionDept = string.Format("{0}", this.ProductionDept.Text);
+                string orderCode = string.Format("{0}", this.OrderCode.Text);
+                string handlerName = string.Format("{0}", this.HandlerName.Text);
+                string voucherGroup = string.Format("{0}", this.VoucherGroup.Text);
+                string footerText = AppSettings.softuser.bq;
+                string customCaption = string.Format("{0}:", this.label2.Text);
+                string companyName = AppSettings.softuser.mc;
+                string formTitle = this.Text;
+                string customerInfo = "";
+                string deliveryAddress = "";
+                string phone = "";
                 string djmc = "";
                 // The parameter names and order match PrintDan, so the same layout parameters are
                 // filled. Customer, address, phone and document name are always empty here.
                 ArrayList objs = new ArrayList{
-                String.Format("{0}|{1}", "tm1", empty2),
-                String.Format("{0}|{1}", "tm2", str12),
-                String.Format("{0}|{1}", "ml",  str2),
-                String.Format("{0}|{1}", "mm", str3),
-                String.Format("{0}|{1}", "mr", str5),
-                String.Format("{0}|{1}", "ml2", str6),
-                String.Format("{0}|{1}", "mm2", str4),
-                String.Format("{0}|{1}", "mr2", str7),
-                String.Format("{0}|{1}", "fz", str8),
-                String.Format("{0}|{1}", "bl", str9),
+                String.Format("{0}|{1}", "tm1", companyName),
+                String.Format("{0}|{1}", "tm2", formTitle),
+                String.Format("{0}|{1}", "ml",  slipNo),
+                String.Format("{0}|{1}", "mm", sourceNo),
+                String.Format("{0}|{1}", "mr", productionDept),
+                String.Format("{0}|{1}", "ml2", orderCode),
+                String.Format("{0}|{1}", "mm2", entryDate),
+                String.Format("{0}|{1}", "mr2", handlerName),
+                String.Format("{0}|{1}", "fz", voucherGroup),
+                String.Format("{0}|{1}", "bl", footerText),
                 String.Format("{0}|{1}", "br", qzw),
                 String.Format("{0}|{1}", "url", "http://www.vendor.example"),
-                String.Format("{0}|{1}", "zdy1", str10),
-                String.Format("{0}|{1}", "jedx", str11),
-                String.Format("{0}|{1}", "khinfo", zipcode),
-                String.Format("{0}|{1}", "shdz", str21),
-                String.Format("{0}|{1}", "lxdh", str18),
+                String.Format("{0}|{1}", "zdy1", customCaption),
+                String.Format("{0}|{1}", "jedx", totalQtyInWords),
+                String.Format("{0}|{1}", "khinfo", customerInfo),
+                String.Format("{0}|{1}", "shdz", deliveryAddress),
+                String.Format("{0}|{1}", "lxdh", phone),
                 String.Format("{0}|{1}", "djmc", djmc),
                 String.Format("{0}|{1}", "qzw1", this.processReviewerLabel.Text),
                 String.Format("{0}|{1}", "qzw2", this.closerLabel.Text),
                 String.Format("{0}|{1}", "qzw3", "")
             };
-                // arrayList is another reference to the same list as objs, so the logo entry added
-                // through it is included in what is passed to the print form.
-                ArrayList arrayList = objs;
                 if (AppSettings.PrintLogo == 1)
                 {
-                    string str22 = string.Format("file:///{0}{1}", AppSettings.AppPath, AppSettings.PrintLogoFilename);
-                    arrayList.Add(String.Format("{0}|{1}", "bm", str22));
+                    string logoUrl = string.Format("file:///{0}{1}", AppSettings.AppPath, AppSettings.PrintLogoFilename);
+                    objs.Add(String.Format("{0}|{1}", "bm", logoUrl));
                 }
                 FrmDanPrint_jz rdlc_jx = new FrmDanPrint_jz(dataSet, rdlcName, objs, table.TableName);
                 rdlc_jx.Show();

@@ -336,91 +336,91 @@ namespace Inventory.UI
             dt = GetDgvToTable(dgvDetail, 0);
             dt.TableName = "ckd";
             dataSet.Tables.Add(dt);
-            string value = string.Empty;
-            string value3 = string.Empty;
-            string value4 = string.Empty;
-            string value5 = string.Empty;
-            string value6 = string.Empty;
-            string value7 = string.Empty;
-            string value8 = string.Empty;
-            string value10 = string.Empty;
-            string value11 = string.Empty;
-            string value12 = string.Empty;
-            string value15 = string.Empty;
-            string value16 = string.Empty;
-            string value17 = "";
-            string value18 = "";
-            string value19 = "";
-            string value20 = "";
-            string value21 = "";
-            string value22 = "";
-            string value23 = "";
-            string value26 = "";
+            string companyName = string.Empty;
+            string slipNo = string.Empty;
+            string slipType = string.Empty;
+            string sourceNo = string.Empty;
+            string partner = string.Empty;
+            string slipDate = string.Empty;
+            string operatorName = string.Empty;
+            string remark = string.Empty;
+            string footerText = string.Empty;
+            string footerRight = string.Empty;
+            string logoUrl = string.Empty;
+            string customCaption = string.Empty;
+            string amountInWords = "";
+            string customerInfo = "";
+            string deliveryAddress = "";
+            string phone = "";
+            string slipTitle = "";
+            string custom1Caption = "";
+            string custom2Caption = "";
+            string custom3Caption = "";
             // The amount in capitals is followed by the figure as typed, for example
             // "<capitals>(1250.50元)". Both parts come from the receivable box, not from the grid
             // totals.
-            value17 = $"{BomListBuilder.ToDaXie(txtYsje.Text)}({txtYsje.Text}元)";
+            amountInWords = $"{BomListBuilder.ToDaXie(txtYsje.Text)}({txtYsje.Text}元)";
             // The company name comes from the branch name when iPrintZbMc is 1, and from the
             // registered user name otherwise.
-            value = ((AppSettings.iPrintZbMc != 1) ? AppSettings.softuser.mc : AppSettings.zbMc);
-            value3 = $"{txtDanID.Text}";
-            value5 = $"{txtDanIDys.Text}";
-            value7 = $"{documentDate.Value.ToString("yyyy-MM-dd")}";
-            value4 = $"{cmbDanLx.Text}";
-            value6 = $"{cmbXgdw.Text}";
-            value8 = $"{txtOperator.Text}";
-            value10 = $"{documentRemark.Text}";
-            value11 = AppSettings.softuser.bq;
-            value16 = $"{customTextLabel.Text}:";
+            companyName = ((AppSettings.iPrintZbMc != 1) ? AppSettings.softuser.mc : AppSettings.zbMc);
+            slipNo = $"{txtDanID.Text}";
+            sourceNo = $"{txtDanIDys.Text}";
+            slipDate = $"{documentDate.Value.ToString("yyyy-MM-dd")}";
+            slipType = $"{cmbDanLx.Text}";
+            partner = $"{cmbXgdw.Text}";
+            operatorName = $"{txtOperator.Text}";
+            remark = $"{documentRemark.Text}";
+            footerText = AppSettings.softuser.bq;
+            customCaption = $"{customTextLabel.Text}:";
             // The customer row is found by matching the partner combo text against tb_02.s01, with
             // any single quote doubled. When no row matches, the address (s02) and phone (s03) are
             // left as empty strings, and the printout still goes ahead.
-            DataTable dataTable = Sub.GetDt($"select * from tb_02 where s01='{cmbXgdw.Text.Replace("'", "''")}'");
-            string value24 = "";
-            string value25 = "";
-            if (dataTable.Rows.Count > 0)
+            DataTable partnerRows = Sub.GetDt($"select * from tb_02 where s01='{cmbXgdw.Text.Replace("'", "''")}'");
+            string partnerAddress = "";
+            string partnerPhone = "";
+            if (partnerRows.Rows.Count > 0)
             {
-                value24 = dataTable.Rows[0]["s02"].ToString();
-                value25 = $"{dataTable.Rows[0]["s03"].ToString()}";
+                partnerAddress = partnerRows.Rows[0]["s02"].ToString();
+                partnerPhone = $"{partnerRows.Rows[0]["s03"].ToString()}";
             }
-            value18 = $"{AppSettings.khInfo_ckd}";
-            value19 = $"{value24}";
-            value20 = $"{value25}";
-            value21 = $"{AppSettings.Djmc_ckd}";
+            customerInfo = $"{AppSettings.khInfo_ckd}";
+            deliveryAddress = $"{partnerAddress}";
+            phone = $"{partnerPhone}";
+            slipTitle = $"{AppSettings.Djmc_ckd}";
             // The headers of the spare columns z1 to z3 are passed through so that the printout
             // uses the same captions as the grid. The columns must exist, because a missing name
             // throws here.
-            value22 = dgvDetail.Columns["z1"].HeaderText;
-            value23 = dgvDetail.Columns["z2"].HeaderText;
-            value26 = dgvDetail.Columns["z3"].HeaderText;
+            custom1Caption = dgvDetail.Columns["z1"].HeaderText;
+            custom2Caption = dgvDetail.Columns["z2"].HeaderText;
+            custom3Caption = dgvDetail.Columns["z3"].HeaderText;
             // Each entry is "parameter|value". Because the first '|' separates the pair, a
             // parameter name must not contain '|'.
             ArrayList lstVar = new ArrayList
             {
-                $"{"tm1"}|{value}",
+                $"{"tm1"}|{companyName}",
                 $"{"tm2"}|{Text}",
-                $"{"ml"}|{value3}",
-                $"{"mm"}|{value5}",
-                $"{"mr"}|{value4}",
-                $"{"ml2"}|{value6}",
-                $"{"mm2"}|{value7}",
-                $"{"mr2"}|{value8}",
-                $"{"fz"}|{value10}",
-                $"{"bl"}|{value11}",
-                $"{"br"}|{value12}",
+                $"{"ml"}|{slipNo}",
+                $"{"mm"}|{sourceNo}",
+                $"{"mr"}|{slipType}",
+                $"{"ml2"}|{partner}",
+                $"{"mm2"}|{slipDate}",
+                $"{"mr2"}|{operatorName}",
+                $"{"fz"}|{remark}",
+                $"{"bl"}|{footerText}",
+                $"{"br"}|{footerRight}",
                 $"{"url"}|{"http://www.vendor-site.example"}",
-                $"{"zdy1"}|{value16}",
-                $"{"jedx"}|{value17}",
-                $"{"khinfo"}|{value18}",
-                $"{"shdz"}|{value19}",
-                $"{"lxdh"}|{value20}",
-                $"{"djmc"}|{value21}",
+                $"{"zdy1"}|{customCaption}",
+                $"{"jedx"}|{amountInWords}",
+                $"{"khinfo"}|{customerInfo}",
+                $"{"shdz"}|{deliveryAddress}",
+                $"{"lxdh"}|{phone}",
+                $"{"djmc"}|{slipTitle}",
                 $"{"qzw1"}|{AppSettings.Qzw1_ckd}",
                 $"{"qzw2"}|{AppSettings.Qzw2_ckd}",
                 $"{"qzw3"}|{AppSettings.Qzw3_ckd}",
-                $"{"z1"}|{value22}",
-                $"{"z2"}|{value23}",
-                $"{"z3"}|{value26}",
+                $"{"z1"}|{custom1Caption}",
+                $"{"z2"}|{custom2Caption}",
+                $"{"z3"}|{custom3Caption}",
                 $"{"btinfo"}|{AppSettings.btInfo_ckd}"
             };
             // The logo is passed as a file URL built from the app path plus the configured file
@@ -428,8 +428,8 @@ namespace Inventory.UI
             // parameter being absent.
             if (AppSettings.PrintLogo == 1)
             {
-                value15 = $"file:///{AppSettings.AppPath}{AppSettings.PrintLogoFilename}";
-                lstVar.Add($"{"bm"}|{value15}");
+                logoUrl = $"file:///{AppSettings.AppPath}{AppSettings.PrintLogoFilename}";
+                lstVar.Add($"{"bm"}|{logoUrl}");
             }
             FrmDanPrint frmDanPrint = new FrmDanPrint(dataSet, rdlcName, lstVar, dt.TableName);
             frmDanPrint.Show();
@@ -453,24 +453,24 @@ namespace Inventory.UI
             dt.TableName = "ckdmx";
             dataSet.Tables.Add(dt);
 
-            string value = string.Empty;
-            value = ((AppSettings.iPrintZbMc != 1) ? AppSettings.softuser.mc : AppSettings.zbMc);
-            DataTable dataTable = Sub.GetDt($"select * from tb_02 where s01='{cmbXgdw.Text.Replace("'", "''")}'");
-            string value24 = "";
-            string value25 = "";
-            if (dataTable.Rows.Count > 0)
+            string companyName = string.Empty;
+            companyName = ((AppSettings.iPrintZbMc != 1) ? AppSettings.softuser.mc : AppSettings.zbMc);
+            DataTable partnerRows = Sub.GetDt($"select * from tb_02 where s01='{cmbXgdw.Text.Replace("'", "''")}'");
+            string partnerAddress = "";
+            string partnerPhone = "";
+            if (partnerRows.Rows.Count > 0)
             {
-                value24 = dataTable.Rows[0]["s02"].ToString();
-                value25 = $"{dataTable.Rows[0]["s03"].ToString()}";
+                partnerAddress = partnerRows.Rows[0]["s02"].ToString();
+                partnerPhone = $"{partnerRows.Rows[0]["s03"].ToString()}";
             }
-            string value19 = $"{value24}";
-            string value20 = $"{value25}";
-            string value22 = dgvDetail.Columns["z1"].HeaderText;
-            string value23 = dgvDetail.Columns["z2"].HeaderText;
-            string value24_1 = dgvDetail.Columns["z3"].HeaderText;
+            string deliveryAddress = $"{partnerAddress}";
+            string phone = $"{partnerPhone}";
+            string custom1Caption = dgvDetail.Columns["z1"].HeaderText;
+            string custom2Caption = dgvDetail.Columns["z2"].HeaderText;
+            string custom3Caption = dgvDetail.Columns["z3"].HeaderText;
             ArrayList lstVar = new ArrayList
             {
-                $"{"gsmc"}|{value}",
+                $"{"gsmc"}|{companyName}",
 
                 $"{"s1"}|{AppSettings.khInfo_ckd}",
                 $"{"x1"}|{(AppSettings.IsTrial == 1 ? AppSettings.softuser.bq : AppSettings.btInfo_ckd)}",
@@ -478,7 +478,7 @@ namespace Inventory.UI
                 $"{"p1"}|{AppSettings.Djmc_ckd}",
                 $"{"p2"}|{txtDanID.Text}",                
                 $"{"p3"}|{cmbXgdw.Text}",
-                $"{"p4"}|{value19} {value20}",
+                $"{"p4"}|{deliveryAddress} {phone}",
                 $"{"p5"}|{$"{customTextLabel.Text}："}",
                 $"{"p6"}|{txtDanIDys.Text}",
                 $"{"p7"}|{documentDate.Value.ToString("yyyy-MM-dd")}",
@@ -489,9 +489,9 @@ namespace Inventory.UI
                 $"{"p13"}|{AppSettings.Qzw3_ckd}",
                 $"{"p14"}|{$"金额(大写)：{BomListBuilder.ToDaXie(txtYsje.Text)}({txtYsje.Text}元)"}",
 
-                $"{"p15"}|{value22}",
-                $"{"p16"}|{value23}",
-                $"{"p17"}|{value24_1}",
+                $"{"p15"}|{custom1Caption}",
+                $"{"p16"}|{custom2Caption}",
+                $"{"p17"}|{custom3Caption}",
             };
 
             string a4 = "";
