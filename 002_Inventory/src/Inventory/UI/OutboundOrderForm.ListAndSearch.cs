@@ -95,7 +95,7 @@ namespace Inventory.UI
             ArrayList sqllist = new ArrayList();
             ArrayList gxArr = new ArrayList();  //受影响的数据的仓库id,（要操作库存更新的）        
 
-            ArrayList da1 = new ArrayList();
+            ArrayList detailWarehouseIds = new ArrayList();
             ArrayList innerlist = new ArrayList();//受影响的出库单的车间
 
             //单张删除
@@ -112,12 +112,12 @@ namespace Inventory.UI
 
                     // The distinct i02 values of the detail lines are read before the delete runs.
                     // Once the tb_05b rows are gone they can no longer be read.
-                    da1 = BomListBuilder.GetStrLst(string.Format("select distinct i02 from tb_05b where s01='{0}'", EscapeSqlText(txtDanID.Text)), 1);
-                    for (int i = 0; i < da1.Count; i++)
+                    detailWarehouseIds = BomListBuilder.GetStrLst(string.Format("select distinct i02 from tb_05b where s01='{0}'", EscapeSqlText(txtDanID.Text)), 1);
+                    for (int i = 0; i < detailWarehouseIds.Count; i++)
                     {
-                        if (gxArr.IndexOf(da1[i].ToString().Trim()) == -1)
+                        if (gxArr.IndexOf(detailWarehouseIds[i].ToString().Trim()) == -1)
                         {
-                            gxArr.Add(da1[i].ToString().Trim());
+                            gxArr.Add(detailWarehouseIds[i].ToString().Trim());
                         }
                     }
 
@@ -221,12 +221,12 @@ namespace Inventory.UI
                                 // innerB builds the log text as "|no1|no2|...".
                                 innerB += string.Format("|{0}", dr.Cells["dandh"].Value.ToString());
 
-                                da1 = BomListBuilder.GetStrLst(string.Format("select distinct i02 from tb_05b where s01='{0}'", EscapeSqlText(dr.Cells["dandh"].Value.ToString())), 1);
-                                for (int i = 0; i < da1.Count; i++)
+                                detailWarehouseIds = BomListBuilder.GetStrLst(string.Format("select distinct i02 from tb_05b where s01='{0}'", EscapeSqlText(dr.Cells["dandh"].Value.ToString())), 1);
+                                for (int i = 0; i < detailWarehouseIds.Count; i++)
                                 {
-                                    if (gxArr.IndexOf(da1[i].ToString().Trim()) == -1)
+                                    if (gxArr.IndexOf(detailWarehouseIds[i].ToString().Trim()) == -1)
                                     {
-                                        gxArr.Add(da1[i].ToString().Trim());
+                                        gxArr.Add(detailWarehouseIds[i].ToString().Trim());
                                     }
                                 }
 
@@ -787,10 +787,10 @@ namespace Inventory.UI
             dsd.Tables.Add(dtd);
             string gsmc = "";
             string rq = string.Empty;
-            string from = string.Format("统计日期：从 {0} 到 {1} ", dtFrom.Value.ToString("yyyy-MM-dd"), EndDatePicker.Value.ToString("yyyy-MM-dd"));
+            string dateRange = string.Format("统计日期：从 {0} 到 {1} ", dtFrom.Value.ToString("yyyy-MM-dd"), EndDatePicker.Value.ToString("yyyy-MM-dd"));
             // Argument {0} is not used. Only the date, {1}, appears.
-            string type = string.Format("制表日期：{1}", AppSettings.CurrentOperator.Name, DateTime.Now.ToString("yyyy-MM-dd"));
-            string type2 = string.Format("制表人：{0}", AppSettings.CurrentOperator.Name);
+            string madeOnLine = string.Format("制表日期：{1}", AppSettings.CurrentOperator.Name, DateTime.Now.ToString("yyyy-MM-dd"));
+            string makerLine = string.Format("制表人：{0}", AppSettings.CurrentOperator.Name);
 
             if (AppSettings.iPrintZbMc == 1)
             {
@@ -808,9 +808,9 @@ namespace Inventory.UI
             al.Add(string.Format("{0}|{1}", "gsmc", gsmc));
             al.Add(string.Format("{0}|{1}", "s1", rq));
             al.Add(string.Format("{0}|{1}", "x1", AppSettings.softuser.bq));
-            al.Add(string.Format("{0}|{1}", "p1", from));
-            al.Add(string.Format("{0}|{1}", "p2", type2));
-            al.Add(string.Format("{0}|{1}", "p3", type));
+            al.Add(string.Format("{0}|{1}", "p1", dateRange));
+            al.Add(string.Format("{0}|{1}", "p2", makerLine));
+            al.Add(string.Format("{0}|{1}", "p3", madeOnLine));
             al.Add(string.Format("{0}|{1}", "p4", lblckzdy1.Text));
             al.Add(string.Format("{0}|{1}", "p5", ""));
             al.Add(string.Format("{0}|{1}", "p6", ""));

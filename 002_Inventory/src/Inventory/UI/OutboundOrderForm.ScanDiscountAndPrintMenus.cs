@@ -174,11 +174,11 @@ namespace Inventory.UI
                         decimal stockPrice = System.Convert.ToDecimal(strhpinfo[2]);
                         decimal weight = System.Convert.ToDecimal(strhpinfo[3]);
                         // Index 1 of each BOM entry is the required quantity for all sets and
-                        // index 2 is the unit price. Both must parse as decimal, or the loop stops
+                        // index 2 is the stock quantity. Both must parse as decimal, or the loop stops
                         // partway with earlier lines already added.
                         decimal quantity = System.Convert.ToDecimal(bomLine[1]);
-                        decimal unitPrice = System.Convert.ToDecimal(bomLine[2]);
-                        selecthp_MyEvnt_Bom2(itemId, code, name, spec, unit, inPrice, outPrice, unitPrice, stockPrice, weight, custom1, custom2, custom3, quantity, category);
+                        decimal stockQty = System.Convert.ToDecimal(bomLine[2]);
+                        selecthp_MyEvnt_Bom2(itemId, code, name, spec, unit, inPrice, outPrice, stockQty, stockPrice, weight, custom1, custom2, custom3, quantity, category);
                     }
                 }
             }

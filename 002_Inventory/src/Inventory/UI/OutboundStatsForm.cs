@@ -134,10 +134,10 @@ namespace Inventory.UI
             Regex NumRex2 = new Regex("[0-9]*[-][0-9]*[-][0-9]*");
 
             // 验证实数： 
-            String str1 = @"^([-]|[.]|[-.]|[0-9])[0-9]*[.]*[0-9]+$";
+            String realPattern = @"^([-]|[.]|[-.]|[0-9])[0-9]*[.]*[0-9]+$";
             // 验证整数： 
-            String str2 = @"^[-]?[0-9]+$";
-            Regex NumRex = new Regex(@"(" + str1 + @")|(" + str2 + @")");
+            String integerPattern = @"^[-]?[0-9]+$";
+            Regex NumRex = new Regex(@"(" + realPattern + @")|(" + integerPattern + @")");
 
             // The text passes only if it contains no stray characters, no repeated dot or hyphen,
             // and matches the real or integer pattern.
@@ -1467,11 +1467,11 @@ namespace Inventory.UI
             string zbname = string.Empty;
             string ReportName = string.Empty;//报表标题名称
             //报表条件参数集
-            string tj1 = string.Format("统计日期：从 {0} 到 {1} ", dtFrom.Value.ToString("yyyy-MM-dd"), dtTo.Value.ToString("yyyy-MM-dd"));
+            string dateRange = string.Format("统计日期：从 {0} 到 {1} ", dtFrom.Value.ToString("yyyy-MM-dd"), dtTo.Value.ToString("yyyy-MM-dd"));
             // Format index {1} picks the date, and the operator name argument is not placed in
             // this string.
-            string td1 = string.Format("制表日期：{1}", AppCore.AppSettings.CurrentOperator.Name, System.DateTime.Now.ToString("yyyy-MM-dd"));
-            string td2 = string.Format("制表人：{0}", AppCore.AppSettings.CurrentOperator.Name);
+            string madeOnLine = string.Format("制表日期：{1}", AppCore.AppSettings.CurrentOperator.Name, System.DateTime.Now.ToString("yyyy-MM-dd"));
+            string makerLine = string.Format("制表人：{0}", AppCore.AppSettings.CurrentOperator.Name);
             if (AppCore.AppSettings.iPrintZbMc == 1)
                 zbname = AppCore.AppSettings.zbMc;
             else
@@ -1483,9 +1483,9 @@ namespace Inventory.UI
             checklist.Add(String.Format("{0}|{1}", "gsmc", zbname));
             checklist.Add(String.Format("{0}|{1}", "s1", ReportName));
             checklist.Add(String.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
-            checklist.Add(String.Format("{0}|{1}", "p1", tj1));
-            checklist.Add(String.Format("{0}|{1}", "p2", td2));//td2
-            checklist.Add(String.Format("{0}|{1}", "p3", td1));//td1
+            checklist.Add(String.Format("{0}|{1}", "p1", dateRange));
+            checklist.Add(String.Format("{0}|{1}", "p2", makerLine));
+            checklist.Add(String.Format("{0}|{1}", "p3", madeOnLine));
             checklist.Add(String.Format("{0}|{1}", "p4", lblckzdy1.Text) );
             checklist.Add(String.Format("{0}|{1}", "p5", ""));
             checklist.Add(String.Format("{0}|{1}", "p6", ""));
@@ -1513,10 +1513,10 @@ namespace Inventory.UI
             string zbname = string.Empty;
             string ReportName = string.Empty;//报表标题名称
             //报表条件参数集
-            string tj1 = string.Format("统计日期：从 {0} 到 {1} ", dtFrom.Value.ToString("yyyy-MM-dd"), dtTo.Value.ToString("yyyy-MM-dd"));
+            string dateRange = string.Format("统计日期：从 {0} 到 {1} ", dtFrom.Value.ToString("yyyy-MM-dd"), dtTo.Value.ToString("yyyy-MM-dd"));
 
-            string td1 = string.Format("制表日期：{1}", AppCore.AppSettings.CurrentOperator.Name, System.DateTime.Now.ToString("yyyy-MM-dd"));
-            string td2 = string.Format("制表人：{0}", AppCore.AppSettings.CurrentOperator.Name);
+            string madeOnLine = string.Format("制表日期：{1}", AppCore.AppSettings.CurrentOperator.Name, System.DateTime.Now.ToString("yyyy-MM-dd"));
+            string makerLine = string.Format("制表人：{0}", AppCore.AppSettings.CurrentOperator.Name);
             if (AppCore.AppSettings.iPrintZbMc == 1)
                 zbname = AppCore.AppSettings.zbMc;
             else
@@ -1526,9 +1526,9 @@ namespace Inventory.UI
             checklist.Add(String.Format("{0}|{1}", "gsmc", zbname));
             checklist.Add(String.Format("{0}|{1}", "s1", ReportName));
             checklist.Add(String.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
-            checklist.Add(String.Format("{0}|{1}", "p1", tj1));
-            checklist.Add(String.Format("{0}|{1}", "p2", td2));//td2
-            checklist.Add(String.Format("{0}|{1}", "p3", td1));//td1
+            checklist.Add(String.Format("{0}|{1}", "p1", dateRange));
+            checklist.Add(String.Format("{0}|{1}", "p2", makerLine));
+            checklist.Add(String.Format("{0}|{1}", "p3", madeOnLine));
             checklist.Add(String.Format("{0}|{1}", "p4", lblckzdy1.Text));
             checklist.Add(String.Format("{0}|{1}", "p5", ""));
             checklist.Add(String.Format("{0}|{1}", "p6", ""));

@@ -497,21 +497,21 @@ namespace Inventory.UI
 			makerLine = string.Format("制表人：{0}　　　制表日期：{1}", AppSettings.CurrentOperator.Name, DateTime.Now.ToString("yyyy-MM-dd"));
 			customText = lbldanzdy1.Text;
 			footerLeft = AppSettings.softuser.bq;
-			ArrayList arrayList = new ArrayList();
+			ArrayList printParams = new ArrayList();
 			// Each entry has the form "key|value" and fills the report field named by the key.
-			arrayList.Add(string.Format("{0}|{1}", "tm1", companyName));
-			arrayList.Add(string.Format("{0}|{1}", "tm2", Text));
-			arrayList.Add(string.Format("{0}|{1}", "ml", dateRange));
-			arrayList.Add(string.Format("{0}|{1}", "mm", customText));
-			arrayList.Add(string.Format("{0}|{1}", "mr", makerLine));
-			arrayList.Add(string.Format("{0}|{1}", "bl", footerLeft));
-			arrayList.Add(string.Format("{0}|{1}", "br", footerRight));
+			printParams.Add(string.Format("{0}|{1}", "tm1", companyName));
+			printParams.Add(string.Format("{0}|{1}", "tm2", Text));
+			printParams.Add(string.Format("{0}|{1}", "ml", dateRange));
+			printParams.Add(string.Format("{0}|{1}", "mm", customText));
+			printParams.Add(string.Format("{0}|{1}", "mr", makerLine));
+			printParams.Add(string.Format("{0}|{1}", "bl", footerLeft));
+			printParams.Add(string.Format("{0}|{1}", "br", footerRight));
 			if (AppSettings.PrintLogo == 1)
 			{
 				logoUrl = string.Format("file:///{0}{1}", AppSettings.AppPath, AppSettings.PrintLogoFilename);
-				arrayList.Add(string.Format("{0}|{1}", "bm", logoUrl));
+				printParams.Add(string.Format("{0}|{1}", "bm", logoUrl));
 			}
-			FrmRptPrint frmRptPrint = new FrmRptPrint(dataSet, "sctzdlb", arrayList, dgvToTable.TableName);
+			FrmRptPrint frmRptPrint = new FrmRptPrint(dataSet, "sctzdlb", printParams, dgvToTable.TableName);
 			frmRptPrint.Show();
 		}
 

@@ -464,24 +464,24 @@ namespace Inventory.UI
 
             if (dgv.Columns[e.ColumnIndex].Name == "sl")
             {
-                string str1 = dgv["sl", e.RowIndex].EditedFormattedValue.ToString().Trim();
+                string qty = dgv["sl", e.RowIndex].EditedFormattedValue.ToString().Trim();
                 // Full-width input is converted to half-width first, so full-width digits still
                 // pass the number check.
-                if (BomListBuilder.IsQuanJiao(str1))//检查当前输入的单元格内容是否全角
+                if (BomListBuilder.IsQuanJiao(qty))//检查当前输入的单元格内容是否全角
                 {
-                    str1 = BomListBuilder.ToBanJiao(str1);
+                    qty = BomListBuilder.ToBanJiao(qty);
                 }
 
                 // An empty or non-numeric quantity is replaced with 1, formatted with the quantity
                 // format. No error is shown.
-                if (string.IsNullOrEmpty(str1) || !(BomListBuilder.IsNumberByRegex(str1)))
+                if (string.IsNullOrEmpty(qty) || !(BomListBuilder.IsNumberByRegex(qty)))
                 {
                     dgv["sl", e.RowIndex].Value = string.Format(AppSettings.XswFmtStr_Sl, 1);
-                    str1 = string.Format(AppSettings.XswFmtStr_Sl, 1);
+                    qty = string.Format(AppSettings.XswFmtStr_Sl, 1);
                 }
                 else
                 {
-                    dgv["sl", e.RowIndex].Value = string.Format(AppSettings.XswFmtStr_Sl, Convert.ToDecimal(str1));
+                    dgv["sl", e.RowIndex].Value = string.Format(AppSettings.XswFmtStr_Sl, Convert.ToDecimal(qty));
                 }
                 //求生产量合计
                 BomListBuilder.dgvsum(dgv, 5, AppSettings.XswFmtStr_Sl);
@@ -828,10 +828,10 @@ namespace Inventory.UI
             // elsewhere.
             if (saveButton.Visible && !isAdd)
             {
-                DateTime tj2 = orderDatePicker.Value;
+                DateTime orderDate = orderDatePicker.Value;
                 // The Tag holds the order's original date, and only the day is compared. A change
                 // of time alone keeps the order number.
-                if (tj2.ToString("yyyy-MM-dd") != Convert.ToDateTime(orderDatePicker.Tag.ToString()).ToString("yyyy-MM-dd"))
+                if (orderDate.ToString("yyyy-MM-dd") != Convert.ToDateTime(orderDatePicker.Tag.ToString()).ToString("yyyy-MM-dd"))
                 {
                     //如果是编辑中 下单日期的值与单号原下单日期不同 则生成新的单号
                     MessageBox.Show("请注意：您修改了单据日期，单据号码将会发生改变！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

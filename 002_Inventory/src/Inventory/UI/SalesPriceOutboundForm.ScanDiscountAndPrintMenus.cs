@@ -164,23 +164,23 @@ namespace Inventory.UI
                         // The extra item fields come back as one string joined by the settings
                         // separator, in the order of the select list. The count argument 8 must
                         // match that list.
-                        ArrayList list1 = BomListBuilder.GetStrLst(string.Format("select d09 as rkj,d10 as ckj,d05 as kcjj,d03 as zl,s11 as z1,s12 as z2,s13 as z3,s04 as lb from tb_01 where id={0}", ii_id), 8);
-                        string[] sitem1 = list1[0].ToString().Split(AppCore.AppSettings.ch);
+                        ArrayList itemInfoRows = BomListBuilder.GetStrLst(string.Format("select d09 as rkj,d10 as ckj,d05 as kcjj,d03 as zl,s11 as z1,s12 as z2,s13 as z3,s04 as lb from tb_01 where id={0}", ii_id), 8);
+                        string[] itemInfo = itemInfoRows[0].ToString().Split(AppCore.AppSettings.ch);
 
                         string ii_bm = s2[3];
                         string ii_pm = s2[4];
                         string ii_gg = s2[5];
                         // Category and the three custom fields come from the item record, not from
                         // the BOM entry.
-                        string ii_lb = sitem1[7];
+                        string ii_lb = itemInfo[7];
                         string ii_dw = s2[6];
-                        string ii_z1 = sitem1[4];
-                        string ii_z2 = sitem1[5];
-                        string ii_z3 = sitem1[6];
-                        decimal ii_rkj = Convert.ToDecimal(sitem1[0]);
-                        decimal ii_ckj = Convert.ToDecimal(sitem1[1]);
-                        decimal ii_kcjj = Convert.ToDecimal(sitem1[2]);
-                        decimal ii_zl = Convert.ToDecimal(sitem1[3]);
+                        string ii_z1 = itemInfo[4];
+                        string ii_z2 = itemInfo[5];
+                        string ii_z3 = itemInfo[6];
+                        decimal ii_rkj = Convert.ToDecimal(itemInfo[0]);
+                        decimal ii_ckj = Convert.ToDecimal(itemInfo[1]);
+                        decimal ii_kcjj = Convert.ToDecimal(itemInfo[2]);
+                        decimal ii_zl = Convert.ToDecimal(itemInfo[3]);
                         decimal ii_sl = Convert.ToDecimal(s2[1]);
                         decimal ii_kcsl = Convert.ToDecimal(s2[2]);
                         selecthp_MyEvnt_Bom2(ii_id, ii_bm, ii_pm, ii_gg, ii_dw, ii_rkj, ii_ckj, ii_kcsl, ii_kcjj, ii_zl, ii_z1, ii_z2, ii_z3, ii_sl, ii_lb);
