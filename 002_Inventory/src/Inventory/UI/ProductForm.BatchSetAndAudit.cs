@@ -333,7 +333,7 @@ namespace Inventory.UI
                 // to its default text comparison.
                 try
                 {
-                    e.SortResult = (Convert.ToDecimal(e.CellValue1) - Convert.ToDecimal(e.CellValue2)) > (decimal)0 ? 1 : (Convert.ToDecimal(e.CellValue1) - Convert.ToDecimal(e.CellValue2)) < (decimal)0 ? -1 : 0;
+                    e.SortResult = (Convert.ToDecimal(e.CellValue1) - Convert.ToDecimal(e.CellValue2)) > 0m ? 1 : (Convert.ToDecimal(e.CellValue1) - Convert.ToDecimal(e.CellValue2)) < 0m ? -1 : 0;
                     e.Handled = true;
                 }
                 catch

@@ -159,24 +159,24 @@ namespace Inventory.UI
                 BomListBuilder.SaveSczzDanToDB(false, DetailGrid, OrderNoBox.Text, OrderNoBox.Tag.ToString(), RefNoBox.Text, SalesOrderBox.Text, WorkshopBox.Text, "", HandlerBox.Text, AppSettings.CurrentOperator.Name, "-", BranchBox.Text, Convert.ToDecimal(TotalQtyBox.Text), DocDatePicker.Value, ExpectedFinishDate.Value, CustomFieldBox.Text);
                 if (ListGrid.CurrentRow.Index > -1)
                 {
-                    ListGrid["scdh", ListGrid.CurrentRow.Index].Value = (object)OrderNoBox.Text;
-                    ListGrid["scdh", ListGrid.CurrentRow.Index].Tag = (object)OrderNoBox.Text;
-                    ListGrid["ysdh", ListGrid.CurrentRow.Index].Value = (object)RefNoBox.Text;
-                    ListGrid["ddkh", ListGrid.CurrentRow.Index].Value = (object)SalesOrderBox.Text;
-                    ListGrid["scbm", ListGrid.CurrentRow.Index].Value = (object)WorkshopBox.Text;
-                    ListGrid["jbr", ListGrid.CurrentRow.Index].Value = (object)HandlerBox.Text;
-                    ListGrid["zdr", ListGrid.CurrentRow.Index].Value = (object)lblleft.Text.Substring(4);
+                    ListGrid["scdh", ListGrid.CurrentRow.Index].Value = OrderNoBox.Text;
+                    ListGrid["scdh", ListGrid.CurrentRow.Index].Tag = OrderNoBox.Text;
+                    ListGrid["ysdh", ListGrid.CurrentRow.Index].Value = RefNoBox.Text;
+                    ListGrid["ddkh", ListGrid.CurrentRow.Index].Value = SalesOrderBox.Text;
+                    ListGrid["scbm", ListGrid.CurrentRow.Index].Value = WorkshopBox.Text;
+                    ListGrid["jbr", ListGrid.CurrentRow.Index].Value = HandlerBox.Text;
+                    ListGrid["zdr", ListGrid.CurrentRow.Index].Value = lblleft.Text.Substring(4);
                     ListGrid["shr", ListGrid.CurrentRow.Index].Value = "-";
                     ListGrid["shr", ListGrid.CurrentRow.Index].Tag = "-";
                     ListGrid["gxshr", ListGrid.CurrentRow.Index].Value = "-";
                     ListGrid["gxshr", ListGrid.CurrentRow.Index].Tag = "-";
                     ListGrid["jdr", ListGrid.CurrentRow.Index].Value = "-";
                     ListGrid["jdr", ListGrid.CurrentRow.Index].Tag = "-";
-                    ListGrid["djfz", ListGrid.CurrentRow.Index].Value = (object)BranchBox.Text;
-                    ListGrid["scsl", ListGrid.CurrentRow.Index].Value = (object)TotalQtyBox.Text;
-                    ListGrid["xdrq", ListGrid.CurrentRow.Index].Value = (object)DocDatePicker.Value.ToString("yyyy-MM-dd");
+                    ListGrid["djfz", ListGrid.CurrentRow.Index].Value = BranchBox.Text;
+                    ListGrid["scsl", ListGrid.CurrentRow.Index].Value = TotalQtyBox.Text;
+                    ListGrid["xdrq", ListGrid.CurrentRow.Index].Value = DocDatePicker.Value.ToString("yyyy-MM-dd");
                     ListGrid["xdrq", ListGrid.CurrentRow.Index].Tag = ListGrid["xdrq", ListGrid.CurrentRow.Index].Value;
-                    ListGrid["yjwcrq", ListGrid.CurrentRow.Index].Value = (object)ExpectedFinishDate.Value.ToString("yyyy-MM-dd");
+                    ListGrid["yjwcrq", ListGrid.CurrentRow.Index].Value = ExpectedFinishDate.Value.ToString("yyyy-MM-dd");
                 }
             }
             // The search is run again so the list reflects what was stored. The cells set above
@@ -359,7 +359,7 @@ namespace Inventory.UI
             DataGridView dgv = DetailGrid;
             // The last row shows the add-item prompt, and the new row is made read-only, so items
             // can only be added through the picker.
-            dgv["bm", dgv.Rows.Count - 1].Value = (object)"点击这里添加货品";
+            dgv["bm", dgv.Rows.Count - 1].Value = "点击这里添加货品";
             dgv.Rows[dgv.NewRowIndex].ReadOnly = true;
             BomListBuilder.dgvsum(dgv, 5, AppSettings.XswFmtStr_Sl);
             // This form reads the total from the new row's "sl" cell, which is where it expects
