@@ -61,19 +61,19 @@ namespace Inventory.UI
                     {
                         if (row.Index != dgvDetail.NewRowIndex)
                         {
-                            bool b = false;
-                            int sl = Convert.ToInt32(row.Cells["bm"].Tag);
+                            bool alreadyListed = false;
+                            int itemId = Convert.ToInt32(row.Cells["bm"].Tag);
                             for (int i = 0; i < pmid.Count; i++)
                             {
-                                if (Convert.ToInt32(pmid[i]) == sl)
+                                if (Convert.ToInt32(pmid[i]) == itemId)
                                 {
-                                    b = true;
+                                    alreadyListed = true;
                                     break;
                                 }
                             }
-                            if (b == false)
+                            if (alreadyListed == false)
                             {
-                                pmid.Add(sl);
+                                pmid.Add(itemId);
                             }
                         }
                     }

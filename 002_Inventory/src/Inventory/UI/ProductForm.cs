@@ -218,15 +218,15 @@ namespace Inventory.UI {
             // A software title containing any of these words hides the fields from lblShl through
             // txtSccbj.
             if (AppCore.AppSettings.SoftTitle.IndexOf("进销存") != -1 || AppCore.AppSettings.SoftTitle.IndexOf("销售") != -1 || AppCore.AppSettings.SoftTitle.IndexOf("手机") != -1) {
-                bool b = false;
-                this.lblShl.Visible = b;
-                this.lblShlB.Visible = b;
-                this.txtShl.Visible = b;
-                this.lblFd.Visible = b;
-                this.lblFdB.Visible = b;
-                this.txtFd.Visible = b;
-                this.lblSccbj.Visible = b;
-                this.txtSccbj.Visible = b;
+                bool shown = false;
+                this.lblShl.Visible = shown;
+                this.lblShlB.Visible = shown;
+                this.txtShl.Visible = shown;
+                this.lblFd.Visible = shown;
+                this.lblFdB.Visible = shown;
+                this.txtFd.Visible = shown;
+                this.lblSccbj.Visible = shown;
+                this.txtSccbj.Visible = shown;
             }
             this.Text = "【货品资料库】";
             BomListBuilder.setDbtocmb("select distinct s01 from tb_03 order by s01", cmblbcz);

@@ -141,13 +141,13 @@ namespace Inventory.UI
             // Export runs only when there is at least one data row besides the totals row.
             if (analysisGrid.Rows.Count > 1)
             {
-                string a = string.Format("生产单号：{0} 订单号码：{1} 下单日期：{2} 预计完成日期：{3}", productionNoTextBox.Text, orderNoTextBox.Text, orderDatePicker.Value.ToString("yyyy-MM-dd"), expectedFinishDatePicker.Value.ToString("yyyy-MM-dd"));
-                string b = string.Format("订单客户：{0} 生产部门：{1}", customerBox.Text, productionDeptBox.Text);
-                string c = string.Format("经办人：{0} {1} {2}", operatorBox.Text, lblleft.Text, lblright.Text);
-                string m = "生产领料分析" + productionNoTextBox.Text;
-                string f = "";
-                string t = string.Format("单据附注：{0}", remarkBox.Text);
-                BomListBuilder.dgvtocsv_dandetail(analysisGrid, m, 1, a, b, c, f, t);
+                string headerLine = string.Format("生产单号：{0} 订单号码：{1} 下单日期：{2} 预计完成日期：{3}", productionNoTextBox.Text, orderNoTextBox.Text, orderDatePicker.Value.ToString("yyyy-MM-dd"), expectedFinishDatePicker.Value.ToString("yyyy-MM-dd"));
+                string customerLine = string.Format("订单客户：{0} 生产部门：{1}", customerBox.Text, productionDeptBox.Text);
+                string operatorLine = string.Format("经办人：{0} {1} {2}", operatorBox.Text, lblleft.Text, lblright.Text);
+                string fileName = "生产领料分析" + productionNoTextBox.Text;
+                string extraLine = "";
+                string remarkLine = string.Format("单据附注：{0}", remarkBox.Text);
+                BomListBuilder.dgvtocsv_dandetail(analysisGrid, fileName, 1, headerLine, customerLine, operatorLine, extraLine, remarkLine);
             }
         }
 

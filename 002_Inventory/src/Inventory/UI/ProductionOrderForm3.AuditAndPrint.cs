@@ -323,14 +323,14 @@ namespace Inventory.UI
             {
 
 
-                string t2 = string.Format("生产单号：{0} 订单号码：{1} 下单日期：{2} 预计完成日期：{3}", orderNoBox.Text, refNoBox.Text, orderDatePicker.Value.ToString("yyyy-MM-dd"), expectedDatePicker.Value.ToString("yyyy-MM-dd"));
-                string t3 = string.Format("订单客户：{0} 生产部门：{1}", customerBox.Text, deptCombo.Text);
-                string t4 = string.Format("经办人：{0} {1} {2}", handlerBox.Text, lblleft.Text, lblright.Text);
-                // t5 is left empty and passed as a blank title line in its position.
-                string t5 = "";
-                string t6 = string.Format("单据附注：{0}", branchBox.Text);
+                string headerLine = string.Format("生产单号：{0} 订单号码：{1} 下单日期：{2} 预计完成日期：{3}", orderNoBox.Text, refNoBox.Text, orderDatePicker.Value.ToString("yyyy-MM-dd"), expectedDatePicker.Value.ToString("yyyy-MM-dd"));
+                string customerLine = string.Format("订单客户：{0} 生产部门：{1}", customerBox.Text, deptCombo.Text);
+                string operatorLine = string.Format("经办人：{0} {1} {2}", handlerBox.Text, lblleft.Text, lblright.Text);
+                // extraLine is left empty and passed as a blank title line in its position.
+                string extraLine = "";
+                string remarkLine = string.Format("单据附注：{0}", branchBox.Text);
 
-                BomListBuilder.dgvtocsv_dandetail(detailGrid, "生产组装单" + orderNoBox.Text, 1, t2, t3, t4, t5, t6);
+                BomListBuilder.dgvtocsv_dandetail(detailGrid, "生产组装单" + orderNoBox.Text, 1, headerLine, customerLine, operatorLine, extraLine, remarkLine);
 
             }
 
