@@ -915,29 +915,29 @@ namespace Inventory.UI
             dt01.TableName = "ckhzb";
             ds.Tables.Add(dt01);
 
-            string p1 = String.Empty;
+            string companyName = String.Empty;
             string reportKind = String.Empty;
 
-            string p2 = string.Format("统计日期：从 {0} 到 {1} ", dtFrom.Value.ToString("yyyy-MM-dd"), dtTo.Value.ToString("yyyy-MM-dd"));
-            string p9 = string.Format("制表日期：{1}", AppSettings.CurrentOperator.Name, DateTime.Now.ToString("yyyy-MM-dd"));
-            string p10 = string.Format("制表人：{0}", AppSettings.CurrentOperator.Name);
+            string dateRange = string.Format("统计日期：从 {0} 到 {1} ", dtFrom.Value.ToString("yyyy-MM-dd"), dtTo.Value.ToString("yyyy-MM-dd"));
+            string madeOnLine = string.Format("制表日期：{1}", AppSettings.CurrentOperator.Name, DateTime.Now.ToString("yyyy-MM-dd"));
+            string makerLine = string.Format("制表人：{0}", AppSettings.CurrentOperator.Name);
             // The report heading uses zbMc when iPrintZbMc is 1, and the licensed user name
             // otherwise.
             if (AppSettings.iPrintZbMc == 1)
-            { p1 = AppSettings.zbMc; }
+            { companyName = AppSettings.zbMc; }
             else
-            { p1 = AppSettings.softuser.mc; }
+            { companyName = AppSettings.softuser.mc; }
 
             reportKind = this.Text;
             ArrayList list = new ArrayList();
             // Parameters are passed as "name|value" strings, and the names must match those used
             // in the .frx template.
-            list.Add(string.Format("{0}|{1}", "gsmc", p1));
+            list.Add(string.Format("{0}|{1}", "gsmc", companyName));
             list.Add(string.Format("{0}|{1}", "s1", reportKind));
             list.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
-            list.Add(string.Format("{0}|{1}", "p1", p2));
-            list.Add(string.Format("{0}|{1}", "p2", p10));
-            list.Add(string.Format("{0}|{1}", "p3", p9));
+            list.Add(string.Format("{0}|{1}", "p1", dateRange));
+            list.Add(string.Format("{0}|{1}", "p2", makerLine));
+            list.Add(string.Format("{0}|{1}", "p3", madeOnLine));
 
             list.Add(string.Format("{0}|{1}", "p4", lblz1.Text));
             list.Add(string.Format("{0}|{1}", "p5", lblz2.Text));
@@ -967,25 +967,25 @@ namespace Inventory.UI
             ds.Tables.Add(dt01);
 
 
-            string p1 = String.Empty;
+            string companyName = String.Empty;
             string reportKind = String.Empty;
 
-            string p2 = string.Format("统计日期：从 {0} 到 {1} ", dtFrom.Value.ToString("yyyy-MM-dd"), dtTo.Value.ToString("yyyy-MM-dd"));
-            string p9 = string.Format("制表日期：{1}", AppSettings.CurrentOperator.Name, DateTime.Now.ToString("yyyy-MM-dd"));
-            string p10 = string.Format("制表人：{0}", AppSettings.CurrentOperator.Name);
+            string dateRange = string.Format("统计日期：从 {0} 到 {1} ", dtFrom.Value.ToString("yyyy-MM-dd"), dtTo.Value.ToString("yyyy-MM-dd"));
+            string madeOnLine = string.Format("制表日期：{1}", AppSettings.CurrentOperator.Name, DateTime.Now.ToString("yyyy-MM-dd"));
+            string makerLine = string.Format("制表人：{0}", AppSettings.CurrentOperator.Name);
             if (AppSettings.iPrintZbMc == 1)
-            { p1 = AppSettings.zbMc; }
+            { companyName = AppSettings.zbMc; }
             else
-            { p1 = AppSettings.softuser.mc; }
+            { companyName = AppSettings.softuser.mc; }
 
             reportKind = this.Text;
             ArrayList list = new ArrayList();
-            list.Add(string.Format("{0}|{1}", "gsmc", p1));
+            list.Add(string.Format("{0}|{1}", "gsmc", companyName));
             list.Add(string.Format("{0}|{1}", "s1", reportKind));
             list.Add(string.Format("{0}|{1}", "x1", AppCore.AppSettings.softuser.bq));
-            list.Add(string.Format("{0}|{1}", "p1", p2));
-            list.Add(string.Format("{0}|{1}", "p2", p10));
-            list.Add(string.Format("{0}|{1}", "p3", p9));
+            list.Add(string.Format("{0}|{1}", "p1", dateRange));
+            list.Add(string.Format("{0}|{1}", "p2", makerLine));
+            list.Add(string.Format("{0}|{1}", "p3", madeOnLine));
 
             list.Add(string.Format("{0}|{1}", "p4", lblz1.Text));
             list.Add(string.Format("{0}|{1}", "p5", lblz2.Text));

@@ -125,9 +125,9 @@ namespace Inventory.UI
         {
             DataGridView g = (DataGridView)sender;
             if (g.Columns[e.ColumnIndex].Name != "sl") return;
-            string s = g["sl", e.RowIndex].EditedFormattedValue.ToString().Trim();
-            if (BomListBuilder.IsQuanJiao(s)) s = BomListBuilder.ToBanJiao(s);
-            g["sl", e.RowIndex].Value = string.Format(AppSettings.XswFmtStr_Sl, string.IsNullOrEmpty(s) || !BomListBuilder.IsNumberByRegex(s) ? 1m : Convert.ToDecimal(s));
+            string qty = g["sl", e.RowIndex].EditedFormattedValue.ToString().Trim();
+            if (BomListBuilder.IsQuanJiao(qty)) qty = BomListBuilder.ToBanJiao(qty);
+            g["sl", e.RowIndex].Value = string.Format(AppSettings.XswFmtStr_Sl, string.IsNullOrEmpty(qty) || !BomListBuilder.IsNumberByRegex(qty) ? 1m : Convert.ToDecimal(qty));
             BomListBuilder.dgvsum(g, 5, AppSettings.XswFmtStr_Sl);
             TotalQtyBox.Text = g["sl", g.NewRowIndex].Value.ToString();
         }

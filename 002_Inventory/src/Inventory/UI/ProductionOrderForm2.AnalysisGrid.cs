@@ -153,15 +153,15 @@ namespace Inventory.UI
 
         private void dgvmx_Fx_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            DataGridView dvg4 = (DataGridView)sender;
+            DataGridView dgv = (DataGridView)sender;
             // The new row holds the totals and must never be deleted, so a click on its delete
             // cell is ignored.
-            if ((e.RowIndex != -1) && (e.ColumnIndex != -1) && dvg4.Columns[e.ColumnIndex].Name == "del_Fx" && dvg4.CurrentRow.Index != dvg4.NewRowIndex)
+            if ((e.RowIndex != -1) && (e.ColumnIndex != -1) && dgv.Columns[e.ColumnIndex].Name == "del_Fx" && dgv.CurrentRow.Index != dgv.NewRowIndex)
             {
-                dvg4.Rows.RemoveAt(dvg4.CurrentRow.Index);
+                dgv.Rows.RemoveAt(dgv.CurrentRow.Index);
                 // A count above one means data rows remain besides the totals row, so every
                 // quantity column is summed again.
-                if (dvg4.Rows.Count > 1)
+                if (dgv.Rows.Count > 1)
                 {
                     ArrayList al_FmtStr = new ArrayList();
                     al_FmtStr.Add(string.Format("zzsl_Fx|1|{0}", AppCore.AppSettings.XswFmtStr_Sl));
@@ -170,16 +170,16 @@ namespace Inventory.UI
                     al_FmtStr.Add(string.Format("ylsl_Fx|1|{0}", AppCore.AppSettings.XswFmtStr_Sl));
                     al_FmtStr.Add(string.Format("wlsl_Fx|1|{0}", AppCore.AppSettings.XswFmtStr_Sl));
                     al_FmtStr.Add(string.Format("kcs_Fx|1|{0}", AppCore.AppSettings.XswFmtStr_Sl));
-                    BomListBuilder.dgvSumOrAvg(dvg4, al_FmtStr);
+                    BomListBuilder.dgvSumOrAvg(dgv, al_FmtStr);
                 }
                 else
                 {
                     // When the last data row is deleted, only the new row (the totals row) is
                     // left. Its cells are blanked instead of summed, skipping the first and last
                     // columns.
-                    for (int i = 1; i < dvg4.Columns.Count - 1; i++)
+                    for (int i = 1; i < dgv.Columns.Count - 1; i++)
                     {
-                        dvg4.Rows[dvg4.NewRowIndex].Cells[i].Value = "";
+                        dgv.Rows[dgv.NewRowIndex].Cells[i].Value = "";
                     }
                 }
             }

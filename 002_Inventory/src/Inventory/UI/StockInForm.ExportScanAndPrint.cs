@@ -365,13 +365,13 @@ namespace Inventory.UI
 		/// </summary>
 		private void txtrkts_Leave(object sender, System.EventArgs e)
 		{
-			string s = SetCountText.Text;
+			string setCount = SetCountText.Text;
 			// Full-width digits are converted to half-width first, so they pass the number check.
-			if(BomListBuilder.IsQuanJiao(s))
+			if(BomListBuilder.IsQuanJiao(setCount))
 			{
-				s = BomListBuilder.ToBanJiao(s);
+				setCount = BomListBuilder.ToBanJiao(setCount);
 			}
-			if (string.IsNullOrEmpty(s) || !IsNumber(s))
+			if (string.IsNullOrEmpty(setCount) || !IsNumber(setCount))
 			{
 				// Empty or non-numeric input falls back to a quantity of 1, formatted with the
 				// configured decimals.
@@ -379,7 +379,7 @@ namespace Inventory.UI
 			}
 			else
 			{
-				SetCountText.Text = string.Format(AppSettings.XswFmtStr_Sl, Convert.ToDecimal(s));
+				SetCountText.Text = string.Format(AppSettings.XswFmtStr_Sl, Convert.ToDecimal(setCount));
 			}
 		}
 		/// <summary>

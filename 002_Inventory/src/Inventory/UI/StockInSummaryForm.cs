@@ -1043,35 +1043,35 @@ namespace Inventory.UI
                 return;
             }
 
-            DataSet getds2 = new DataSet();
+            DataSet reportData = new DataSet();
             DataTable dt = GetDgvToTable(Dgv);
             dt.TableName = "rkhzb";
-            getds2.Tables.Add(dt);
-            string s1 = string.Empty;
-            string h1 = string.Empty;
-            string p1 = string.Format("统计日期：从 {0} 到 {1} ", this.dtFrom.Value.ToString("yyyy-MM-dd"), this.dtTo.Value.ToString("yyyy-MM-dd"));
+            reportData.Tables.Add(dt);
+            string companyName = string.Empty;
+            string reportTitle = string.Empty;
+            string dateRange = string.Format("统计日期：从 {0} 到 {1} ", this.dtFrom.Value.ToString("yyyy-MM-dd"), this.dtTo.Value.ToString("yyyy-MM-dd"));
 
             // The format uses only {1}, so this string holds just the date, and the operator name
             // argument is ignored. Note that the report keys swap them: "p2" gets the operator
             // line and "p3" gets the date.
-            string p2 = string.Format("制表日期：{1}", AppSettings.CurrentOperator.Name, System.DateTime.Now.ToString("yyyy-MM-dd"));
-            string p3 = string.Format("制表人：{0}", AppSettings.CurrentOperator.Name);
+            string madeOnLine = string.Format("制表日期：{1}", AppSettings.CurrentOperator.Name, System.DateTime.Now.ToString("yyyy-MM-dd"));
+            string makerLine = string.Format("制表人：{0}", AppSettings.CurrentOperator.Name);
             if (AppSettings.iPrintZbMc == 1)//如果此为单店统计,则通用通用总标题
             {
-                s1 = AppSettings.zbMc;
+                companyName = AppSettings.zbMc;
             }
             else
             {
-                s1 = AppSettings.softuser.mc;
+                companyName = AppSettings.softuser.mc;
             }
-            h1 = this.Text;
+            reportTitle = this.Text;
             ArrayList al = new ArrayList();
-            al.Add(string.Format("{0}|{1}", "gsmc", s1));
-            al.Add(string.Format("{0}|{1}", "s1", h1));
+            al.Add(string.Format("{0}|{1}", "gsmc", companyName));
+            al.Add(string.Format("{0}|{1}", "s1", reportTitle));
             al.Add(string.Format("{0}|{1}", "x1", AppSettings.softuser.bq));
-            al.Add(string.Format("{0}|{1}", "p1", p1));
-            al.Add(string.Format("{0}|{1}", "p2", p3));
-            al.Add(string.Format("{0}|{1}", "p3", p2));
+            al.Add(string.Format("{0}|{1}", "p1", dateRange));
+            al.Add(string.Format("{0}|{1}", "p2", makerLine));
+            al.Add(string.Format("{0}|{1}", "p3", madeOnLine));
             al.Add(string.Format("{0}|{1}", "p4", lblz1.Text));
             al.Add(string.Format("{0}|{1}", "p5", lblz2.Text));
             al.Add(string.Format("{0}|{1}", "p6", lblz3.Text));
@@ -1095,32 +1095,32 @@ namespace Inventory.UI
                 return;
             }
 
-            DataSet getds2 = new DataSet();
+            DataSet reportData = new DataSet();
             DataTable dt = GetDgvToTable(Dgv);
             dt.TableName = "rkhzb";
-            getds2.Tables.Add(dt);
-            string s1 = string.Empty;
-            string h1 = string.Empty;
-            string p1 = string.Format("统计日期：从 {0} 到 {1} ", this.dtFrom.Value.ToString("yyyy-MM-dd"), this.dtTo.Value.ToString("yyyy-MM-dd"));
+            reportData.Tables.Add(dt);
+            string companyName = string.Empty;
+            string reportTitle = string.Empty;
+            string dateRange = string.Format("统计日期：从 {0} 到 {1} ", this.dtFrom.Value.ToString("yyyy-MM-dd"), this.dtTo.Value.ToString("yyyy-MM-dd"));
 
-            string p2 = string.Format("制表日期：{1}", AppSettings.CurrentOperator.Name, System.DateTime.Now.ToString("yyyy-MM-dd"));
-            string p3 = string.Format("制表人：{0}", AppSettings.CurrentOperator.Name);
+            string madeOnLine = string.Format("制表日期：{1}", AppSettings.CurrentOperator.Name, System.DateTime.Now.ToString("yyyy-MM-dd"));
+            string makerLine = string.Format("制表人：{0}", AppSettings.CurrentOperator.Name);
             if (AppSettings.iPrintZbMc == 1)//如果此为单店统计,则通用通用总标题
             {
-                s1 = AppSettings.zbMc;
+                companyName = AppSettings.zbMc;
             }
             else
             {
-                s1 = AppSettings.softuser.mc;
+                companyName = AppSettings.softuser.mc;
             }
-            h1 = this.Text;
+            reportTitle = this.Text;
             ArrayList al = new ArrayList();
-            al.Add(string.Format("{0}|{1}", "gsmc", s1));
-            al.Add(string.Format("{0}|{1}", "s1", h1));
+            al.Add(string.Format("{0}|{1}", "gsmc", companyName));
+            al.Add(string.Format("{0}|{1}", "s1", reportTitle));
             al.Add(string.Format("{0}|{1}", "x1", AppSettings.softuser.bq));
-            al.Add(string.Format("{0}|{1}", "p1", p1));
-            al.Add(string.Format("{0}|{1}", "p2", p3));
-            al.Add(string.Format("{0}|{1}", "p3", p2));
+            al.Add(string.Format("{0}|{1}", "p1", dateRange));
+            al.Add(string.Format("{0}|{1}", "p2", makerLine));
+            al.Add(string.Format("{0}|{1}", "p3", madeOnLine));
             al.Add(string.Format("{0}|{1}", "p4", lblz1.Text));
             al.Add(string.Format("{0}|{1}", "p5", lblz2.Text));
             al.Add(string.Format("{0}|{1}", "p6", lblz3.Text));
