@@ -612,8 +612,8 @@ namespace Inventory.UI
             string beginstr = string.Empty;
             string endstr = string.Empty;
             string sqlstr = string.Empty;
-            // Both bounds must use the same format as line 552 expects, or the string comparison
-            // on ST will not line up.
+            // Both bounds must use the same format, or the string comparison on ST will not line
+            // up.
             beginstr = dtFrom.Value.ToString("ByyyyMMdd");
             endstr = dtTo.Value.ToString("ByyyyMMdd");
             // The date bounds are built with the format "ByyyyMMdd". 'B' is not a format
@@ -947,8 +947,8 @@ namespace Inventory.UI
             list.Add(string.Format("{0}|{1}", "p8", ""));
             list.Add(string.Format("{0}|{1}", "p9", ""));
             list.Add(string.Format("{0}|{1}", "p10", ""));
-            // The data table is named "ckhzb", the name this template, and ckhzbb.frx at line 907,
-            // expect for their data source.
+            // The data table is named "ckhzb", the name this template and ckhzbb.frx expect for
+            // their data source.
             ReportPreviewForm frm = new ReportPreviewForm(dt01, "ckhzb.frx", list);
             frm.Show();
         }
