@@ -105,15 +105,15 @@ namespace Inventory.UI
         /// </summary>
         public static void setDbtocmb(String sqlstr, ComboBox cmb)
         {
-            ArrayList tl = new ArrayList();
-            tl = AppCore.Sub.GetStrLst(sqlstr);
+            ArrayList values = new ArrayList();
+            values = AppCore.Sub.GetStrLst(sqlstr);
 
             cmb.Items.Clear();
-            if (tl.Count > 0)
+            if (values.Count > 0)
             {
-                for (int i = 0; i <= tl.Count - 1; i++)
+                for (int i = 0; i <= values.Count - 1; i++)
                 {
-                    cmb.Items.Add(tl[i].ToString());
+                    cmb.Items.Add(values[i].ToString());
                 }
 
             }
@@ -152,8 +152,8 @@ namespace Inventory.UI
         {
             decimal hjsl = 0;
             decimal hjje = 0;
-            decimal wl = 0;
-            decimal wl2 = 0;
+            decimal rowQty = 0;
+            decimal rowAmount = 0;
             // Count > 1 means at least one data row besides the new-row placeholder. With no data,
             // the placeholder's label and total cells are blanked instead.
             if (dgv.Rows.Count > 1)
@@ -166,23 +166,23 @@ namespace Inventory.UI
                     // the sum throws.
                     if (dgv[rsl, i].Value == null || String.IsNullOrEmpty(dgv[rsl, i].Value.ToString().Trim()))
                     {
-                        wl = 0;
+                        rowQty = 0;
                     }
                     else
                     {
-                        wl = Convert.ToDecimal(dgv[rsl, i].Value);
+                        rowQty = Convert.ToDecimal(dgv[rsl, i].Value);
                     }
 
                     if (dgv[rje, i].Value == null || String.IsNullOrEmpty(dgv[rje, i].Value.ToString().Trim()))
                     {
-                        wl2 = 0;
+                        rowAmount = 0;
                     }
                     else
                     {
-                        wl2 = Convert.ToDecimal(dgv[rje, i].Value);
+                        rowAmount = Convert.ToDecimal(dgv[rje, i].Value);
                     }
-                    hjsl = hjsl + wl;
-                    hjje = hjje + wl2;
+                    hjsl = hjsl + rowQty;
+                    hjje = hjje + rowAmount;
                 }
                 // The "合计" label goes two columns left of the quantity column, so rsl must be at
                 // least 2.

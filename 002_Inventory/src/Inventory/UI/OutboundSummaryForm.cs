@@ -93,13 +93,13 @@ namespace Inventory.UI
         /// </summary>
         public static void setDbtocmb(string sqlstr, ComboBox cmb)
         {
-            ArrayList ica = new ArrayList();
-            ica = AppCore.Sub.GetStrLst(sqlstr);
+            ArrayList values = new ArrayList();
+            values = AppCore.Sub.GetStrLst(sqlstr);
             cmb.Items.Clear();
-            if (ica.Count > 0)
+            if (values.Count > 0)
             {
-                for (int i = 0; i < ica.Count; i++)
-                { cmb.Items.Add(ica[i].ToString()); }
+                for (int i = 0; i < values.Count; i++)
+                { cmb.Items.Add(values[i].ToString()); }
             }
             GC.Collect();
         }
