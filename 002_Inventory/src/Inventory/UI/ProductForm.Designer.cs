@@ -76,11 +76,11 @@ namespace Inventory.UI
             BomListBuilder.KeepNewRowValues(g);
             return g;
         }
-        private static ComboBox Gxf(Control p, string name, int x, int y, bool num)
+        private static ComboBox Gxf(Control p, string name, int x, int y, bool numeric)
         {
             ComboBox c = Put(p, new ComboBox(), name, "", x, y, 62);
             c.DropDownStyle = ComboBoxStyle.DropDownList;
-            c.Items.AddRange(num ? new object[] { "等于", "大于", "小于", "不等于" } : new object[] { "包含", "不包含", "等于", "不等于" });
+            c.Items.AddRange(numeric ? new object[] { "等于", "大于", "小于", "不等于" } : new object[] { "包含", "不包含", "等于", "不等于" });
             return c;
         }
 
