@@ -1,4 +1,4 @@
-// 各窗体工具栏图片的资源类：原图片没有留下，都给 16x16 的空白占位图。
+// 各窗体工具栏图片的资源类：每个图片都是 16x16 的空白图。
 using System.Drawing;
 
 namespace Inventory.UI.Properties
