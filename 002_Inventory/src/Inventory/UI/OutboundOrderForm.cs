@@ -299,12 +299,12 @@ namespace Inventory.UI
         /// </summary>
         private void exedgvDetailSum()
         {
-            ArrayList a = new ArrayList();
-            a.Add(string.Format("sl|1|{0}", AppCore.AppSettings.XswFmtStr_Sl));
-            a.Add(string.Format("je|1|{0}", AppCore.AppSettings.XswFmtStr_Je));
-            a.Add(string.Format("zl|1|{0}", AppCore.AppSettings.XswFmtStr_Sl));
+            ArrayList sumColumns = new ArrayList();
+            sumColumns.Add(string.Format("sl|1|{0}", AppCore.AppSettings.XswFmtStr_Sl));
+            sumColumns.Add(string.Format("je|1|{0}", AppCore.AppSettings.XswFmtStr_Je));
+            sumColumns.Add(string.Format("zl|1|{0}", AppCore.AppSettings.XswFmtStr_Sl));
 
-            BomListBuilder.dgvSumOrAvg(dgvDetail, a);
+            BomListBuilder.dgvSumOrAvg(dgvDetail, sumColumns);
         }
 
         /// <summary>

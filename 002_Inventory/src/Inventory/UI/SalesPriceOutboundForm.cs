@@ -309,11 +309,11 @@ namespace Inventory.UI
         /// </summary>
         private void exedgvDetailSum()
         {
-            ArrayList arrayList = new ArrayList();
-            arrayList.Add(string.Format("sl|1|{0}", AppSettings.XswFmtStr_Sl));
-            arrayList.Add(string.Format("je|1|{0}", AppSettings.XswFmtStr_Je));
-            arrayList.Add(string.Format("zl|1|{0}", AppSettings.XswFmtStr_Sl));
-            BomListBuilder.dgvSumOrAvg(dgvDetail, arrayList);
+            ArrayList sumColumns = new ArrayList();
+            sumColumns.Add(string.Format("sl|1|{0}", AppSettings.XswFmtStr_Sl));
+            sumColumns.Add(string.Format("je|1|{0}", AppSettings.XswFmtStr_Je));
+            sumColumns.Add(string.Format("zl|1|{0}", AppSettings.XswFmtStr_Sl));
+            BomListBuilder.dgvSumOrAvg(dgvDetail, sumColumns);
         }
 
         /// <summary>

@@ -62,11 +62,11 @@ namespace Inventory.UI
 
         private void exedgvDetailSum()
         {
-            ArrayList a = new ArrayList();
-            a.Add(string.Format("sl|1|{0}", AppSettings.XswFmtStr_Sl));
-            a.Add(string.Format("je|1|{0}", AppSettings.XswFmtStr_Je));
-            a.Add(string.Format("zl|1|{0}", AppSettings.XswFmtStr_Sl));
-            BomListBuilder.dgvSumOrAvg(dgvDetail, a);
+            ArrayList sumColumns = new ArrayList();
+            sumColumns.Add(string.Format("sl|1|{0}", AppSettings.XswFmtStr_Sl));
+            sumColumns.Add(string.Format("je|1|{0}", AppSettings.XswFmtStr_Je));
+            sumColumns.Add(string.Format("zl|1|{0}", AppSettings.XswFmtStr_Sl));
+            BomListBuilder.dgvSumOrAvg(dgvDetail, sumColumns);
         }
 
         #region 浏览/编辑状态
