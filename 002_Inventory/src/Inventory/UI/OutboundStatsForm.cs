@@ -745,33 +745,33 @@ namespace Inventory.UI
                 tsbPrint01b.Visible = temp;
             }
             //查询是否存在“此表自定义栏目显示值”
-            string strTemp = AppCore.Sub.GetOneStr("select s02 from tb_07 where i99=1501");
+            string customFieldSetting = AppCore.Sub.GetOneStr("select s02 from tb_07 where i99=1501");
             DataGridView dgvTemp = Dgv;
-            if (!String.IsNullOrEmpty(strTemp))
+            if (!String.IsNullOrEmpty(customFieldSetting))
             {
                 // The stored value is split on AppSettings.ch. Parts 0 to 2 are show flags for
                 // custom fields 1 to 3, where 0 hides the column together with its label, operator
                 // box and input.
-                string[] intTemp = strTemp.Split(AppCore.AppSettings.ch);
-                if (intTemp.Length > 1)
+                string[] showFlags = customFieldSetting.Split(AppCore.AppSettings.ch);
+                if (showFlags.Length > 1)
                 {
                     Boolean zdy1vis = true;
                     Boolean zdy2vis = true;
                     Boolean zdy3vis = true;
-                    if (Int32.Parse(intTemp[0]) == 0)
+                    if (Int32.Parse(showFlags[0]) == 0)
                     {
                         zdy1vis = false;
                     }
-                    if (Int32.Parse(intTemp[1]) == 0)
+                    if (Int32.Parse(showFlags[1]) == 0)
                     {
                         zdy2vis = false;
                     }
-                    if (Int32.Parse(intTemp[2]) == 0)
+                    if (Int32.Parse(showFlags[2]) == 0)
                     {
                         zdy3vis = false;
                     }
-                    Int32.Parse(intTemp[3]);
-                    Int32.Parse(intTemp[4]);
+                    Int32.Parse(showFlags[3]);
+                    Int32.Parse(showFlags[4]);
                     dgvTemp.Columns["zdy1"].Visible = zdy1vis;
                     lblzdy1cz.Visible = zdy1vis;
                     gxfzdy1.Visible = zdy1vis;
@@ -829,18 +829,18 @@ namespace Inventory.UI
             this.Text = "正在为您计算并生成报表,根据数据量的多少所需要时间也略有不同,计算过程中请勿做任何操作,耐心等待...";
             gp.Enabled = false;
             
-            string d1 = string.Empty;
-            string d2 = string.Empty;
+            string beginKey = string.Empty;
+            string endKey = string.Empty;
             // 'B' is not a .NET date format specifier, so it is copied literally and gives a
             // 9-character key, "B" plus yyyyMMdd. This matches LEFT(TB_05B.ST,9) in the query, so
             // the date range is compared as text, inclusive at both ends.
-            d1 = dtFrom.Value.ToString("ByyyyMMdd");
-            d2 = dtTo.Value.ToString("ByyyyMMdd");
+            beginKey = dtFrom.Value.ToString("ByyyyMMdd");
+            endKey = dtTo.Value.ToString("ByyyyMMdd");
 
             // RQ must stay the second select column, because ShowDb reads it by ordinal with
             // GetDateTime(1). The other values are read by alias, so any alias renamed here must
             // also be renamed in ShowDb.
-            string sqlstr = String.Format("SELECT TB_05.S01 AS DH, TB_05.DT01 AS RQ,TB_05.S02 AS YSDH, TB_05.S20 AS DJLX, TB_05.S03 AS XGDW, tb_05.s06 as SCDH,TB_05.S08 AS DDHM,TB_05.S09 AS DJFZ,TB_01.S01 AS BM,TB_01.S02 AS PM, TB_01.S03 AS GG, TB_01.S04 AS LB, TB_01.S05 AS DW, TB_05B.D07 AS SL, TB_05B.D08 AS DJ, TB_05B.D09 AS JE,TB_05B.S09 AS HPBZ,tb_01.s11 as zdy1,tb_01.s12 as zdy2,tb_01.s13 as zdy3,tb_05b.s06 as z1,tb_05b.s07 as z2,tb_05b.s08 as z3,tb_01.s20 as s20 FROM TB_05B, TB_05, TB_01 WHERE (TB_05B.I02=TB_01.ID) And (TB_05B.S01=TB_05.S01) AND (TB_05B.I99=0) AND (TB_05B.I09=0) AND (TB_05B.S01<>'-1') AND (LEFT(TB_05B.ST,9)>='{0}') AND (LEFT(TB_05B.ST,9)<='{1}')", d1, d2);
+            string sqlstr = String.Format("SELECT TB_05.S01 AS DH, TB_05.DT01 AS RQ,TB_05.S02 AS YSDH, TB_05.S20 AS DJLX, TB_05.S03 AS XGDW, tb_05.s06 as SCDH,TB_05.S08 AS DDHM,TB_05.S09 AS DJFZ,TB_01.S01 AS BM,TB_01.S02 AS PM, TB_01.S03 AS GG, TB_01.S04 AS LB, TB_01.S05 AS DW, TB_05B.D07 AS SL, TB_05B.D08 AS DJ, TB_05B.D09 AS JE,TB_05B.S09 AS HPBZ,tb_01.s11 as zdy1,tb_01.s12 as zdy2,tb_01.s13 as zdy3,tb_05b.s06 as z1,tb_05b.s07 as z2,tb_05b.s08 as z3,tb_01.s20 as s20 FROM TB_05B, TB_05, TB_01 WHERE (TB_05B.I02=TB_01.ID) And (TB_05B.S01=TB_05.S01) AND (TB_05B.I99=0) AND (TB_05B.I09=0) AND (TB_05B.S01<>'-1') AND (LEFT(TB_05B.ST,9)>='{0}') AND (LEFT(TB_05B.ST,9)<='{1}')", beginKey, endKey);
             // The link shows this text while the filter panel is collapsed (lkgj_Click sets it
             // back when shrinking to 44), so in this branch only the keyword box and the document
             // type apply, and every other filter field is ignored.
