@@ -134,14 +134,14 @@ namespace Inventory.UI
                 if (MessageBox.Show(String.Format("确定要根据货品：【{0}】的BOM表(物料清单)，\r\n\r\n自动将生产组装：【{1}】套该货品所需要的零配件列表添加到下面的表格中吗？", ProductNameSpecBox.Text, SetCountBox.Text), "小贴士", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.OK)
                 {
                     string[] bomLine = null;
-                    int iJsxsw = 0;
+                    int bomDepth = 0;
                     // The character at index 1 of the BOM calculation combo must be a single
-                    // digit. It is passed on as the decimal-place count for the BOM quantity
-                    // calculation, and Convert.ToInt32 throws if it is not a digit.
-                    iJsxsw = System.Convert.ToInt32(cmbBomJs.Text.Substring(1, 1));
+                    // digit. It is passed on as the number of BOM levels to expand, and
+                    // Convert.ToInt32 throws if it is not a digit.
+                    bomDepth = System.Convert.ToInt32(cmbBomJs.Text.Substring(1, 1));
                     // The request is "itemId|sets", for example "57|10" asks for the parts needed
                     // to assemble 10 sets of item 57.
-                    List<string> listhps = BomListBuilder.GetHpList_FromBom(System.Convert.ToInt32(ProductCodeBox.Tag.ToString()) + "|" + SetCountBox.Text, iJsxsw);
+                    List<string> listhps = BomListBuilder.GetHpList_FromBom(System.Convert.ToInt32(ProductCodeBox.Tag.ToString()) + "|" + SetCountBox.Text, bomDepth);
                     for (int i = 0; i < listhps.Count; i++)
                     {
                         bomLine = listhps[i].ToString().Split(SplitChars);

@@ -145,35 +145,35 @@ namespace Inventory.UI
             {
                 if (MessageBox.Show(string.Format("确定要根据货品：【{0}】的BOM表(物料清单)，\r\n\r\n自动将生产组装：【{1}】套该货品所需要的零配件列表添加到下面的表格中吗？", productSpecBox.Text, setCountBox.Text), "小贴士", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
-                    string[] s2 = null;
-                    int ijs = 0;
+                    string[] bomLine = null;
+                    int bomDepth = 0;
                     // Only the single character at index 1 of the level text is read as the depth.
                     // For example, a level text whose second character is 3 gives a depth of 3.
                     // This assumes a one-digit level in that position.
-                    ijs = Convert.ToInt32(bomLevelCombo.Text.Substring(1, 1));
+                    bomDepth = Convert.ToInt32(bomLevelCombo.Text.Substring(1, 1));
                     //获取要生产数量的货品列表並处理
-                    System.Collections.Generic.List<string> tem_list;
+                    System.Collections.Generic.List<string> bomLines;
                     // The request is passed as "id|sets". Each returned entry is pipe-separated,
                     // in the order id, quantity, stock quantity, code, name, spec and unit, as
                     // indexed below.
-                    tem_list = BomListBuilder.GetHpList_FromBom(string.Format("{0}|{1}", Convert.ToInt32(productCodeBox.Tag.ToString()), setCountBox.Text), ijs);
-                    for (int ii = 0; ii < tem_list.Count; ii++)
+                    bomLines = BomListBuilder.GetHpList_FromBom(string.Format("{0}|{1}", Convert.ToInt32(productCodeBox.Tag.ToString()), setCountBox.Text), bomDepth);
+                    for (int ii = 0; ii < bomLines.Count; ii++)
                     {
-                        s2 = tem_list[ii].ToString().Split(pipeSeparator);
-                        int ii_id = Convert.ToInt32(s2[0]);
+                        bomLine = bomLines[ii].ToString().Split(pipeSeparator);
+                        int ii_id = Convert.ToInt32(bomLine[0]);
                         // The extra item fields come back as one string joined by the settings
                         // separator, in the order of the select list. The count argument 8 must
                         // match that list.
                         ArrayList itemInfoRows = BomListBuilder.GetStrLst(string.Format("select d09 as rkj,d10 as ckj,d05 as kcjj,d03 as zl,s11 as z1,s12 as z2,s13 as z3,s04 as lb from tb_01 where id={0}", ii_id), 8);
                         string[] itemInfo = itemInfoRows[0].ToString().Split(AppCore.AppSettings.ch);
 
-                        string ii_bm = s2[3];
-                        string ii_pm = s2[4];
-                        string ii_gg = s2[5];
+                        string ii_bm = bomLine[3];
+                        string ii_pm = bomLine[4];
+                        string ii_gg = bomLine[5];
                         // Category and the three custom fields come from the item record, not from
                         // the BOM entry.
                         string ii_lb = itemInfo[7];
-                        string ii_dw = s2[6];
+                        string ii_dw = bomLine[6];
                         string ii_z1 = itemInfo[4];
                         string ii_z2 = itemInfo[5];
                         string ii_z3 = itemInfo[6];
@@ -181,8 +181,8 @@ namespace Inventory.UI
                         decimal ii_ckj = Convert.ToDecimal(itemInfo[1]);
                         decimal ii_kcjj = Convert.ToDecimal(itemInfo[2]);
                         decimal ii_zl = Convert.ToDecimal(itemInfo[3]);
-                        decimal ii_sl = Convert.ToDecimal(s2[1]);
-                        decimal ii_kcsl = Convert.ToDecimal(s2[2]);
+                        decimal ii_sl = Convert.ToDecimal(bomLine[1]);
+                        decimal ii_kcsl = Convert.ToDecimal(bomLine[2]);
                         selecthp_MyEvnt_Bom2(ii_id, ii_bm, ii_pm, ii_gg, ii_dw, ii_rkj, ii_ckj, ii_kcsl, ii_kcjj, ii_zl, ii_z1, ii_z2, ii_z3, ii_sl, ii_lb);
 
                     }

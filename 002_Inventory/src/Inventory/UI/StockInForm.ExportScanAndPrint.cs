@@ -294,46 +294,45 @@ namespace Inventory.UI
 			{
                 if (MessageBox.Show(string.Format("确定要根据货品：【{0}】的BOM表(物料清单)，\r\n\r\n自动将生产组装：【{1}】套该货品所需要的零配件列表添加到下面的表格中吗？", ProductText.Text, SetCountText.Text), "小贴士", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
 				{
-					string[] h = null;
-					int js = 0;
+					string[] bomLine = null;
+					int bomDepth = 0;
 					// The second character of the multiplier combo's text is read as a single
-					// digit and passed on as the price mode for the BOM calculation. The text must
+					// digit and passed on as the number of BOM levels to expand. The text must
 					// be at least two characters long, and that character must be a digit, or
 					// Convert throws.
-					js = Convert.ToInt32(BomMultiplierCombo.Text.Substring(1,1));//返回BOM显示计算以什么价格计算
-					List<string> lst = BomListBuilder.GetHpList_FromBom(string.Format("{0}|{1}",
+					bomDepth = Convert.ToInt32(BomMultiplierCombo.Text.Substring(1,1));
+					List<string> bomLines = BomListBuilder.GetHpList_FromBom(string.Format("{0}|{1}",
 					                                                     Convert.ToInt32(ProductCodeText.Tag.ToString()),
-					                                                     SetCountText.Text), js);
-					for (int i = 0; i < lst.Count; i++)
+					                                                     SetCountText.Text), bomDepth);
+					for (int i = 0; i < bomLines.Count; i++)
 					{
-						// Each BOM entry splits into these fields: [0] item id, [1] value passed
-						// as dqrrkj, [2] value passed as dqehpbcpsl, [3] spec, [4] quantity, [5]
-						// unit price, [6] note.
-						h = lst[i].ToString().Split(SplitChars);
-						int iID = Convert.ToInt32(h[0]);
-						// The 8 selected columns map to g[0..7] in order: rkj, ckj, kcjj, zl, z1,
-						// z2, z3, lb. The code reads aImp[0], so it assumes the item row exists in
+						// Each BOM entry splits into these fields: [0] item id, [1] quantity
+						// needed, [2] stock quantity, [3] code, [4] name, [5] spec, [6] unit.
+						bomLine = bomLines[i].ToString().Split(SplitChars);
+						int itemId = Convert.ToInt32(bomLine[0]);
+						// The 8 selected columns map to itemInfo[0..7] in order: rkj, ckj, kcjj, zl, z1,
+						// z2, z3, lb. The code reads itemInfoRows[0], so it assumes the item row exists in
 						// tb_01.
-						ArrayList aImp = BomListBuilder.GetStrLst(string.Format("select d09 as rkj,d10 as ckj,d05 as kcjj,d03 as zl,s11 as z1,s12 as z2,s13 as z3,s04 as lb from tb_01 where id={0}", iID), 8);
-						string[] g = aImp[0].ToString().Split(AppSettings.ch);
+						ArrayList itemInfoRows = BomListBuilder.GetStrLst(string.Format("select d09 as rkj,d10 as ckj,d05 as kcjj,d03 as zl,s11 as z1,s12 as z2,s13 as z3,s04 as lb from tb_01 where id={0}", itemId), 8);
+						string[] itemInfo = itemInfoRows[0].ToString().Split(AppSettings.ch);
 
-						string spmgg = h[3];
-						string ssl = h[4];
-						string sdj = h[5];
-						string slb = g[7];
+						string code = bomLine[3];
+						string name = bomLine[4];
+						string spec = bomLine[5];
+						string category = itemInfo[7];
 						
-						string sms = h[6];//说明
-						string dz = g[4];
-						string s11 = g[5];
-						string s12 = g[6];
+						string unit = bomLine[6];
+						string custom1 = itemInfo[4];
+						string custom2 = itemInfo[5];
+						string custom3 = itemInfo[6];
 
-						decimal dRkj = Convert.ToDecimal(g[0]);
-						decimal dCkj = Convert.ToDecimal(g[1]);
-						decimal dKcj = Convert.ToDecimal(g[2]);
-						decimal dz1 = Convert.ToDecimal(g[3]);
-						decimal dqrrkj = Convert.ToDecimal(h[1]);
-						decimal dqehpbcpsl = Convert.ToDecimal(h[2]);
-						selecthp_MyEvnt_Bom(iID,spmgg,ssl,sdj,sms,dRkj,dCkj,dqehpbcpsl,dKcj,dqrrkj,dz1,dz,s11,s12,8,slb);
+						decimal inPrice = Convert.ToDecimal(itemInfo[0]);
+						decimal outPrice = Convert.ToDecimal(itemInfo[1]);
+						decimal stockPrice = Convert.ToDecimal(itemInfo[2]);
+						decimal weight = Convert.ToDecimal(itemInfo[3]);
+						decimal quantity = Convert.ToDecimal(bomLine[1]);
+						decimal stockQty = Convert.ToDecimal(bomLine[2]);
+						selecthp_MyEvnt_Bom(itemId,code,name,spec,unit,inPrice,outPrice,stockQty,stockPrice,quantity,weight,custom1,custom2,custom3,8,category);
 					}
 				}
 			}
