@@ -52,7 +52,7 @@ namespace Inventory.UI
             #region==========权限判断==========
             // Every print path needs right "i07" in module 24; without it nothing is built or
             // shown.
-            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, 24, "i07"))
+            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i07"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！",
                    "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -160,7 +160,7 @@ namespace Inventory.UI
         private void PrintDanNew(string rptFileName)
         {
             #region==========权限判断==========
-            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, 24, "i07"))
+            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i07"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！",
                                 "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -224,7 +224,7 @@ namespace Inventory.UI
         private void PrintDan_jz(string rdlcName)
         {
             #region==========权限判断==========
-            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, 24, "i07"))
+            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i07"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！",
                                 "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -545,7 +545,7 @@ namespace Inventory.UI
         {
             #region==========权限判断==========
             // Adding requires right "i02"; editing requires "i03".
-            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, 24, "i02"))
+            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i02"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！",
                                 "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -594,7 +594,7 @@ namespace Inventory.UI
         private void tsbXG_Click(object sender, EventArgs e)
         {
             #region==========权限判断==========
-            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, 24, "i03"))
+            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i03"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！",
                                 "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -13,7 +13,7 @@ namespace Inventory.UI
 
         private bool Qx(string qx)
         {
-            if (BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, 24, qx)) return true;
+            if (BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, qx)) return true;
             MessageBox.Show(NoQx, "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return false;
         }

@@ -118,7 +118,7 @@ namespace Inventory.UI
         private void tsbZJ_Click(object sender, EventArgs e)
         {
             //权限控制
-            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, 24, "i02"))
+            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i02"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -150,7 +150,7 @@ namespace Inventory.UI
         private void tsbXG_Click(object sender, EventArgs e)
         {
             //权限控制
-            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, 24, "i03"))
+            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i03"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;

@@ -28,7 +28,7 @@ namespace Inventory.UI
         //审核（保存后）、结单、反结单
         private void SetState(string qx, string cz, string cond, string sql)
         {
-            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, 24, qx))
+            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, qx))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -92,7 +92,7 @@ namespace Inventory.UI
         //导出：列表页导出单据列表，明细页导出完成情况
         private void tsbDC_Click(object sender, EventArgs e)
         {
-            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, 24, "i06"))
+            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i06"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -120,7 +120,7 @@ namespace Inventory.UI
         #region 打印
         private void tsbPrinDanLb01_Click(object sender, EventArgs e)
         {
-            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, 24, "i07"))
+            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i07"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;

@@ -252,7 +252,7 @@ namespace Inventory.UI
         {
             // Permission gate shared by all three print paths: the operator code is checked
             // against right 24 with key "i07", and nothing is built unless it passes.
-            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, 24, "i07"))
+            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i07"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -337,7 +337,7 @@ namespace Inventory.UI
         /// </summary>
         private void PrintDanNew(string rptFileName)
         {
-            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, 24, "i07"))
+            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i07"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -520,7 +520,7 @@ namespace Inventory.UI
         /// </summary>
         private void PrintDan_jz(string rdlcName)
         {
-            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, 24, "i07"))
+            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i07"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }

@@ -13,7 +13,7 @@ namespace Inventory.UI
 
 		private void tsbSh_Click(object sender, EventArgs e)
 		{
-			if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, 24, "i08"))
+			if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i08"))
 			{
 				MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
@@ -118,7 +118,7 @@ namespace Inventory.UI
 
 		private void tsbFs_Click(object sender, EventArgs e)
 		{
-			if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, 24, "i09"))
+			if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i09"))
 			{
 				MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
@@ -210,7 +210,7 @@ namespace Inventory.UI
 
 		private void tsbDC_Click(object sender, EventArgs e)
 		{
-			if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, 24, "i06"))
+			if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i06"))
 			{
 				MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
@@ -232,7 +232,7 @@ namespace Inventory.UI
 
 		private void tsbJd_Click(object sender, EventArgs e)
 		{
-			if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, 24, "i10"))
+			if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i10"))
 			{
 				MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
@@ -306,7 +306,7 @@ namespace Inventory.UI
 
 		private void tsbFjd_Click(object sender, EventArgs e)
 		{
-			if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, 24, "i11"))
+			if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i11"))
 			{
 				MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
@@ -447,7 +447,7 @@ namespace Inventory.UI
 
 		private void tsbDr_Click(object sender, EventArgs e)
 		{
-			if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, 24, "i05"))
+			if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i05"))
 			{
 				MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
@@ -459,7 +459,7 @@ namespace Inventory.UI
 
 		private void tsbDY_Click(object sender, EventArgs e)
 		{
-			if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, 24, "i07"))
+			if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i07"))
 			{
 				MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
@@ -475,7 +475,7 @@ namespace Inventory.UI
 
 		private void tsbPrinDanLb01_Click(object sender, EventArgs e)
 		{
-			if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, 24, "i07"))
+			if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i07"))
 			{
 				MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;

@@ -248,7 +248,7 @@ namespace Inventory.UI
 
         private void PrintDan(string rdlcName)
         {
-            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, 24, "i07"))
+            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i07"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); return;
             }
@@ -338,7 +338,7 @@ namespace Inventory.UI
 
         private void PrintDanNew(string rptFileName)
         {
-            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, 24, "i07"))
+            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i07"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); return;
             }
@@ -581,7 +581,7 @@ namespace Inventory.UI
 
         private void tsbZJ_Click(object sender, EventArgs e)
         {
-            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, 24, "i02"))
+            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i02"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); return;
             }

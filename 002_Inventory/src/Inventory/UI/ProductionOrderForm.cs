@@ -13,7 +13,7 @@ namespace Inventory.UI
         /// </summary>
         private void tsbXG_Click(object sender, EventArgs e)
         {
-            if (BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, 24, "i03") == false)
+            if (BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i03") == false)
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;

@@ -36,7 +36,7 @@ namespace Inventory.UI
 
             // The code 24 and the right "i08" are passed to qxpass as they stand; without the
             // right the handler stops before building or running any SQL.
-            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, 24, "i08"))
+            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i08"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -175,7 +175,7 @@ namespace Inventory.UI
         private void tsbFs_Click(object sender, EventArgs e)
         {
 
-            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, 24, "i09"))
+            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i09"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -301,7 +301,7 @@ namespace Inventory.UI
         private void tsbDC_Click(object sender, EventArgs e)
         {
 
-            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, 24, "i06"))
+            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i06"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -344,7 +344,7 @@ namespace Inventory.UI
         private void tsbJd_Click(object sender, EventArgs e)
         {
 
-            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, 24, "i10"))
+            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i10"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -453,7 +453,7 @@ namespace Inventory.UI
         private void tsbFjd_Click(object sender, EventArgs e)
         {
 
-            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, 24, "i11"))
+            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i11"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -667,7 +667,7 @@ namespace Inventory.UI
         private void tsbDr_Click(object sender, System.EventArgs e)
         {
 
-            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, 24, "i05"))
+            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i05"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -680,7 +680,7 @@ namespace Inventory.UI
         {
 
 
-            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, 24, "i07"))
+            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i07"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -723,7 +723,7 @@ namespace Inventory.UI
         private void tsbPrinDanLb01_Click(object sender, EventArgs e)
         {
 
-            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, 24, "i07"))
+            if (!BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i07"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;

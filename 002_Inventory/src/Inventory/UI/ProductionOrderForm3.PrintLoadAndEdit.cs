@@ -62,7 +62,7 @@ namespace Inventory.UI
         {
             // Printing needs the permission checked with code "i07"; the same check guards all
             // three print paths.
-            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, 24, "i07"))
+            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i07"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); return;
             }
@@ -168,7 +168,7 @@ namespace Inventory.UI
         /// </summary>
         private void PrintDanNew(string rptFileName)
         {
-            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, 24, "i07"))
+            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i07"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); return;
             }
@@ -224,7 +224,7 @@ namespace Inventory.UI
         /// </summary>
         private void PrintDan_jz(string rdlcName)
         {
-            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, 24, "i07"))
+            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i07"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); return;
             }
@@ -524,7 +524,7 @@ namespace Inventory.UI
         /// </summary>
         private void tsbZJ_Click(object sender, EventArgs e)
         {
-            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, 24, "i02"))
+            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i02"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); return;
             }
@@ -573,7 +573,7 @@ namespace Inventory.UI
         /// </summary>
         private void tsbXG_Click(object sender, EventArgs e)
         {
-            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, 24, "i03"))
+            if (!BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i03"))
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); return;
             }

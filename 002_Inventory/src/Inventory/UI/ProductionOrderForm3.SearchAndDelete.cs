@@ -695,7 +695,7 @@ namespace Inventory.UI
         private void tsbSC_Click(System.Object sender, System.EventArgs e)
         {
             //权限控制
-            if (BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, 24, "i04") == false)
+            if (BomListBuilder.qxpass(AppCore.AppSettings.CurrentOperator.Code, (int)QxCode.生产单管理, "i04") == false)
             {
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
