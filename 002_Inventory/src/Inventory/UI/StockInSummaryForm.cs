@@ -703,30 +703,30 @@ namespace Inventory.UI
             // The setting is numbers joined by AppSettings.ch, and the first three show or hide
             // the custom fields z1 to z3, where 0 hides one. Indexes 0 to 4 are parsed, so the
             // value needs at least five numeric parts or int.Parse throws.
-            string str = Sub.GetOneStr("select s02 from tb_07 where i99=1501");
+            string customFieldSetting = Sub.GetOneStr("select s02 from tb_07 where i99=1501");
             DataGridView v = Dgv;
-            if (!string.IsNullOrEmpty(str))
+            if (!string.IsNullOrEmpty(customFieldSetting))
             {
-                string[] s = str.Split(AppSettings.ch);
-                if (s.Length > 1)
+                string[] showFlags = customFieldSetting.Split(AppSettings.ch);
+                if (showFlags.Length > 1)
                 {
                     bool z1 = true, z2 = true, z3 = true;
-                    if (int.Parse(s[0]) == 0)
+                    if (int.Parse(showFlags[0]) == 0)
                     {
                         z1 = false;
                     }
-                    if (int.Parse(s[1]) == 0)
+                    if (int.Parse(showFlags[1]) == 0)
                     {
                         z2 = false;
                     }
 
-                    if (int.Parse(s[2]) == 0)
+                    if (int.Parse(showFlags[2]) == 0)
                     {
                         z3 = false;
                     }
 
-                    int.Parse(s[3]);
-                    int.Parse(s[4]);
+                    int.Parse(showFlags[3]);
+                    int.Parse(showFlags[4]);
 
                     v.Columns["z1"].Visible = z1;
                     lblz1.Visible = z1;
@@ -1159,10 +1159,10 @@ namespace Inventory.UI
                 }
                 else
                 {
-                    string s = "";
-                    string tempLoc = "";
-                    tempLoc = dgv.CurrentRow.Cells["s20"].EditedFormattedValue.ToString();
-                    if (!string.IsNullOrEmpty(tempLoc))
+                    string picDir = "";
+                    string picName = "";
+                    picName = dgv.CurrentRow.Cells["s20"].EditedFormattedValue.ToString();
+                    if (!string.IsNullOrEmpty(picName))
                     {
                         try
                         {
@@ -1171,15 +1171,15 @@ namespace Inventory.UI
                             {
                                 // In CnDbType 0 the picture folder sits beside the file named by
                                 // zbPath; otherwise it is under AppPath.
-                                s = AppSettings.zbPath.Substring(0, AppSettings.zbPath.LastIndexOf("\\")) + "\\货品图片";
+                                picDir = AppSettings.zbPath.Substring(0, AppSettings.zbPath.LastIndexOf("\\")) + "\\货品图片";
                             }
                             else
                             {
-                                s = AppSettings.AppPath + "货品图片";
+                                picDir = AppSettings.AppPath + "货品图片";
                             }
-                            if (File.Exists(s + "\\" + tempLoc))
+                            if (File.Exists(picDir + "\\" + picName))
                             {
-                                System.Diagnostics.Process.Start(s + "\\" + tempLoc);
+                                System.Diagnostics.Process.Start(picDir + "\\" + picName);
                             }
                             else
                             {
