@@ -35,7 +35,7 @@ namespace MiNiCK.UI
             Int32 rnetxt = 0;
 
             // Pub.CnDbType 0 reads through OleDb. The branch for 1 reads through SqlClient.
-            if (dll.Pub.CnDbType == 0)
+            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
 
                 System.Data.OleDb.OleDbDataReader dr;
@@ -189,7 +189,7 @@ namespace MiNiCK.UI
                 // it open.
                 dr.Close();
             }
-            else if (dll.Pub.CnDbType == 1)
+            else if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.SqlServer)
             {
                 System.Data.SqlClient.SqlDataReader dr;
                 dr = dbSub.GetSqlReader(sqlstr);

@@ -54,7 +54,7 @@ namespace MiNiCK.UI
             // Type 0 builds the product list and computes each product in the client. Any other
             // type goes through pro_jcchz on the server. The inner check at 653 only reads results
             // for type 1, so other values give an empty grid.
-            if (Pub.CnDbType == 0)
+            if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 if (chk_noJc.Checked)
                 {
@@ -258,7 +258,7 @@ namespace MiNiCK.UI
 
                 int JxcRowCount = 0;
                 #region 进销存统计数据查询
-                if (Pub.CnDbType == 0)
+                if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                 {
                     OleDbDataReader ogjQuery = dbSub.GetOleDbReader(sql);
                     // All tb_05b rows with i05=1 and i99=0 are loaded once. Each product is then
@@ -340,7 +340,7 @@ namespace MiNiCK.UI
                                 // This test is always true inside the CnDbType == 0 branch, so
                                 // pictures are looked up under F.zbDir here and under Pub.AppPath
                                 // in the SQL Server branch.
-                                if (Pub.CnDbType == 0)
+                                if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                 {
                                     if (!System.IO.File.Exists(string.Format("{0}pic\\{1}", F.zbDir, ogjQuery["s20"].ToString())))
                                     {
@@ -370,7 +370,7 @@ namespace MiNiCK.UI
                             }
                             else
                             {
-                                if (Pub.CnDbType == 0)
+                                if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                 {
                                     if (!System.IO.File.Exists(string.Format("{0}pic\\{1}.jpg", F.zbDir, ogjQuery["bm"].ToString())))
                                     {
@@ -723,7 +723,7 @@ namespace MiNiCK.UI
                 #endregion
 
                 #region JCC用到的查询
-                if (Pub.CnDbType == 1)
+                if (Pub.CnDbType == MiNiPb.DataModel.DbType.SqlServer)
                 {
                     SqlDataReader ogjQuery = dbSub.GetSqlReader(sql);
                     while (ogjQuery.Read())

@@ -219,7 +219,7 @@ namespace MiNiCK.UI
             int jg = 0;
 
             //sqlite
-            if (dll.Pub.CnDbType == 0)
+            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 // Both reader branches build identical rows. A change to columns, filters or
                 // totals must be made in both.
@@ -299,7 +299,7 @@ namespace MiNiCK.UI
                         // with the tooltip marks a product that has a picture.
                         if (F.picNameUseHpid != 1)
                         {
-                            if (dll.Pub.CnDbType == 0)
+                            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 if (!File.Exists(string.Format("{0}pic\\{1}", F.zbDir, dr["s20"].ToString())))
                                 {
@@ -326,7 +326,7 @@ namespace MiNiCK.UI
                         }
                         else
                         {
-                            if (dll.Pub.CnDbType == 0)
+                            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 if (!File.Exists(string.Format("{0}pic\\{1}.jpg", F.zbDir, dr["bm"].ToString())))
                                 {
@@ -496,7 +496,7 @@ namespace MiNiCK.UI
                         dgvc.Value = dr1["pm"].ToString();
                         if (F.picNameUseHpid != 1)
                         {
-                            if (dll.Pub.CnDbType == 0)
+                            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 if (!File.Exists(string.Format("{0}pic\\{1}", F.zbDir, dr1["s20"].ToString())))
                                 {
@@ -523,7 +523,7 @@ namespace MiNiCK.UI
                         }
                         else
                         {
-                            if (dll.Pub.CnDbType == 0)
+                            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 if (!File.Exists(string.Format("{0}pic\\{1}.jpg", F.zbDir, dr1["bm"].ToString())))
                                 {

@@ -60,7 +60,7 @@ namespace MiNiCK.UI
 
             String strSelect ="";
 
-            if (dll.Pub.CnDbType == 0)
+            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 if (chk_noJc.Checked)
                 {
@@ -594,7 +594,7 @@ namespace MiNiCK.UI
 
                 // Rows are only filled when CnDbType is 1. Any other value in this branch runs the
                 // procedure but adds no rows, so only the totals logic below runs.
-                if (dll.Pub.CnDbType == 1)
+                if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.SqlServer)
                 {
                     #region 本方法拿出受签简易化配置分析模块
                     SqlDataReader reader = dbSub.GetSqlReader(strSelect);

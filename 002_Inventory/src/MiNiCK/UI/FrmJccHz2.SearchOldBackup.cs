@@ -57,7 +57,7 @@ namespace MiNiCK.UI
             DateTime sTo;
 
             string hpsql;
-            if (dll.Pub.CnDbType == 0)
+            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 sFrom = dtFrom.Value;
                 sTo = dtTo.Value;
@@ -279,7 +279,7 @@ namespace MiNiCK.UI
                 }
 
                 int index = 0;
-                if (dll.Pub.CnDbType == 0)
+                if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                 {
                     OleDbDataReader reader = dbSub.GetOleDbReader(hpsql);
                     while (reader.Read())
@@ -351,7 +351,7 @@ namespace MiNiCK.UI
                             // type, it looks under F.zbDir instead of AppPath.
                             if (F.picNameUseHpid != 1)
                             {
-                                if (dll.Pub.CnDbType == 0)
+                                if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                 {
                                     if (!File.Exists(string.Format("{0}pic\\{1}", F.zbDir, reader["s20"].ToString())))
                                     {
@@ -380,7 +380,7 @@ namespace MiNiCK.UI
                             }
                             else
                             {
-                                if (dll.Pub.CnDbType == 0)
+                                if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                 {
                                     if (!File.Exists(string.Format("{0}pic\\{1}.jpg", F.zbDir, reader["bm"].ToString())))
                                     {
@@ -779,7 +779,7 @@ namespace MiNiCK.UI
                     sql += string.Format(" order by s04,s02,s01");
                 }
 
-                if (dll.Pub.CnDbType == 1)
+                if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.SqlServer)
                 {
                     SqlDataReader reader = dbSub.GetSqlReader(sql);
                     while (reader.Read())

@@ -49,7 +49,7 @@ namespace MiNiCK.UI {
             #endregion
             #region 相关过滤条件sql
 
-            if (dll.Pub.CnDbType == 0) {
+            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access) {
                 string s2 = string.Empty;
                 // When the link shows this text, only the single keyword box is applied, across
                 // all item text columns. Otherwise, each field filter with both a value and an
@@ -253,7 +253,7 @@ namespace MiNiCK.UI {
                     sql += " order by s04,s02,s01";
                 }
                 #endregion
-                if (dll.Pub.CnDbType == 0) {
+                if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access) {
                     System.Data.OleDb.OleDbDataReader dr = dbSub.GetOleDbReader(sql);
                     // All approved movement rows are loaded once into tb1 and handed to
                     // GetJccHzByDt for every item. This avoids one database query per grid row.
@@ -635,7 +635,7 @@ namespace MiNiCK.UI {
                     sql += " order by s04,s02,s01";
                 }
                 #endregion
-                if (dll.Pub.CnDbType == 1) {
+                if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.SqlServer) {
                     SqlDataReader sr = dbSub.GetSqlReader(sql);
                     while (sr.Read()) {
                         bool flag = true;

@@ -56,7 +56,7 @@ namespace MiNiCK.UI
             // RowCount 1 leaves only the new row. The totals are later written into that row
             // through NewRowIndex, not into an added row.
             _dgv.RowCount = 1;
-            if (dll.Pub.CnDbType == 0)
+            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 //先取出相应的数据
                 if (chk_noJc.Checked)
@@ -262,7 +262,7 @@ namespace MiNiCK.UI
                 }
                 #endregion
                 int row = 0;
-                if (dll.Pub.CnDbType == 0)
+                if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                 {
                     OleDbDataReader rd = dbSub.GetOleDbReader(sql);
                     // All tb_05b movement rows are loaded once and passed to every per-item call.
@@ -337,7 +337,7 @@ namespace MiNiCK.UI
                             {
                                 // With CnDbType 0 this inner check is always true, so pictures are
                                 // looked up under F.zbDir.
-                                if (Pub.CnDbType == 0)
+                                if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                 {
                                     if (!File.Exists(F.zbDir + "pic\\" + rd["s20"].ToString()))
                                     {
@@ -366,7 +366,7 @@ namespace MiNiCK.UI
                             }
                             else
                             {
-                                if (dll.Pub.CnDbType == 0)
+                                if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                 {
                                     if (!File.Exists(F.zbDir + "pic\\" + rd["bm"].ToString() + ".jpg"))
                                     {
@@ -707,7 +707,7 @@ namespace MiNiCK.UI
                 }
                 #endregion
 
-                if (Pub.CnDbType == 1)
+                if (Pub.CnDbType == MiNiPb.DataModel.DbType.SqlServer)
                 {
                     SqlDataReader rd = dbSub.GetSqlReader(sql);
                     while (rd.Read())

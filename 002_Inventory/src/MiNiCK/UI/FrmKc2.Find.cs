@@ -450,7 +450,7 @@ namespace MiNiCK.UI
             // CnDbType 0 reads through OleDb, and any other value reads through SqlClient. The two
             // loop bodies are line-for-line the same, so any change to one must be copied to the
             // other or the two database types will show different grids.
-            if (dll.Pub.CnDbType == 0)
+            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 rd = dbSub.GetOleDbReader(Temp);
                 while (rd.Read())
@@ -558,7 +558,7 @@ namespace MiNiCK.UI
                                     // marks a file that exists, and black marks one that does not.
                                     if (F.picNameUseHpid == 1)
                                     {
-                                        if (dll.Pub.CnDbType == 0)
+                                        if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                         {
                                             if (!File.Exists(@String.Format("{0}pic\\{1}.jpg", F.zbDir, m_hp)))
                                             {
@@ -587,7 +587,7 @@ namespace MiNiCK.UI
                                     }
                                     else
                                     {
-                                        if (dll.Pub.CnDbType == 0)
+                                        if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                         {
                                             if (!File.Exists(@String.Format("{0}pic\\{1}", F.zbDir, picFileNm)))
                                             {
@@ -788,7 +788,7 @@ namespace MiNiCK.UI
                                     dgc.Value = s_hpname;
                                     if (F.picNameUseHpid == 1)
                                     {
-                                        if (dll.Pub.CnDbType == 0)
+                                        if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                         {
                                             if (!File.Exists(@String.Format("{0}pic\\{1}.jpg", F.zbDir, m_hp)))
                                             {
@@ -817,7 +817,7 @@ namespace MiNiCK.UI
                                     }
                                     else
                                     {
-                                        if (dll.Pub.CnDbType == 0)
+                                        if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                         {
                                             if (!File.Exists(@String.Format("{0}pic\\{1}", F.zbDir, picFileNm)))
                                             {

@@ -414,7 +414,7 @@ namespace MiNiCK.UI
             // The two branches fill different rows. The Access branch adds one row per attribute
             // combination with non-zero stock. The other branch adds one row per item, using the
             // stored stock and attribute columns.
-            if (Pub.CnDbType == 0)
+            if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 OleDbDataReader dr = dbSub.GetOleDbReader(stmp);
                 while (dr.Read())
@@ -525,7 +525,7 @@ namespace MiNiCK.UI
                                     {
                                         // This sits inside the Pub.CnDbType == 0 branch, so the
                                         // else path below is never reached from here.
-                                        if (Pub.CnDbType == 0)//Access
+                                        if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)//Access
                                         {
                                             if (!File.Exists(F.zbDir + @"pic\" + pic))
                                             {
@@ -553,7 +553,7 @@ namespace MiNiCK.UI
                                         }
                                     }
                                     else
-                                        if (Pub.CnDbType == 0)//Access
+                                        if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)//Access
                                         {
                                             if (!File.Exists(F.zbDir + @"pic\" + hpbmstr + ".jpg"))
                                             {
@@ -723,7 +723,7 @@ namespace MiNiCK.UI
                     {
                         // Pub.CnDbType is non-zero in this branch, so only the Pub.AppPath lookups
                         // can run here.
-                        if (Pub.CnDbType == 0)//Access
+                        if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)//Access
                         {
                             if (!File.Exists(F.zbDir + @"pic\" + dr["s20"].ToString()))
                             {
@@ -752,7 +752,7 @@ namespace MiNiCK.UI
                     }
                     else
                     {
-                        if (Pub.CnDbType == 0)//Access
+                        if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)//Access
                         {
                             if (!File.Exists(F.zbDir + @"pic\" + dr["bm"].ToString() + ".jpg"))
                             {

@@ -539,7 +539,7 @@ namespace MiNiCK.UI
             DataTable dt5 = dbSub.GetDt("select * from tb_05b");
             // Provider choice: CnDbType 0 reads through OleDb, and every other value reads through
             // SqlClient. Both branches build identical rows.
-            if (dll.Pub.CnDbType == 0)
+            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 OleDbDataReader dr = dbSub.GetOleDbReader(sSql);
                 while (dr.Read())
@@ -655,7 +655,7 @@ namespace MiNiCK.UI
                                             // tooltip.
                                             if (F.picNameUseHpid != 1)
                                             {
-                                                if (dll.Pub.CnDbType == 0)
+                                                if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                                 {
                                                     if (File.Exists(F.zbDir + "pic\\" + hppic) == false)
                                                     {
@@ -684,7 +684,7 @@ namespace MiNiCK.UI
                                             }
                                             else
                                             {
-                                                if (dll.Pub.CnDbType == 0)
+                                                if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                                 {
                                                     if (File.Exists(F.zbDir + "pic\\" + bm + ".jpg") == false)
                                                     {
@@ -827,7 +827,7 @@ namespace MiNiCK.UI
 
                                         if (F.picNameUseHpid != 1)
                                         {
-                                            if (dll.Pub.CnDbType == 0)
+                                            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                             {
                                                 if (File.Exists(F.zbDir + "pic\\" + hppic) == false)
                                                 {
@@ -856,7 +856,7 @@ namespace MiNiCK.UI
                                         }
                                         else
                                         {
-                                            if (dll.Pub.CnDbType == 0)
+                                            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                             {
                                                 if (File.Exists(F.zbDir + "pic\\" + bm + ".jpg") == false)
                                                 {
@@ -989,7 +989,7 @@ namespace MiNiCK.UI
 
                                 if (F.picNameUseHpid != 1)
                                 {
-                                    if (dll.Pub.CnDbType == 0)
+                                    if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                     {
                                         if (File.Exists(F.zbDir + "pic\\" + hppic) == false)
                                         {
@@ -1018,7 +1018,7 @@ namespace MiNiCK.UI
                                 }
                                 else
                                 {
-                                    if (dll.Pub.CnDbType == 0)
+                                    if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                     {
                                         if (File.Exists(F.zbDir + "pic\\" + bm + ".jpg") == false)
                                         {
@@ -1217,7 +1217,7 @@ namespace MiNiCK.UI
 
                                             if (F.picNameUseHpid != 1)
                                             {
-                                                if (dll.Pub.CnDbType == 0)
+                                                if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                                 {
                                                     if (File.Exists(F.zbDir + "pic\\" + hppic) == false)
                                                     {
@@ -1246,7 +1246,7 @@ namespace MiNiCK.UI
                                             }
                                             else
                                             {
-                                                if (dll.Pub.CnDbType == 0)
+                                                if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                                 {
                                                     if (File.Exists(F.zbDir + "pic\\" + bm + ".jpg") == false)
                                                     {
@@ -1376,7 +1376,7 @@ namespace MiNiCK.UI
 
                                         if (F.picNameUseHpid != 1)
                                         {
-                                            if (dll.Pub.CnDbType == 0)
+                                            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                             {
                                                 if (File.Exists(F.zbDir + "pic\\" + hppic) == false)
                                                 {
@@ -1405,7 +1405,7 @@ namespace MiNiCK.UI
                                         }
                                         else
                                         {
-                                            if (dll.Pub.CnDbType == 0)
+                                            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                             {
                                                 if (File.Exists(F.zbDir + "pic\\" + bm + ".jpg") == false)
                                                 {
@@ -1536,7 +1536,7 @@ namespace MiNiCK.UI
 
                                 if (F.picNameUseHpid != 1)
                                 {
-                                    if (dll.Pub.CnDbType == 0)
+                                    if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                     {
                                         if (File.Exists(F.zbDir + "pic\\" + hppic) == false)
                                         {
@@ -1565,7 +1565,7 @@ namespace MiNiCK.UI
                                 }
                                 else
                                 {
-                                    if (dll.Pub.CnDbType == 0)
+                                    if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                     {
                                         if (File.Exists(F.zbDir + "pic\\" + bm + ".jpg") == false)
                                         {

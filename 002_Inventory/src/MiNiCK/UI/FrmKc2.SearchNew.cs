@@ -607,7 +607,7 @@ namespace MiNiCK.UI
                                             //增加图片按钮颜色判断
                                             if (F.picNameUseHpid != 1)
                                             {
-                                                if (dll.Pub.CnDbType == 0)
+                                                if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                                 {
                                                     // File.Exists returns false for a directory or a
                                                     // malformed path. With an empty s20 the path names
@@ -639,7 +639,7 @@ namespace MiNiCK.UI
                                             }
                                             else
                                             {
-                                                if (dll.Pub.CnDbType == 0)
+                                                if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                                 {
 
                                                     if (!System.IO.File.Exists(F.zbDir + "pic\\" + dtbm + ".jpg"))
@@ -800,7 +800,7 @@ namespace MiNiCK.UI
                                         //增加图片按钮颜色判断
                                         if (F.picNameUseHpid != 1)
                                         {
-                                            if (dll.Pub.CnDbType == 0)
+                                            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                             {
                                                 if (!System.IO.File.Exists(F.zbDir + "pic\\" + spic))
                                                 {
@@ -829,7 +829,7 @@ namespace MiNiCK.UI
                                         }
                                         else
                                         {
-                                            if (dll.Pub.CnDbType == 0)
+                                            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                             {
 
                                                 if (!System.IO.File.Exists(F.zbDir + "pic\\" + dtbm + ".jpg"))
@@ -981,7 +981,7 @@ namespace MiNiCK.UI
                                 //增加图片按钮颜色判断
                                 if (F.picNameUseHpid != 1)
                                 {
-                                    if (dll.Pub.CnDbType == 0)
+                                    if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                     {
                                         if (!System.IO.File.Exists(F.zbDir + "pic\\" + spic))
                                         {
@@ -1010,7 +1010,7 @@ namespace MiNiCK.UI
                                 }
                                 else
                                 {
-                                    if (dll.Pub.CnDbType == 0)
+                                    if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                     {
 
                                         if (!System.IO.File.Exists(F.zbDir + "pic\\" + dtbm + ".jpg"))
@@ -1182,7 +1182,7 @@ namespace MiNiCK.UI
                             //增加图片按钮颜色判断
                             if (F.picNameUseHpid != 1)
                             {
-                                if (dll.Pub.CnDbType == 0)
+                                if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                 {
                                     if (!System.IO.File.Exists(F.zbDir + "pic\\" + spic))
                                     {
@@ -1211,7 +1211,7 @@ namespace MiNiCK.UI
                             }
                             else
                             {
-                                if (dll.Pub.CnDbType == 0)
+                                if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                 {
 
                                     if (!System.IO.File.Exists(F.zbDir + "pic\\" + dtbm + ".jpg"))

@@ -271,7 +271,7 @@ namespace MiNiCK.UI
             int numb = 0;
             // CnDbType 0 reads through OleDb. Any other value reads through SQL Server. The two
             // loops build identical rows and must be changed together.
-            if (dll.Pub.CnDbType == 0)
+            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 OleDbDataReader dr = dbSub.GetOleDbReader(cmdText);
                 while (dr.Read())

@@ -525,7 +525,7 @@ namespace MiNiCK.UI
 
             // CnDbType 0 reads through OleDb and any other value through SqlClient. The two loop
             // bodies are the same, so a change to one must be copied to the other.
-            if (Pub.CnDbType == 0)
+            if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
 
                 OleDbDataReader dr = dbSub.GetOleDbReader(strSql); ;
@@ -648,7 +648,7 @@ namespace MiNiCK.UI
                                             // means the file was found.
                                             if (F.picNameUseHpid != 1)
                                             {
-                                                if (Pub.CnDbType == 0)
+                                                if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                                 {
                                                     if (!File.Exists(String.Format(@"{0}pic\{1}", F.zbDir, strPicname)))
                                                     {
@@ -677,7 +677,7 @@ namespace MiNiCK.UI
                                             }
                                             else
                                             {
-                                                if (Pub.CnDbType == 0)
+                                                if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                                 {
                                                     if (!File.Exists(String.Format(@"{0}pic\{1}.jpg", F.zbDir, strBm)))
                                                     {
@@ -809,7 +809,7 @@ namespace MiNiCK.UI
                                         dgvc = new DataGridViewTextBoxCell(); dgvc.Value = strPm;
                                         if (F.picNameUseHpid != 1)
                                         {
-                                            if (Pub.CnDbType == 0)
+                                            if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                             {
                                                 if (!File.Exists(String.Format(@"{0}pic\{1}", F.zbDir, strPicname)))
                                                 {
@@ -838,7 +838,7 @@ namespace MiNiCK.UI
                                         }
                                         else
                                         {
-                                            if (Pub.CnDbType == 0)
+                                            if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                             {
                                                 if (!File.Exists(String.Format(@"{0}pic\{1}.jpg", F.zbDir, strBm)))
                                                 {
@@ -955,7 +955,7 @@ namespace MiNiCK.UI
                                 dgvc = new DataGridViewTextBoxCell(); dgvc.Value = strPm;
                                 if (F.picNameUseHpid != 1)
                                 {
-                                    if (Pub.CnDbType == 0)
+                                    if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                     {
                                         if (!File.Exists(String.Format(@"{0}pic\{1}", F.zbDir, strPicname)))
                                         {
@@ -984,7 +984,7 @@ namespace MiNiCK.UI
                                 }
                                 else
                                 {
-                                    if (Pub.CnDbType == 0)
+                                    if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                     {
                                         if (!File.Exists(String.Format(@"{0}pic\{1}.jpg", F.zbDir, strBm)))
                                         {
@@ -1182,7 +1182,7 @@ namespace MiNiCK.UI
                                             dgvc = new DataGridViewTextBoxCell(); dgvc.Value = strPm;
                                             if (F.picNameUseHpid != 1)
                                             {
-                                                if (Pub.CnDbType == 0)
+                                                if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                                 {
                                                     if (!File.Exists(String.Format(@"{0}pic\{1}", F.zbDir, strPicname)))
                                                     {
@@ -1211,7 +1211,7 @@ namespace MiNiCK.UI
                                             }
                                             else
                                             {
-                                                if (Pub.CnDbType == 0)
+                                                if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                                 {
                                                     if (!File.Exists(String.Format(@"{0}pic\{1}.jpg", F.zbDir, strBm)))
                                                     {
@@ -1325,7 +1325,7 @@ namespace MiNiCK.UI
                                         dgvc = new DataGridViewTextBoxCell(); dgvc.Value = strPm;
                                         if (F.picNameUseHpid != 1)
                                         {
-                                            if (Pub.CnDbType == 0)
+                                            if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                             {
                                                 if (!File.Exists(String.Format(@"{0}pic\{1}", F.zbDir, strPicname)))
                                                 {
@@ -1354,7 +1354,7 @@ namespace MiNiCK.UI
                                         }
                                         else
                                         {
-                                            if (Pub.CnDbType == 0)
+                                            if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                             {
                                                 if (!File.Exists(String.Format(@"{0}pic\{1}.jpg", F.zbDir, strBm)))
                                                 {
@@ -1469,7 +1469,7 @@ namespace MiNiCK.UI
                                 dgvc = new DataGridViewTextBoxCell(); dgvc.Value = strPm;
                                 if (F.picNameUseHpid != 1)
                                 {
-                                    if (Pub.CnDbType == 0)
+                                    if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                     {
                                         if (!File.Exists(String.Format(@"{0}pic\{1}", F.zbDir, strPicname)))
                                         {
@@ -1498,7 +1498,7 @@ namespace MiNiCK.UI
                                 }
                                 else
                                 {
-                                    if (Pub.CnDbType == 0)
+                                    if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                                     {
                                         if (!File.Exists(String.Format(@"{0}pic\{1}.jpg", F.zbDir, strBm)))
                                         {
