@@ -144,10 +144,10 @@ namespace MiNiCK.UI
                         }
                         else
                         {
-                            this.dgvDetail["sl", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Sl, F.StrToDecimal((object) 0));
-                            this.dgvDetail["dj", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal((object) 0));
-                            this.dgvDetail["je", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Je, F.StrToDecimal((object) 0));
-                            this.dgvDetail["zl", e.RowIndex].Value = string.Format(F.XswFmtStr_Zl, F.StrToDecimal((object) 0));
+                            this.dgvDetail["sl", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Sl, F.StrToDecimal(0));
+                            this.dgvDetail["dj", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(0));
+                            this.dgvDetail["je", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Je, F.StrToDecimal(0));
+                            this.dgvDetail["zl", e.RowIndex].Value = string.Format(F.XswFmtStr_Zl, F.StrToDecimal(0));
                         }
                     }
                     else if (view.Columns[e.ColumnIndex].Name == "zl")
@@ -159,7 +159,7 @@ namespace MiNiCK.UI
                             decimal num3 = F.StrToDecimal(str);
                             num3 = num / num2;
                             this.dgvDetail["sl", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Sl, num3);
-                            this.dgvDetail["je", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Je, F.StrToDecimal((object) (F.StrToDecimal(Conversions.ToString(this.dgvDetail["dj", e.RowIndex].EditedFormattedValue).Trim()) * num3)));
+                            this.dgvDetail["je", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Je, F.StrToDecimal(F.StrToDecimal(Conversions.ToString(this.dgvDetail["dj", e.RowIndex].EditedFormattedValue).Trim()) * num3));
                         }
                         this.dgvDetail["zl", e.RowIndex].Value = string.Format(F.XswFmtStr_Zl, num);
                     }

@@ -26,7 +26,7 @@ namespace MiNiCK.UI
             dtTo.Value = System.DateTime.Now;
             // Start the range on the first day of the current month, e.g. on the 15th this adds 1
             // - 15 = -14 days.
-            dtFrom.Value = rq.AddDays((int)(1 - rq.Day));
+            dtFrom.Value = rq.AddDays(1 - rq.Day);
 
             gp.Top = 32;
 

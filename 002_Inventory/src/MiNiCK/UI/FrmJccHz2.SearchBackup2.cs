@@ -6,7 +6,6 @@ using System.IO;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Data;
-using DbType = MiNiPb.DataModel.DbType;
 
 namespace MiNiCK.UI
 {
@@ -210,7 +209,7 @@ namespace MiNiCK.UI
             IDataReader sqldr;
 
             int icount = 0;
-            if (Pub.CnDbType == (int)DbType.Access)
+            if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 sqldr = dbSub.GetOleDbReader(SQLStr);
                 while (sqldr.Read())
@@ -232,7 +231,7 @@ namespace MiNiCK.UI
                     if (F.picNameUseHpid != 1)
                     {
                         // For Access the pic folder is under F.zbDir, otherwise under Pub.AppPath.
-                        if (Pub.CnDbType == (int)DbType.Access)
+                        if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!File.Exists(string.Format("{0}pic\\{1}", F.zbDir, sqldr["s20"].ToString())))
                             {
@@ -261,7 +260,7 @@ namespace MiNiCK.UI
                     }
                     else
                     {
-                        if (Pub.CnDbType == (int)DbType.Access)
+                        if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!File.Exists(string.Format("{0}pic\\{1}.jpg", F.zbDir, sqldr["bm"].ToString())))
                             {
@@ -370,7 +369,7 @@ namespace MiNiCK.UI
                         cell.Value = ssdr["pm"].ToString();
                         if (F.picNameUseHpid != 1)
                         {
-                            if (Pub.CnDbType == (int)DbType.Access)
+                            if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 if (!File.Exists(string.Format("{0}pic\\{1}", F.zbDir, ssdr["s20"].ToString())))
                                 {
@@ -399,7 +398,7 @@ namespace MiNiCK.UI
                         }
                         else
                         {
-                            if (Pub.CnDbType == (int)DbType.Access)
+                            if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 if (!File.Exists(string.Format("{0}pic\\{1}.jpg", F.zbDir, ssdr["bm"].ToString())))
                                 {

@@ -36,7 +36,7 @@ namespace MiNiCK.UI
 
             Bitmap bmp = (Bitmap)Image.FromFile(F.sMousePic);
             this.Cursor = F.SetCursor(bmp, new Point(0, 0));
-            Cursor.Position = new Point((int)(F.iMouseNew[0]), (int)(F.iMouseNew[1]));
+            Cursor.Position = new Point(F.iMouseNew[0], F.iMouseNew[1]);
 
             string sText = this.Text;
             btSearch.Tag = btSearch.Text;
