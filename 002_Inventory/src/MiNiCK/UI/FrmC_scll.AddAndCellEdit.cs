@@ -43,8 +43,7 @@ namespace MiNiCK.UI
                 this.tsbBC.Visible = true;
                 this.tsbXgBC.Visible = false;
                 this.dgvDetail.Rows.Clear();
-                DateTime now = DateTime.Now;
-                this.dtRQ.Value = now;
+                this.dtRQ.Value = DateTime.Now;
                 this.txtDanID.Text = "系统自动生成";
                 this.txtDanID.Tag = null;
                 this.txtDanIDys.Text = "";
@@ -83,64 +82,64 @@ namespace MiNiCK.UI
 
         private void dgvDetail_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            DataGridView view = (DataGridView) sender;
-            if ((e.ColumnIndex >= 0) && ((e.RowIndex >= 0) && (e.RowIndex != view.NewRowIndex)))
+            DataGridView grid = (DataGridView) sender;
+            if ((e.ColumnIndex >= 0) && ((e.RowIndex >= 0) && (e.RowIndex != grid.NewRowIndex)))
             {
-                bool flag = false;
-                if ((view.Columns[e.ColumnIndex].Name == "sl") || (((view.Columns[e.ColumnIndex].Name == "dj") || (view.Columns[e.ColumnIndex].Name == "je")) || (view.Columns[e.ColumnIndex].Name == "zl")))
+                bool valueColumnEdited = false;
+                if ((grid.Columns[e.ColumnIndex].Name == "sl") || (((grid.Columns[e.ColumnIndex].Name == "dj") || (grid.Columns[e.ColumnIndex].Name == "je")) || (grid.Columns[e.ColumnIndex].Name == "zl")))
                 {
-                    string str = string.Format(Pub.XswFmtStr_Sl, 0);
+                    string quantityText = string.Format(Pub.XswFmtStr_Sl, 0);
                     if (this.dgvDetail["zl", e.RowIndex].Tag == null)
                     {
                         this.dgvDetail["zl", e.RowIndex].Tag = "0";
                     }
-                    string str2 = Conversions.ToString(this.dgvDetail["zl", e.RowIndex].Tag);
-                    string str3 = string.Format(Pub.XswFmtStr_Dj, 0);
-                    string str4 = string.Format(Pub.XswFmtStr_Je, 0);
-                    flag = true;
+                    string unitWeightText = Conversions.ToString(this.dgvDetail["zl", e.RowIndex].Tag);
+                    string priceText = string.Format(Pub.XswFmtStr_Dj, 0);
+                    string amountText = string.Format(Pub.XswFmtStr_Je, 0);
+                    valueColumnEdited = true;
                     if (!string.IsNullOrEmpty(Conversions.ToString(this.dgvDetail["sl", e.RowIndex].EditedFormattedValue).Trim()))
                     {
-                        string text = F.ToBanJiao(Conversions.ToString(this.dgvDetail["sl", e.RowIndex].EditedFormattedValue).Trim());
-                        if (this.IsNumber(text))
+                        string typedQuantity = F.ToBanJiao(Conversions.ToString(this.dgvDetail["sl", e.RowIndex].EditedFormattedValue).Trim());
+                        if (this.IsNumber(typedQuantity))
                         {
-                            str = text;
+                            quantityText = typedQuantity;
                         }
                     }
                     if (!string.IsNullOrEmpty(Conversions.ToString(this.dgvDetail["dj", e.RowIndex].EditedFormattedValue).Trim()))
                     {
-                        string str6 = F.ToBanJiao(Conversions.ToString(this.dgvDetail["dj", e.RowIndex].EditedFormattedValue).Trim());
-                        if (this.IsNumber(str6))
+                        string typedPrice = F.ToBanJiao(Conversions.ToString(this.dgvDetail["dj", e.RowIndex].EditedFormattedValue).Trim());
+                        if (this.IsNumber(typedPrice))
                         {
-                            str3 = str6;
+                            priceText = typedPrice;
                         }
                     }
                     if (!string.IsNullOrEmpty(Conversions.ToString(this.dgvDetail["je", e.RowIndex].EditedFormattedValue).Trim()))
                     {
-                        string str7 = F.ToBanJiao(Conversions.ToString(this.dgvDetail["je", e.RowIndex].EditedFormattedValue).Trim());
-                        if (this.IsNumber(str7))
+                        string typedAmount = F.ToBanJiao(Conversions.ToString(this.dgvDetail["je", e.RowIndex].EditedFormattedValue).Trim());
+                        if (this.IsNumber(typedAmount))
                         {
-                            str4 = str7;
+                            amountText = typedAmount;
                         }
                     }
-                    if ((view.Columns[e.ColumnIndex].Name == "sl") || (view.Columns[e.ColumnIndex].Name == "dj"))
+                    if ((grid.Columns[e.ColumnIndex].Name == "sl") || (grid.Columns[e.ColumnIndex].Name == "dj"))
                     {
-                        this.dgvDetail["sl", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Sl, F.StrToDecimal(str));
-                        this.dgvDetail["dj", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(str3));
-                        this.dgvDetail["je", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Je, F.StrToDecimal(str) * F.StrToDecimal(str3));
-                        if (F.StrToDecimal(str2) != 0M)
+                        this.dgvDetail["sl", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Sl, F.StrToDecimal(quantityText));
+                        this.dgvDetail["dj", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(priceText));
+                        this.dgvDetail["je", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Je, F.StrToDecimal(quantityText) * F.StrToDecimal(priceText));
+                        if (F.StrToDecimal(unitWeightText) != 0M)
                         {
-                            this.dgvDetail["zl", e.RowIndex].Value = string.Format(F.XswFmtStr_Zl, F.StrToDecimal(str) * F.StrToDecimal(str2));
+                            this.dgvDetail["zl", e.RowIndex].Value = string.Format(F.XswFmtStr_Zl, F.StrToDecimal(quantityText) * F.StrToDecimal(unitWeightText));
                         }
-                        this.dgvDetail["xcs", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Sl, F.StrToDecimal(this.dgvDetail["kcs", e.RowIndex].EditedFormattedValue) - F.StrToDecimal(str));
+                        this.dgvDetail["xcs", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Sl, F.StrToDecimal(this.dgvDetail["kcs", e.RowIndex].EditedFormattedValue) - F.StrToDecimal(quantityText));
                     }
-                    else if (view.Columns[e.ColumnIndex].Name == "je")
+                    else if (grid.Columns[e.ColumnIndex].Name == "je")
                     {
-                        if (F.StrToDecimal(str) != 0M)
+                        if (F.StrToDecimal(quantityText) != 0M)
                         {
-                            this.dgvDetail["sl", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Sl, F.StrToDecimal(str));
-                            this.dgvDetail["je", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Je, F.StrToDecimal(str4));
-                            this.dgvDetail["dj", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(str4) / F.StrToDecimal(str));
-                            this.dgvDetail["zl", e.RowIndex].Value = string.Format(F.XswFmtStr_Zl, F.StrToDecimal(str) * F.StrToDecimal(str2));
+                            this.dgvDetail["sl", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Sl, F.StrToDecimal(quantityText));
+                            this.dgvDetail["je", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Je, F.StrToDecimal(amountText));
+                            this.dgvDetail["dj", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(amountText) / F.StrToDecimal(quantityText));
+                            this.dgvDetail["zl", e.RowIndex].Value = string.Format(F.XswFmtStr_Zl, F.StrToDecimal(quantityText) * F.StrToDecimal(unitWeightText));
                         }
                         else
                         {
@@ -150,149 +149,149 @@ namespace MiNiCK.UI
                             this.dgvDetail["zl", e.RowIndex].Value = string.Format(F.XswFmtStr_Zl, F.StrToDecimal(0));
                         }
                     }
-                    else if (view.Columns[e.ColumnIndex].Name == "zl")
+                    else if (grid.Columns[e.ColumnIndex].Name == "zl")
                     {
-                        decimal num = F.StrToDecimal(Conversions.ToString(this.dgvDetail["zl", e.RowIndex].EditedFormattedValue).Trim());
-                        decimal num2 = F.StrToDecimal(str2);
-                        if (num2 != 0M)
+                        decimal weight = F.StrToDecimal(Conversions.ToString(this.dgvDetail["zl", e.RowIndex].EditedFormattedValue).Trim());
+                        decimal unitWeight = F.StrToDecimal(unitWeightText);
+                        if (unitWeight != 0M)
                         {
-                            decimal num3 = F.StrToDecimal(str);
-                            num3 = num / num2;
-                            this.dgvDetail["sl", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Sl, num3);
-                            this.dgvDetail["je", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Je, F.StrToDecimal(F.StrToDecimal(Conversions.ToString(this.dgvDetail["dj", e.RowIndex].EditedFormattedValue).Trim()) * num3));
+                            decimal quantity = F.StrToDecimal(quantityText);
+                            quantity = weight / unitWeight;
+                            this.dgvDetail["sl", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Sl, quantity);
+                            this.dgvDetail["je", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Je, F.StrToDecimal(F.StrToDecimal(Conversions.ToString(this.dgvDetail["dj", e.RowIndex].EditedFormattedValue).Trim()) * quantity));
                         }
-                        this.dgvDetail["zl", e.RowIndex].Value = string.Format(F.XswFmtStr_Zl, num);
+                        this.dgvDetail["zl", e.RowIndex].Value = string.Format(F.XswFmtStr_Zl, weight);
                     }
-                    if (flag)
+                    if (valueColumnEdited)
                     {
-                        int index = Convert.ToInt32(this.dgvDetail["bm", e.RowIndex].Tag);
+                        int itemId = Convert.ToInt32(this.dgvDetail["bm", e.RowIndex].Tag);
                         if (Pub.danMxz1Show_ckd && Pub.Ckz1Tb)
                         {
                             if (F.Cz1TbInt == 5)
                             {
-                                view["z1", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s11 from tb_01 where id={0}", index))));
+                                grid["z1", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s11 from tb_01 where id={0}", itemId))));
                             }
                             else if (F.Cz1TbInt == 6)
                             {
-                                view["z1", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s12 from tb_01 where id={0}", index))));
+                                grid["z1", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s12 from tb_01 where id={0}", itemId))));
                             }
                             else if (F.Cz1TbInt == 7)
                             {
-                                view["z1", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s13 from tb_01 where id={0}", index))));
+                                grid["z1", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s13 from tb_01 where id={0}", itemId))));
                             }
                             else if (F.Cz1TbInt == 8)
                             {
-                                view["z1", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d11 from tb_01 where id={0}", index))));
+                                grid["z1", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d11 from tb_01 where id={0}", itemId))));
                             }
                             else if (F.Cz1TbInt == 9)
                             {
-                                view["z1", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d12 from tb_01 where id={0}", index))));
+                                grid["z1", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d12 from tb_01 where id={0}", itemId))));
                             }
                             else if (F.Cz1TbInt == 10)
                             {
-                                view["z1", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s11 from tb_01 where id={0}", index))));
+                                grid["z1", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s11 from tb_01 where id={0}", itemId))));
                             }
                             else if (F.Cz1TbInt == 11)
                             {
-                                view["z1", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s12 from tb_01 where id={0}", index))));
+                                grid["z1", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s12 from tb_01 where id={0}", itemId))));
                             }
                             else if (F.Cz1TbInt == 12)
                             {
-                                view["z1", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s13 from tb_01 where id={0}", index))));
+                                grid["z1", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s13 from tb_01 where id={0}", itemId))));
                             }
                             else if (F.Cz1TbInt == 13)
                             {
-                                view["z1", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d11 from tb_01 where id={0}", index))));
+                                grid["z1", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d11 from tb_01 where id={0}", itemId))));
                             }
                             else if (F.Cz1TbInt == 14)
                             {
-                                view["z1", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d12 from tb_01 where id={0}", index))));
+                                grid["z1", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d12 from tb_01 where id={0}", itemId))));
                             }
                         }
                         if (Pub.danMxz2Show_ckd && Pub.Ckz2Tb)
                         {
                             if (F.Cz2TbInt == 5)
                             {
-                                view["z2", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s11 from tb_01 where id={0}", index))));
+                                grid["z2", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s11 from tb_01 where id={0}", itemId))));
                             }
                             else if (F.Cz2TbInt == 6)
                             {
-                                view["z2", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s12 from tb_01 where id={0}", index))));
+                                grid["z2", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s12 from tb_01 where id={0}", itemId))));
                             }
                             else if (F.Cz2TbInt == 7)
                             {
-                                view["z2", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s13 from tb_01 where id={0}", index))));
+                                grid["z2", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s13 from tb_01 where id={0}", itemId))));
                             }
                             else if (F.Cz2TbInt == 8)
                             {
-                                view["z2", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d11 from tb_01 where id={0}", index))));
+                                grid["z2", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d11 from tb_01 where id={0}", itemId))));
                             }
                             else if (F.Cz2TbInt == 9)
                             {
-                                view["z2", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d12 from tb_01 where id={0}", index))));
+                                grid["z2", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d12 from tb_01 where id={0}", itemId))));
                             }
                             else if (F.Cz2TbInt == 10)
                             {
-                                view["z2", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s11 from tb_01 where id={0}", index))));
+                                grid["z2", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s11 from tb_01 where id={0}", itemId))));
                             }
                             else if (F.Cz2TbInt == 11)
                             {
-                                view["z2", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s12 from tb_01 where id={0}", index))));
+                                grid["z2", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s12 from tb_01 where id={0}", itemId))));
                             }
                             else if (F.Cz2TbInt == 12)
                             {
-                                view["z2", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s13 from tb_01 where id={0}", index))));
+                                grid["z2", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s13 from tb_01 where id={0}", itemId))));
                             }
                             else if (F.Cz2TbInt == 13)
                             {
-                                view["z2", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d11 from tb_01 where id={0}", index))));
+                                grid["z2", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d11 from tb_01 where id={0}", itemId))));
                             }
                             else if (F.Cz2TbInt == 14)
                             {
-                                view["z2", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d12 from tb_01 where id={0}", index))));
+                                grid["z2", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d12 from tb_01 where id={0}", itemId))));
                             }
                         }
                         if (Pub.danMxz3Show_ckd && Pub.Ckz3Tb)
                         {
                             if (F.Cz3TbInt == 5)
                             {
-                                view["z3", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s11 from tb_01 where id={0}", index))));
+                                grid["z3", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s11 from tb_01 where id={0}", itemId))));
                             }
                             else if (F.Cz3TbInt == 6)
                             {
-                                view["z3", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s12 from tb_01 where id={0}", index))));
+                                grid["z3", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s12 from tb_01 where id={0}", itemId))));
                             }
                             else if (F.Cz3TbInt == 7)
                             {
-                                view["z3", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s13 from tb_01 where id={0}", index))));
+                                grid["z3", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s13 from tb_01 where id={0}", itemId))));
                             }
                             else if (F.Cz3TbInt == 8)
                             {
-                                view["z3", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d11 from tb_01 where id={0}", index))));
+                                grid["z3", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d11 from tb_01 where id={0}", itemId))));
                             }
                             else if (F.Cz3TbInt == 9)
                             {
-                                view["z3", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d12 from tb_01 where id={0}", index))));
+                                grid["z3", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["sl", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d12 from tb_01 where id={0}", itemId))));
                             }
                             else if (F.Cz3TbInt == 10)
                             {
-                                view["z3", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s11 from tb_01 where id={0}", index))));
+                                grid["z3", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s11 from tb_01 where id={0}", itemId))));
                             }
                             else if (F.Cz3TbInt == 11)
                             {
-                                view["z3", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s12 from tb_01 where id={0}", index))));
+                                grid["z3", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s12 from tb_01 where id={0}", itemId))));
                             }
                             else if (F.Cz3TbInt == 12)
                             {
-                                view["z3", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s13 from tb_01 where id={0}", index))));
+                                grid["z3", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s13 from tb_01 where id={0}", itemId))));
                             }
                             else if (F.Cz3TbInt == 13)
                             {
-                                view["z3", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d11 from tb_01 where id={0}", index))));
+                                grid["z3", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d11 from tb_01 where id={0}", itemId))));
                             }
                             else if (F.Cz3TbInt == 14)
                             {
-                                view["z3", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(view["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d12 from tb_01 where id={0}", index))));
+                                grid["z3", e.RowIndex].Value = string.Format(Pub.XswFmtStr_Dj, F.StrToDecimal(grid["je", e.RowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d12 from tb_01 where id={0}", itemId))));
                             }
                         }
                     }

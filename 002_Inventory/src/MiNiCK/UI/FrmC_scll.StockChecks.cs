@@ -117,27 +117,27 @@ namespace MiNiCK.UI
                             int i = Convert.ToInt32(row.Cells["bm"].Tag);
                             // An empty attribute becomes "-" in the group key, so rows with and
                             // without a value still produce a key with the same number of fields.
-                            string str1 = "-";
+                            string z1Key = "-";
                             if (!string.IsNullOrEmpty(row.Cells["z1"].EditedFormattedValue.ToString().Trim()))
                             {
-                                str1 = row.Cells["z1"].EditedFormattedValue.ToString().Trim();
+                                z1Key = row.Cells["z1"].EditedFormattedValue.ToString().Trim();
                             }
-                            string str2 = "-";
+                            string z2Key = "-";
                             if (!string.IsNullOrEmpty(row.Cells["z2"].EditedFormattedValue.ToString().Trim()))
                             {
-                                str2 = row.Cells["z2"].EditedFormattedValue.ToString().Trim();
+                                z2Key = row.Cells["z2"].EditedFormattedValue.ToString().Trim();
                             }
-                            string str3 = "-";
+                            string z3Key = "-";
                             if (!string.IsNullOrEmpty(row.Cells["z3"].EditedFormattedValue.ToString().Trim()))
                             {
-                                str3 = row.Cells["z3"].EditedFormattedValue.ToString().Trim();
+                                z3Key = row.Cells["z3"].EditedFormattedValue.ToString().Trim();
                             }
                             for (int k = 0; k < arrHpsp.Count; k++)
                             {
                                 // The key joins code and attributes with '|'. It is split back
                                 // below in the same field order, so strsplit[0] is always the
                                 // code.
-                                if (arrHpsp[ k ].ToString() == string.Format("{0}|{1}|{2}|{3}", i, str1, str2, str3))
+                                if (arrHpsp[ k ].ToString() == string.Format("{0}|{1}|{2}|{3}", i, z1Key, z2Key, z3Key))
                                 {
                                     isAdd = true;
                                     break;
@@ -145,7 +145,7 @@ namespace MiNiCK.UI
                             }
                             if (!isAdd)
                             {
-                                arrHpsp.Add(string.Format("{0}|{1}|{2}|{3}", i, str1, str2, str3));
+                                arrHpsp.Add(string.Format("{0}|{1}|{2}|{3}", i, z1Key, z2Key, z3Key));
                             }
                         }
                     }
@@ -156,9 +156,9 @@ namespace MiNiCK.UI
                         // built. Otherwise the field count and indexes here no longer line up.
                         string[] strsplit = arrHpsp[ i ].ToString().Split(dll.Pub.ch);
                         int iBm = Convert.ToInt32(strsplit[ 0 ]);
-                        string str1 = strsplit[ 1 ];
-                        string str2 = strsplit[ 2 ];
-                        string str3 = strsplit[ 3 ];
+                        string z1Key = strsplit[ 1 ];
+                        string z2Key = strsplit[ 2 ];
+                        string z3Key = strsplit[ 3 ];
                         decimal[] dSL = new decimal[ 3 ];
                         decimal dCksl = 0M;
                         decimal dCksl1 = 0M;
@@ -170,7 +170,7 @@ namespace MiNiCK.UI
                                 // whose attributes match this key, and only dCksl1 is checked
                                 // against the figure.
                                 dCksl = dCksl + F.StrToDecimal(row.Cells["sl"].EditedFormattedValue);
-                                if (GetPhKey(row.Cells["z1"].EditedFormattedValue) == str1 && GetPhKey(row.Cells["z2"].EditedFormattedValue) == str2 && GetPhKey(row.Cells["z3"].EditedFormattedValue) == str3)
+                                if (GetPhKey(row.Cells["z1"].EditedFormattedValue) == z1Key && GetPhKey(row.Cells["z2"].EditedFormattedValue) == z2Key && GetPhKey(row.Cells["z3"].EditedFormattedValue) == z3Key)
                                 {
                                     dCksl1 = dCksl1 + F.StrToDecimal(row.Cells["sl"].EditedFormattedValue);
                                 }
@@ -178,7 +178,7 @@ namespace MiNiCK.UI
                         }
                         // The figure is fetched per code and attribute combination for the slip
                         // date.
-                        dSL = F.GetHpDtSxKcsl_Date_BySt(iBm, str1, str2, str3, dtRQ.Value);
+                        dSL = F.GetHpDtSxKcsl_Date_BySt(iBm, z1Key, z2Key, z3Key, dtRQ.Value);
                         if (dCksl1 > dSL[ 0 ])
                         {
                             iChkMark = 1;
@@ -193,7 +193,7 @@ namespace MiNiCK.UI
                         {
                             foreach (DataGridViewRow row in dgvDetail.Rows)
                             {
-                                if (row.Index != dgvDetail.NewRowIndex && Convert.ToInt32(row.Cells["bm"].Tag) == iBm && GetPhKey(row.Cells["z1"].EditedFormattedValue) == str1 && GetPhKey(row.Cells["z2"].EditedFormattedValue) == str2 && GetPhKey(row.Cells["z3"].EditedFormattedValue) == str3)
+                                if (row.Index != dgvDetail.NewRowIndex && Convert.ToInt32(row.Cells["bm"].Tag) == iBm && GetPhKey(row.Cells["z1"].EditedFormattedValue) == z1Key && GetPhKey(row.Cells["z2"].EditedFormattedValue) == z2Key && GetPhKey(row.Cells["z3"].EditedFormattedValue) == z3Key)
                                 {
                                     // Same cut as the plain case, but limited to rows matching
                                     // this attribute key. Example: a figure of 5 with matching
@@ -217,19 +217,19 @@ namespace MiNiCK.UI
                         {
                             bool isAdd = false;
                             int i = Convert.ToInt32(row.Cells["bm"].Tag);
-                            string str1 = "-";
+                            string z1Key = "-";
                             if (!string.IsNullOrEmpty(row.Cells["z1"].EditedFormattedValue.ToString().Trim()))
                             {
-                                str1 = row.Cells["z1"].EditedFormattedValue.ToString().Trim();
+                                z1Key = row.Cells["z1"].EditedFormattedValue.ToString().Trim();
                             }
-                            string str2 = "-";
+                            string z2Key = "-";
                             if (!string.IsNullOrEmpty(row.Cells["z2"].EditedFormattedValue.ToString().Trim()))
                             {
-                                str2 = row.Cells["z2"].EditedFormattedValue.ToString().Trim();
+                                z2Key = row.Cells["z2"].EditedFormattedValue.ToString().Trim();
                             }
                             for (int k = 0; k < arrHpsp.Count; k++)
                             {
-                                if (arrHpsp[ k ].ToString() == string.Format("{0}|{1}|{2}", i, str1, str2))
+                                if (arrHpsp[ k ].ToString() == string.Format("{0}|{1}|{2}", i, z1Key, z2Key))
                                 {
                                     isAdd = true;
                                     break;
@@ -237,7 +237,7 @@ namespace MiNiCK.UI
                             }
                             if (!isAdd)
                             {
-                                arrHpsp.Add(string.Format("{0}|{1}|{2}", i, str1, str2));
+                                arrHpsp.Add(string.Format("{0}|{1}|{2}", i, z1Key, z2Key));
                             }
                         }
                     }
@@ -246,8 +246,8 @@ namespace MiNiCK.UI
                     {
                         string[] strsplit = arrHpsp[ i ].ToString().Split(dll.Pub.ch);
                         int iBm = Convert.ToInt32(strsplit[ 0 ]);
-                        string str1 = strsplit[ 1 ];
-                        string str2 = strsplit[ 2 ];
+                        string z1Key = strsplit[ 1 ];
+                        string z2Key = strsplit[ 2 ];
                         decimal[] dSL = new decimal[ 3 ];
                         decimal dCksl = 0M;
                         decimal dCksl1 = 0M;
@@ -256,7 +256,7 @@ namespace MiNiCK.UI
                             if (row.Index != dgvDetail.NewRowIndex && Convert.ToInt32(row.Cells["bm"].Tag) == iBm)
                             {
                                 dCksl = dCksl + F.StrToDecimal(row.Cells["sl"].EditedFormattedValue);
-                                if (GetPhKey(row.Cells["z1"].EditedFormattedValue) == str1 && GetPhKey(row.Cells["z2"].EditedFormattedValue) == str2)
+                                if (GetPhKey(row.Cells["z1"].EditedFormattedValue) == z1Key && GetPhKey(row.Cells["z2"].EditedFormattedValue) == z2Key)
                                 {
                                     dCksl1 = dCksl1 + F.StrToDecimal(row.Cells["sl"].EditedFormattedValue);
                                 }
@@ -264,7 +264,7 @@ namespace MiNiCK.UI
                         }
                         // Only z1 and z2 are passed here. The third attribute is sent as an empty
                         // string.
-                        dSL = F.GetHpDtSxKcsl_Date_BySt(iBm, str1, str2, "", dtRQ.Value);
+                        dSL = F.GetHpDtSxKcsl_Date_BySt(iBm, z1Key, z2Key, "", dtRQ.Value);
                         if (dCksl1 > dSL[ 0 ])
                         {
                             iChkMark = 1;
@@ -279,7 +279,7 @@ namespace MiNiCK.UI
                         {
                             foreach (DataGridViewRow row in dgvDetail.Rows)
                             {
-                                if (row.Index != dgvDetail.NewRowIndex && Convert.ToInt32(row.Cells["bm"].Tag) == iBm && GetPhKey(row.Cells["z1"].EditedFormattedValue) == str1 && GetPhKey(row.Cells["z2"].EditedFormattedValue) == str2)
+                                if (row.Index != dgvDetail.NewRowIndex && Convert.ToInt32(row.Cells["bm"].Tag) == iBm && GetPhKey(row.Cells["z1"].EditedFormattedValue) == z1Key && GetPhKey(row.Cells["z2"].EditedFormattedValue) == z2Key)
                                 {
                                     row.Cells["sl"].Value = string.Format(dll.Pub.XswFmtStr_Sl, dSL[ 0 ] - (dCksl1 - F.StrToDecimal(row.Cells["sl"].EditedFormattedValue)));
                                     row.Cells["sl"].Style.ForeColor = Color.Blue;
@@ -300,14 +300,14 @@ namespace MiNiCK.UI
                         {
                             bool isAdd = false;
                             int i = Convert.ToInt32(row.Cells["bm"].Tag);
-                            string str1 = "-";
+                            string z1Key = "-";
                             if (!string.IsNullOrEmpty(row.Cells["z1"].EditedFormattedValue.ToString().Trim()))
                             {
-                                str1 = row.Cells["z1"].EditedFormattedValue.ToString().Trim();
+                                z1Key = row.Cells["z1"].EditedFormattedValue.ToString().Trim();
                             }
                             for (int k = 0; k < arrHpsp.Count; k++)
                             {
-                                if (arrHpsp[ k ].ToString() == string.Format("{0}|{1}", i, str1))
+                                if (arrHpsp[ k ].ToString() == string.Format("{0}|{1}", i, z1Key))
                                 {
                                     isAdd = true;
                                     break;
@@ -315,7 +315,7 @@ namespace MiNiCK.UI
                             }
                             if (!isAdd)
                             {
-                                arrHpsp.Add(string.Format("{0}|{1}", i, str1));
+                                arrHpsp.Add(string.Format("{0}|{1}", i, z1Key));
                             }
                         }
                     }
@@ -324,7 +324,7 @@ namespace MiNiCK.UI
                     {
                         string[] strsplit = arrHpsp[ i ].ToString().Split(dll.Pub.ch);
                         int iBm = Convert.ToInt32(strsplit[ 0 ]);
-                        string str1 = strsplit[ 1 ];
+                        string z1Key = strsplit[ 1 ];
                         decimal[] dSL = new decimal[3];
                         decimal dCksl = 0M;
                         decimal dCksl1 = 0M;
@@ -333,7 +333,7 @@ namespace MiNiCK.UI
                             if (row.Index != dgvDetail.NewRowIndex && Convert.ToInt32(row.Cells["bm"].Tag) == iBm)
                             {
                                 dCksl = dCksl + F.StrToDecimal(row.Cells["sl"].EditedFormattedValue);
-                                if (GetPhKey(row.Cells["z1"].EditedFormattedValue) == str1)
+                                if (GetPhKey(row.Cells["z1"].EditedFormattedValue) == z1Key)
                                 {
                                     dCksl1 = dCksl1 + F.StrToDecimal(row.Cells["sl"].EditedFormattedValue);
                                 }
@@ -341,7 +341,7 @@ namespace MiNiCK.UI
                         }
                         // Only z1 is passed here. The other two attributes are sent as empty
                         // strings.
-                        dSL = F.GetHpDtSxKcsl_Date_BySt(iBm, str1, "", "", dtRQ.Value);
+                        dSL = F.GetHpDtSxKcsl_Date_BySt(iBm, z1Key, "", "", dtRQ.Value);
                         if (dCksl1 > dSL[ 0 ])
                         {
                             iChkMark = 1;
@@ -356,7 +356,7 @@ namespace MiNiCK.UI
                         {
                             foreach (DataGridViewRow row in dgvDetail.Rows)
                             {
-                                if (row.Index != dgvDetail.NewRowIndex && Convert.ToInt32(row.Cells["bm"].Tag) == iBm && GetPhKey(row.Cells["z1"].EditedFormattedValue) == str1)
+                                if (row.Index != dgvDetail.NewRowIndex && Convert.ToInt32(row.Cells["bm"].Tag) == iBm && GetPhKey(row.Cells["z1"].EditedFormattedValue) == z1Key)
                                 {
                                     row.Cells["sl"].Value = string.Format(dll.Pub.XswFmtStr_Sl, dSL[ 0 ] - (dCksl1 - F.StrToDecimal(row.Cells["sl"].EditedFormattedValue)));
                                     row.Cells["sl"].Style.ForeColor = Color.Blue;
@@ -396,24 +396,24 @@ namespace MiNiCK.UI
                         {
                             bool isAdd = false;
                             int i = Convert.ToInt32(row.Cells["bm"].Tag);
-                            string str1 = "-";
+                            string z1Key = "-";
                             if (!string.IsNullOrEmpty(row.Cells["z1"].EditedFormattedValue.ToString().Trim()))
                             {
-                                str1 = row.Cells["z1"].EditedFormattedValue.ToString().Trim();
+                                z1Key = row.Cells["z1"].EditedFormattedValue.ToString().Trim();
                             }
-                            string str2 = "-";
+                            string z2Key = "-";
                             if (!string.IsNullOrEmpty(row.Cells["z2"].EditedFormattedValue.ToString().Trim()))
                             {
-                                str2 = row.Cells["z2"].EditedFormattedValue.ToString().Trim();
+                                z2Key = row.Cells["z2"].EditedFormattedValue.ToString().Trim();
                             }
-                            string str3 = "-";
+                            string z3Key = "-";
                             if (!string.IsNullOrEmpty(row.Cells["z3"].EditedFormattedValue.ToString().Trim()))
                             {
-                                str3 = row.Cells["z3"].EditedFormattedValue.ToString().Trim();
+                                z3Key = row.Cells["z3"].EditedFormattedValue.ToString().Trim();
                             }
                             for (int k = 0; k < arrHpsp.Count; k++)
                             {
-                                if (arrHpsp[ k ].ToString() == string.Format("{0}|{1}|{2}|{3}", i, str1, str2, str3))
+                                if (arrHpsp[ k ].ToString() == string.Format("{0}|{1}|{2}|{3}", i, z1Key, z2Key, z3Key))
                                 {
                                     isAdd = true;
                                     break;
@@ -421,7 +421,7 @@ namespace MiNiCK.UI
                             }
                             if (!isAdd)
                             {
-                                arrHpsp.Add(string.Format("{0}|{1}|{2}|{3}", i, str1, str2, str3));
+                                arrHpsp.Add(string.Format("{0}|{1}|{2}|{3}", i, z1Key, z2Key, z3Key));
                             }
                         }
                     }
@@ -430,9 +430,9 @@ namespace MiNiCK.UI
                     {
                         string[] strsplit = arrHpsp[ i ].ToString().Split(dll.Pub.ch);
                         int iBm = Convert.ToInt32(strsplit[ 0 ]);
-                        string str1 = strsplit[ 1 ];
-                        string str2 = strsplit[ 2 ];
-                        string str3 = strsplit[ 3 ];
+                        string z1Key = strsplit[ 1 ];
+                        string z2Key = strsplit[ 2 ];
+                        string z3Key = strsplit[ 3 ];
                         decimal[] dSL = new decimal[3];
                         decimal dCksl = 0M;
                         decimal dCksl1 = 0M;
@@ -442,7 +442,7 @@ namespace MiNiCK.UI
                             if (row.Index != dgvDetail.NewRowIndex && Convert.ToInt32(row.Cells["bm"].Tag) == iBm)
                             {
                                 dCksl = dCksl + F.StrToDecimal(row.Cells["sl"].EditedFormattedValue);
-                                if (GetPhKey(row.Cells["z1"].EditedFormattedValue) == str1 && GetPhKey(row.Cells["z2"].EditedFormattedValue) == str2 && GetPhKey(row.Cells["z3"].EditedFormattedValue) == str3)
+                                if (GetPhKey(row.Cells["z1"].EditedFormattedValue) == z1Key && GetPhKey(row.Cells["z2"].EditedFormattedValue) == z2Key && GetPhKey(row.Cells["z3"].EditedFormattedValue) == z3Key)
                                 {
                                     dCksl1 = dCksl1 + F.StrToDecimal(row.Cells["sl"].EditedFormattedValue);
                                 }
@@ -474,11 +474,11 @@ namespace MiNiCK.UI
 
                         if (isAdd)
                         {
-                            dSL = F.GetHpDtSxKcsl_Date_BySt(iBm, str1, str2, str3, dtRQ.Value);
+                            dSL = F.GetHpDtSxKcsl_Date_BySt(iBm, z1Key, z2Key, z3Key, dtRQ.Value);
                         }
                         else
                         {
-                            dSL = F.GetHpDtSxKcsl_Date_BySt_NotLike(iBm, str1, str2, str3, dtRQ.Value, txtDanID.Tag.ToString());
+                            dSL = F.GetHpDtSxKcsl_Date_BySt_NotLike(iBm, z1Key, z2Key, z3Key, dtRQ.Value, txtDanID.Tag.ToString());
                         }
                         // The stock test applies only while INoOut is 1. It compares the
                         // per-attribute total dCksl1.
@@ -491,7 +491,7 @@ namespace MiNiCK.UI
                         {
                             foreach (DataGridViewRow row in dgvDetail.Rows)
                             {
-                                if (row.Index != dgvDetail.NewRowIndex && Convert.ToInt32(row.Cells["bm"].Tag) == iBm && GetPhKey(row.Cells["z1"].EditedFormattedValue) == str1 && GetPhKey(row.Cells["z2"].EditedFormattedValue) == str2 && GetPhKey(row.Cells["z3"].EditedFormattedValue) == str3)
+                                if (row.Index != dgvDetail.NewRowIndex && Convert.ToInt32(row.Cells["bm"].Tag) == iBm && GetPhKey(row.Cells["z1"].EditedFormattedValue) == z1Key && GetPhKey(row.Cells["z2"].EditedFormattedValue) == z2Key && GetPhKey(row.Cells["z3"].EditedFormattedValue) == z3Key)
                                 {
                                     // In this branch only a stock excess changes the quantity. An
                                     // order excess alone leaves the rows untouched and is reported
@@ -577,8 +577,8 @@ namespace MiNiCK.UI
                     {
                         // The sort string is taken from the current row index of _dgv and passed
                         // to GetKcBySt with -1.
-                        string str = F.GetNewDanDetailSortStr(txtDanIDys.Tag.ToString().Trim(), _dgv.CurrentRow.Index);
-                        dSL = F.GetKcBySt(iBm, str, -1);
+                        string sortKey = F.GetNewDanDetailSortStr(txtDanIDys.Tag.ToString().Trim(), _dgv.CurrentRow.Index);
+                        dSL = F.GetKcBySt(iBm, sortKey, -1);
                     }
                     // Without attributes, the whole-code total dCksl is used for both the stock
                     // test and the order test.
@@ -672,17 +672,17 @@ namespace MiNiCK.UI
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            string str = string.Empty;
-            str = Microsoft.VisualBasic.Interaction.InputBox("本功能会在现有单据的单据附注基础上，再追加您现在输入的内容！\n\n请在下方输入需要追加的单据附注：", "小提示", "", -1, -1);
+            string appendText = string.Empty;
+            appendText = Microsoft.VisualBasic.Interaction.InputBox("本功能会在现有单据的单据附注基础上，再追加您现在输入的内容！\n\n请在下方输入需要追加的单据附注：", "小提示", "", -1, -1);
             // InputBox returns an empty string on both Cancel and blank input, so both end here
             // with no update.
-            if (string.IsNullOrEmpty(str))
+            if (string.IsNullOrEmpty(appendText))
             {
                 MessageBox.Show("追加内容不能为空！", "小提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return; 
             }
             ArrayList lst = new ArrayList();
-            string str1 = "";//摘要原始值
+            string oldNote = "";//摘要原始值
             foreach (DataGridViewRow row in dgvDanList.Rows)
             {
                 if (row.Index != dgvDanList.NewRowIndex)
@@ -692,19 +692,19 @@ namespace MiNiCK.UI
                     // get an update statement.
                     if ((bool)cell.EditedFormattedValue)
                     {
-                        str1 = row.Cells["danfz"].EditedFormattedValue.ToString();
-                        if (string.IsNullOrEmpty(str1))
+                        oldNote = row.Cells["danfz"].EditedFormattedValue.ToString();
+                        if (string.IsNullOrEmpty(oldNote))
                         {
                             // A slip with no note gets the new text followed by the operator name
                             // in parentheses. Example: input "B" by operator X writes "B(X)".
-                            lst.Add(string.Format("update tb_05 set s09='{0}({1})' where s01='{2}'", str.Replace("'", "''"), dll.Pub.PubCzy.Name.Replace("'", "''"), row.Cells["dandh"].EditedFormattedValue.ToString().Replace("'", "''")));
+                            lst.Add(string.Format("update tb_05 set s09='{0}({1})' where s01='{2}'", appendText.Replace("'", "''"), dll.Pub.PubCzy.Name.Replace("'", "''"), row.Cells["dandh"].EditedFormattedValue.ToString().Replace("'", "''")));
                         }
                         else
                         {
                             // An existing note is kept in front, separated by one space. Example:
                             // "A" plus input "B" by X becomes "A B(X)". Every value has its single
                             // quotes doubled for the SQL literal.
-                            lst.Add(string.Format("update tb_05 set s09='{0} {1}({2})' where s01='{3}'", str1.Replace("'", "''"), str.Replace("'", "''"), dll.Pub.PubCzy.Name.Replace("'", "''"), row.Cells["dandh"].EditedFormattedValue.ToString().Replace("'", "''")));
+                            lst.Add(string.Format("update tb_05 set s09='{0} {1}({2})' where s01='{3}'", oldNote.Replace("'", "''"), appendText.Replace("'", "''"), dll.Pub.PubCzy.Name.Replace("'", "''"), row.Cells["dandh"].EditedFormattedValue.ToString().Replace("'", "''")));
                         }
                     }
                 }
@@ -740,15 +740,15 @@ namespace MiNiCK.UI
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            string str = string.Empty;
-            str = Microsoft.VisualBasic.Interaction.InputBox(string.Format("本功能会在现有单据的{0}基础上，再追加您现在输入的内容！\n\n请在下方输入需要追加的{0}：", dll.Pub.DanCkZdy1), "小提示", "", -1, -1);
-            if (string.IsNullOrEmpty(str))
+            string appendText = string.Empty;
+            appendText = Microsoft.VisualBasic.Interaction.InputBox(string.Format("本功能会在现有单据的{0}基础上，再追加您现在输入的内容！\n\n请在下方输入需要追加的{0}：", dll.Pub.DanCkZdy1), "小提示", "", -1, -1);
+            if (string.IsNullOrEmpty(appendText))
             {
                 MessageBox.Show("追加内容不能为空！", "小提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return; 
             }
             ArrayList lst = new ArrayList();
-            string str1 = "";//摘要原始值
+            string oldValue = "";//摘要原始值
             foreach (DataGridViewRow row in dgvDanList.Rows)
             {
                 if (row.Index != dgvDanList.NewRowIndex)
@@ -758,14 +758,14 @@ namespace MiNiCK.UI
                     {
                         // The existing value is read from the danysdh column, and the result is
                         // written to s02 in the same "old new(operator)" form.
-                        str1 = row.Cells["danysdh"].EditedFormattedValue.ToString();
-                        if (string.IsNullOrEmpty(str1))
+                        oldValue = row.Cells["danysdh"].EditedFormattedValue.ToString();
+                        if (string.IsNullOrEmpty(oldValue))
                         {
-                            lst.Add(string.Format("update tb_05 set s02='{0}({1})' where s01='{2}'", str.Replace("'", "''"), dll.Pub.PubCzy.Name.Replace("'", "''"), row.Cells["dandh"].EditedFormattedValue.ToString().Replace("'", "''")));
+                            lst.Add(string.Format("update tb_05 set s02='{0}({1})' where s01='{2}'", appendText.Replace("'", "''"), dll.Pub.PubCzy.Name.Replace("'", "''"), row.Cells["dandh"].EditedFormattedValue.ToString().Replace("'", "''")));
                         }
                         else
                         {
-                            lst.Add(string.Format("update tb_05 set s02='{0} {1}({2})' where s01='{3}'", str1.Replace("'", "''"), str.Replace("'", "''"), dll.Pub.PubCzy.Name.Replace("'", "''"), row.Cells["dandh"].EditedFormattedValue.ToString().Replace("'", "''")));
+                            lst.Add(string.Format("update tb_05 set s02='{0} {1}({2})' where s01='{3}'", oldValue.Replace("'", "''"), appendText.Replace("'", "''"), dll.Pub.PubCzy.Name.Replace("'", "''"), row.Cells["dandh"].EditedFormattedValue.ToString().Replace("'", "''")));
                         }
                     }
                 }

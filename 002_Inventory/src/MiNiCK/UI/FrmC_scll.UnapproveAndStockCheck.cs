@@ -788,15 +788,15 @@ namespace MiNiCK.UI
                     {
 
 
-                        string[] _StrArr = hpLst[x].ToString().Split(Pub.ch);
+                        string[] lineParts = hpLst[x].ToString().Split(Pub.ch);
 
 
-                        if (iHpId == Convert.ToInt32(_StrArr[0]))
+                        if (iHpId == Convert.ToInt32(lineParts[0]))
                         {
                             // Quantities are summed over every row for the same item, so an item
                             // split over several lines is checked against stock as a whole. For
                             // example, 3 + 4 = 7 against stock of 5 returns 1.
-                            dSl += F.StrToDecimal(_StrArr[2]);
+                            dSl += F.StrToDecimal(lineParts[2]);
                         }
                     }
 
@@ -821,20 +821,20 @@ namespace MiNiCK.UI
 
                     for (int i = 0; i < hpOnlylst.Count; i++)
                     {
-                        string[] tmp0 = hpOnlylst[i].ToString().Trim().Split(Pub.ch);
+                        string[] keyParts = hpOnlylst[i].ToString().Trim().Split(Pub.ch);
 
-                        int _iHpId = Convert.ToInt32(tmp0[0]);
+                        int _iHpId = Convert.ToInt32(keyParts[0]);
                         string s6 = "-";
-                        if (!string.IsNullOrEmpty(tmp0[1].ToString().Trim()))
-                            s6 = tmp0[1].Trim();
+                        if (!string.IsNullOrEmpty(keyParts[1].ToString().Trim()))
+                            s6 = keyParts[1].Trim();
 
                         string s7 = "-";
-                        if (!string.IsNullOrEmpty(tmp0[2].ToString().Trim()))
-                            s7 = tmp0[2].Trim();
+                        if (!string.IsNullOrEmpty(keyParts[2].ToString().Trim()))
+                            s7 = keyParts[2].Trim();
 
                         string s8 = "-";
-                        if (!string.IsNullOrEmpty(tmp0[3].ToString().Trim()))
-                            s8 = tmp0[3].Trim();
+                        if (!string.IsNullOrEmpty(keyParts[3].ToString().Trim()))
+                            s8 = keyParts[3].Trim();
 
 
 
@@ -845,12 +845,12 @@ namespace MiNiCK.UI
                         {
 
 
-                            string[] _StrArr = hplst[x].ToString().Trim().Split(Pub.ch);
+                            string[] lineParts = hplst[x].ToString().Trim().Split(Pub.ch);
 
 
-                            if (_iHpId == Convert.ToInt32(_StrArr[0]) && s6 == _StrArr[3].Trim() && s7 == _StrArr[4].Trim() && s8 == _StrArr[5].Trim())
+                            if (_iHpId == Convert.ToInt32(lineParts[0]) && s6 == lineParts[3].Trim() && s7 == lineParts[4].Trim() && s8 == lineParts[5].Trim())
                             {
-                                dSl += F.StrToDecimal(_StrArr[2]);
+                                dSl += F.StrToDecimal(lineParts[2]);
                             }
                         }
                         // Stock is still looked up per item, not per batch, so each batch-group
@@ -871,16 +871,16 @@ namespace MiNiCK.UI
 
                     for (int i = 0; i < hpOnlylst.Count; i++)
                     {
-                        string[] tmp0 = hpOnlylst[i].ToString().Trim().Split(Pub.ch);
+                        string[] keyParts = hpOnlylst[i].ToString().Trim().Split(Pub.ch);
 
-                        int _iHpId = Convert.ToInt32(tmp0[0]);
+                        int _iHpId = Convert.ToInt32(keyParts[0]);
                         string s6 = "-";
-                        if (!string.IsNullOrEmpty(tmp0[1].ToString().Trim()))
-                            s6 = tmp0[1].Trim();
+                        if (!string.IsNullOrEmpty(keyParts[1].ToString().Trim()))
+                            s6 = keyParts[1].Trim();
 
                         string s7 = "-";
-                        if (!string.IsNullOrEmpty(tmp0[2].ToString().Trim()))
-                            s7 = tmp0[2].Trim();
+                        if (!string.IsNullOrEmpty(keyParts[2].ToString().Trim()))
+                            s7 = keyParts[2].Trim();
 
 
 
@@ -891,12 +891,12 @@ namespace MiNiCK.UI
                         {
 
 
-                            string[] _StrArr = hplst[x].ToString().Trim().Split(Pub.ch);
+                            string[] lineParts = hplst[x].ToString().Trim().Split(Pub.ch);
 
 
-                            if (_iHpId == Convert.ToInt32(_StrArr[0]) && s6 == _StrArr[3].Trim() && s7 == _StrArr[4].Trim())
+                            if (_iHpId == Convert.ToInt32(lineParts[0]) && s6 == lineParts[3].Trim() && s7 == lineParts[4].Trim())
                             {
-                                dSl += F.StrToDecimal(_StrArr[2]);
+                                dSl += F.StrToDecimal(lineParts[2]);
                             }
                         }
                         dc1 = F.GetKcByDt(_iHpId, _danRq);
@@ -915,12 +915,12 @@ namespace MiNiCK.UI
 
                     for (int i = 0; i < hpOnlylst.Count; i++)
                     {
-                        string[] tmp0 = hpOnlylst[i].ToString().Trim().Split(Pub.ch);
+                        string[] keyParts = hpOnlylst[i].ToString().Trim().Split(Pub.ch);
 
-                        int _iHpId = Convert.ToInt32(tmp0[0]);
+                        int _iHpId = Convert.ToInt32(keyParts[0]);
                         string s6 = "-";
-                        if (!string.IsNullOrEmpty(tmp0[1].ToString().Trim()))
-                            s6 = tmp0[1].Trim();
+                        if (!string.IsNullOrEmpty(keyParts[1].ToString().Trim()))
+                            s6 = keyParts[1].Trim();
 
 
 
@@ -930,12 +930,12 @@ namespace MiNiCK.UI
                         {
 
 
-                            string[] _StrArr = hplst[x].ToString().Trim().Split(Pub.ch);
+                            string[] lineParts = hplst[x].ToString().Trim().Split(Pub.ch);
 
 
-                            if (_iHpId == Convert.ToInt32(_StrArr[0]) && s6 == _StrArr[3].Trim())
+                            if (_iHpId == Convert.ToInt32(lineParts[0]) && s6 == lineParts[3].Trim())
                             {
-                                dSl += F.StrToDecimal(_StrArr[2]);
+                                dSl += F.StrToDecimal(lineParts[2]);
                             }
                         }
                         dc1 = F.GetKcByDt(_iHpId, _danRq);
