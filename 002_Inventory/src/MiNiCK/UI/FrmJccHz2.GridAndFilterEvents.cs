@@ -67,14 +67,14 @@ namespace MiNiCK.UI
             DataSet dataSet = new DataSet();
             // The report reads the grid's current contents, so filters, hidden rows and sort order
             // carry into the printout.
-            DataTable GetDgvToTable = this.GetDgvToTable(this.Dgv);
-            GetDgvToTable.TableName = "jcchzb";
-            dataSet.Tables.Add(GetDgvToTable);
+            DataTable gridTable = this.GetDgvToTable(this.Dgv);
+            gridTable.TableName = "jcchzb";
+            dataSet.Tables.Add(gridTable);
             string zbMc = string.Empty;
             string twbt = string.Empty;
-            string str3 = string.Format("统计日期：从 {0} 到 {1} ", this.dtFrom.Value.ToString("yyyy-MM-dd"), this.dtTo.Value.ToString("yyyy-MM-dd"));
-            string str4 = string.Format("制表日期：{1}", Pub.PubCzy.Name, DateTime.Now.ToString("yyyy-MM-dd"));
-            string str5 = string.Format("制表人：{0}", Pub.PubCzy.Name);
+            string dateRangeText = string.Format("统计日期：从 {0} 到 {1} ", this.dtFrom.Value.ToString("yyyy-MM-dd"), this.dtTo.Value.ToString("yyyy-MM-dd"));
+            string printDateText = string.Format("制表日期：{1}", Pub.PubCzy.Name, DateTime.Now.ToString("yyyy-MM-dd"));
+            string makerText = string.Format("制表人：{0}", Pub.PubCzy.Name);
             // iPrintZbMc 1 prints the configured heading name; any other value uses the registered
             // user's name.
             if (Pub.iPrintZbMc == 1)
@@ -86,27 +86,27 @@ namespace MiNiCK.UI
                 zbMc = Pub.softuser.mc;
             }
             twbt = this.Text;
-            ArrayList arrayList = new ArrayList();
+            ArrayList rptParams = new ArrayList();
             // Report parameters are passed as "name|value" strings. gsmc is the heading name, s1
             // the window title, and p1–p3 the date range, maker and print date. p4–p10 are sent
             // empty so the layout always finds them.
-            arrayList.Add(string.Format("{0}|{1}", "gsmc", zbMc));
-            arrayList.Add(string.Format("{0}|{1}", "s1", twbt));
-            arrayList.Add(string.Format("{0}|{1}", "x1", Pub.softuser.bq));
-            arrayList.Add(string.Format("{0}|{1}", "p1", str3));
-            arrayList.Add(string.Format("{0}|{1}", "p2", str5));
-            arrayList.Add(string.Format("{0}|{1}", "p3", str4));
-            arrayList.Add(string.Format("{0}|{1}", "p4", ""));
-            arrayList.Add(string.Format("{0}|{1}", "p5", ""));
-            arrayList.Add(string.Format("{0}|{1}", "p6", ""));
-            arrayList.Add(string.Format("{0}|{1}", "p7", ""));
-            arrayList.Add(string.Format("{0}|{1}", "p8", ""));
-            arrayList.Add(string.Format("{0}|{1}", "p9", ""));
-            arrayList.Add(string.Format("{0}|{1}", "p10", ""));
-            ArrayList arrayList2 = new ArrayList();
-            arrayList2.Add("");
+            rptParams.Add(string.Format("{0}|{1}", "gsmc", zbMc));
+            rptParams.Add(string.Format("{0}|{1}", "s1", twbt));
+            rptParams.Add(string.Format("{0}|{1}", "x1", Pub.softuser.bq));
+            rptParams.Add(string.Format("{0}|{1}", "p1", dateRangeText));
+            rptParams.Add(string.Format("{0}|{1}", "p2", makerText));
+            rptParams.Add(string.Format("{0}|{1}", "p3", printDateText));
+            rptParams.Add(string.Format("{0}|{1}", "p4", ""));
+            rptParams.Add(string.Format("{0}|{1}", "p5", ""));
+            rptParams.Add(string.Format("{0}|{1}", "p6", ""));
+            rptParams.Add(string.Format("{0}|{1}", "p7", ""));
+            rptParams.Add(string.Format("{0}|{1}", "p8", ""));
+            rptParams.Add(string.Format("{0}|{1}", "p9", ""));
+            rptParams.Add(string.Format("{0}|{1}", "p10", ""));
+            ArrayList rptLists = new ArrayList();
+            rptLists.Add("");
             // This is layout jcchzbb.frx. tsbPrint01b_Click builds the same data for jcchzb.frx.
-            new Frmfrpt(GetDgvToTable, "jcchzbb.frx", arrayList, arrayList2).Show();
+            new Frmfrpt(gridTable, "jcchzbb.frx", rptParams, rptLists).Show();
         }
 
         private void tsbPrint01b_Click(object sender, EventArgs e)
@@ -117,15 +117,15 @@ namespace MiNiCK.UI
                 return;
             }
             DataSet dataSet = new DataSet();
-            DataTable GetDgvToTable = this.GetDgvToTable(this.Dgv);
-            GetDgvToTable.TableName = "jcchzb";
-            dataSet.Tables.Add(GetDgvToTable);
+            DataTable gridTable = this.GetDgvToTable(this.Dgv);
+            gridTable.TableName = "jcchzb";
+            dataSet.Tables.Add(gridTable);
 
             string zbMc = string.Empty;
             string twbt = string.Empty;
-            string str3 = string.Format("统计日期：从 {0} 到 {1} ", this.dtFrom.Value.ToString("yyyy-MM-dd"), this.dtTo.Value.ToString("yyyy-MM-dd"));
-            string str4 = string.Format("制表日期：{1}", Pub.PubCzy.Name, DateTime.Now.ToString("yyyy-MM-dd"));
-            string str5 = string.Format("制表人：{0}", Pub.PubCzy.Name);
+            string dateRangeText = string.Format("统计日期：从 {0} 到 {1} ", this.dtFrom.Value.ToString("yyyy-MM-dd"), this.dtTo.Value.ToString("yyyy-MM-dd"));
+            string printDateText = string.Format("制表日期：{1}", Pub.PubCzy.Name, DateTime.Now.ToString("yyyy-MM-dd"));
+            string makerText = string.Format("制表人：{0}", Pub.PubCzy.Name);
             if (Pub.iPrintZbMc == 1)
             {
                 zbMc = Pub.zbMc;
@@ -135,24 +135,24 @@ namespace MiNiCK.UI
                 zbMc = Pub.softuser.mc;
             }
             twbt = this.Text;
-            ArrayList arrayList = new ArrayList();
-            arrayList.Add(string.Format("{0}|{1}", "gsmc", zbMc));
-            arrayList.Add(string.Format("{0}|{1}", "s1", twbt));
-            arrayList.Add(string.Format("{0}|{1}", "x1", Pub.softuser.bq));
-            arrayList.Add(string.Format("{0}|{1}", "p1", str3));
-            arrayList.Add(string.Format("{0}|{1}", "p2", str5));
-            arrayList.Add(string.Format("{0}|{1}", "p3", str4));
-            arrayList.Add(string.Format("{0}|{1}", "p4", ""));
-            arrayList.Add(string.Format("{0}|{1}", "p5", ""));
-            arrayList.Add(string.Format("{0}|{1}", "p6", ""));
-            arrayList.Add(string.Format("{0}|{1}", "p7", ""));
-            arrayList.Add(string.Format("{0}|{1}", "p8", ""));
-            arrayList.Add(string.Format("{0}|{1}", "p9", ""));
-            arrayList.Add(string.Format("{0}|{1}", "p10", ""));
-            ArrayList arrayList2 = new ArrayList();
-            arrayList2.Add("");
+            ArrayList rptParams = new ArrayList();
+            rptParams.Add(string.Format("{0}|{1}", "gsmc", zbMc));
+            rptParams.Add(string.Format("{0}|{1}", "s1", twbt));
+            rptParams.Add(string.Format("{0}|{1}", "x1", Pub.softuser.bq));
+            rptParams.Add(string.Format("{0}|{1}", "p1", dateRangeText));
+            rptParams.Add(string.Format("{0}|{1}", "p2", makerText));
+            rptParams.Add(string.Format("{0}|{1}", "p3", printDateText));
+            rptParams.Add(string.Format("{0}|{1}", "p4", ""));
+            rptParams.Add(string.Format("{0}|{1}", "p5", ""));
+            rptParams.Add(string.Format("{0}|{1}", "p6", ""));
+            rptParams.Add(string.Format("{0}|{1}", "p7", ""));
+            rptParams.Add(string.Format("{0}|{1}", "p8", ""));
+            rptParams.Add(string.Format("{0}|{1}", "p9", ""));
+            rptParams.Add(string.Format("{0}|{1}", "p10", ""));
+            ArrayList rptLists = new ArrayList();
+            rptLists.Add("");
             // This is the second layout; everything else matches tsbPrint01_Click.
-            new Frmfrpt(GetDgvToTable, "jcchzb.frx", arrayList, arrayList2).Show();
+            new Frmfrpt(gridTable, "jcchzb.frx", rptParams, rptLists).Show();
         }
 
         private void chkAll0_CheckedChanged(object sender, EventArgs e)
@@ -219,21 +219,21 @@ namespace MiNiCK.UI
 
         private void Dgv_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            DataGridView dataGridView = this.Dgv;
+            DataGridView grid = this.Dgv;
             // e is null when this is called from the picture menu. A non-null e with RowIndex -1
             // is a header click and is ignored, as is the new-row placeholder.
-            if ((e == null || e.RowIndex != -1) && dataGridView.CurrentRow != null && dataGridView.CurrentRow.Index != -1 && dataGridView.CurrentRow.Index != dataGridView.NewRowIndex)
+            if ((e == null || e.RowIndex != -1) && grid.CurrentRow != null && grid.CurrentRow.Index != -1 && grid.CurrentRow.Index != grid.NewRowIndex)
             {
-                F.showPic(dataGridView["hpbm", dataGridView.CurrentRow.Index].Value.ToString());
+                F.showPic(grid["hpbm", grid.CurrentRow.Index].Value.ToString());
             }
         }
 
         private void Dgv_SortCompare(object sender, DataGridViewSortCompareEventArgs e)
         {
-            DataGridView dataGridView = this.Dgv;
+            DataGridView grid = this.Dgv;
             // bm is compared numerically along with the quantity and amount columns. Any other
             // column is left to the default sort.
-            if (dataGridView.Columns[e.Column.Index].Name == "bm" || dataGridView.Columns[e.Column.Index].Name == "sqsl" || dataGridView.Columns[e.Column.Index].Name == "sqje" || dataGridView.Columns[e.Column.Index].Name == "rsl" || dataGridView.Columns[e.Column.Index].Name == "rje" || dataGridView.Columns[e.Column.Index].Name == "csl" || dataGridView.Columns[e.Column.Index].Name == "cje" || dataGridView.Columns[e.Column.Index].Name == "jcsl" || dataGridView.Columns[e.Column.Index].Name == "jcje" || dataGridView.Columns[e.Column.Index].Name == "szz1" || dataGridView.Columns[e.Column.Index].Name == "szz2")
+            if (grid.Columns[e.Column.Index].Name == "bm" || grid.Columns[e.Column.Index].Name == "sqsl" || grid.Columns[e.Column.Index].Name == "sqje" || grid.Columns[e.Column.Index].Name == "rsl" || grid.Columns[e.Column.Index].Name == "rje" || grid.Columns[e.Column.Index].Name == "csl" || grid.Columns[e.Column.Index].Name == "cje" || grid.Columns[e.Column.Index].Name == "jcsl" || grid.Columns[e.Column.Index].Name == "jcje" || grid.Columns[e.Column.Index].Name == "szz1" || grid.Columns[e.Column.Index].Name == "szz2")
             {
                 try
                 {
@@ -261,11 +261,11 @@ namespace MiNiCK.UI
             // were never requested are skipped silently.
             if (this.Dgv.CurrentRow != null && this.Dgv.CurrentRow.Cells["bm"].Tag != null)
             {
-                ArrayList arrayList = new ArrayList();
-                arrayList.Add(this.Dgv.CurrentRow.Cells["bm"].Tag.ToString());
+                ArrayList itemIds = new ArrayList();
+                itemIds.Add(this.Dgv.CurrentRow.Cells["bm"].Tag.ToString());
                 // The grid is not refreshed here; the user must search again to see the rebuilt
                 // figures.
-                F.SxJccmxByDataSet(arrayList);
+                F.SxJccmxByDataSet(itemIds);
                 MessageBox.Show(string.Format("货品【{0}】的库存数据刷新成功了！请重新点击[按条件查找]按钮进行显示！", this.Dgv.CurrentRow.Cells["pm"].Value.ToString()), "小提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
@@ -350,9 +350,8 @@ namespace MiNiCK.UI
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            DataGridView dataGridView = this.Dgv;
             // Exports the grid as shown under the report title.
-            F.CreateYunRpt(dataGridView, "进出存汇总表");
+            F.CreateYunRpt(this.Dgv, "进出存汇总表");
         }
 
         private void LblS08cz_Click(object sender, EventArgs e)
@@ -387,37 +386,37 @@ namespace MiNiCK.UI
 
         private void Dgv_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
-            DataGridView dataGridView = this.Dgv;
+            DataGridView grid = this.Dgv;
             // The grid is in virtual mode and asks for values by row index into dtDb. Requests for
             // a row index equal to RowCount, or made while the grid holds a single row, get no
             // value.
-            if (e.RowIndex == dataGridView.RowCount || dataGridView.Rows.Count == 1)
+            if (e.RowIndex == grid.RowCount || grid.Rows.Count == 1)
             {
                 return;
             }
-            string text = "";
-            text = dataGridView.Columns[e.ColumnIndex].Name;
-            if (this.dtDb.Rows[e.RowIndex] != null && !string.IsNullOrEmpty(text))
+            string columnName = "";
+            columnName = grid.Columns[e.ColumnIndex].Name;
+            if (this.dtDb.Rows[e.RowIndex] != null && !string.IsNullOrEmpty(columnName))
             {
-                if (text == "sqsl" || text == "rsl" || text == "csl" || text == "jcsl")
+                if (columnName == "sqsl" || columnName == "rsl" || columnName == "csl" || columnName == "jcsl")
                 {
                     // Quantities use the shared quantity format and amounts use the amount format,
                     // so decimal places match the rest of the program.
-                    e.Value = string.Format(Pub.XswFmtStr_Sl, F.StrToDecimal(this.dtDb.Rows[e.RowIndex][text]));
+                    e.Value = string.Format(Pub.XswFmtStr_Sl, F.StrToDecimal(this.dtDb.Rows[e.RowIndex][columnName]));
                 }
-                else if (text == "sqje" || text == "rje" || text == "cje" || text == "jcje")
+                else if (columnName == "sqje" || columnName == "rje" || columnName == "cje" || columnName == "jcje")
                 {
-                    e.Value = string.Format(Pub.XswFmtStr_Je, F.StrToDecimal(this.dtDb.Rows[e.RowIndex][text]));
+                    e.Value = string.Format(Pub.XswFmtStr_Je, F.StrToDecimal(this.dtDb.Rows[e.RowIndex][columnName]));
                 }
                 else
                 {
-                    e.Value = this.dtDb.Rows[e.RowIndex][text];
-                    if (text == "bm")
+                    e.Value = this.dtDb.Rows[e.RowIndex][columnName];
+                    if (columnName == "bm")
                     {
                         // The row's id is stored on the bm cell's Tag. menu_cs_Click reads it to
                         // rebuild that product's stock, so the cell must have been asked for its
                         // value first.
-                        dataGridView[e.ColumnIndex, e.RowIndex].Tag = this.dtDb.Rows[e.RowIndex]["id"];
+                        grid[e.ColumnIndex, e.RowIndex].Tag = this.dtDb.Rows[e.RowIndex]["id"];
                     }
                 }
             }

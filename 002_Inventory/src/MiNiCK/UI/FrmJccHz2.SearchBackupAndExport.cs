@@ -720,7 +720,7 @@ namespace MiNiCK.UI
                 Stream myStream;
                 myStream = dlg.OpenFile();
                 StreamWriter sw = new StreamWriter(myStream, System.Text.Encoding.GetEncoding(0));
-                string str = "";
+                string headerLine = "";
                 try
                 {
                     #region  BH
@@ -729,11 +729,11 @@ namespace MiNiCK.UI
                     {
                         if (i > 0)
                         {
-                            str += "\t";
+                            headerLine += "\t";
                         }
-                        str += dgv.Columns[i].HeaderText;
+                        headerLine += dgv.Columns[i].HeaderText;
                     }
-                    sw.WriteLine(str);
+                    sw.WriteLine(headerLine);
 
                     // The exported row count is capped at Pub.IntZs. All rows are written only
                     // when both comparisons hold. Otherwise the cap is also clipped to the grid's

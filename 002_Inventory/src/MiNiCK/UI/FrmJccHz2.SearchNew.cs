@@ -605,14 +605,14 @@ namespace MiNiCK.UI
 
                         hpid = reader["id"].ToString();
                         DataGridViewRow r = new DataGridViewRow();
-                        decimal a1 = F.StrToDecimal(reader["d01"]);
-                        decimal b1 = F.StrToDecimal(reader["d02"]);
-                        decimal c1 = F.StrToDecimal(reader["d03"]);
-                        decimal d1 = F.StrToDecimal(reader["d04"]);
-                        decimal e1 = F.StrToDecimal(reader["d05"]);
-                        decimal f1 = F.StrToDecimal(reader["d06"]);
-                        decimal g1 = F.StrToDecimal(reader["d07"]);
-                        decimal h1 = F.StrToDecimal(reader["d08"]);
+                        decimal openQty = F.StrToDecimal(reader["d01"]);
+                        decimal openAmt = F.StrToDecimal(reader["d02"]);
+                        decimal inQty = F.StrToDecimal(reader["d03"]);
+                        decimal inAmt = F.StrToDecimal(reader["d04"]);
+                        decimal outQty = F.StrToDecimal(reader["d05"]);
+                        decimal outAmt = F.StrToDecimal(reader["d06"]);
+                        decimal closeQty = F.StrToDecimal(reader["d07"]);
+                        decimal closeAmt = F.StrToDecimal(reader["d08"]);
 
                         DataGridViewCell cell = null;
 
@@ -621,26 +621,26 @@ namespace MiNiCK.UI
                         // row is kept only if it passes both tests.
                         if (lkgj.Text == "【简单模式】↑")
                         {
-                            if (chkQmis0NoShow.Checked && g1 == 0)
+                            if (chkQmis0NoShow.Checked && closeQty == 0)
                             {
                                 addRow = false;
                             }
-                            if (chkSqis0NoShow.Checked && a1 == 0)
+                            if (chkSqis0NoShow.Checked && openQty == 0)
                             {
                                 addRow = false;
                             }
-                            if (chkRkis0NoShow.Checked && c1 == 0)
+                            if (chkRkis0NoShow.Checked && inQty == 0)
                             {
                                 addRow = false;
                             }
-                            if (chkCkis0NoShow.Checked && e1 == 0)
+                            if (chkCkis0NoShow.Checked && outQty == 0)
                             {
                                 addRow = false;
                             }
                         }
                         // The amount columns are not part of this test. A row with zero quantities
                         // but a non-zero amount is still hidden.
-                        if (chkAll0.Checked && a1 == 0 && c1 == 0 && e1 == 0 && g1 == 0)
+                        if (chkAll0.Checked && openQty == 0 && inQty == 0 && outQty == 0 && closeQty == 0)
                         {
                             allIs0 = true;
                         }
@@ -703,46 +703,46 @@ namespace MiNiCK.UI
                             r.Cells.Add(cell);
 
                             cell = new DataGridViewTextBoxCell();
-                            cell.Value = string.Format(dll.Pub.XswFmtStr_Sl, a1);
+                            cell.Value = string.Format(dll.Pub.XswFmtStr_Sl, openQty);
                             r.Cells.Add(cell);
                             // Totals add up only the rows that pass the filters, so the totals row
                             // matches what is shown on screen.
-                            sqsl_z += a1;
+                            sqsl_z += openQty;
 
                             cell = new DataGridViewTextBoxCell();
-                            cell.Value = string.Format(dll.Pub.XswFmtStr_Je, b1);
+                            cell.Value = string.Format(dll.Pub.XswFmtStr_Je, openAmt);
                             r.Cells.Add(cell);
-                            sqje_z += b1;
+                            sqje_z += openAmt;
 
                             cell = new DataGridViewTextBoxCell();
-                            cell.Value = string.Format(dll.Pub.XswFmtStr_Sl, c1);
+                            cell.Value = string.Format(dll.Pub.XswFmtStr_Sl, inQty);
                             r.Cells.Add(cell);
-                            rsl_z += c1;
+                            rsl_z += inQty;
 
                             cell = new DataGridViewTextBoxCell();
-                            cell.Value = string.Format(dll.Pub.XswFmtStr_Je, d1);
+                            cell.Value = string.Format(dll.Pub.XswFmtStr_Je, inAmt);
                             r.Cells.Add(cell);
-                            rje_z += d1;
+                            rje_z += inAmt;
 
                             cell = new DataGridViewTextBoxCell();
-                            cell.Value = string.Format(dll.Pub.XswFmtStr_Sl, e1);
+                            cell.Value = string.Format(dll.Pub.XswFmtStr_Sl, outQty);
                             r.Cells.Add(cell);
-                            csl_z += e1;
+                            csl_z += outQty;
 
                             cell = new DataGridViewTextBoxCell();
-                            cell.Value = string.Format(dll.Pub.XswFmtStr_Je, f1);
+                            cell.Value = string.Format(dll.Pub.XswFmtStr_Je, outAmt);
                             r.Cells.Add(cell);
-                            cje_z += f1;
+                            cje_z += outAmt;
 
                             cell = new DataGridViewTextBoxCell();
-                            cell.Value = string.Format(dll.Pub.XswFmtStr_Sl, g1);
+                            cell.Value = string.Format(dll.Pub.XswFmtStr_Sl, closeQty);
                             r.Cells.Add(cell);
-                            jcsl_z += g1;
+                            jcsl_z += closeQty;
 
                             cell = new DataGridViewTextBoxCell();
-                            cell.Value = string.Format(dll.Pub.XswFmtStr_Je, h1);
+                            cell.Value = string.Format(dll.Pub.XswFmtStr_Je, closeAmt);
                             r.Cells.Add(cell);
-                            jcje_z += h1;
+                            jcje_z += closeAmt;
 
                             cell = new DataGridViewTextBoxCell();
                             cell.Value = reader["bz"].ToString();

@@ -50,7 +50,7 @@ namespace MiNiCK.UI {
             #region 相关过滤条件sql
 
             if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access) {
-                string s2 = string.Empty;
+                string figureLine = string.Empty;
                 // When the link shows this text, only the single keyword box is applied, across
                 // all item text columns. Otherwise, each field filter with both a value and an
                 // operator is applied.
@@ -323,11 +323,11 @@ namespace MiNiCK.UI {
                         // The item id was stored in the Tag of the bm cell while reading, because
                         // the grid has no id column.
                         int fid = Convert.ToInt32(_dgv["bm", ii].Tag);
-                        s2 = F.GetJccHzByDt(dt1, dt2, fid.ToString(), tb1);
-                        bool flag = true;
-                        bool flag2 = false;//是否所有数为0
-                        if (string.IsNullOrEmpty(s2)) {
-                            flag = false;
+                        figureLine = F.GetJccHzByDt(dt1, dt2, fid.ToString(), tb1);
+                        bool addRow = true;
+                        bool allZero = false;//是否所有数为0
+                        if (string.IsNullOrEmpty(figureLine)) {
+                            addRow = false;
                             _dgv.Rows.RemoveAt(ii);
                             continue;
                         }
@@ -335,7 +335,7 @@ namespace MiNiCK.UI {
                         // quantity and amount, issued quantity and amount, closing quantity and
                         // amount. Field 0 is not read here. The same slot order feeds the eight
                         // running totals below.
-                        string[] a1 = s2.Split(dll.Pub.ch);
+                        string[] figures = figureLine.Split(dll.Pub.ch);
 
                         // These zero checks apply only when the link shows the simple-mode text.
                         // Each checked box hides an item whose matching quantity is zero: closing,
@@ -343,48 +343,48 @@ namespace MiNiCK.UI {
                         if (lkgj.Text == "【简单模式】↑") {
                             // Each string value goes through StrToDecimal before it is compared
                             // with zero.
-                            if (chkQmis0NoShow.Checked && F.StrToDecimal(a1[7]) == 0) {
-                                flag = false;
+                            if (chkQmis0NoShow.Checked && F.StrToDecimal(figures[7]) == 0) {
+                                addRow = false;
                             }
-                            if (chkSqis0NoShow.Checked && F.StrToDecimal(a1[1]) == 0) {
-                                flag = false;
+                            if (chkSqis0NoShow.Checked && F.StrToDecimal(figures[1]) == 0) {
+                                addRow = false;
                             }
-                            if (chkRkis0NoShow.Checked && F.StrToDecimal(a1[3]) == 0) {
-                                flag = false;
+                            if (chkRkis0NoShow.Checked && F.StrToDecimal(figures[3]) == 0) {
+                                addRow = false;
                             }
-                            if (chkCkis0NoShow.Checked && F.StrToDecimal(a1[5]) == 0) {
-                                flag = false;
+                            if (chkCkis0NoShow.Checked && F.StrToDecimal(figures[5]) == 0) {
+                                addRow = false;
                             }
                         }
                         //如果所有数量都是0，则不显示此HpId2
-                        if (chkAll0.Checked && (F.StrToDecimal(a1[1]) == 0
-                            && F.StrToDecimal(a1[3]) == 0
-                            && F.StrToDecimal(a1[5]) == 0
-                            && F.StrToDecimal(a1[7]) == 0)) {
-                            flag2 = true;
+                        if (chkAll0.Checked && (F.StrToDecimal(figures[1]) == 0
+                            && F.StrToDecimal(figures[3]) == 0
+                            && F.StrToDecimal(figures[5]) == 0
+                            && F.StrToDecimal(figures[7]) == 0)) {
+                            allZero = true;
                         }
 
 
                         // A row survives only if no "hide when zero" option rejected it and it is
                         // not all-zero under chkAll0. Only surviving rows are added to the grand
                         // totals, so hidden rows never count towards the totals row.
-                        if (flag && !flag2) {
-                            _dgv["sqsl", ii].Value = string.Format(dll.Pub.XswFmtStr_Sl, F.StrToDecimal(a1[1]));
-                            _dgv["sqje", ii].Value = string.Format(dll.Pub.XswFmtStr_Je, F.StrToDecimal(a1[2]));
-                            _dgv["rsl", ii].Value = string.Format(dll.Pub.XswFmtStr_Sl, F.StrToDecimal(a1[3]));
-                            _dgv["rje", ii].Value = string.Format(dll.Pub.XswFmtStr_Je, F.StrToDecimal(a1[4]));
-                            _dgv["csl", ii].Value = string.Format(dll.Pub.XswFmtStr_Sl, F.StrToDecimal(a1[5]));
-                            _dgv["cje", ii].Value = string.Format(dll.Pub.XswFmtStr_Je, F.StrToDecimal(a1[6]));
-                            _dgv["jcsl", ii].Value = string.Format(dll.Pub.XswFmtStr_Sl, F.StrToDecimal(a1[7]));
-                            _dgv["jcje", ii].Value = string.Format(dll.Pub.XswFmtStr_Je, F.StrToDecimal(a1[8]));
-                            zsl_sl += F.StrToDecimal(a1[1]);
-                            zsl_je += F.StrToDecimal(a1[2]);
-                            zrk_sl += F.StrToDecimal(a1[3]);
-                            zrk_je += F.StrToDecimal(a1[4]);
-                            zck_sl += F.StrToDecimal(a1[5]);
-                            zck_je += F.StrToDecimal(a1[6]);
-                            zjc_sl += F.StrToDecimal(a1[7]);
-                            zjc_je += F.StrToDecimal(a1[8]);
+                        if (addRow && !allZero) {
+                            _dgv["sqsl", ii].Value = string.Format(dll.Pub.XswFmtStr_Sl, F.StrToDecimal(figures[1]));
+                            _dgv["sqje", ii].Value = string.Format(dll.Pub.XswFmtStr_Je, F.StrToDecimal(figures[2]));
+                            _dgv["rsl", ii].Value = string.Format(dll.Pub.XswFmtStr_Sl, F.StrToDecimal(figures[3]));
+                            _dgv["rje", ii].Value = string.Format(dll.Pub.XswFmtStr_Je, F.StrToDecimal(figures[4]));
+                            _dgv["csl", ii].Value = string.Format(dll.Pub.XswFmtStr_Sl, F.StrToDecimal(figures[5]));
+                            _dgv["cje", ii].Value = string.Format(dll.Pub.XswFmtStr_Je, F.StrToDecimal(figures[6]));
+                            _dgv["jcsl", ii].Value = string.Format(dll.Pub.XswFmtStr_Sl, F.StrToDecimal(figures[7]));
+                            _dgv["jcje", ii].Value = string.Format(dll.Pub.XswFmtStr_Je, F.StrToDecimal(figures[8]));
+                            zsl_sl += F.StrToDecimal(figures[1]);
+                            zsl_je += F.StrToDecimal(figures[2]);
+                            zrk_sl += F.StrToDecimal(figures[3]);
+                            zrk_je += F.StrToDecimal(figures[4]);
+                            zck_sl += F.StrToDecimal(figures[5]);
+                            zck_je += F.StrToDecimal(figures[6]);
+                            zjc_sl += F.StrToDecimal(figures[7]);
+                            zjc_je += F.StrToDecimal(figures[8]);
                         } else {
                             // A rejected row is removed after its cells were already filled with
                             // "0". So the zero placeholders never reach the user.
@@ -638,8 +638,8 @@ namespace MiNiCK.UI {
                 if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.SqlServer) {
                     SqlDataReader sr = dbSub.GetSqlReader(sql);
                     while (sr.Read()) {
-                        bool flag = true;
-                        bool flag2 = false;
+                        bool addRow = true;
+                        bool allZero = false;
                         strId2 = sr["id"].ToString();
                         // Cells are added to the row strictly in grid column order: bm, pm, gg,
                         // lb, dw, the eight figures, then bz, zdy1, zdy2, zdy3, s20. Adding,
@@ -658,19 +658,19 @@ namespace MiNiCK.UI {
                         if (lkgj.Text == "【简单模式】↑") {
                             //无结存数据过滤掉
                             if (chkQmis0NoShow.Checked && zsl == 0) {
-                                flag = false;
+                                addRow = false;
                             }
                             //期初销售数量为0的过滤掉
                             if (chkSqis0NoShow.Checked && csl == 0) {
-                                flag = false;
+                                addRow = false;
                             }
                             //入库数量为0的过滤掉
                             if (chkRkis0NoShow.Checked && csll2 == 0) {
-                                flag = false;
+                                addRow = false;
                             }
                             //出库数量为0的过滤掉
                             if (chkCkis0NoShow.Checked && sll2 == 0) {
-                                flag = false;
+                                addRow = false;
                             }
                         }
                         //如果所有数量都是0，则不显示此HpId2
@@ -678,9 +678,9 @@ namespace MiNiCK.UI {
                             && csll2 == 0
                             && sll2 == 0
                             && zsl == 0)) {
-                            flag2 = true;
+                            allZero = true;
                         }
-                        if (flag && !flag2) {
+                        if (addRow && !allZero) {
                             dc = new DataGridViewTextBoxCell();
                             dc.Value = sr["bm"].ToString();
                             dc.Tag = strId2;
