@@ -642,25 +642,26 @@ namespace MiNiCK.UI
                 ArrayList arr = dbSub.GetStrLst(string.Format("select s10,s13,d01,s11,s12 from tb_22 where s01='{0}'", SqlEsc(cmbXgdw.Text)), 5);
                 if (arr.Count > 0)
                 {
-                    // The split order follows the select list: obj[0]=s10, obj[1]=s13, obj[2]=d01,
-                    // obj[3]=s11, obj[4]=s12. Reordering the columns would put values in the wrong
+                    // The split order follows the select list: employeeFields[0]=s10,
+                    // employeeFields[1]=s13, employeeFields[2]=d01, employeeFields[3]=s11,
+                    // employeeFields[4]=s12. Reordering the columns would put values in the wrong
                     // boxes.
-                    string[] obj = arr[0].ToString().Split(dll.Pub.ch);
-                    cmbSsbm.Text = obj[1];
-                    cmbSzbz.Text = obj[0];
-                    cmbS5.Text = string.Format(dll.Pub.XswFmtStr_Je, obj[2]);
+                    string[] employeeFields = arr[0].ToString().Split(dll.Pub.ch);
+                    cmbSsbm.Text = employeeFields[1];
+                    cmbSzbz.Text = employeeFields[0];
+                    cmbS5.Text = string.Format(dll.Pub.XswFmtStr_Je, employeeFields[2]);
                     // When autoShowYgSkzh_i is 1, setting "0" fills cmbS4 from s11 and setting "1"
                     // fills it from s12. Any other setting leaves cmbS4 unchanged.
                     if (F.autoShowYgSkzh_i == 1)
                     {
                         if (F.autoShowYgSkzh_str == "0")
                         {
-                            cmbS4.Text = obj[3];
+                            cmbS4.Text = employeeFields[3];
                             return;
                         }
                         if (F.autoShowYgSkzh_str == "1")
                         {
-                            cmbS4.Text = obj[4];
+                            cmbS4.Text = employeeFields[4];
                         }
                     }
                 }

@@ -777,23 +777,22 @@ namespace MiNiCK.UI
 
         private void btn_print_Click(object sender, EventArgs e)
         {
-            // Here isprint true means printing is blocked.
-            bool isprint = false;
-            string s = "";
+            bool printBlocked = false;
+            string message = "";
             //判断是否允许打印，如果未审核，则不允许打印
             if (cmbS15.Text == "-")
             {
-                isprint = true;
-                s = "单据还没有审核，表示单据还没有正式生效，不允许打印！";
+                printBlocked = true;
+                message = "单据还没有审核，表示单据还没有正式生效，不允许打印！";
             }
 
-            if (!isprint)
+            if (!printBlocked)
             {
                 PrintDanNew("jkfxd.frx");
             }
             else
             {
-                MessageBox.Show(s, "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(message, "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -836,28 +835,28 @@ namespace MiNiCK.UI
 
         private void cmbS06_Leave(object sender, EventArgs e)
         {
-            string str = cmbS06.Text.Replace(" ", "").Trim();
-            if (!string.IsNullOrEmpty(str))
+            string typedText = cmbS06.Text.Replace(" ", "").Trim();
+            if (!string.IsNullOrEmpty(typedText))
             {
-                cmbS06.Text = F.GetFormatStr(str, 4);
+                cmbS06.Text = F.GetFormatStr(typedText, 4);
             }
         }
 
         private void cmbS08_Leave(object sender, EventArgs e)
         {
-            string str = cmbS08.Text.Replace(" ", "").Trim();
-            if (!string.IsNullOrEmpty(str))
+            string typedText = cmbS08.Text.Replace(" ", "").Trim();
+            if (!string.IsNullOrEmpty(typedText))
             {
-                cmbS08.Text = F.GetFormatStr(str, 4);
+                cmbS08.Text = F.GetFormatStr(typedText, 4);
             }
         }
 
         private void cmbS11_Leave(object sender, EventArgs e)
         {
-            string str = cmbS11.Text.Replace(" ", "").Trim();
-            if (!string.IsNullOrEmpty(str))
+            string typedText = cmbS11.Text.Replace(" ", "").Trim();
+            if (!string.IsNullOrEmpty(typedText))
             {
-                cmbS11.Text = F.GetFormatStr(str, 4);
+                cmbS11.Text = F.GetFormatStr(typedText, 4);
             }
         }
 

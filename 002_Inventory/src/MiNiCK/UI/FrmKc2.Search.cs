@@ -592,29 +592,29 @@ namespace MiNiCK.UI
                     }
 
                     // These three lists hold the distinct values of each custom attribute found in
-                    // tb_05b for this item. If a1 is empty the item adds no rows at all, whatever
+                    // tb_05b for this item. If zdy1Values is empty the item adds no rows at all, whatever
                     // its stored stock.
-                    ArrayList a1 = dbSub.GetStrLst(string.Format("select distinct s11 from tb_05b where i02={0} and i05=1 and (i09=1 or s01='-1')", id), 1);
-                    ArrayList a2 = dbSub.GetStrLst(string.Format("select distinct s12 from tb_05b where i02={0} and i05=1 and (i09=1 or s01='-1')", id), 1);
-                    ArrayList a3 = dbSub.GetStrLst(string.Format("select distinct s13 from tb_05b where i02={0} and i05=1 and (i09=1 or s01='-1')", id), 1);
+                    ArrayList zdy1Values = dbSub.GetStrLst(string.Format("select distinct s11 from tb_05b where i02={0} and i05=1 and (i09=1 or s01='-1')", id), 1);
+                    ArrayList zdy2Values = dbSub.GetStrLst(string.Format("select distinct s12 from tb_05b where i02={0} and i05=1 and (i09=1 or s01='-1')", id), 1);
+                    ArrayList zdy3Values = dbSub.GetStrLst(string.Format("select distinct s13 from tb_05b where i02={0} and i05=1 and (i09=1 or s01='-1')", id), 1);
 
 
                     // Each attribute level is expanded only when its switch is 1. When a level is
                     // off, an empty string is passed for it, so stock is summed across that
                     // attribute.
-                    for (int i = 0; i < a1.Count; i++)
+                    for (int i = 0; i < zdy1Values.Count; i++)
                     {
-                        zdy1 = a1[i].ToString();
+                        zdy1 = zdy1Values[i].ToString();
                         if (F.iOpenHpPh2 == 1)
                         {
-                            for (int i1 = 0; i1 < a2.Count; i1++)
+                            for (int i1 = 0; i1 < zdy2Values.Count; i1++)
                             {
-                                zdy2 = a2[i1].ToString();
+                                zdy2 = zdy2Values[i1].ToString();
                                 if (F.iOpenHpPh3 == 1)
                                 {
-                                    for (int i2 = 0; i2 < a3.Count; i2++)
+                                    for (int i2 = 0; i2 < zdy3Values.Count; i2++)
                                     {
-                                        zdy3 = a3[i2].ToString();
+                                        zdy3 = zdy3Values[i2].ToString();
                                         // kcsl1 is replaced by the quantity of this combination
                                         // only. Unit prices, kcje1 and the limits keep their
                                         // item-level values. Combinations whose quantity comes out
@@ -1179,24 +1179,24 @@ namespace MiNiCK.UI
                     }
 
                     // Same attribute expansion as the OleDb branch.
-                    ArrayList a1 = dbSub.GetStrLst(string.Format("select distinct s11 from tb_05b where i02={0} and i05=1 and (i09=1 or s01='-1')", id), 1);
-                    ArrayList a2 = dbSub.GetStrLst(string.Format("select distinct s12 from tb_05b where i02={0} and i05=1 and (i09=1 or s01='-1')", id), 1);
-                    ArrayList a3 = dbSub.GetStrLst(string.Format("select distinct s13 from tb_05b where i02={0} and i05=1 and (i09=1 or s01='-1')", id), 1);
+                    ArrayList zdy1Values = dbSub.GetStrLst(string.Format("select distinct s11 from tb_05b where i02={0} and i05=1 and (i09=1 or s01='-1')", id), 1);
+                    ArrayList zdy2Values = dbSub.GetStrLst(string.Format("select distinct s12 from tb_05b where i02={0} and i05=1 and (i09=1 or s01='-1')", id), 1);
+                    ArrayList zdy3Values = dbSub.GetStrLst(string.Format("select distinct s13 from tb_05b where i02={0} and i05=1 and (i09=1 or s01='-1')", id), 1);
 
 
-                    for (int i = 0; i < a1.Count; i++)
+                    for (int i = 0; i < zdy1Values.Count; i++)
                     {
-                        zdy1 = a1[i].ToString();
+                        zdy1 = zdy1Values[i].ToString();
                         if (F.iOpenHpPh2 == 1)
                         {
-                            for (int i1 = 0; i1 < a2.Count; i1++)
+                            for (int i1 = 0; i1 < zdy2Values.Count; i1++)
                             {
-                                zdy2 = a2[i1].ToString();
+                                zdy2 = zdy2Values[i1].ToString();
                                 if (F.iOpenHpPh3 == 1)
                                 {
-                                    for (int i2 = 0; i2 < a3.Count; i2++)
+                                    for (int i2 = 0; i2 < zdy3Values.Count; i2++)
                                     {
-                                        zdy3 = a3[i2].ToString();
+                                        zdy3 = zdy3Values[i2].ToString();
                                         kcsl1 = F.GetHpDtSxKcsl_Now_ByDt(id, zdy1, zdy2, zdy3, dt5)[0];
                                         if (kcsl1 != 0)
                                         {

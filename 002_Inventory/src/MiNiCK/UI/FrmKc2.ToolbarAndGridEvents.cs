@@ -79,23 +79,23 @@ namespace MiNiCK.UI
                     }
                     for (int i = 0; i < procn; i++)
                     {
-                        string str = "";
+                        string line = "";
                         for (int j = 0; j < dgv.Columns.Count - ix; j++)
                         {
                             if (j > 0)
-                                str += "\t";
+                                line += "\t";
                             // An empty cell still adds its tab separator, so later values stay
                             // under the right header.
                             if (dgv.Rows[i].Cells[j].Value == null)
                             {
-                                str = (str == null) ? "" : str;
+                                line = (line == null) ? "" : line;
                             }
                             else
                             {
-                                str += dgv.Rows[i].Cells[j].Value.ToString().Trim();
+                                line += dgv.Rows[i].Cells[j].Value.ToString().Trim();
                             }
                         }
-                        sw.WriteLine(str);
+                        sw.WriteLine(line);
                     }
                     // The file is closed before asking whether to open it, so it is flushed and
                     // not held open when another program opens it. The finally block closes it a
@@ -550,13 +550,13 @@ namespace MiNiCK.UI
                 // even when the full view is chosen. This check runs only in the full-view branch.
                 if (dll.Pub.PubCzy.NoSeeCbj)
                 {
-                    bool flag = false;
-                    Dgv.Columns["kcje"].Visible = flag;
-                    Dgv.Columns["kcjj"].Visible = flag;
-                    Dgv.Columns["zjrkj"].Visible = flag;
-                    Dgv.Columns["sccbje"].Visible = flag;
-                    Dgv.Columns["scmlr"].Visible = flag;
-                    Dgv.Columns["zsmlr"].Visible = flag;
+                    bool showCost = false;
+                    Dgv.Columns["kcje"].Visible = showCost;
+                    Dgv.Columns["kcjj"].Visible = showCost;
+                    Dgv.Columns["zjrkj"].Visible = showCost;
+                    Dgv.Columns["sccbje"].Visible = showCost;
+                    Dgv.Columns["scmlr"].Visible = showCost;
+                    Dgv.Columns["zsmlr"].Visible = showCost;
                 }
             }
         }
