@@ -60,8 +60,7 @@ namespace MiNiCK.UI
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            DataGridView dgv = dgvlb;
-            AppHelper.CreateYunRpt(dgv, "报价单列表");
+            AppHelper.CreateYunRpt(dgvlb, "报价单列表");
         }
 
         private void timer1_Tick(object sender, EventArgs e) {

@@ -613,13 +613,11 @@ namespace MiNiCK.UI
 
             if (sfkLx == 2)
             {
-                DataGridView dgv1 = this.Dgv;
-                F.CreateYunRpt(dgv1, "现金银行-日常收入列表");
+                F.CreateYunRpt(this.Dgv, "现金银行-日常收入列表");
                 return;
             }
 
-            DataGridView dgv2 = this.Dgv;
-            F.CreateYunRpt(dgv2, "现金银行-日常支出列表");
+            F.CreateYunRpt(this.Dgv, "现金银行-日常支出列表");
         }
 
         private void cmbKxflCz_SelectedIndexChanged(object sender, EventArgs e)
