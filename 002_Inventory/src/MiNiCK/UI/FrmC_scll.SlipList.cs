@@ -368,28 +368,28 @@ namespace MiNiCK.UI
             // Single quotes are doubled so the document number can sit inside the quoted SQL
             // literals below. A null DanID becomes an empty number.
             string danIdSql = (DanID ?? string.Empty).Replace("'", "''");
-            string str1 = string.Format("select hp.id as id,hp.s01 as bm,hp.s02 as pm,hp.s03 as gg,hp.s05 as dw,hp.d04 as kcs,dan.d07 as sl,dan.d08 as dj,dan.d09 as je,dan.s09 as bz,dan.st as st,hp.d03 as dz,dan.s06 as z1,dan.s07 as z2,dan.s08 as z3,hp.s04 as lb,hp.s20 as s20,dan.s11 as s11,dan.s12 as s12,dan.s13 as s13,dan.s02 as s02,dan.s10 as s10,dan.d15 as zl,dan.i05 as ishenhe from tb_01 as hp inner join tb_05b as dan on hp.id=dan.i02 where dan.s01='{0}'", danIdSql);
+            string detailSql = string.Format("select hp.id as id,hp.s01 as bm,hp.s02 as pm,hp.s03 as gg,hp.s05 as dw,hp.d04 as kcs,dan.d07 as sl,dan.d08 as dj,dan.d09 as je,dan.s09 as bz,dan.st as st,hp.d03 as dz,dan.s06 as z1,dan.s07 as z2,dan.s08 as z3,hp.s04 as lb,hp.s20 as s20,dan.s11 as s11,dan.s12 as s12,dan.s13 as s13,dan.s02 as s02,dan.s10 as s10,dan.d15 as zl,dan.i05 as ishenhe from tb_01 as hp inner join tb_05b as dan on hp.id=dan.i02 where dan.s01='{0}'", danIdSql);
 
             // Only values 0 to 3 of the ordering setting add an ORDER BY. Any other value leaves
             // the line order to the database.
             if (F.iHpOrder_ckd == 0)
             {
-                str1 += "  order by dan.st";
+                detailSql += "  order by dan.st";
             }
             else if (F.iHpOrder_ckd == 1)
             {
-                str1 += " order by hp.s01";
+                detailSql += " order by hp.s01";
             }
             else if (F.iHpOrder_ckd == 2)
             {
-                str1 += " order by hp.s02";
+                detailSql += " order by hp.s02";
             }
             else if (F.iHpOrder_ckd == 3)
             {
-                str1 += " order by hp.s03";
+                detailSql += " order by hp.s03";
             }
 
-            DataTable dt = dbSub.GetDt(str1);
+            DataTable dt = dbSub.GetDt(detailSql);
             if (dt.Rows.Count > 0)
             {
                 int isShenHe_o = 1;

@@ -782,7 +782,7 @@ namespace MiNiCK.UI
                 {
                     int iHpId = Convert.ToInt32(hpOnlyLst[i]);
 
-                    decimal[] dc1 = new decimal[3];
+                    decimal[] stock = new decimal[3];
                     decimal dSl = 0;
                     for (int x = 0; x < hpLst.Count; x++)
                     {
@@ -800,8 +800,8 @@ namespace MiNiCK.UI
                         }
                     }
 
-                    dc1 = F.GetKcByDt(iHpId, _danRq);
-                    if (dSl > dc1[0])
+                    stock = F.GetKcByDt(iHpId, _danRq);
+                    if (dSl > stock[0])
                     { iretuns = 1; return iretuns; }
                 }
             }
@@ -839,7 +839,7 @@ namespace MiNiCK.UI
 
 
 
-                        decimal[] dc1 = new decimal[3];
+                        decimal[] stock = new decimal[3];
                         decimal dSl = 0;
                         for (int x = 0; x < hplst.Count; x++)
                         {
@@ -855,8 +855,8 @@ namespace MiNiCK.UI
                         }
                         // Stock is still looked up per item, not per batch, so each batch-group
                         // total is compared with the item's full stock.
-                        dc1 = F.GetKcByDt(_iHpId, _danRq);
-                        if (dSl > dc1[0] || SumItemQty(hplst, _iHpId) > dc1[0])
+                        stock = F.GetKcByDt(_iHpId, _danRq);
+                        if (dSl > stock[0] || SumItemQty(hplst, _iHpId) > stock[0])
                         { iretuns = 1; return iretuns; }
 
                     }
@@ -885,7 +885,7 @@ namespace MiNiCK.UI
 
 
 
-                        decimal[] dc1 = new decimal[3];
+                        decimal[] stock = new decimal[3];
                         decimal dSl = 0;
                         for (int x = 0; x < hplst.Count; x++)
                         {
@@ -899,8 +899,8 @@ namespace MiNiCK.UI
                                 dSl += F.StrToDecimal(lineParts[2]);
                             }
                         }
-                        dc1 = F.GetKcByDt(_iHpId, _danRq);
-                        if (dSl > dc1[0] || SumItemQty(hplst, _iHpId) > dc1[0])
+                        stock = F.GetKcByDt(_iHpId, _danRq);
+                        if (dSl > stock[0] || SumItemQty(hplst, _iHpId) > stock[0])
                         { iretuns = 1; return iretuns; }
 
                     }
@@ -924,7 +924,7 @@ namespace MiNiCK.UI
 
 
 
-                        decimal[] dc1 = new decimal[3];
+                        decimal[] stock = new decimal[3];
                         decimal dSl = 0;
                         for (int x = 0; x < hplst.Count; x++)
                         {
@@ -938,8 +938,8 @@ namespace MiNiCK.UI
                                 dSl += F.StrToDecimal(lineParts[2]);
                             }
                         }
-                        dc1 = F.GetKcByDt(_iHpId, _danRq);
-                        if (dSl > dc1[0] || SumItemQty(hplst, _iHpId) > dc1[0])
+                        stock = F.GetKcByDt(_iHpId, _danRq);
+                        if (dSl > stock[0] || SumItemQty(hplst, _iHpId) > stock[0])
                         { iretuns = 1; return iretuns; }
 
                     }

@@ -357,9 +357,9 @@ namespace MiNiCK.UI
                     hpbm = ssdr["id"].ToString();
                     var row = new DataGridViewRow();
                     DataGridViewTextBoxCell cell = null;
-                    bool st1 = true;
-                    bool st2 = false;
-                    if (st1 && !st2)
+                    bool addRow = true;
+                    bool allZero = false;
+                    if (addRow && !allZero)
                     {
                         cell = new DataGridViewTextBoxCell();
                         cell.Value = ssdr["bm"].ToString();

@@ -245,13 +245,13 @@ namespace MiNiCK.UI
             this.Cursor = Cursors.WaitCursor;
             // Reads the affected i01 values before the delete, because the delete removes the rows
             // they come from. Those items are then recalculated by F.SxJccmxByDataSet.
-            ArrayList arr1 = dbSub.GetStrLst("select i01 from tb_17 where i99=0", 1);
-            if (arr1.Count > 0)
+            ArrayList staleItemIds = dbSub.GetStrLst("select i01 from tb_17 where i99=0", 1);
+            if (staleItemIds.Count > 0)
             {
-                ArrayList arr2 = new ArrayList();
-                arr2.Add("delete from tb_17 where i99=0");
-                dbSub.ExeSqlNonQuery(arr2);
-                F.SxJccmxByDataSet(arr1);
+                ArrayList deleteSql = new ArrayList();
+                deleteSql.Add("delete from tb_17 where i99=0");
+                dbSub.ExeSqlNonQuery(deleteSql);
+                F.SxJccmxByDataSet(staleItemIds);
             }
             string cmdText = "";
             // When checked, items with zero stock quantity are left out. The id -1 row is always
@@ -268,7 +268,7 @@ namespace MiNiCK.UI
             // The grid is hidden while it fills, so it does not repaint once per added row.
             Dgv.Visible = false;
             Dgv.Rows.Clear();
-            int numb = 0;
+            int rowCount = 0;
             // CnDbType 0 reads through OleDb. Any other value reads through SQL Server. The two
             // loops build identical rows and must be changed together.
             if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
@@ -364,7 +364,7 @@ namespace MiNiCK.UI
                     logRow.Cells.Add(sCell);
                     Dgv.Rows.Add(logRow);
                     #endregion
-                    numb += 1;
+                    rowCount += 1;
                 }
                 dr.Close();
             }
@@ -449,7 +449,7 @@ namespace MiNiCK.UI
                     logRow.Cells.Add(sCell);
                     Dgv.Rows.Add(logRow);
                     #endregion
-                    numb += 1;
+                    rowCount += 1;
                 }
                 dr.Close();
             }
