@@ -6,10 +6,10 @@ namespace MiNiCK.UI
   public  class Do_danCount
     {
         FrmMDI frm;
-        public Do_danCount(object _o)
+        public Do_danCount(object owner)
         {
-            // frm stays null when _o is not an FrmMDI; no exception is thrown.
-            frm=_o as FrmMDI;
+            // frm stays null when owner is not an FrmMDI; no exception is thrown.
+            frm=owner as FrmMDI;
 
 
         }
