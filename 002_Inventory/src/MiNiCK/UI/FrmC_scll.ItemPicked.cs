@@ -24,19 +24,19 @@ namespace MiNiCK.UI
         private void selecthp_MyEvnt(int hpID, string hpBM, string hpPM, string hpGG, string hpDW, decimal hpRkj, decimal hpCkj, decimal hpKcsl, decimal hpKcjj, decimal hpDz, string hpz1, string hpz2, string hpz3, string hpLb, string hpszz1, string hpszz2, string by1, string by2)
         {
 
-            decimal my_kcl = 0;
-            int rowindewstr = -1;
+            decimal listedQty = 0;
+            int itemRowIndex = -1;
             // Count - 1 skips the grid's trailing placeholder row, which holds no item. Every row
             // before it must carry an item id in the "bm" Tag, or the Convert call on it throws.
             for (int i = 0; i < dgvDetail.Rows.Count - 1; i++)
             {
                 if (Convert.ToInt32(dgvDetail["bm", i].Tag.ToString()) == hpID)
                 {
-                    // This sums the quantity over every row with the same item, and rowindewstr
+                    // This sums the quantity over every row with the same item, and itemRowIndex
                     // ends on the last such row. With rows of 2 and 3 for one item, a scan writes
                     // 6 into the later row and leaves the earlier row at 2.
-                    my_kcl += F.StrToDecimal(dgvDetail["sl", i].EditedFormattedValue.ToString());
-                    rowindewstr = i;
+                    listedQty += F.StrToDecimal(dgvDetail["sl", i].EditedFormattedValue.ToString());
+                    itemRowIndex = i;
                 }
             }
 
@@ -46,19 +46,19 @@ namespace MiNiCK.UI
             {
                 // Lines are merged only when the CkdMoreRow setting is 1 and the item is already
                 // on the form. Otherwise a new line is added below, even for a repeated item.
-                if (dll.Pub.CkdMoreRow == 1 && rowindewstr != -1)
+                if (dll.Pub.CkdMoreRow == 1 && itemRowIndex != -1)
                 {
                     // The merged line keeps the unit price already on it, not the price passed in,
                     // so a price edited by hand on that line is kept.
-                    decimal myCkj = F.StrToDecimal(dgvDetail["dj", rowindewstr].EditedFormattedValue.ToString());
+                    decimal myCkj = F.StrToDecimal(dgvDetail["dj", itemRowIndex].EditedFormattedValue.ToString());
 
                     if (chkScan.Checked)
                     {
                         // For a quantity of 2 and a price of 3.5, the line becomes quantity 3 and
                         // amount 10.5. The amount is recalculated from the unformatted total, not
                         // from the rounded text in "sl".
-                        dgvDetail["sl", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Sl, my_kcl + 1);
-                        dgvDetail["je", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Je, (my_kcl + 1) * myCkj);
+                        dgvDetail["sl", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Sl, listedQty + 1);
+                        dgvDetail["je", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Je, (listedQty + 1) * myCkj);
 
                         //1 更新差异金额
                         bool hasCysl = true;
@@ -75,44 +75,44 @@ namespace MiNiCK.UI
                                 // not depend on quantity, so a merge leaves them as they are. This
                                 // branch checks the danMxz1Show_ckd flag, while a new line checks
                                 // whether the z1 column is visible.
-                                if (F.Cz1TbInt == 5) { dgvDetail["z1", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s11 from tb_01 where id={0}", hpID)))); }
-                                else if (F.Cz1TbInt == 6) { dgvDetail["z1", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s12 from tb_01 where id={0}", hpID)))); }
-                                else if (F.Cz1TbInt == 7) { dgvDetail["z1", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s13 from tb_01 where id={0}", hpID)))); }
-                                else if (F.Cz1TbInt == 8) { dgvDetail["z1", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d11 from tb_01 where id={0}", hpID)))); }
-                                else if (F.Cz1TbInt == 9) { dgvDetail["z1", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d12 from tb_01 where id={0}", hpID)))); }
-                                else if (F.Cz1TbInt == 10) { dgvDetail["z1", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s11 from tb_01 where id={0}", hpID)))); }
-                                else if (F.Cz1TbInt == 11) { dgvDetail["z1", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s12 from tb_01 where id={0}", hpID)))); }
-                                else if (F.Cz1TbInt == 12) { dgvDetail["z1", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s13 from tb_01 where id={0}", hpID)))); }
-                                else if (F.Cz1TbInt == 13) { dgvDetail["z1", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d11 from tb_01 where id={0}", hpID)))); }
-                                else if (F.Cz1TbInt == 14) { dgvDetail["z1", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d12 from tb_01 where id={0}", hpID)))); }
+                                if (F.Cz1TbInt == 5) { dgvDetail["z1", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s11 from tb_01 where id={0}", hpID)))); }
+                                else if (F.Cz1TbInt == 6) { dgvDetail["z1", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s12 from tb_01 where id={0}", hpID)))); }
+                                else if (F.Cz1TbInt == 7) { dgvDetail["z1", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s13 from tb_01 where id={0}", hpID)))); }
+                                else if (F.Cz1TbInt == 8) { dgvDetail["z1", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d11 from tb_01 where id={0}", hpID)))); }
+                                else if (F.Cz1TbInt == 9) { dgvDetail["z1", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d12 from tb_01 where id={0}", hpID)))); }
+                                else if (F.Cz1TbInt == 10) { dgvDetail["z1", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s11 from tb_01 where id={0}", hpID)))); }
+                                else if (F.Cz1TbInt == 11) { dgvDetail["z1", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s12 from tb_01 where id={0}", hpID)))); }
+                                else if (F.Cz1TbInt == 12) { dgvDetail["z1", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s13 from tb_01 where id={0}", hpID)))); }
+                                else if (F.Cz1TbInt == 13) { dgvDetail["z1", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d11 from tb_01 where id={0}", hpID)))); }
+                                else if (F.Cz1TbInt == 14) { dgvDetail["z1", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d12 from tb_01 where id={0}", hpID)))); }
                             }
                             // This follows the same code table as z1, using the z2 settings.
                             if (dll.Pub.danMxz2Show_ckd && dll.Pub.Ckz2Tb)
                             {
-                                if (F.Cz2TbInt == 5) { dgvDetail["z2", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s11 from tb_01 where id={0}", hpID)))); }
-                                else if (F.Cz2TbInt == 6) { dgvDetail["z2", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s12 from tb_01 where id={0}", hpID)))); }
-                                else if (F.Cz2TbInt == 7) { dgvDetail["z2", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s13 from tb_01 where id={0}", hpID)))); }
-                                else if (F.Cz2TbInt == 8) { dgvDetail["z2", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d11 from tb_01 where id={0}", hpID)))); }
-                                else if (F.Cz2TbInt == 9) { dgvDetail["z2", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d12 from tb_01 where id={0}", hpID)))); }
-                                else if (F.Cz2TbInt == 10) { dgvDetail["z2", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s11 from tb_01 where id={0}", hpID)))); }
-                                else if (F.Cz2TbInt == 11) { dgvDetail["z2", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s12 from tb_01 where id={0}", hpID)))); }
-                                else if (F.Cz2TbInt == 12) { dgvDetail["z2", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s13 from tb_01 where id={0}", hpID)))); }
-                                else if (F.Cz2TbInt == 13) { dgvDetail["z2", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d11 from tb_01 where id={0}", hpID)))); }
-                                else if (F.Cz2TbInt == 14) { dgvDetail["z2", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d12 from tb_01 where id={0}", hpID)))); }
+                                if (F.Cz2TbInt == 5) { dgvDetail["z2", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s11 from tb_01 where id={0}", hpID)))); }
+                                else if (F.Cz2TbInt == 6) { dgvDetail["z2", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s12 from tb_01 where id={0}", hpID)))); }
+                                else if (F.Cz2TbInt == 7) { dgvDetail["z2", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s13 from tb_01 where id={0}", hpID)))); }
+                                else if (F.Cz2TbInt == 8) { dgvDetail["z2", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d11 from tb_01 where id={0}", hpID)))); }
+                                else if (F.Cz2TbInt == 9) { dgvDetail["z2", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d12 from tb_01 where id={0}", hpID)))); }
+                                else if (F.Cz2TbInt == 10) { dgvDetail["z2", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s11 from tb_01 where id={0}", hpID)))); }
+                                else if (F.Cz2TbInt == 11) { dgvDetail["z2", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s12 from tb_01 where id={0}", hpID)))); }
+                                else if (F.Cz2TbInt == 12) { dgvDetail["z2", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s13 from tb_01 where id={0}", hpID)))); }
+                                else if (F.Cz2TbInt == 13) { dgvDetail["z2", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d11 from tb_01 where id={0}", hpID)))); }
+                                else if (F.Cz2TbInt == 14) { dgvDetail["z2", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d12 from tb_01 where id={0}", hpID)))); }
                             }
                             // This follows the same code table as z1, using the z3 settings.
                             if (dll.Pub.danMxz3Show_ckd && dll.Pub.Ckz3Tb)
                             {
-                                if (F.Cz3TbInt == 5) { dgvDetail["z3", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s11 from tb_01 where id={0}", hpID)))); }
-                                else if (F.Cz3TbInt == 6) { dgvDetail["z3", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s12 from tb_01 where id={0}", hpID)))); }
-                                else if (F.Cz3TbInt == 7) { dgvDetail["z3", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s13 from tb_01 where id={0}", hpID)))); }
-                                else if (F.Cz3TbInt == 8) { dgvDetail["z3", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d11 from tb_01 where id={0}", hpID)))); }
-                                else if (F.Cz3TbInt == 9) { dgvDetail["z3", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d12 from tb_01 where id={0}", hpID)))); }
-                                else if (F.Cz3TbInt == 10) { dgvDetail["z3", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s11 from tb_01 where id={0}", hpID)))); }
-                                else if (F.Cz3TbInt == 11) { dgvDetail["z3", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s12 from tb_01 where id={0}", hpID)))); }
-                                else if (F.Cz3TbInt == 12) { dgvDetail["z3", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s13 from tb_01 where id={0}", hpID)))); }
-                                else if (F.Cz3TbInt == 13) { dgvDetail["z3", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d11 from tb_01 where id={0}", hpID)))); }
-                                else if (F.Cz3TbInt == 14) { dgvDetail["z3", rowindewstr].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", rowindewstr].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d12 from tb_01 where id={0}", hpID)))); }
+                                if (F.Cz3TbInt == 5) { dgvDetail["z3", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s11 from tb_01 where id={0}", hpID)))); }
+                                else if (F.Cz3TbInt == 6) { dgvDetail["z3", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s12 from tb_01 where id={0}", hpID)))); }
+                                else if (F.Cz3TbInt == 7) { dgvDetail["z3", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s13 from tb_01 where id={0}", hpID)))); }
+                                else if (F.Cz3TbInt == 8) { dgvDetail["z3", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d11 from tb_01 where id={0}", hpID)))); }
+                                else if (F.Cz3TbInt == 9) { dgvDetail["z3", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["sl", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d12 from tb_01 where id={0}", hpID)))); }
+                                else if (F.Cz3TbInt == 10) { dgvDetail["z3", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s11 from tb_01 where id={0}", hpID)))); }
+                                else if (F.Cz3TbInt == 11) { dgvDetail["z3", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s12 from tb_01 where id={0}", hpID)))); }
+                                else if (F.Cz3TbInt == 12) { dgvDetail["z3", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select s13 from tb_01 where id={0}", hpID)))); }
+                                else if (F.Cz3TbInt == 13) { dgvDetail["z3", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d11 from tb_01 where id={0}", hpID)))); }
+                                else if (F.Cz3TbInt == 14) { dgvDetail["z3", itemRowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dgvDetail["je", itemRowIndex].EditedFormattedValue) * F.StrToDecimal(dbSub.GetOneStr(string.Format("select d12 from tb_01 where id={0}", hpID)))); }
                             }
                         }
                         // Totals are refreshed only after quantity, amount and the z columns are
