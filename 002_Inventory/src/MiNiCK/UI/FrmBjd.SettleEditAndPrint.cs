@@ -149,9 +149,8 @@ namespace MiNiCK.UI
             if (this.Tc.SelectedIndex == 0)
             {
                 string filename = string.Format("{0}列表", this.Text);
-                DateTime time_b = DateTime.Now;
-                string usename = time_b.ToString();
-                F.dgvtocsv(this.dgvlb, filename + DateTime.Now.ToString("yyyyMMddHHmm"), 1, filename, usename);
+                string exportTime = DateTime.Now.ToString();
+                F.dgvtocsv(this.dgvlb, filename + DateTime.Now.ToString("yyyyMMddHHmm"), 1, filename, exportTime);
             }
             else//明细           
             {
