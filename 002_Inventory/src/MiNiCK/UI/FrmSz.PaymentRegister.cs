@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace MiNiCK.UI
 {
-    /// <summary>【收付款登记】：FrmSz 的收款/付款登记版面（FrmSfkDengJiNew.Designer.cs），由 Inventory.UI.FrmSfkDengJi 打开</summary>
+    /// <summary>【收付款登记】：FrmSz 的收款/付款登记版面（FrmSz.PaymentRegister.Designer.cs），由 Inventory.UI.FrmSfkDengJi 打开</summary>
     public partial class FrmSz
     {
         private CheckBox chkDtFsrq;
