@@ -27,7 +27,7 @@ namespace MiNiCK.UI
             dgv.Visible = false;
             dgv.Rows.Clear();
             int i = 0;
-            if (dll.Pub.CnDbType == 0)
+            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 OleDbDataReader sdr = dbSub.GetOleDbReader(strSQL);
                 while (sdr.Read())
@@ -41,7 +41,7 @@ namespace MiNiCK.UI
                     // is zbDir when CnDbType is 0 and AppPath otherwise, each followed by "pic\".
                     if (F.picNameUseHpid != 1)//使用汉字方式存储...			
                     {
-                        if (dll.Pub.CnDbType == 0)
+                        if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!File.Exists(string.Format("{0}pic\\{1}", F.zbDir, sdr["s20"].ToString())))//无图片...															
                             {
@@ -66,7 +66,7 @@ namespace MiNiCK.UI
                     }
                     else
                     {
-                        if (dll.Pub.CnDbType == 0)
+                        if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!File.Exists(string.Format("{0}pic\\{1}.jpg", F.zbDir, sdr["bm"].ToString())))//无图片...
                             {
@@ -126,7 +126,7 @@ namespace MiNiCK.UI
                     dgvc = new DataGridViewTextBoxCell(); dgvc.Value = sdr["pm"].ToString(); dgvc.Tag = sdr["id"].ToString();
                     if (F.picNameUseHpid != 1)//使用汉字方式存储...			
                     {
-                        if (dll.Pub.CnDbType == 0)
+                        if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!File.Exists(string.Format("{0}pic\\{1}", F.zbDir, sdr["s20"].ToString())))//无图片...															
                             {
@@ -151,7 +151,7 @@ namespace MiNiCK.UI
                     }
                     else
                     {
-                        if (dll.Pub.CnDbType == 0)
+                        if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!File.Exists(string.Format("{0}pic\\{1}.jpg", F.zbDir, sdr["bm"].ToString())))//无图片...
                             {

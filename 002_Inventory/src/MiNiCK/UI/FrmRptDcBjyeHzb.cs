@@ -54,7 +54,7 @@ namespace MiNiCK.UI
             try
             {
             // Only 0 (OleDb) and 1 (SqlClient) are handled. Any other value leaves the grid empty.
-            if (dll.Pub.CnDbType == 0)
+            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 using (OleDbDataReader dr = dll.Sub.GetOleDbReader(sqlstr))
                 while (dr.Read())
@@ -145,7 +145,7 @@ namespace MiNiCK.UI
                     Application.DoEvents();
                 }
             }
-            else if (dll.Pub.CnDbType == 1)
+            else if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.SqlServer)
             {
                 using (SqlDataReader dr = dll.Sub.GetSqlReader(sqlstr))
                 while (dr.Read())

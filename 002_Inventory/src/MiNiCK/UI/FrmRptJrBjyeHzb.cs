@@ -1224,7 +1224,7 @@ namespace MiNiCK.UI
             {
             // Only CnDbType 0 (OleDb) and 1 (SqlClient) load anything. Any other value leaves the
             // grid empty.
-            if (Pub.CnDbType == 0)
+            if (Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 System.Data.OleDb.OleDbDataReader Reader = Sub.GetOleDbReader(sqlstr);
                 while (Reader.Read())
@@ -1318,7 +1318,7 @@ namespace MiNiCK.UI
                 }
                 Reader.Close();
             }
-            else if (Pub.CnDbType == 1)
+            else if (Pub.CnDbType == MiNiPb.DataModel.DbType.SqlServer)
             {
                 System.Data.SqlClient.SqlDataReader Reader = Sub.GetSqlReader(sqlstr);
                 while (Reader.Read())

@@ -22,7 +22,7 @@ namespace MiNiCK.UI
 
             // CnDbType 0 reads through OleDb and 1 through SqlClient. Any other value adds no
             // rows, so the grid ends up empty apart from the new-row placeholder.
-            if (AppSettings.CnDbType == 0)
+            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 using (OleDbDataReader dr = dbSub.GetOleDbReader(sqlstr))
                 while (dr.Read())
@@ -161,7 +161,7 @@ namespace MiNiCK.UI
                         // turns the name orange with the tooltip 有图片.
                         if (AppHelper.picNameUseHpid == 1)
                         {
-                            if (AppSettings.CnDbType == 0)
+                            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 if (!File.Exists(string.Format("{0}pic\\{1}.jpg", AppHelper.zbDir, dr["bm"].ToString())))
                                 {
@@ -190,7 +190,7 @@ namespace MiNiCK.UI
                         }
                         else
                         {
-                            if (AppSettings.CnDbType == 0)
+                            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 if (!File.Exists(string.Format("{0}pic\\{1}", AppHelper.zbDir, dr["s20"].ToString())))
                                 {
@@ -322,7 +322,7 @@ namespace MiNiCK.UI
                     }
                 }
             }
-            else if (AppSettings.CnDbType == 1)
+            else if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.SqlServer)
             {
                 using (SqlDataReader dr = dbSub.GetSqlReader(sqlstr))
                 while (dr.Read())
@@ -365,7 +365,7 @@ namespace MiNiCK.UI
                         c.Value = dr["pm"].ToString();
                         if (AppHelper.picNameUseHpid == 1)
                         {
-                            if (AppSettings.CnDbType == 0)
+                            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 if (!File.Exists(string.Format("{0}pic\\{1}.jpg", AppHelper.zbDir, dr["bm"].ToString())))
                                 {
@@ -394,7 +394,7 @@ namespace MiNiCK.UI
                         }
                         else
                         {
-                            if (AppSettings.CnDbType == 0)
+                            if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 if (!File.Exists(string.Format("{0}pic\\{1}", AppHelper.zbDir, dr["s20"].ToString())))
                                 {

@@ -34,7 +34,7 @@ namespace MiNiCK.UI
             int i = 0;
             //库存占用数计算
             DataTable dt_ck = dbSub.GetDt(string.Format("select tb_05b.d01 as sl,tb_05b.i02 as hpid,tb_05.s06 as scdh from tb_05,tb_05b where tb_05.s01<>'-1' and tb_05b.i09=0 and tb_05.s01=tb_05b.s01  and tb_05b.i05=1"));
-            if (dll.Pub.CnDbType == 0)
+            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 using (OleDbDataReader odr = dbSub.GetOleDbReader(sqlstr))
                 while (odr.Read())
@@ -201,7 +201,7 @@ namespace MiNiCK.UI
                         {
                             // Inside the CnDbType 0 branch this test is always true, so the
                             // AppPath arm below is never taken.
-                            if (dll.Pub.CnDbType == 0)
+                            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 if (System.IO.File.Exists(string.Format("{0}pic\\{1}", F.zbDir, odr["s20"].ToString())) != true)
                                 {
@@ -223,7 +223,7 @@ namespace MiNiCK.UI
                         }
                         else
                         {
-                            if (dll.Pub.CnDbType == 0)
+                            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 if (System.IO.File.Exists(string.Format("{0}pic\\{1}.jpg", F.zbDir, odr["bm"].ToString())) != true)
                                 {
@@ -336,7 +336,7 @@ namespace MiNiCK.UI
                 }
             }
             else
-                if (dll.Pub.CnDbType == 1)
+                if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.SqlServer)
             {
                 using (SqlDataReader odr = dbSub.GetSqlReader(sqlstr))
                 while (odr.Read())
@@ -465,7 +465,7 @@ namespace MiNiCK.UI
                         {
                             // In this branch CnDbType is 1, so this test is always false and the
                             // AppPath arm is always taken.
-                            if (dll.Pub.CnDbType == 0)
+                            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 if (System.IO.File.Exists(string.Format("{0}pic\\{1}", F.zbDir, odr["s20"].ToString())) != true)
                                 {
@@ -487,7 +487,7 @@ namespace MiNiCK.UI
                         }
                         else
                         {
-                            if (dll.Pub.CnDbType == 0)
+                            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 if (System.IO.File.Exists(string.Format("{0}pic\\{1}.jpg", F.zbDir, odr["bm"].ToString())) != true)
                                 {

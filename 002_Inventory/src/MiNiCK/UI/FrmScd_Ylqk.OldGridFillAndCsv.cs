@@ -31,7 +31,7 @@ namespace MiNiCK.UI
             dgv.Visible = false;
             dgv.Rows.Clear();
             int i = 0;
-            if (dll.Pub.CnDbType==0)
+            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 using (System.Data.OleDb.OleDbDataReader dr = dbSub.GetOleDbReader(sqlstr))
                 while (dr.Read())
@@ -240,7 +240,7 @@ namespace MiNiCK.UI
                             // The picture folder is "pic" under F.zbDir for CnDbType 0, and under
                             // dll.Pub.AppPath otherwise. Both bases are used as a prefix with no
                             // separator added, so they must end with a path separator.
-                            if (dll.Pub.CnDbType == 0)
+                            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 if (!System.IO.File.Exists(string.Format("{0}pic\\{1}",
                                     F.zbDir, dr["s20"].ToString())))
@@ -269,7 +269,7 @@ namespace MiNiCK.UI
                         }
                         else
                         {
-                            if (dll.Pub.CnDbType == 0)
+                            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
 
                                 if (!System.IO.File.Exists(string.Format("{0}pic\\{1}.jpg",
@@ -394,7 +394,7 @@ namespace MiNiCK.UI
                     }
                 }
             }
-            else if(dll.Pub.CnDbType==1)
+            else if(dll.Pub.CnDbType == MiNiPb.DataModel.DbType.SqlServer)
             {
                 using (System.Data.SqlClient.SqlDataReader dr = dbSub.GetSqlReader(sqlstr))
                 while (dr.Read())
@@ -564,7 +564,7 @@ namespace MiNiCK.UI
                         
                         if (F.picNameUseHpid != 1)
                         {
-                            if (dll.Pub.CnDbType == 0)
+                            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
                                 if (!System.IO.File.Exists(string.Format("{0}pic\\{1}",
                                     F.zbDir, dr["s20"].ToString())))
@@ -593,7 +593,7 @@ namespace MiNiCK.UI
                         }
                         else
                         {
-                            if (dll.Pub.CnDbType == 0)
+                            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                             {
 
                                 if (!System.IO.File.Exists(string.Format("{0}pic\\{1}.jpg",

@@ -40,7 +40,7 @@ namespace MiNiCK.UI
             int irow = 0;
             // CnDbType 0 reads through OleDb and 1 through SqlClient. Any other value leaves the
             // grid empty.
-            if (dll.Pub.CnDbType == 0)
+            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 using (System.Data.OleDb.OleDbDataReader dr = dll.Sub.GetOleDbReader(sqlstr))
                 while (dr.Read())
@@ -127,7 +127,7 @@ namespace MiNiCK.UI
                     Application.DoEvents();
                 }
             }
-            else if (dll.Pub.CnDbType == 1)
+            else if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.SqlServer)
             {
                 using (System.Data.SqlClient.SqlDataReader dr = dll.Sub.GetSqlReader(sqlstr))
                 while (dr.Read())

@@ -34,7 +34,7 @@ namespace MiNiCK.UI
             // Type 0 reads through OleDb and type 1 through SqlClient; the two loops build the
             // same cells and must stay in step. Any other value adds no rows but still writes the
             // totals row.
-            if (dll.Pub.CnDbType == 0)
+            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 OleDbDataReader Myreader = dbSub.GetOleDbReader(sqlstr);
                 while (Myreader.Read())
@@ -185,7 +185,7 @@ namespace MiNiCK.UI
                 }
                 Myreader.Close();
             }
-            else if (dll.Pub.CnDbType == 1)
+            else if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.SqlServer)
             {
                 SqlDataReader Myreader = dbSub.GetSqlReader(sqlstr);
                 while (Myreader.Read())
@@ -465,7 +465,7 @@ namespace MiNiCK.UI
             dgv.Visible = false;
             dgv.Rows.Clear();
             int i = 0;
-            if (dll.Pub.CnDbType == 0)
+            if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
                 OleDbDataReader Myreader = dbSub.GetOleDbReader(SQLStr);
                 while (Myreader.Read())
@@ -492,7 +492,7 @@ namespace MiNiCK.UI
                     {
                         // For database type 0 the pic folder sits under F.zbDir; for other types
                         // it sits under dll.Pub.AppPath.
-                        if (dll.Pub.CnDbType == 0)
+                        if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!System.IO.File.Exists(string.Format(@"{0}pic\{1}", F.zbDir, Myreader["s20"].ToString())))
                             {
@@ -523,7 +523,7 @@ namespace MiNiCK.UI
                     }
                     else
                     {
-                        if (dll.Pub.CnDbType == 0)
+                        if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!System.IO.File.Exists(string.Format(@"{0}pic\{1}.jpg", F.zbDir, Myreader["bm"].ToString())))
                             {
@@ -669,7 +669,7 @@ namespace MiNiCK.UI
                     mycell.Tag = Myreader["id"].ToString();
                     if (F.picNameUseHpid != 1)
                     {
-                        if (dll.Pub.CnDbType == 0)
+                        if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!System.IO.File.Exists(string.Format(@"{0}pic\{1}", F.zbDir, Myreader["s20"].ToString())))
                             {
@@ -698,7 +698,7 @@ namespace MiNiCK.UI
                     }
                     else
                     {
-                        if (dll.Pub.CnDbType == 0)
+                        if (dll.Pub.CnDbType == MiNiPb.DataModel.DbType.Access)
                         {
                             if (!System.IO.File.Exists(string.Format(@"{0}pic\{1}.jpg", F.zbDir, Myreader["bm"].ToString())))
                             {
