@@ -62,14 +62,14 @@ namespace MiNiCK.UI {
                     this.cmbJbr.Focus();
                     return;
                 }
-                bool flag = false;
+                bool missingOrderNo = false;
                 int index = 0;
                 // Scans every detail row except the trailing new row, marking any row without a
                 // processing order number. The rest of the save runs only after the scan, and only
                 // if no row was marked.
                 while (true) {
                     if (index >= (this.dgvDetail.Rows.Count - 1)) {
-                        if (flag) {
+                        if (missingOrderNo) {
                             MessageBox.Show(string.Format("委外入库的每个货品都必须填写好对应的委外加工单号,请将信息填写完整!", ""), "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             return;
                         } else {
@@ -80,39 +80,39 @@ namespace MiNiCK.UI {
                                 MessageBox.Show(string.Format("{0}不存在或已被停用,请检查!", F.strHpPh1), "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 return;
                             }
-                            int num2;
+                            int rowIndex;
                             if (F.iOpenHpPh2 == 1) {
-                                bool flag2 = false;
-                                num2 = 0;
+                                bool missingBatch2 = false;
+                                rowIndex = 0;
                                 while (true) {
-                                    if (num2 >= (this.dgvDetail.Rows.Count - 1)) {
-                                        if (flag2) {
+                                    if (rowIndex >= (this.dgvDetail.Rows.Count - 1)) {
+                                        if (missingBatch2) {
                                             MessageBox.Show(string.Format("必须选择{0},请将信息填写完整!", F.strHpPh2), "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                             return;
                                         }
                                         break;
                                     }
-                                    if (string.IsNullOrEmpty(this.dgvDetail.Rows[num2].Cells["s12"].EditedFormattedValue.ToString())) {
-                                        flag2 = true;
+                                    if (string.IsNullOrEmpty(this.dgvDetail.Rows[rowIndex].Cells["s12"].EditedFormattedValue.ToString())) {
+                                        missingBatch2 = true;
                                     }
-                                    num2++;
+                                    rowIndex++;
                                 }
                             }
                             if (F.iOpenHpPh3 == 1) {
-                                bool flag3 = false;
-                                num2 = 0;
+                                bool missingBatch3 = false;
+                                rowIndex = 0;
                                 while (true) {
-                                    if (num2 >= (this.dgvDetail.Rows.Count - 1)) {
-                                        if (flag3) {
+                                    if (rowIndex >= (this.dgvDetail.Rows.Count - 1)) {
+                                        if (missingBatch3) {
                                             MessageBox.Show(string.Format("必须选择{0},请将信息填写完整!", F.strHpPh3), "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                             return;
                                         }
                                         break;
                                     }
-                                    if (string.IsNullOrEmpty(this.dgvDetail.Rows[num2].Cells["s13"].EditedFormattedValue.ToString())) {
-                                        flag3 = true;
+                                    if (string.IsNullOrEmpty(this.dgvDetail.Rows[rowIndex].Cells["s13"].EditedFormattedValue.ToString())) {
+                                        missingBatch3 = true;
                                     }
-                                    num2++;
+                                    rowIndex++;
                                 }
                             }
                             // One row means only the new row is left, so the document has no
@@ -121,35 +121,35 @@ namespace MiNiCK.UI {
                                 MessageBox.Show("不能保存没有数据的空单据,请将信息填写完整!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 return;
                             }
-                            ArrayList list = new ArrayList();
+                            ArrayList storedRows = new ArrayList();
                             // Reads the sort key and date stored under the number as loaded (the
                             // Tag), not the typed one. The first result row is used as is.
-                            list = dbSub.GetStrLst(string.Format("select st,dt01 from tb_05 where s01='{0}'", this.txtDanID.Tag.ToString().Replace("'", "''")), 2);
-                            string num = "";
-                            string[] strArray = list[0].ToString().Split(Pub.ch);
-                            DateTime time = Convert.ToDateTime(strArray[1].ToString());
+                            storedRows = dbSub.GetStrLst(string.Format("select st,dt01 from tb_05 where s01='{0}'", this.txtDanID.Tag.ToString().Replace("'", "''")), 2);
+                            string sortKey = "";
+                            string[] sortKeyAndDate = storedRows[0].ToString().Split(Pub.ch);
+                            DateTime storedDate = Convert.ToDateTime(sortKeyAndDate[1].ToString());
                             // The sort key is kept while the date stays on the same day. Moving
                             // the document to another day gets a new key for that date, so its
                             // position in the list follows the new date.
-                            if (time.ToString("yyyyMMdd").Equals(this.dtRQ.Value.ToString("yyyyMMdd"))) {
-                                num = strArray[0].ToString();
+                            if (storedDate.ToString("yyyyMMdd").Equals(this.dtRQ.Value.ToString("yyyyMMdd"))) {
+                                sortKey = sortKeyAndDate[0].ToString();
                             } else {
-                                num = F.GetNewDanLstSortStr(this.dtRQ.Value, 1);
+                                sortKey = F.GetNewDanLstSortStr(this.dtRQ.Value, 1);
                             }
-                            this.txtDanIDys.Tag = num;
+                            this.txtDanIDys.Tag = sortKey;
                             this.Cursor = Cursors.WaitCursor;
                             this.tsbXgBC.Enabled = false;
-                            string text = this.Text;
+                            string title = this.Text;
                             this.Text = "正在保存数据，请稍等！";
-                            decimal num3 = 0M;
-                            decimal num4 = 0M;
+                            decimal amount = 0M;
+                            decimal processingAmount = 0M;
                             // The new row at the bottom holds the column totals, so quantity and
                             // amounts are read from it rather than summed here.
-                            num3 = F.StrToDecimal(this.dgvDetail["je", this.dgvDetail.NewRowIndex].EditedFormattedValue);
-                            num4 = F.StrToDecimal(this.dgvDetail["jgje", this.dgvDetail.NewRowIndex].EditedFormattedValue);
+                            amount = F.StrToDecimal(this.dgvDetail["je", this.dgvDetail.NewRowIndex].EditedFormattedValue);
+                            processingAmount = F.StrToDecimal(this.dgvDetail["jgje", this.dgvDetail.NewRowIndex].EditedFormattedValue);
                             // The old number (Tag) and the new number are both passed, so the
                             // stored document can be found and renumbered in one save.
-                            this.SaveDJ(this.txtDanID.Tag.ToString(), this.txtDanID.Text, this.txtDanIDys.Text, this.txtDanBz.Text, this.cmbXgdw.Text, "委外入库", Pub.PubCzy.Name, this.dtRQ.Value, this.dgvDetail, 1, F.StrToDecimal(this.dgvDetail["sl", this.dgvDetail.NewRowIndex].Value), num3, this, this.cmbDdhm.Text.Trim(), this._danjuleixing, num4);
+                            this.SaveDJ(this.txtDanID.Tag.ToString(), this.txtDanID.Text, this.txtDanIDys.Text, this.txtDanBz.Text, this.cmbXgdw.Text, "委外入库", Pub.PubCzy.Name, this.dtRQ.Value, this.dgvDetail, 1, F.StrToDecimal(this.dgvDetail["sl", this.dgvDetail.NewRowIndex].Value), amount, this, this.cmbDdhm.Text.Trim(), this._danjuleixing, processingAmount);
                             this.tsbXgBC.Enabled = true;
                             // The form is locked again only after the save returns.
                             this.LockUI();
@@ -163,11 +163,11 @@ namespace MiNiCK.UI {
                             this.dgvDanList.Rows[this.dgvDanList.CurrentRow.Index].Cells["wwdh"].Value = this.cmbWwdh.Text;
                             this.dgvDanList.Rows[this.dgvDanList.CurrentRow.Index].Cells["danxgdw"].Value = this.cmbXgdw.Text;
                             this.dgvDanList.Rows[this.dgvDanList.CurrentRow.Index].Cells["dansl"].Value = string.Format(Pub.XswFmtStr_Sl, F.StrToDecimal(this.dgvDetail["sl", this.dgvDetail.NewRowIndex].Value));
-                            this.dgvDanList.Rows[this.dgvDanList.CurrentRow.Index].Cells["danje"].Value = string.Format(Pub.XswFmtStr_Je, num3);
+                            this.dgvDanList.Rows[this.dgvDanList.CurrentRow.Index].Cells["danje"].Value = string.Format(Pub.XswFmtStr_Je, amount);
                             this.dgvDanList.Rows[this.dgvDanList.CurrentRow.Index].Cells["danjbr"].Value = this.cmbJbr.Text;
                             this.dgvDanList.Rows[this.dgvDanList.CurrentRow.Index].Cells["danfz"].Value = this.txtDanBz.Text;
                             this.dgvDanList.Rows[this.dgvDanList.CurrentRow.Index].Cells["zkl"].Value = string.Format(Pub.XswFmtStr_Sl, F.StrToDecimal(this.cmbZkl.Text));
-                            this.dgvDanList.Rows[this.dgvDanList.CurrentRow.Index].Cells["yfje"].Value = string.Format(Pub.XswFmtStr_Je, num4);
+                            this.dgvDanList.Rows[this.dgvDanList.CurrentRow.Index].Cells["yfje"].Value = string.Format(Pub.XswFmtStr_Je, processingAmount);
                             this.dgvDanList.Rows[this.dgvDanList.CurrentRow.Index].Cells["xfje"].Value = string.Format(Pub.XswFmtStr_Je, F.StrToDecimal(this.txtXfje.Text));
                             this.dgvDanList.Rows[this.dgvDanList.CurrentRow.Index].Cells["jsfs"].Value = this.cmbJsfs.Text;
                             this.dgvDanList.Rows[this.dgvDanList.CurrentRow.Index].Cells["st"].Value = this.lblSt.Text;
@@ -182,7 +182,7 @@ namespace MiNiCK.UI {
                             this.txtDanID.Tag = this.txtDanID.Text;
                             this.cmbCgdh.Tag = this._danjuleixing;
                             this.cmbDdhm.Tag = this.cmbDdhm.Text.Trim();
-                            this.Text = text;
+                            this.Text = title;
                             // Approval runs straight after the save when automatic approval of
                             // receipts is on.
                             if (F.Int_AutoSh_Rkd == 1) {
@@ -198,14 +198,14 @@ namespace MiNiCK.UI {
                         this.Cursor = Cursors.Default;
                         // Elapsed time is shown to three decimals, e.g. 1.2345 s is shown as
                         // 1.235.
-                        TimeSpan span = (TimeSpan)(DateTime.Now - now);
+                        TimeSpan span = (DateTime.Now - now);
                         this.ztl_runtime.Text = string.Format("执行时间：{0}秒", span.TotalSeconds.ToString("F3"));
                         break;
                     }
                     // The cell's edited value is read, so text typed but not committed still
                     // counts.
                     if (string.IsNullOrEmpty(this.dgvDetail.Rows[index].Cells["_s10"].EditedFormattedValue.ToString())) {
-                        flag = true;
+                        missingOrderNo = true;
                     }
                     index++;
                 }
@@ -278,10 +278,8 @@ namespace MiNiCK.UI {
                 DateTime now = DateTime.Now;
                 this.Cursor = Cursors.WaitCursor;
                 this.Enabled = false;
-                ArrayList list = new ArrayList();
-                new ArrayList();
-                new ArrayList();
-                ArrayList list2 = new ArrayList();
+                ArrayList danIds = new ArrayList();
+                ArrayList sqls = new ArrayList();
                 // Tab 1 deletes the open document. Any other tab deletes the ticked documents in
                 // the list.
                 if (this.Tc.SelectedIndex == 1) {
@@ -298,17 +296,17 @@ namespace MiNiCK.UI {
                     // Deletes only when the list row matches the open number, no approver is set
                     // (empty or "-"), and the database also reports the document unapproved.
                     if ((this.dgvDanList.Rows[this.dgvDanList.CurrentRow.Index].Cells["dandh"].Value.ToString() == this.txtDanID.Text) && ((this.cmbShr.Text.Trim().Length <= 0) || this.cmbShr.Text.Equals("-")) && (F.iCrkDanIsShenhe(this.txtDanID.Text) == 0)) {
-                        list2.Clear();
-                        list2.Add(string.Format("delete from tb_05 where s01='{0}'", this.txtDanID.Text.Replace("'", "''")));
-                        list2.Add(string.Format("delete from tb_05b where s01='{0}'", this.txtDanID.Text.Replace("'", "''")));
+                        sqls.Clear();
+                        sqls.Add(string.Format("delete from tb_05 where s01='{0}'", this.txtDanID.Text.Replace("'", "''")));
+                        sqls.Add(string.Format("delete from tb_05b where s01='{0}'", this.txtDanID.Text.Replace("'", "''")));
                         // A result of 1 is taken as success; only then is the log written and the
                         // form cleared.
-                        if (dbSub.ExeSqlNonQuery(list2) == 1) {
-                            list2.Clear();
+                        if (dbSub.ExeSqlNonQuery(sqls) == 1) {
+                            sqls.Clear();
                             // Each deletion leaves a row in tb_99 holding the action, the number
                             // and the operator.
-                            list2.Add(string.Format("insert into tb_99 (s01,s02,s03) values ('{0}','{1}','{2}')", "删除委外入库单", string.Format("{0}", this.txtDanID.Text.Replace("'", "''")), Pub.PubCzy.Name));
-                            dbSub.ExeSqlNonQuery(list2);
+                            sqls.Add(string.Format("insert into tb_99 (s01,s02,s03) values ('{0}','{1}','{2}')", "删除委外入库单", string.Format("{0}", this.txtDanID.Text.Replace("'", "''")), Pub.PubCzy.Name));
+                            dbSub.ExeSqlNonQuery(sqls);
                             MessageBox.Show(string.Format("单号为:[{0}]的单据已经成功删除!", this.txtDanID.Text), "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             if ((this.dgvDanList.CurrentRow.Index != -1) && (this.dgvDanList.CurrentRow.Index != this.dgvDanList.NewRowIndex)) {
                                 this.dgvDanList.Rows.RemoveAt(this.dgvDanList.CurrentRow.Index);
@@ -325,57 +323,56 @@ namespace MiNiCK.UI {
                         }
                     }
                 } else {
-                    string text1;
-                    list2.Clear();
-                    int num2 = 0;
-                    new ArrayList();
-                    string str = "";
-                    foreach (DataGridViewRow row in (IEnumerable)this.dgvDanList.Rows) {
+                    string quotedIds;
+                    sqls.Clear();
+                    int deletedCount = 0;
+                    string logText = "";
+                    foreach (DataGridViewRow row in this.dgvDanList.Rows) {
                         if (row.Index != this.dgvDanList.NewRowIndex) {
                             DataGridViewCheckBoxCell chk = (DataGridViewCheckBoxCell)row.Cells["chk"];
                             // Only ticked rows with no approver, empty or "-", are taken; ticked
                             // approved rows are skipped.
                             if (((bool)chk.EditedFormattedValue) && ((row.Cells["danshr"].EditedFormattedValue.ToString().Length <= 0) || row.Cells["danshr"].EditedFormattedValue.ToString().Equals("-"))) {
-                                list.Add(row.Cells["dandh"].Value.ToString());
-                                num2++;
+                                danIds.Add(row.Cells["dandh"].Value.ToString());
+                                deletedCount++;
                             }
                         }
                     }
                     // When nothing qualifies, the form is re-enabled before returning, since it
                     // was disabled above.
-                    if (num2 <= 0) {
+                    if (deletedCount <= 0) {
                         this.Cursor = Cursors.Default;
                         MessageBox.Show("请先勾选想要删除，但是还没有审核的数据，再点击上方的[删除]按钮！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         this.Enabled = true;
                         this.Cursor = Cursors.Default;
                         return;
                     }
-                    text1 = "";
+                    quotedIds = "";
                     // Builds a quoted list for the IN clause and a plain list for the log. For A
                     // and B this gives 'A','B' after the trailing comma is cut, and A,B, for the
                     // log.
-                    for (int j = 0; j < list.Count; j++) {
-                        text1 = text1 + string.Format("'{0}',", list[j].ToString().Replace("'", "''"));
-                        str = str + string.Format("{0},", list[j].ToString());
+                    for (int j = 0; j < danIds.Count; j++) {
+                        quotedIds = quotedIds + string.Format("'{0}',", danIds[j].ToString().Replace("'", "''"));
+                        logText = logText + string.Format("{0},", danIds[j].ToString());
                     }
                     // A length above 1 means at least one number was added, so an empty IN () is
                     // never sent.
-                    if (text1.Trim().Length > 1) {
-                        text1 = text1.Substring(0, text1.Length - 1);
-                        list2.Add(string.Format("delete from tb_05 where s01 in ({0})", text1));
-                        list2.Add(string.Format("delete from tb_05b where s01 in ({0})", text1));
+                    if (quotedIds.Trim().Length > 1) {
+                        quotedIds = quotedIds.Substring(0, quotedIds.Length - 1);
+                        sqls.Add(string.Format("delete from tb_05 where s01 in ({0})", quotedIds));
+                        sqls.Add(string.Format("delete from tb_05b where s01 in ({0})", quotedIds));
                     }
-                    int num4 = dbSub.ExeSqlNonQuery(list2);
+                    int result = dbSub.ExeSqlNonQuery(sqls);
                     // The log text is cut to 130 characters plus the count, e.g. "A,B,...等12张".
-                    if (str.Length > 130) {
-                        str = string.Format("{0}等{1}张", str.Substring(0, 130), num2.ToString());
+                    if (logText.Length > 130) {
+                        logText = string.Format("{0}等{1}张", logText.Substring(0, 130), deletedCount.ToString());
                     }
-                    list2.Clear();
-                    list2.Add(string.Format("insert into tb_99 (s01,s02,s03) values ('{0}','{1}','{2}')", "批量删除委外入库单", str.Replace("'", "''"), Pub.PubCzy.Name));
+                    sqls.Clear();
+                    sqls.Add(string.Format("insert into tb_99 (s01,s02,s03) values ('{0}','{1}','{2}')", "批量删除委外入库单", logText.Replace("'", "''"), Pub.PubCzy.Name));
                     // The batch log is written whatever the delete result was. The list is
                     // reloaded and the form cleared only on success.
-                    dbSub.ExeSqlNonQuery(list2);
-                    if (num4 == 1) {
+                    dbSub.ExeSqlNonQuery(sqls);
+                    if (result == 1) {
                         ShowDanList(this.dgvDanList, this.sqlstr_DanList);
                         this.txtDanID.Text = null;
                         this.txtDanID.Tag = null;
@@ -385,12 +382,12 @@ namespace MiNiCK.UI {
                         this.cmbJbr.Text = "";
                         this.cmbXgdw.Text = "";
                         this.dgvDetail.Rows.Clear();
-                        MessageBox.Show(string.Format("操作完成,共成功删除了{0}张单据!", num2.ToString()), "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(string.Format("操作完成,共成功删除了{0}张单据!", deletedCount.ToString()), "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                 }
                 this.Enabled = true;
                 this.Cursor = Cursors.Default;
-                TimeSpan span = (TimeSpan)(DateTime.Now - now);
+                TimeSpan span = (DateTime.Now - now);
                 this.ztl_runtime.Text = string.Format("执行时间：{0}秒", span.TotalSeconds.ToString("F3"));
             }
         }
@@ -442,95 +439,86 @@ namespace MiNiCK.UI {
 
         private void Bt_Cz_Click(object sender, EventArgs e) {
             DateTime now = DateTime.Now;
-            string str = "";
-            string str2 = "";
+            string sql = "";
+            string filter = "";
             // The range spans whole days, from 00:00:00 on the start date to 23:59:59 on the end
             // date. Pub.dateStr wraps the date literals. Only unremoved outside-processing
             // receipts whose sort key ends in '1' are listed.
-            str = string.Format("select tb_05.s01 as s01,tb_05.s02 as s02,tb_05.s03 as s03,tb_05.s09 as s09,tb_05.s19 as s19,tb_05.s20 as s20,(select sum(d01) from tb_05b where s01=tb_05.s01) as d01,(select sum(d03) from tb_05b where s01=tb_05.s01) as d03,tb_05.dt01 as dt01,tb_05.i03 as i03,tb_05.st as st,tb_05.d04 as d04,tb_05.d05 as d05,(select sum(d09) from tb_05b where s01=tb_05.s01) as d07,tb_05.d08 as d08,tb_05.s10 as s10,tb_05.d02 as d02,tb_05.s08 as s08,tb_05.s07 as s07,tb_05.s05 as s05,tb_05.s04 as s04,tb_05.dt02 as dt02,tb_05.s11 as s11,tb_05.s15 as s15 from tb_05 where tb_05.s01<>'-1' and tb_05.i99=0 and s20='委外入库' and right(tb_05.st,1)='1' and tb_05.dt01 between {0}{1}{0} and {0}{2}{0}", new object[] { Pub.dateStr, this.dtFrom.Value.ToString("yyyy-MM-dd 00:00:00"), this.dtTo.Value.ToString("yyyy-MM-dd 23:59:59") });
+            sql = string.Format("select tb_05.s01 as s01,tb_05.s02 as s02,tb_05.s03 as s03,tb_05.s09 as s09,tb_05.s19 as s19,tb_05.s20 as s20,(select sum(d01) from tb_05b where s01=tb_05.s01) as d01,(select sum(d03) from tb_05b where s01=tb_05.s01) as d03,tb_05.dt01 as dt01,tb_05.i03 as i03,tb_05.st as st,tb_05.d04 as d04,tb_05.d05 as d05,(select sum(d09) from tb_05b where s01=tb_05.s01) as d07,tb_05.d08 as d08,tb_05.s10 as s10,tb_05.d02 as d02,tb_05.s08 as s08,tb_05.s07 as s07,tb_05.s05 as s05,tb_05.s04 as s04,tb_05.dt02 as dt02,tb_05.s11 as s11,tb_05.s15 as s15 from tb_05 where tb_05.s01<>'-1' and tb_05.i99=0 and s20='委外入库' and right(tb_05.st,1)='1' and tb_05.dt01 between {0}{1}{0} and {0}{2}{0}", new object[] { Pub.dateStr, this.dtFrom.Value.ToString("yyyy-MM-dd 00:00:00"), this.dtTo.Value.ToString("yyyy-MM-dd 23:59:59") });
             if (this.cmbShzt.Text.Equals("未审核")) {
-                str2 = str2 + " and tb_05.s05='-'";
+                filter = filter + " and tb_05.s05='-'";
             } else if (this.cmbShzt.Text.Equals("已审核")) {
-                str2 = str2 + " and tb_05.s05<>'-'";
+                filter = filter + " and tb_05.s05<>'-'";
             }
             if (this.cmbXgdwCz.Text.Trim().Length > 0) {
                 // An empty comparison or "包含" gives a LIKE match. Any other choice is turned into
                 // an operator by dbSub.Gxf.
                 if ((this.cmbXgdwGxf.Text.Trim().Length <= 0) || this.cmbXgdwGxf.Text.Trim().Equals("包含")) {
-                    str2 = str2 + string.Format(" and tb_05.s03 like '%{0}%'", this.cmbXgdwCz.Text.Trim().Replace("'", "''"));
+                    filter = filter + string.Format(" and tb_05.s03 like '%{0}%'", this.cmbXgdwCz.Text.Trim().Replace("'", "''"));
                 } else {
-                    object obj2 = str2;
-                    str2 = string.Concat(new object[] { obj2, " and tb_05.s03 ", dbSub.Gxf(this.cmbXgdwGxf.Text), " '", this.cmbXgdwCz.Text.Trim().Replace("'", "''"), "'" });
+                    filter = string.Concat(new object[] { filter, " and tb_05.s03 ", dbSub.Gxf(this.cmbXgdwGxf.Text), " '", this.cmbXgdwCz.Text.Trim().Replace("'", "''"), "'" });
                 }
             }
             if (this.cmbDhCz.Text.Trim().Length > 0) {
                 if ((this.cmbDjhmGxf.Text.Trim().Length <= 0) || this.cmbDjhmGxf.Text.Trim().Equals("包含")) {
-                    str2 = str2 + string.Format(" and tb_05.s01 like '%{0}%'", this.cmbDhCz.Text.Trim().Replace("'", "''"));
+                    filter = filter + string.Format(" and tb_05.s01 like '%{0}%'", this.cmbDhCz.Text.Trim().Replace("'", "''"));
                 } else {
-                    object obj3 = str2;
-                    str2 = string.Concat(new object[] { obj3, " and tb_05.s01 ", dbSub.Gxf(this.cmbDjhmGxf.Text), " '", this.cmbDhCz.Text.Trim().Replace("'", "''"), "'" });
+                    filter = string.Concat(new object[] { filter, " and tb_05.s01 ", dbSub.Gxf(this.cmbDjhmGxf.Text), " '", this.cmbDhCz.Text.Trim().Replace("'", "''"), "'" });
                 }
             }
             if (this.CmbYsdhCz.Text.Trim().Length > 0) {
                 if ((this.cmbYsdhGxf.Text.Trim().Length <= 0) || this.cmbYsdhGxf.Text.Trim().Equals("包含")) {
-                    str2 = str2 + string.Format(" and tb_05.s02 like '%{0}%'", this.CmbYsdhCz.Text.Trim().Replace("'", "''"));
+                    filter = filter + string.Format(" and tb_05.s02 like '%{0}%'", this.CmbYsdhCz.Text.Trim().Replace("'", "''"));
                 } else {
-                    object obj4 = str2;
-                    str2 = string.Concat(new object[] { obj4, " and tb_05.s02 ", dbSub.Gxf(this.cmbYsdhGxf.Text), " '", this.CmbYsdhCz.Text.Trim().Replace("'", "''"), "'" });
+                    filter = string.Concat(new object[] { filter, " and tb_05.s02 ", dbSub.Gxf(this.cmbYsdhGxf.Text), " '", this.CmbYsdhCz.Text.Trim().Replace("'", "''"), "'" });
                 }
             }
             if (this.CmbDjfzCz.Text.Trim().Length > 0) {
                 if ((this.cmbDjfzGxf.Text.Trim().Length <= 0) || this.cmbDjfzGxf.Text.Trim().Equals("包含")) {
-                    str2 = str2 + string.Format(" and tb_05.s09 like '%{0}%'", this.CmbDjfzCz.Text.Trim().Replace("'", "''"));
+                    filter = filter + string.Format(" and tb_05.s09 like '%{0}%'", this.CmbDjfzCz.Text.Trim().Replace("'", "''"));
                 } else {
-                    object obj5 = str2;
-                    str2 = string.Concat(new object[] { obj5, " and tb_05.s09 ", dbSub.Gxf(this.cmbDjfzGxf.Text), " '", this.CmbDjfzCz.Text.Trim().Replace("'", "''"), "'" });
+                    filter = string.Concat(new object[] { filter, " and tb_05.s09 ", dbSub.Gxf(this.cmbDjfzGxf.Text), " '", this.CmbDjfzCz.Text.Trim().Replace("'", "''"), "'" });
                 }
             }
             if (this.CmbDjlxCz.Text.Trim().Length > 0) {
                 if ((this.cmbDjlxGxf.Text.Trim().Length <= 0) || this.cmbDjlxGxf.Text.Trim().Equals("包含")) {
-                    str2 = str2 + string.Format(" and tb_05.s20 like '%{0}%'", this.CmbDjlxCz.Text.Trim().Replace("'", "''"));
+                    filter = filter + string.Format(" and tb_05.s20 like '%{0}%'", this.CmbDjlxCz.Text.Trim().Replace("'", "''"));
                 } else {
-                    object obj6 = str2;
-                    str2 = string.Concat(new object[] { obj6, " and tb_05.s20 ", dbSub.Gxf(this.cmbDjlxGxf.Text), " '", this.CmbDjlxCz.Text.Trim().Replace("'", "''"), "'" });
+                    filter = string.Concat(new object[] { filter, " and tb_05.s20 ", dbSub.Gxf(this.cmbDjlxGxf.Text), " '", this.CmbDjlxCz.Text.Trim().Replace("'", "''"), "'" });
                 }
             }
             if (this.CmbJbrCz.Text.Trim().Length > 0) {
                 if ((this.cmbJbrGxf.Text.Trim().Length <= 0) || this.cmbJbrGxf.Text.Equals("包含")) {
-                    str2 = str2 + string.Format(" and tb_05.s19 like '%{0}%'", this.CmbJbrCz.Text.Trim().Replace("'", "''"));
+                    filter = filter + string.Format(" and tb_05.s19 like '%{0}%'", this.CmbJbrCz.Text.Trim().Replace("'", "''"));
                 } else {
-                    object obj7 = str2;
-                    str2 = string.Concat(new object[] { obj7, " and tb_05.s19 ", dbSub.Gxf(this.cmbJbrGxf.Text), " '", this.CmbJbrCz.Text.Trim().Replace("'", "''"), "'" });
+                    filter = string.Concat(new object[] { filter, " and tb_05.s19 ", dbSub.Gxf(this.cmbJbrGxf.Text), " '", this.CmbJbrCz.Text.Trim().Replace("'", "''"), "'" });
                 }
             }
             // Number filters are used only when both the operator and a numeric value are given,
             // and the value is put in unquoted.
             if (((this.cmbSlCz.Text.Trim().Length > 0) && (this.cmbSlgxf.Text.Trim().Length > 0)) && this.IsNumber(this.cmbSlCz.Text)) {
-                object obj8 = str2;
-                str2 = string.Concat(new object[] { obj8, " and tb_05.d01 ", dbSub.Gxf(this.cmbSlgxf.Text), " ", F.StrToDecimal(this.cmbSlCz.Text.Trim()) });
+                filter = string.Concat(new object[] { filter, " and tb_05.d01 ", dbSub.Gxf(this.cmbSlgxf.Text), " ", F.StrToDecimal(this.cmbSlCz.Text.Trim()) });
             }
             if (((this.cmbJeCz.Text.Trim().Length > 0) && (this.cmbJeGxf.Text.Trim().Length > 0)) && this.IsNumber(this.cmbJeCz.Text)) {
-                object obj9 = str2;
-                str2 = string.Concat(new object[] { obj9, " and tb_05.d03 ", dbSub.Gxf(this.cmbJeGxf.Text), " ", F.StrToDecimal(this.cmbJeCz.Text.Trim()) });
+                filter = string.Concat(new object[] { filter, " and tb_05.d03 ", dbSub.Gxf(this.cmbJeGxf.Text), " ", F.StrToDecimal(this.cmbJeCz.Text.Trim()) });
             }
             // Filters documents by the processing order number on their detail rows, and only
             // while this box is shown.
             if (this.cmbWwdhCz.Visible && (this.cmbWwdhCz.Text.Trim().Length > 0)) {
                 if ((this.gxfWwdh.Text.Trim().Length <= 0) || this.gxfWwdh.Text.Trim().Equals("包含")) {
-                    str2 = str2 + string.Format(" and tb_05.s01 in (select distinct s01 from tb_05b where i09=1 and i05=1 and s10 like '%{0}%')", this.cmbWwdhCz.Text.Trim().Replace("'", "''"));
+                    filter = filter + string.Format(" and tb_05.s01 in (select distinct s01 from tb_05b where i09=1 and i05=1 and s10 like '%{0}%')", this.cmbWwdhCz.Text.Trim().Replace("'", "''"));
                 } else {
-                    object obj10 = str2;
-                    str2 = string.Concat(new object[] { obj10, " and tb_05.s01 in (select distinct s01 from tb_05b where i09=1 and i05=1 and s10 ", dbSub.Gxf(this.gxfWwdh.Text), " '", this.cmbWwdhCz.Text.Trim().Replace("'", "''"), "')" });
+                    filter = string.Concat(new object[] { filter, " and tb_05.s01 in (select distinct s01 from tb_05b where i09=1 and i05=1 and s10 ", dbSub.Gxf(this.gxfWwdh.Text), " '", this.cmbWwdhCz.Text.Trim().Replace("'", "''"), "')" });
                 }
             }
             // Every clause starts with " and", so anything longer than 4 characters is a real
             // filter.
-            if (str2.Trim().Length > 4) {
-                str = str + str2;
+            if (filter.Trim().Length > 4) {
+                sql = sql + filter;
             }
             // The query is kept, so a later reload after a batch delete uses the same filters.
-            str = str + " order by tb_05.st";
-            this.sqlstr_DanList = str;
+            sql = sql + " order by tb_05.st";
+            this.sqlstr_DanList = sql;
             ShowDanList(this.dgvDanList, this.sqlstr_DanList);
             if (this.dgvDanList.Rows.Count > 0) {
                 if (this.dgvDanList.CurrentRow == null) {
@@ -541,7 +529,7 @@ namespace MiNiCK.UI {
                 }
             }
             this.dgvDanList.Columns["chk"].HeaderText = "全选";
-            TimeSpan span = (TimeSpan)(DateTime.Now - now);
+            TimeSpan span = (DateTime.Now - now);
             this.ztl_runtime.Text = string.Format("执行时间：{0}秒", span.TotalSeconds.ToString("F3"));
         }
 

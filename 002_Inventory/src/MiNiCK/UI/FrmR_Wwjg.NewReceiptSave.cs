@@ -443,7 +443,7 @@ namespace MiNiCK.UI
             txtpmgg.Text = "";
             txtrkts.Text = string.Format(Pub.XswFmtStr_Sl, 1);
 
-            string str1 = cmbJsfs.Text;
+            string previousJsfs = cmbJsfs.Text;
 
 
             if (Convert.ToDouble(txtXfje.Text.Trim()) == 0)
@@ -460,7 +460,7 @@ namespace MiNiCK.UI
             }
             // The choice is mapped by meaning: index 0 books to payables, index 1 settles by
             // payment, in both lists.
-            if (str1 == "全部记入应付款" || str1 == "余额记入应付款")
+            if (previousJsfs == "全部记入应付款" || previousJsfs == "余额记入应付款")
             {
                 cmbJsfs.SelectedIndex = 0;
             }

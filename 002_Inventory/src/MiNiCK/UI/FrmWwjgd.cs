@@ -228,43 +228,43 @@ namespace MiNiCK.UI
         {
             DataGridView dataGridView1 = this.dgvmx;
             dataGridView1.Rows.Clear();
-            int num = hplst.Count - 1;
-            for (int index = 0; index <= num; ++index)
+            int lastIndex = hplst.Count - 1;
+            for (int index = 0; index <= lastIndex; ++index)
             {
                 // Field 0 is the record id, fields 1 to 4 are the code, name, spec and unit, field
                 // 5 is the quantity, and field 8 is the remark.
-                string[] strArray = hplst[index].ToString().Split(Pub.ch);
+                string[] fields = hplst[index].ToString().Split(Pub.ch);
                 int i06 = -1;
                 string hpbm = "";
                 string hppm = "";
                 string ggxh = "";
                 string dw = "";
                 string bz = "";
-                Decimal num2 = new Decimal(1);
+                Decimal quantity = new Decimal(1);
                 Decimal num3 = new Decimal(0);
                 Decimal num4 = new Decimal(0);
                 // Convert.ToInt32 throws on a non-numeric field 0, and that stops the whole load
                 // partway with earlier rows already added.
-                i06 = Convert.ToInt32(strArray[0]);
+                i06 = Convert.ToInt32(fields[0]);
                 // A good is added only when its tb_01 row has i06 equal to 1. Any other value,
                 // including a missing row, skips the entry silently, so the grid can end up with
                 // fewer rows than hplst has entries.
                 if (dbSub.GetOneInt(string.Format("select top 1 i06 from tb_01 where id={0}", i06)) == 1)
                 {
-                    hpbm = strArray[1].ToString();
-                    hppm = strArray[2].ToString();
-                    ggxh = strArray[3].ToString();
-                    dw = strArray[4].ToString();
+                    hpbm = fields[1].ToString();
+                    hppm = fields[2].ToString();
+                    ggxh = fields[3].ToString();
+                    dw = fields[4].ToString();
                     // The quantity defaults to 1 only until this line, and every accepted row
                     // overwrites it with field 5.
-                    num2 = F.StrToDecimal(strArray[5]);
-                    num3 = F.StrToDecimal(strArray[6]);
-                    num4 = F.StrToDecimal(strArray[7]);
-                    bz = strArray[8].ToString();
-                    F.StrToDecimal(strArray[9]);
-                    string str1 = strArray[10].ToString();
-                    string str2 = strArray[11].ToString();
-                    string str3 = strArray[12].ToString();
+                    quantity = F.StrToDecimal(fields[5]);
+                    num3 = F.StrToDecimal(fields[6]);
+                    num4 = F.StrToDecimal(fields[7]);
+                    bz = fields[8].ToString();
+                    F.StrToDecimal(fields[9]);
+                    string str1 = fields[10].ToString();
+                    string str2 = fields[11].ToString();
+                    string str3 = fields[12].ToString();
                     // Rows are addressed as NewRowIndex - 1 because the grid keeps its blank new
                     // row last. The row just added sits directly above it.
                     dataGridView1.Rows.Add();
@@ -278,7 +278,7 @@ namespace MiNiCK.UI
                     dataGridView1["dw", dataGridView1.NewRowIndex - 1].Value = dw;
                     // Quantities are formatted with Pub.XswFmtStr_Sl, the same format the total
                     // uses, so cells and sum show the same number of decimals.
-                    dataGridView1["sl", dataGridView1.NewRowIndex - 1].Value = string.Format(Pub.XswFmtStr_Sl, num2);
+                    dataGridView1["sl", dataGridView1.NewRowIndex - 1].Value = string.Format(Pub.XswFmtStr_Sl, quantity);
                     dataGridView1["bz", dataGridView1.NewRowIndex - 1].Value = bz;
                 }
             }
@@ -297,21 +297,21 @@ namespace MiNiCK.UI
         public DataTable GetDgvToTable(DataGridView dgv)
         {
             DataTable dataTable = new DataTable();
-            int num1 = dgv.Columns.Count - 1;
-            for (int index = 0; index <= num1; ++index)
+            int lastColumnIndex = dgv.Columns.Count - 1;
+            for (int index = 0; index <= lastColumnIndex; ++index)
             {
                 DataColumn column = new DataColumn(dgv.Columns[index].Name.ToString());
                 dataTable.Columns.Add(column);
             }
             // Rows.Count includes the grid's new row. That row holds the quantity total, so the
             // table's last row carries the totals too.
-            int num2 = dgv.Rows.Count - 1;
-            for (int index1 = 0; index1 <= num2; ++index1)
+            int lastRowIndex = dgv.Rows.Count - 1;
+            for (int rowIndex = 0; rowIndex <= lastRowIndex; ++rowIndex)
             {
                 DataRow row = dataTable.NewRow();
-                int num3 = dgv.Columns.Count - 1;
-                for (int index2 = 0; index2 <= num3; ++index2)
-                    row[index2] = Convert.ToString(dgv.Rows[index1].Cells[index2].Value);
+                int lastCellIndex = dgv.Columns.Count - 1;
+                for (int columnIndex = 0; columnIndex <= lastCellIndex; ++columnIndex)
+                    row[columnIndex] = Convert.ToString(dgv.Rows[rowIndex].Cells[columnIndex].Value);
                 dataTable.Rows.Add(row);
             }
             return dataTable;
@@ -328,7 +328,7 @@ namespace MiNiCK.UI
         {
             if (!F.qxpassByDt(52, "i07"))
             {
-                int num1 = (int)MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小提示", MessageBoxButtons.OK,
+                MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小提示", MessageBoxButtons.OK,
                     MessageBoxIcon.Asterisk);
             }
             else
@@ -338,7 +338,7 @@ namespace MiNiCK.UI
                 // elsewhere changes this check.
                 if (F.iMustShCanPrint == 1 && this.lblright.Text == "审核人：-")
                 {
-                    int num2 = (int)MessageBox.Show("单据还未审核，不允许打印！", "小提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("单据还未审核，不允许打印！", "小提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else
                 {
@@ -351,7 +351,7 @@ namespace MiNiCK.UI
                     dataSet.Tables.Add(dataTable);
                     string MC = "";
                     string format = "";
-                    string str1 = "";
+                    string logoUri = "";
                     string id = "";
                     string ML = "";
                     string fmcr = "";
@@ -417,8 +417,8 @@ namespace MiNiCK.UI
                     {
                         // The logo is passed as a file URI built from the program folder and the
                         // logo file name. The bm parameter is added only when Pub.PrintLogo is 1.
-                        str1 = string.Format("file:///{0}{1}", Pub.AppPath, Pub.PrintLogoFilename);
-                        pmtlalst.Add(string.Format("{0}|{1}", "bm", str1));
+                        logoUri = string.Format("file:///{0}{1}", Pub.AppPath, Pub.PrintLogoFilename);
+                        pmtlalst.Add(string.Format("{0}|{1}", "bm", logoUri));
                     }
                     // Only layouts whose name contains "_z" get z1 to z5. They carry the current
                     // headers of the five extra detail columns, trimmed.
@@ -453,13 +453,13 @@ namespace MiNiCK.UI
         {
             if (!F.qxpassByDt(52, "i07"))
             {
-                int num1 = (int)MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
                 if (F.iMustShCanPrint == 1 && this.lblright.Text == "审核人：-")
                 {
-                    int num2 = (int)MessageBox.Show("单据还未审核，不允许打印！", "小提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("单据还未审核，不允许打印！", "小提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else
                 {
@@ -470,16 +470,16 @@ namespace MiNiCK.UI
                     // file has to use that name.
                     dataTable.TableName = "sctzdmx";
                     dataSet.Tables.Add(dataTable);
-                    string str1 = "";
+                    string companyName = "";
                     if (Pub.iPrintZbMc == 1)
-                        str1 = Pub.zbMc;
+                        companyName = Pub.zbMc;
                     else
-                        str1 = Pub.softuser.mc;
+                        companyName = Pub.softuser.mc;
                     // Single quotes are doubled so the customer name stays inside the SQL string
                     // literal in the three lookups below.
                     string ddkhSql = this.txtddkh.Text.Replace("'", "''");
                     ArrayList pmtlalst = new ArrayList();
-                    pmtlalst.Add(string.Format("{0}|{1}", "gsmc", str1));
+                    pmtlalst.Add(string.Format("{0}|{1}", "gsmc", companyName));
                     pmtlalst.Add(string.Format("{0}|{1}", "s1", Pub.khInfo_rkd));
                     // In trial mode, x1 carries the licensed user's bq text instead of the footer
                     // configured in Pub.btInfo_rkd.
@@ -529,7 +529,7 @@ namespace MiNiCK.UI
         {
             if (!F.qxpassByDt(52, "i07"))
             {
-                int num1 = (int)MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小提示", MessageBoxButtons.OK,
+                MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小提示", MessageBoxButtons.OK,
                     MessageBoxIcon.Asterisk);
             }
             else
@@ -542,7 +542,7 @@ namespace MiNiCK.UI
                 string MC = "";
                 string str1 = "";
                 string format = "";
-                string str2 = "";
+                string ysdh = "";
                 string id = "";
                 string ML = "";
                 string fmcr = "";
@@ -559,7 +559,7 @@ namespace MiNiCK.UI
                 string mc = Pub.softuser.mc;
                 string text = this.Text;
                 format = string.Format("NO.{0}", this.txtscdh.Text);
-                str2 = string.Format("{0}", this.txtysdh.Text);
+                ysdh = string.Format("{0}", this.txtysdh.Text);
                 id = string.Format("{0}", this.dtxdrq.Value.ToString("yyyy-MM-dd"));
                 str1 = string.Format("{0}", this.txtscbm.Text);
                 ML = string.Format("{0}", this.txtddkh.Text);
@@ -575,7 +575,7 @@ namespace MiNiCK.UI
                 // In this layout the variables are assigned differently than in PrintDan. mm gets
                 // the supplier order number, mr the department, mm2 the order date, and mr2 the
                 // handler.
-                pmtlalst.Add(string.Format("{0}|{1}", "mm", str2));
+                pmtlalst.Add(string.Format("{0}|{1}", "mm", ysdh));
                 pmtlalst.Add(string.Format("{0}|{1}", "mr", str1));
                 pmtlalst.Add(string.Format("{0}|{1}", "ml2", ML));
                 pmtlalst.Add(string.Format("{0}|{1}", "mm2", id));

@@ -360,7 +360,7 @@ namespace MiNiCK.UI
         {
             try
             {
-                bool flag = true;
+                bool notInGrid = true;
                 // Count - 1 skips the new-row placeholder. Every real row must carry an id in the
                 // bm Tag. A null Tag or a non-numeric Tag throws, and the error ends up in the
                 // message box below.
@@ -368,37 +368,37 @@ namespace MiNiCK.UI
                 {
                     if (Convert.ToInt32(this.dgvDetail["bm", i].Tag.ToString()) == hpID)
                     {
-                        flag = false;
+                        notInGrid = false;
                         break;
                     }
                 }
                 // A duplicate item is silently ignored, with no message shown.
-                if (!flag)
+                if (!notInGrid)
                 {
                 }
                 else
                 {
                     if (lx == 0)
                     {
-                        decimal num = new decimal(0);
-                        decimal num2 = new decimal(0);
-                        decimal num3 = new decimal(0);
+                        decimal orderedQty = new decimal(0);
+                        decimal receivedQty = new decimal(0);
+                        decimal price = new decimal(0);
                         // The ordered quantity is summed over all lines of this item on the order.
                         // The price is taken from a single d02 value.
-                        num = dbSub.GetOneDecimal(String.Format("select sum(d01) from tb_35b where s10='{0}' and i01={1}", EscapeSql(cgdh), hpID));
-                        num3 = dbSub.GetOneDecimal(String.Format("select d02 from tb_35b where s10='{0}' and i01={1}", EscapeSql(cgdh), hpID));
+                        orderedQty = dbSub.GetOneDecimal(String.Format("select sum(d01) from tb_35b where s10='{0}' and i01={1}", EscapeSql(cgdh), hpID));
+                        price = dbSub.GetOneDecimal(String.Format("select d02 from tb_35b where s10='{0}' and i01={1}", EscapeSql(cgdh), hpID));
                         // A price of zero or below on the order falls back to the item's inbound
                         // price hpRkj.
-                        if (num3 <= new decimal(0))
+                        if (price <= new decimal(0))
                         {
-                            num3 = hpRkj;
+                            price = hpRkj;
                         }
-                        num2 = F.GetRksByCgdd(this.cmbCgdh.Text, hpID, "");
+                        receivedQty = F.GetRksByCgdd(this.cmbCgdh.Text, hpID, "");
                         // The outstanding quantity is the ordered quantity minus what has already
                         // been received. For example, 100 ordered and 60 received gives 40. The
                         // received quantity is looked up by cmbCgdh.Text, not by the cgdh
                         // parameter.
-                        sl = num - num2;
+                        sl = orderedQty - receivedQty;
                         // A fully received line adds no row. A document type containing "退" still
                         // adds the row, even with zero or a negative quantity.
                         if (sl <= new decimal(0) && !djlx.Contains("退"))
@@ -418,20 +418,20 @@ namespace MiNiCK.UI
                         // The tooltip shows the current stock, so the user can compare it with the
                         // outstanding quantity.
                         this.dgvDetail["sl", this.dgvDetail.NewRowIndex - 1].ToolTipText = String.Format("当前库存数：{0}", String.Format(Pub.XswFmtStr_Sl, hpKcsl));
-                        this.dgvDetail["dj", this.dgvDetail.NewRowIndex - 1].Value = String.Format(Pub.XswFmtStr_Dj, num3);
-                        this.dgvDetail["je", this.dgvDetail.NewRowIndex - 1].Value = String.Format(Pub.XswFmtStr_Je, num3 * sl);
+                        this.dgvDetail["dj", this.dgvDetail.NewRowIndex - 1].Value = String.Format(Pub.XswFmtStr_Dj, price);
+                        this.dgvDetail["je", this.dgvDetail.NewRowIndex - 1].Value = String.Format(Pub.XswFmtStr_Je, price * sl);
                         // _s10 records which order the row came from.
                         this.dgvDetail["_s10", this.dgvDetail.NewRowIndex - 1].Value = cgdh;
                     }
                     else
                     {
-                        decimal num4 = new decimal(0);
-                        decimal num5 = new decimal(0);
-                        num4 = dbSub.GetOneDecimal(String.Format("select sum(d01) from tb_55b where s10='{0}' and i01={1}", EscapeSql(scdh), hpID));
+                        decimal orderedQty = new decimal(0);
+                        decimal inspectedQty = new decimal(0);
+                        orderedQty = dbSub.GetOneDecimal(String.Format("select sum(d01) from tb_55b where s10='{0}' and i01={1}", EscapeSql(scdh), hpID));
                         // For a production order, the quantity already inspected comes from
                         // GetYzjs, looked up by cmbDdhm.Text.
-                        num5 = F.GetYzjs(this.cmbDdhm.Text, hpID, "", 1);
-                        sl = num4 - num5;
+                        inspectedQty = F.GetYzjs(this.cmbDdhm.Text, hpID, "", 1);
+                        sl = orderedQty - inspectedQty;
                         if (sl <= new decimal(0) && !djlx.Contains("退"))
                         {
                             return;

@@ -112,48 +112,48 @@ namespace MiNiCK.UI
 
             // Each entry is "key|value". The report form binds them by key, so a key that is
             // renamed or dropped leaves its report field unfilled.
-            ArrayList array = new ArrayList();
+            ArrayList reportParams = new ArrayList();
 
-            array.Add(string.Format("{0}|{1}", "gsmc", gsmc));
-            array.Add(string.Format("{0}|{1}", "s1", dll.Pub.khInfo_rkd));
+            reportParams.Add(string.Format("{0}|{1}", "gsmc", gsmc));
+            reportParams.Add(string.Format("{0}|{1}", "s1", dll.Pub.khInfo_rkd));
             // Trial copies print the version label in the "x1" slot instead of the configured
             // footer text.
             if (dll.Pub.IsTrial == 1)
             {
-                array.Add(string.Format("{0}|{1}", "x1", dll.Pub.softuser.bq));
+                reportParams.Add(string.Format("{0}|{1}", "x1", dll.Pub.softuser.bq));
             }
             else
             {
-                array.Add(string.Format("{0}|{1}", "x1", dll.Pub.btInfo_rkd));
+                reportParams.Add(string.Format("{0}|{1}", "x1", dll.Pub.btInfo_rkd));
             }
-            array.Add(string.Format("{0}|{1}", "p1", dll.Pub.Djmc_rkd));
-            array.Add(string.Format("{0}|{1}", "p2", this.txtDanID.Text));
-            array.Add(string.Format("{0}|{1}", "p3", this.cmbXgdw.Text));
-            array.Add(string.Format("{0}|{1}", "p4", dll.Pub.PubCzy.Name));
-            array.Add(string.Format("{0}|{1}", "p7", this.dtRQ.Value.ToString("yyyy-MM-dd")));
-            array.Add(string.Format("{0}|{1}", "p9", this.cmbDanLx.Text));
-            array.Add(string.Format("{0}|{1}", "p10", this.txtDanBz.Text));
-            array.Add(string.Format("{0}|{1}", "p11", dll.Pub.Qzw1_rkd));
-            array.Add(string.Format("{0}|{1}", "p12", dll.Pub.Qzw2_rkd));
-            array.Add(string.Format("{0}|{1}", "p13", dll.Pub.Qzw3_rkd));
-            array.Add(string.Format("{0}|{1}", "p14", string.Format("金额(大写)：{0}({1}元)", F.ToDaXie(txtYfje.Text), txtYfje.Text)));
-            array.Add(string.Format("{0}|{1}", "p8", string.Format("生产单号：{0}", cmbDdhm.Text)));
+            reportParams.Add(string.Format("{0}|{1}", "p1", dll.Pub.Djmc_rkd));
+            reportParams.Add(string.Format("{0}|{1}", "p2", this.txtDanID.Text));
+            reportParams.Add(string.Format("{0}|{1}", "p3", this.cmbXgdw.Text));
+            reportParams.Add(string.Format("{0}|{1}", "p4", dll.Pub.PubCzy.Name));
+            reportParams.Add(string.Format("{0}|{1}", "p7", this.dtRQ.Value.ToString("yyyy-MM-dd")));
+            reportParams.Add(string.Format("{0}|{1}", "p9", this.cmbDanLx.Text));
+            reportParams.Add(string.Format("{0}|{1}", "p10", this.txtDanBz.Text));
+            reportParams.Add(string.Format("{0}|{1}", "p11", dll.Pub.Qzw1_rkd));
+            reportParams.Add(string.Format("{0}|{1}", "p12", dll.Pub.Qzw2_rkd));
+            reportParams.Add(string.Format("{0}|{1}", "p13", dll.Pub.Qzw3_rkd));
+            reportParams.Add(string.Format("{0}|{1}", "p14", string.Format("金额(大写)：{0}({1}元)", F.ToDaXie(txtYfje.Text), txtYfje.Text)));
+            reportParams.Add(string.Format("{0}|{1}", "p8", string.Format("生产单号：{0}", cmbDdhm.Text)));
 
-            array.Add(string.Format("{0}|{1}", "p18", string.Format("采购单号：{0}", cmbCgdh.Text)));
+            reportParams.Add(string.Format("{0}|{1}", "p18", string.Format("采购单号：{0}", cmbCgdh.Text)));
 
             //单据主表部分显示的内容
-            array.Add(string.Format("{0}|{1}", "p15", string.Format("{0}：", lblrkzdy1.Text)));
-            array.Add(string.Format("{0}|{1}", "p5", txtDanIDys.Text));
-            array.Add(string.Format("{0}|{1}", "p6", ""));
-            array.Add(string.Format("{0}|{1}", "p16", ""));
-            array.Add(string.Format("{0}|{1}", "p17", z1));
+            reportParams.Add(string.Format("{0}|{1}", "p15", string.Format("{0}：", lblrkzdy1.Text)));
+            reportParams.Add(string.Format("{0}|{1}", "p5", txtDanIDys.Text));
+            reportParams.Add(string.Format("{0}|{1}", "p6", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p16", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p17", z1));
 
-            array.Add(string.Format("{0}|{1}", "p19", z2));
-            array.Add(string.Format("{0}|{1}", "p20", z3));
+            reportParams.Add(string.Format("{0}|{1}", "p19", z2));
+            reportParams.Add(string.Format("{0}|{1}", "p20", z3));
             // The slip number is passed separately as the identifier list for the report form.
             ArrayList array_id = new ArrayList();
             array_id.Add(this.txtDanID.Text);
-            Frmfrpt frm = new Frmfrpt(table, rptFileName, array, array_id);
+            Frmfrpt frm = new Frmfrpt(table, rptFileName, reportParams, array_id);
             frm.Show();
         }
 
@@ -308,30 +308,30 @@ namespace MiNiCK.UI
             string.Format("{0}", p2_tel);
             string.Format("{0}", dll.Pub.Djmc_rkd);
 
-            ArrayList array = new ArrayList();
+            ArrayList reportParams = new ArrayList();
 
-            array.Add(string.Format("{0}|{1}", "gsmc", gsmc));
-            array.Add(string.Format("{0}|{1}", "s1", dll.Pub.khInfo_rkd));
+            reportParams.Add(string.Format("{0}|{1}", "gsmc", gsmc));
+            reportParams.Add(string.Format("{0}|{1}", "s1", dll.Pub.khInfo_rkd));
             if (dll.Pub.IsTrial == 1)
             {
-                array.Add(string.Format("{0}|{1}", "x1", dll.Pub.softuser.bq));
+                reportParams.Add(string.Format("{0}|{1}", "x1", dll.Pub.softuser.bq));
             }
             else
             {
-                array.Add(string.Format("{0}|{1}", "x1", dll.Pub.btInfo_rkd));
+                reportParams.Add(string.Format("{0}|{1}", "x1", dll.Pub.btInfo_rkd));
             }
-            array.Add(string.Format("{0}|{1}", "p1", dll.Pub.Djmc_rkd));
-            array.Add(string.Format("{0}|{1}", "p2", this.txtDanID.Text));
-            array.Add(string.Format("{0}|{1}", "p3", this.cmbXgdw.Text));
+            reportParams.Add(string.Format("{0}|{1}", "p1", dll.Pub.Djmc_rkd));
+            reportParams.Add(string.Format("{0}|{1}", "p2", this.txtDanID.Text));
+            reportParams.Add(string.Format("{0}|{1}", "p3", this.cmbXgdw.Text));
             // Unlike the other print path, the operator slot is left blank here.
-            array.Add(string.Format("{0}|{1}", "p4", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p4", ""));
 
-            array.Add(string.Format("{0}|{1}", "p7", this.dtRQ.Value.ToString("yyyy-MM-dd")));
-            array.Add(string.Format("{0}|{1}", "p9", this.cmbDanLx.Text));
-            array.Add(string.Format("{0}|{1}", "p10", this.txtDanBz.Text));
-            array.Add(string.Format("{0}|{1}", "p11", dll.Pub.Qzw1_rkd));
-            array.Add(string.Format("{0}|{1}", "p12", dll.Pub.Qzw2_rkd));
-            array.Add(string.Format("{0}|{1}", "p13", dll.Pub.Qzw3_rkd));
+            reportParams.Add(string.Format("{0}|{1}", "p7", this.dtRQ.Value.ToString("yyyy-MM-dd")));
+            reportParams.Add(string.Format("{0}|{1}", "p9", this.cmbDanLx.Text));
+            reportParams.Add(string.Format("{0}|{1}", "p10", this.txtDanBz.Text));
+            reportParams.Add(string.Format("{0}|{1}", "p11", dll.Pub.Qzw1_rkd));
+            reportParams.Add(string.Format("{0}|{1}", "p12", dll.Pub.Qzw2_rkd));
+            reportParams.Add(string.Format("{0}|{1}", "p13", dll.Pub.Qzw3_rkd));
 
             string je = string.Format("金额：{0}({1}元)", F.ToDaXie(txtYfje.Text), txtYfje.Text);
             // A rate other than 1 puts the discount ahead of the amount text. The percentage is
@@ -346,54 +346,54 @@ namespace MiNiCK.UI
                      je);
             }
 
-            array.Add(string.Format("{0}|{1}", "p14", je));
+            reportParams.Add(string.Format("{0}|{1}", "p14", je));
 
             // Order and purchase numbers print only when their labels are visible and the matching
             // print setting is 1. Otherwise the key is still sent with an empty value, so the
             // report field shows nothing.
             if (lblddhm.Visible && F.iRkPrintScid == 1)
             {
-                array.Add(string.Format("{0}|{1}", "p8", string.Format("生产单号：{0}", cmbDdhm.Text)));
+                reportParams.Add(string.Format("{0}|{1}", "p8", string.Format("生产单号：{0}", cmbDdhm.Text)));
             }
             else
             {
-                array.Add(string.Format("{0}|{1}", "p8", ""));
+                reportParams.Add(string.Format("{0}|{1}", "p8", ""));
             }
 
             if (lblCgdd.Visible && F.iRkPrintCgid == 1)
             {
-                array.Add(string.Format("{0}|{1}", "p18", string.Format("采购单号：{0}", cmbCgdh.Text)));
+                reportParams.Add(string.Format("{0}|{1}", "p18", string.Format("采购单号：{0}", cmbCgdh.Text)));
             }
             else
             {
-                array.Add(string.Format("{0}|{1}", "p18", ""));
+                reportParams.Add(string.Format("{0}|{1}", "p18", ""));
             }
 
             //单据主表部分显示的内容
-            array.Add(string.Format("{0}|{1}", "p15", string.Format("{0}：", lblrkzdy1.Text)));
-            array.Add(string.Format("{0}|{1}", "p5", txtDanIDys.Text));
-            array.Add(string.Format("{0}|{1}", "p6", ""));
-            array.Add(string.Format("{0}|{1}", "p16", ""));
-            array.Add(string.Format("{0}|{1}", "p17", z1));
-            array.Add(string.Format("{0}|{1}", "p19", z2));
-            array.Add(string.Format("{0}|{1}", "p20", z3));
-            array.Add(string.Format("{0}|{1}", "p21", cmbJbr.Text));
+            reportParams.Add(string.Format("{0}|{1}", "p15", string.Format("{0}：", lblrkzdy1.Text)));
+            reportParams.Add(string.Format("{0}|{1}", "p5", txtDanIDys.Text));
+            reportParams.Add(string.Format("{0}|{1}", "p6", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p16", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p17", z1));
+            reportParams.Add(string.Format("{0}|{1}", "p19", z2));
+            reportParams.Add(string.Format("{0}|{1}", "p20", z3));
+            reportParams.Add(string.Format("{0}|{1}", "p21", cmbJbr.Text));
 
-            array.Add(string.Format("{0}|{1}", "p22", cmbShr.Text));
+            reportParams.Add(string.Format("{0}|{1}", "p22", cmbShr.Text));
 
             // Keys p23 to p30 are always sent empty, so every report layout finds them defined.
-            array.Add(string.Format("{0}|{1}", "p23", ""));
-            array.Add(string.Format("{0}|{1}", "p24", ""));
-            array.Add(string.Format("{0}|{1}", "p25", ""));
-            array.Add(string.Format("{0}|{1}", "p26", ""));
-            array.Add(string.Format("{0}|{1}", "p27", ""));
-            array.Add(string.Format("{0}|{1}", "p28", ""));
-            array.Add(string.Format("{0}|{1}", "p29", ""));
-            array.Add(string.Format("{0}|{1}", "p30", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p23", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p24", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p25", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p26", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p27", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p28", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p29", ""));
+            reportParams.Add(string.Format("{0}|{1}", "p30", ""));
 
             ArrayList array_id = new ArrayList();
             array_id.Add(this.txtDanID.Text);
-            Frmfrpt frm = new Frmfrpt(table, rptFileName, array, array_id);
+            Frmfrpt frm = new Frmfrpt(table, rptFileName, reportParams, array_id);
             frm.Show();
         }
         
