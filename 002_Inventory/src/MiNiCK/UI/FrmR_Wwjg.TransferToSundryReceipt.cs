@@ -22,7 +22,7 @@ namespace MiNiCK.UI
             // The backup is taken before any update, because the transfer cannot be undone.
             AppHelper.autoBakDb();
 
-            DateTime t1 = DateTime.Now;
+            DateTime startTime = DateTime.Now;
             Cursor = Cursors.WaitCursor;
             // The form is disabled so a second click cannot start another batch.
             Enabled = false;
@@ -108,7 +108,7 @@ namespace MiNiCK.UI
 
             Enabled = true;
             Cursor = Cursors.Default;
-            TimeSpan ts = System.DateTime.Now - t1;
+            TimeSpan ts = System.DateTime.Now - startTime;
             ztl_runtime.Text = String.Format("执行时间：{0}秒", ts.TotalSeconds.ToString("F3"));
         }
 

@@ -677,7 +677,7 @@ namespace MiNiCK.UI
             for (int count = 0; count < dgv.Rows.Count - 1; count++)
             {
                 DataRow dr = dt.NewRow();
-                bool b1 = false;
+                bool isChecked = false;
                 int m = 0;
                 for (int countsub = 0; countsub < dgv.Columns.Count; countsub++)
                 {
@@ -686,7 +686,7 @@ namespace MiNiCK.UI
                     {
                         DataGridViewCheckBoxCell dgvb = (DataGridViewCheckBoxCell)dgv.Rows[count].Cells[countsub];
 
-                       b1 = Convert.ToBoolean(dgvb.EditedFormattedValue);
+                       isChecked = Convert.ToBoolean(dgvb.EditedFormattedValue);
                     }
                 }
                 // An empty or non-numeric kcsl counts as 0, which drops the row even if it is
@@ -699,7 +699,7 @@ namespace MiNiCK.UI
                 {
                     m = Convert.ToInt32(Math.Ceiling(F.StrToDecimal(dr["kcsl"].ToString())));
                 }
-                if (b1 && m > 0)
+                if (isChecked && m > 0)
                 {
                     dt.Rows.Add(dr);
                     for (int i = 0; i < m - 1; i++)

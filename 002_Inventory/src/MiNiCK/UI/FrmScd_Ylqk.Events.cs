@@ -227,12 +227,12 @@ namespace MiNiCK.UI
             Bitmap MyMouse = (Bitmap)Image.FromFile(F.sMousePic);
             this.Cursor = F.SetCursor(MyMouse, new Point(0, 0)); //光标位置
             Cursor.Position = new Point(F.iMouseNew[0], F.iMouseNew[1]); //光标位置
-            DateTime dt0 = DateTime.Now;
+            DateTime startTime = DateTime.Now;
 
             // The title, the button caption (saved in its Tag) and the enabled state of gp are all
             // restored at the end. An exception thrown between here and the end leaves the button
             // showing the running text and gp disabled.
-            string s0 = this.Text;
+            string title = this.Text;
             this.btSearch.Tag = this.btSearch.Text;
             this.btSearch.Text = "执行中,请稍等!";
             this.gp.Enabled = false;
@@ -249,13 +249,13 @@ namespace MiNiCK.UI
             // The base query lists only lines whose header has tb_55.s08 other than '-' and
             // tb_55.s11 equal to '-'. It joins tb_55b to tb_55 through s10 and to the item in
             // tb_01 through i01. The date bounds are inclusive at both ends.
-            string s1 = string.Format("select tb_55.s01 as dh,tb_55.s02 as ysdh,tb_55.s03 as ddkh,tb_55.s04 as xgdw,tb_55.s12 as ry,tb_55.s06 as jbr,tb_55.s07 as zdr,tb_55.s08 as shr,tb_55.s11 as jdr,tb_55.s09 as djfz,tb_55.dt01 as rq,tb_55.dt02 as rq2,tb_55b.d01 as wwsl,tb_55.s13 as danzdy1,tb_01.id as id,tb_01.s01 as bm,tb_01.s02 as pm,tb_01.s03 as gg,tb_01.s05 as dw,tb_01.s11 as hpz1,tb_01.s12 as hpz2,tb_01.s13 as hpz3,tb_01.d11 as hpz4,tb_01.d12 as hpz5 from tb_01,tb_55,tb_55b where tb_55.s01=tb_55b.s10 and tb_55.s08<>'-' and tb_55.s11='-' and tb_01.id=tb_55b.i01 and (left(tb_55.ST,9)>='{0}') and (left(tb_55.ST,9)<='{1}')", sFrom, sTo);
+            string sql = string.Format("select tb_55.s01 as dh,tb_55.s02 as ysdh,tb_55.s03 as ddkh,tb_55.s04 as xgdw,tb_55.s12 as ry,tb_55.s06 as jbr,tb_55.s07 as zdr,tb_55.s08 as shr,tb_55.s11 as jdr,tb_55.s09 as djfz,tb_55.dt01 as rq,tb_55.dt02 as rq2,tb_55b.d01 as wwsl,tb_55.s13 as danzdy1,tb_01.id as id,tb_01.s01 as bm,tb_01.s02 as pm,tb_01.s03 as gg,tb_01.s05 as dw,tb_01.s11 as hpz1,tb_01.s12 as hpz2,tb_01.s13 as hpz3,tb_01.d11 as hpz4,tb_01.d12 as hpz5 from tb_01,tb_55,tb_55b where tb_55.s01=tb_55b.s10 and tb_55.s08<>'-' and tb_55.s11='-' and tb_01.id=tb_55b.i01 and (left(tb_55.ST,9)>='{0}') and (left(tb_55.ST,9)<='{1}')", sFrom, sTo);
             if (chkdt2.Checked)
             {
                 // This delivery date filter is added only when chkdt2 is ticked. It covers whole
                 // days from 00:00:00 on the first day to 23:59:59 on the last day. dll.Pub.dateStr
                 // supplies the delimiter placed around each date literal.
-                s1 += string.Format(" AND (tb_55.dt02 between {0}{1}{0} and {0}{2}{0})", dll.Pub.dateStr, dtFrom2.Value.ToString("yyyy-MM-dd 00:00:00"), dtTo2.Value.ToString("yyyy-MM-dd 23:59:59"));
+                sql += string.Format(" AND (tb_55.dt02 between {0}{1}{0} and {0}{2}{0})", dll.Pub.dateStr, dtFrom2.Value.ToString("yyyy-MM-dd 00:00:00"), dtTo2.Value.ToString("yyyy-MM-dd 23:59:59"));
             }
 
 
@@ -267,16 +267,16 @@ namespace MiNiCK.UI
                 switch (Gxfxgdw.Text)
                 {
                     case "等于":
-                        s1 += string.Format(" AND (tb_55.s04 ='{0}')", SqlStr(this.cmbxgdw.Text));
+                        sql += string.Format(" AND (tb_55.s04 ='{0}')", SqlStr(this.cmbxgdw.Text));
                         break;
                     case "不等于":
-                        s1 += string.Format(" AND (tb_55.s04 <>'{0}')", SqlStr(this.cmbxgdw.Text));
+                        sql += string.Format(" AND (tb_55.s04 <>'{0}')", SqlStr(this.cmbxgdw.Text));
                         break;
                     case "包含":
-                        s1 += string.Format(" AND (tb_55.s04 like '%{0}%')", SqlStr(this.cmbxgdw.Text));
+                        sql += string.Format(" AND (tb_55.s04 like '%{0}%')", SqlStr(this.cmbxgdw.Text));
                         break;
                     case "不包含":
-                        s1 += string.Format(" AND (tb_55.s04 not like '%{0}%')", SqlStr(this.cmbxgdw.Text));
+                        sql += string.Format(" AND (tb_55.s04 not like '%{0}%')", SqlStr(this.cmbxgdw.Text));
                         break;
                 }
             }
@@ -288,16 +288,16 @@ namespace MiNiCK.UI
                 switch (gxfddkh.Text)
                 {
                     case "等于":
-                        s1 += string.Format(" AND (tb_55.s03 ='{0}')", SqlStr(this.cmbddkh.Text));
+                        sql += string.Format(" AND (tb_55.s03 ='{0}')", SqlStr(this.cmbddkh.Text));
                         break;
                     case "不等于":
-                        s1 += string.Format(" AND (tb_55.s03 <>'{0}')", SqlStr(this.cmbddkh.Text));
+                        sql += string.Format(" AND (tb_55.s03 <>'{0}')", SqlStr(this.cmbddkh.Text));
                         break;
                     case "包含":
-                        s1 += string.Format(" AND (tb_55.s03 like '%{0}%')", SqlStr(this.cmbddkh.Text));
+                        sql += string.Format(" AND (tb_55.s03 like '%{0}%')", SqlStr(this.cmbddkh.Text));
                         break;
                     case "不包含":
-                        s1 += string.Format(" AND (tb_55.s03 not like '%{0}%')", SqlStr(this.cmbddkh.Text));
+                        sql += string.Format(" AND (tb_55.s03 not like '%{0}%')", SqlStr(this.cmbddkh.Text));
                         break;
                 }
             }
@@ -309,16 +309,16 @@ namespace MiNiCK.UI
                 switch (gxfysdh.Text)
                 {
                     case "等于":
-                        s1 += string.Format(" AND (tb_55.s01 ='{0}')", SqlStr(this.cmbysdh.Text));
+                        sql += string.Format(" AND (tb_55.s01 ='{0}')", SqlStr(this.cmbysdh.Text));
                         break;
                     case "不等于":
-                        s1 += string.Format(" AND (tb_55.s01 <>'{0}')", SqlStr(this.cmbysdh.Text));
+                        sql += string.Format(" AND (tb_55.s01 <>'{0}')", SqlStr(this.cmbysdh.Text));
                         break;
                     case "包含":
-                        s1 += string.Format(" AND (tb_55.s01 like '%{0}%')", SqlStr(this.cmbysdh.Text));
+                        sql += string.Format(" AND (tb_55.s01 like '%{0}%')", SqlStr(this.cmbysdh.Text));
                         break;
                     case "不包含":
-                        s1 += string.Format(" AND (tb_55.s01 not like '%{0}%')", SqlStr(this.cmbysdh.Text));
+                        sql += string.Format(" AND (tb_55.s01 not like '%{0}%')", SqlStr(this.cmbysdh.Text));
                         break;
                 }
             }
@@ -329,16 +329,16 @@ namespace MiNiCK.UI
                 switch (gxfddhm.Text)
                 {
                     case "等于":
-                        s1 += string.Format(" AND (tb_55.s02 ='{0}')", SqlStr(this.cmbddhm.Text));
+                        sql += string.Format(" AND (tb_55.s02 ='{0}')", SqlStr(this.cmbddhm.Text));
                         break;
                     case "不等于":
-                        s1 += string.Format(" AND (tb_55.s02 <>'{0}')", SqlStr(this.cmbddhm.Text));
+                        sql += string.Format(" AND (tb_55.s02 <>'{0}')", SqlStr(this.cmbddhm.Text));
                         break;
                     case "包含":
-                        s1 += string.Format(" AND (tb_55.s02 like '%{0}%')", SqlStr(this.cmbddhm.Text));
+                        sql += string.Format(" AND (tb_55.s02 like '%{0}%')", SqlStr(this.cmbddhm.Text));
                         break;
                     case "不包含":
-                        s1 += string.Format(" AND (tb_55.s02 not like '%{0}%')", SqlStr(this.cmbddhm.Text));
+                        sql += string.Format(" AND (tb_55.s02 not like '%{0}%')", SqlStr(this.cmbddhm.Text));
                         break;
                 }
             }
@@ -350,16 +350,16 @@ namespace MiNiCK.UI
                 switch (gxfdanzdy1.Text)
                 {
                     case "等于":
-                        s1 += string.Format(" AND (tb_55.s13 ='{0}')", SqlStr(this.cmbdanzdy1.Text));
+                        sql += string.Format(" AND (tb_55.s13 ='{0}')", SqlStr(this.cmbdanzdy1.Text));
                         break;
                     case "不等于":
-                        s1 += string.Format(" AND (tb_55.s13 <>'{0}')", SqlStr(this.cmbdanzdy1.Text));
+                        sql += string.Format(" AND (tb_55.s13 <>'{0}')", SqlStr(this.cmbdanzdy1.Text));
                         break;
                     case "包含":
-                        s1 += string.Format(" AND (tb_55.s13 like '%{0}%')", SqlStr(this.cmbdanzdy1.Text));
+                        sql += string.Format(" AND (tb_55.s13 like '%{0}%')", SqlStr(this.cmbdanzdy1.Text));
                         break;
                     case "不包含":
-                        s1 += string.Format(" AND (tb_55.s13 not like '%{0}%')", SqlStr(this.cmbdanzdy1.Text));
+                        sql += string.Format(" AND (tb_55.s13 not like '%{0}%')", SqlStr(this.cmbdanzdy1.Text));
                         break;
                 }
             }
@@ -456,16 +456,16 @@ namespace MiNiCK.UI
                 switch (gxfjbr.Text)
                 {
                     case "等于":
-                        s1 += string.Format(" AND (tb_55.s06 ='{0}')", SqlStr(this.cmbjbr.Text));
+                        sql += string.Format(" AND (tb_55.s06 ='{0}')", SqlStr(this.cmbjbr.Text));
                         break;
                     case "不等于":
-                        s1 += string.Format(" AND (tb_55.s06 <>'{0}')", SqlStr(this.cmbjbr.Text));
+                        sql += string.Format(" AND (tb_55.s06 <>'{0}')", SqlStr(this.cmbjbr.Text));
                         break;
                     case "包含":
-                        s1 += string.Format(" AND (tb_55.s06 like '%{0}%')", SqlStr(this.cmbjbr.Text));
+                        sql += string.Format(" AND (tb_55.s06 like '%{0}%')", SqlStr(this.cmbjbr.Text));
                         break;
                     case "不包含":
-                        s1 += string.Format(" AND (tb_55.s06 not like '%{0}%')", SqlStr(this.cmbjbr.Text));
+                        sql += string.Format(" AND (tb_55.s06 not like '%{0}%')", SqlStr(this.cmbjbr.Text));
                         break;
                 }
             }
@@ -477,25 +477,25 @@ namespace MiNiCK.UI
                 switch (gxfdjfz.Text)
                 {
                     case "等于":
-                        s1 += string.Format(" AND (tb_55.s09 ='{0}')", SqlStr(this.cmbdjfz.Text));
+                        sql += string.Format(" AND (tb_55.s09 ='{0}')", SqlStr(this.cmbdjfz.Text));
                         break;
                     case "不等于":
-                        s1 += string.Format(" AND (tb_55.s09 <>'{0}')", SqlStr(this.cmbdjfz.Text));
+                        sql += string.Format(" AND (tb_55.s09 <>'{0}')", SqlStr(this.cmbdjfz.Text));
                         break;
                     case "包含":
-                        s1 += string.Format(" AND (tb_55.s09 like '%{0}%')", SqlStr(this.cmbdjfz.Text));
+                        sql += string.Format(" AND (tb_55.s09 like '%{0}%')", SqlStr(this.cmbdjfz.Text));
                         break;
                     case "不包含":
-                        s1 += string.Format(" AND (tb_55.s09 not like '%{0}%')", SqlStr(this.cmbdjfz.Text));
+                        sql += string.Format(" AND (tb_55.s09 not like '%{0}%')", SqlStr(this.cmbdjfz.Text));
                         break;
                 }
             }
             #endregion
 
             // The order by clause must stay last, because every filter above is appended with AND.
-            s1 += "  order by tb_55b.st";
+            sql += "  order by tb_55b.st";
 
-            ShowDb(Dgv, s1, als_txthpbm, als_txtpm, als_txtgg);
+            ShowDb(Dgv, sql, als_txthpbm, als_txtpm, als_txtgg);
 
             #region 加载完成
 
@@ -510,12 +510,12 @@ namespace MiNiCK.UI
                 ztl_lbl1.Text = "";
             }
             this.gp.Enabled = true;
-            this.Text = s0;
+            this.Text = title;
             this.btSearch.Text = this.btSearch.Tag.ToString();
             this.Cursor = Cursors.Default;
             Cursor.Position = new Point(xy[0], xy[1]);
 
-            TimeSpan ts2 = DateTime.Now - dt0;
+            TimeSpan ts2 = DateTime.Now - startTime;
             // This is the elapsed wall-clock time for the whole search, shown in seconds with its
             // full fraction, for example "3.2517S".
             ztl_runtime.Text = string.Format("{0}S", ts2.TotalSeconds);
@@ -650,13 +650,13 @@ namespace MiNiCK.UI
             string bl = dll.Pub.softuser.bq;//版权
             string bm = "";//banner标识
             string tm0 = "";
-            string s1 = string.Empty;
+            string dateRange = string.Empty;
             if (dll.Pub.iPrintZbMc == 1)
             { gsmc = dll.Pub.zbMc; }
             else { gsmc = dll.Pub.softuser.mc; }
 
 
-            s1 = string.Format("下单日期：从{0}到{1}", dtFrom.Value.ToString(F.fat_datestr_show), dtTo.Value.ToString(F.fat_datestr_show));
+            dateRange = string.Format("下单日期：从{0}到{1}", dtFrom.Value.ToString(F.fat_datestr_show), dtTo.Value.ToString(F.fat_datestr_show));
             mr = string.Format("制表人：{0}　　　制表日期：{1}", dll.Pub.PubCzy.Name, DateTime.Now.ToString(F.fat_datestr_show));
             bl = dll.Pub.softuser.bq;
 
@@ -666,7 +666,7 @@ namespace MiNiCK.UI
             ArrayList als = new ArrayList();
             als.Add(string.Format("{0}|{1}", "tm1", gsmc));
             als.Add(string.Format("{0}|{1}", "tm2", Text));
-            als.Add(string.Format("{0}|{1}", "ml", s1));
+            als.Add(string.Format("{0}|{1}", "ml", dateRange));
             als.Add(string.Format("{0}|{1}", "mm", mm));
             als.Add(string.Format("{0}|{1}", "mr", mr));
             als.Add(string.Format("{0}|{1}", "bl", bl));

@@ -223,7 +223,7 @@ namespace MiNiCK.UI
         {
             string zbmc = string.Empty;
             string titleStr = string.Empty;
-            string xx = "";
+            string voucherWording = "";
 
             if (sfkLx == 2)
             {
@@ -239,7 +239,7 @@ namespace MiNiCK.UI
                     MessageBox.Show("单据还未审核，不允许打印！", "小提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
-                // Tab 0 prints the whole list. Any other tab prints a single voucher, and xx
+                // Tab 0 prints the whole list. Any other tab prints a single voucher, and voucherWording
                 // supplies its "received from" or "paid to" wording.
                 if (tc.SelectedIndex == 0)
                 {
@@ -248,7 +248,7 @@ namespace MiNiCK.UI
                 else
                 {
                     titleStr = "收 款 凭 据";
-                    xx = "今收到";
+                    voucherWording = "今收到";
                 }
             }
             else
@@ -270,7 +270,7 @@ namespace MiNiCK.UI
                 else
                 {
                     titleStr = "付 款 凭 据";
-                    xx = "今付给";
+                    voucherWording = "今付给";
                 }
             }
 
@@ -347,7 +347,7 @@ namespace MiNiCK.UI
                 rptList1.Add(string.Format("{0}|{1}", "p5", txtShr.Text));
                 rptList1.Add(string.Format("{0}|{1}", "p6", txtZdr.Text));
                 rptList1.Add(string.Format("{0}|{1}", "p7", txtBz.Text));
-                rptList1.Add(string.Format("{0}|{1}", "p8", xx));
+                rptList1.Add(string.Format("{0}|{1}", "p8", voucherWording));
 
                 rptList1.Add(string.Format("{0}|{1}", "p9", cmbSzfl.Text));
                 rptList1.Add(string.Format("{0}|{1}", "p10", cmbZh.Text));

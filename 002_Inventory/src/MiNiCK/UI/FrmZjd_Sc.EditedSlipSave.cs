@@ -19,7 +19,7 @@ namespace MiNiCK.UI
         /// </summary>
         private void tsbXgBC_Click(object sender, EventArgs e)
         {
-            DateTime dt1 = DateTime.Now;
+            DateTime startTime = DateTime.Now;
             this.Cursor = Cursors.WaitCursor;
             txtDanBz.Focus();
             if (string.IsNullOrEmpty(txtDanID.Text))
@@ -132,12 +132,12 @@ namespace MiNiCK.UI
                 dgvDanList.Rows[dgvDanList.CurrentRow.Index].Cells["zh"].Value = cmbZh.Text;
                 // Each entry has the form "column|1|format". The list footer totals are recomputed
                 // because quantity and amounts may have changed.
-                ArrayList b1 = new ArrayList();
-                b1.Add(string.Format("dansl|1|{0}", dll.Pub.XswFmtStr_Sl));
-                b1.Add(string.Format("danje|1|{0}", dll.Pub.XswFmtStr_Je));
-                b1.Add(string.Format("yfje|1|{0}", dll.Pub.XswFmtStr_Je));
-                b1.Add(string.Format("xfje|1|{0}", dll.Pub.XswFmtStr_Je));
-                F.dgvSumOrAvg(dgvDanList, b1);
+                ArrayList sumColumns = new ArrayList();
+                sumColumns.Add(string.Format("dansl|1|{0}", dll.Pub.XswFmtStr_Sl));
+                sumColumns.Add(string.Format("danje|1|{0}", dll.Pub.XswFmtStr_Je));
+                sumColumns.Add(string.Format("yfje|1|{0}", dll.Pub.XswFmtStr_Je));
+                sumColumns.Add(string.Format("xfje|1|{0}", dll.Pub.XswFmtStr_Je));
+                F.dgvSumOrAvg(dgvDanList, sumColumns);
 
                 // The Tags become the new baseline, so the next save compares against the number
                 // just saved rather than the old one.
@@ -164,7 +164,7 @@ namespace MiNiCK.UI
                 return;
             }
             this.Cursor = Cursors.Default;
-            TimeSpan ts2 = DateTime.Now - dt1;
+            TimeSpan ts2 = DateTime.Now - startTime;
             ztl_runtime.Text = string.Format("执行时间：{0}秒", ts2.TotalSeconds.ToString("F3"));
         }
 
@@ -253,7 +253,7 @@ namespace MiNiCK.UI
             {
                 return;
             }
-            DateTime dt1 = DateTime.Now;
+            DateTime startTime = DateTime.Now;
             this.Cursor = Cursors.WaitCursor;
             this.Enabled = false;
             ArrayList lst = new ArrayList();
@@ -399,7 +399,7 @@ namespace MiNiCK.UI
             }
             this.Enabled = true;
             this.Cursor = Cursors.Default;
-            TimeSpan ts2 = DateTime.Now - dt1;
+            TimeSpan ts2 = DateTime.Now - startTime;
             ztl_runtime.Text = string.Format("执行时间：{0}秒", ts2.TotalSeconds.ToString("F3"));
         }
 
@@ -542,7 +542,7 @@ namespace MiNiCK.UI
         private void Bt_Cz_Click(object sender, EventArgs e)
         {
 
-            DateTime dt1 = DateTime.Now;
+            DateTime startTime = DateTime.Now;
             String strWhere = "";
 
             string strCzTj = "";
@@ -674,7 +674,7 @@ namespace MiNiCK.UI
             }
             dgvDanList.Columns["chk"].HeaderText = "全选";
 
-            TimeSpan ts2 = DateTime.Now - dt1;
+            TimeSpan ts2 = DateTime.Now - startTime;
             ztl_runtime.Text = string.Format("执行时间：{0}秒", ts2.TotalSeconds.ToString("F3"));
         }
         private void dgvDanList_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)

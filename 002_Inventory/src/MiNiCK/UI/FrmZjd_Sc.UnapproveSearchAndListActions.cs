@@ -23,7 +23,7 @@ namespace MiNiCK.UI
 
         private void tsbFs_Click(object sender, EventArgs e)
         {
-            DateTime dt1 = DateTime.Now;//得到当前日期和时间
+            DateTime startTime = DateTime.Now;//得到当前日期和时间
             // Permission i09 under 61 gates reversing approval in both branches below.
             if (!F.qxpassByDt(61, "i09"))
             {
@@ -160,7 +160,7 @@ namespace MiNiCK.UI
             // This assumes row 0 exists. With an empty list the indexer throws here, outside the
             // try.
             dgvDanList.CurrentCell = dgvDanList["dandh", 0];
-            TimeSpan ts = DateTime.Now - dt1;
+            TimeSpan ts = DateTime.Now - startTime;
             ztl_runtime.Text = string.Format("执行时间：{0}秒", ts.TotalSeconds.ToString("F3"));
         }
 
