@@ -419,7 +419,7 @@ namespace MiNiCK.UI
                 // The estimated finish date is the order date plus the number of days the helper
                 // returns. For example, 7 days after 1 March gives 8 March. Any error leaves the
                 // date unchanged.
-                this.dtyjwcrq.Value = this.dtxdrq.Value.AddDays((double)F.GetYuJiWcDays(list));
+                this.dtyjwcrq.Value = this.dtxdrq.Value.AddDays(F.GetYuJiWcDays(list));
             }
             catch
             {
