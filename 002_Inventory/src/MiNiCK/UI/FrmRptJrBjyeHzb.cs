@@ -1218,7 +1218,7 @@ namespace MiNiCK.UI
             // The caption is saved so it can be restored after the per-row progress text below
             // overwrites it.
             string titString = this.Text;
-            int nn = 0;
+            int rowCount = 0;
 
             try
             {
@@ -1307,10 +1307,10 @@ namespace MiNiCK.UI
 
                     _dgv.Rows.Add(r);
 
-                    nn++;
+                    rowCount++;
                     // This shows progress in the caption, for example
                     // "借入本金余额查询-正在生成第37条数据，请稍等......".
-                    this.Text = string.Format("{0}-正在生成第{1}条数据，请稍等......", titString, nn.ToString());
+                    this.Text = string.Format("{0}-正在生成第{1}条数据，请稍等......", titString, rowCount.ToString());
                     // DoEvents lets the caption repaint during the loop. It also lets other UI
                     // events run, which is why the search button is disabled while this method
                     // runs.
@@ -1397,8 +1397,8 @@ namespace MiNiCK.UI
 
                     _dgv.Rows.Add(r);
 
-                    nn++;
-                    this.Text = string.Format("{0}-正在生成第{1}条数据，请稍等......", titString, nn.ToString());
+                    rowCount++;
+                    this.Text = string.Format("{0}-正在生成第{1}条数据，请稍等......", titString, rowCount.ToString());
                     System.Windows.Forms.Application.DoEvents();
                 }
                 Reader.Close();

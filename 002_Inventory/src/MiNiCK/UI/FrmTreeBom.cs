@@ -37,11 +37,11 @@ public class FrmTreeBom : Form
         ifirst = -1;
         iend = -1;
         icureen = -1;
-        DataTable dt = dbSub.GetDt("select * from tb_01 order by id");
-        DataTable dt1 = dbSub.GetDt("select * from tb_04 order by i01,i03");
+        DataTable items = dbSub.GetDt("select * from tb_01 order by id");
+        DataTable bomLines = dbSub.GetDt("select * from tb_04 order by i01,i03");
         // Single quotes are doubled so the typed code stays inside the DataTable.Select string
         // literal.
-        DataRow[] tdrr = dt.Select(string.Format("s01='{0}'", txtbm.Text.Replace("'", "''")));
+        DataRow[] tdrr = items.Select(string.Format("s01='{0}'", txtbm.Text.Replace("'", "''")));
         if (tdrr.Length <= 0)
         {
             return;
@@ -51,9 +51,9 @@ public class FrmTreeBom : Form
         F.al_rd.Clear();
         // The node key is id|id|n with n drawn from 0 to 9999. F.al_rd is cleared just before, so
         // the key depends on F's random draw for this load.
-        string name1 = string.Format("{0}|{0}|{1}", i01, F.igetnumRdmNoRepeat(0, 9999));
-        tv.Nodes.Add(name1, s01);
-        F.loadBom_forNode_byDt(tv, name1, false, dt, dt1);
+        string nodeKey = string.Format("{0}|{0}|{1}", i01, F.igetnumRdmNoRepeat(0, 9999));
+        tv.Nodes.Add(nodeKey, s01);
+        F.loadBom_forNode_byDt(tv, nodeKey, false, items, bomLines);
         tv.ExpandAll();      
     }
     #endregion
