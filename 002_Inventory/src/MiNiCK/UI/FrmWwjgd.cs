@@ -241,8 +241,8 @@ namespace MiNiCK.UI
                 string dw = "";
                 string bz = "";
                 Decimal quantity = new Decimal(1);
-                Decimal num3 = new Decimal(0);
-                Decimal num4 = new Decimal(0);
+                Decimal price = new Decimal(0);
+                Decimal amount = new Decimal(0);
                 // Convert.ToInt32 throws on a non-numeric field 0, and that stops the whole load
                 // partway with earlier rows already added.
                 i06 = Convert.ToInt32(fields[0]);
@@ -258,13 +258,13 @@ namespace MiNiCK.UI
                     // The quantity defaults to 1 only until this line, and every accepted row
                     // overwrites it with field 5.
                     quantity = F.StrToDecimal(fields[5]);
-                    num3 = F.StrToDecimal(fields[6]);
-                    num4 = F.StrToDecimal(fields[7]);
+                    price = F.StrToDecimal(fields[6]);
+                    amount = F.StrToDecimal(fields[7]);
                     bz = fields[8].ToString();
                     F.StrToDecimal(fields[9]);
-                    string str1 = fields[10].ToString();
-                    string str2 = fields[11].ToString();
-                    string str3 = fields[12].ToString();
+                    string itemS11 = fields[10].ToString();
+                    string itemS12 = fields[11].ToString();
+                    string itemS13 = fields[12].ToString();
                     // Rows are addressed as NewRowIndex - 1 because the grid keeps its blank new
                     // row last. The row just added sits directly above it.
                     dataGridView1.Rows.Add();
@@ -376,7 +376,6 @@ namespace MiNiCK.UI
                         MC = Pub.zbMc;
                     else
                         MC = Pub.softuser.mc;
-                    string text = this.Text;
                     format = string.Format("NO.{0}", this.txtscdh.Text);
                     fmcr = string.Format("{0}", this.txtysdh.Text);
                     nd = string.Format("{0}", this.dtxdrq.Value.ToString("yyyy-MM-dd"));
@@ -557,7 +556,6 @@ namespace MiNiCK.UI
                 // row's sl cell.
                 string jedx = F.ToDaXie(this.dgvmx.Rows[this.dgvmx.NewRowIndex].Cells["sl"].EditedFormattedValue.ToString());
                 string mc = Pub.softuser.mc;
-                string text = this.Text;
                 format = string.Format("NO.{0}", this.txtscdh.Text);
                 ysdh = string.Format("{0}", this.txtysdh.Text);
                 id = string.Format("{0}", this.dtxdrq.Value.ToString("yyyy-MM-dd"));

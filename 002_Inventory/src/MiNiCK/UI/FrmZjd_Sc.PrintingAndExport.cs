@@ -70,7 +70,6 @@ namespace MiNiCK.UI
             {
                 gsmc = dll.Pub.softuser.mc;
             }
-            string title = this.Text;
             danhao = string.Format("{0}", this.txtDanID.Text);
             danhao1 = string.Format("{0}", this.txtDanIDys.Text);
             string rq = string.Format("{0}", this.dtRQ.Value.ToString("yyyy-MM-dd"));
@@ -268,7 +267,6 @@ namespace MiNiCK.UI
             {
                 gsmc = dll.Pub.softuser.mc;
             }
-            string title = this.Text;
             danhao = string.Format("{0}", this.txtDanID.Text);
             danhao1 = string.Format("{0}", this.txtDanIDys.Text);
             string rq = string.Format("{0}", this.dtRQ.Value.ToString("yyyy-MM-dd"));
