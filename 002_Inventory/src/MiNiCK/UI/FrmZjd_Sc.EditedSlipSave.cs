@@ -91,7 +91,7 @@ namespace MiNiCK.UI
                 txtDanIDys.Tag = b;
                 this.Cursor = Cursors.WaitCursor;
                 tsbXgBC.Enabled = false;
-                string t = this.Text; this.Text = "正在保存数据，请稍等！";
+                string title = this.Text; this.Text = "正在保存数据，请稍等！";
                 // Quantity and amount totals are read from the NewRowIndex row, which serves as
                 // the totals row of the detail grid.
                 SaveDJ(txtDanID.Tag.ToString(),//Tag存储原有单号txtDanID.Tag.ToString()
@@ -144,7 +144,7 @@ namespace MiNiCK.UI
                 txtDanID.Tag = txtDanID.Text;
                 cmbCgdh.Tag = cmbCgdh.Text.Trim();
                 cmbDdhm.Tag = cmbDdhm.Text.Trim();
-                this.Text = t;
+                this.Text = title;
                 // With auto-approval on, approval runs straight after the save, using the values
                 // just written.
                 if (F.iAutoSh_Zjd_sc == 1)

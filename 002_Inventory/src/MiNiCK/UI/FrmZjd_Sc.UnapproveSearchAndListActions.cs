@@ -72,7 +72,7 @@ namespace MiNiCK.UI
                 Cursor.Position = new Point(F.iMouseNew[0], F.iMouseNew[1]);
                 try
                 {
-                    string sTx = this.Text;
+                    string title = this.Text;
                     this.Text = "正在执行，请稍等！";
                     ArrayList chaxun = new ArrayList();
                     // Four statements run as one batch: clear detail flag i05, reset the approver
@@ -97,7 +97,7 @@ namespace MiNiCK.UI
                     // selection stays.
                     dgvDanList.CurrentRow.Cells["danshr"].Value = "-";
                     dgvDanList.CurrentRow.Cells["shrq"].Value = "";
-                    this.Text = sTx;
+                    this.Text = title;
                 }
                 catch (Exception ex)
                 {
@@ -122,7 +122,7 @@ namespace MiNiCK.UI
                 int count = 0;
                 try
                 {
-                    string sTx = this.Text;
+                    string title = this.Text;
                     this.Text = "正在执行，请稍等！";
                     ArrayList chaxun = new ArrayList();
                     // Every grid row is queued, including the new-row placeholder, but count
@@ -140,7 +140,7 @@ namespace MiNiCK.UI
                         chaxun.Add(string.Format("insert into tb_99 (s01,s02,s03) values ('{0}','{1}','{2}')", "批量反审核生产入库质检单", string.Format("共操作了{0}张单据", count), SqlEsc(dll.Pub.PubCzy.Name)));
                         dbSub.ExeSqlNonQuery(chaxun);
                     }
-                    this.Text = sTx;
+                    this.Text = title;
                     if (count > 0)
                     {
                         // The list is reloaded only when at least one slip was processed.
