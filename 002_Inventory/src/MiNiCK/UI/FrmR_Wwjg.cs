@@ -586,7 +586,7 @@ namespace MiNiCK.UI
                 // Encoding 0 is the system's default ANSI code page. The file is tab-separated
                 // text saved under an .xls name, which spreadsheet programs open as a sheet.
                 StreamWriter sw = new StreamWriter(myStream, System.Text.Encoding.GetEncoding(0));
-                string str = "";
+                string headerLine = "";
                 try
                 {
                     //写标题
@@ -594,10 +594,10 @@ namespace MiNiCK.UI
                     for (int i = 0; i < dgv.ColumnCount - ix; i++)
                     {
                         if (i > 0)
-                            str += "\t";
-                        str += dgv.Columns[i].HeaderText;
+                            headerLine += "\t";
+                        headerLine += dgv.Columns[i].HeaderText;
                     }
-                    sw.WriteLine(str);
+                    sw.WriteLine(headerLine);
                     //写内容
                     int _zs = dll.Pub.IntZs;
                     // _zs caps how many rows are exported. Under this condition the cap becomes
@@ -616,24 +616,24 @@ namespace MiNiCK.UI
                     // line can be written.
                     for (int j = 0; j < _zs; j++)
                     {
-                        string tempStr = "";
+                        string rowLine = "";
                         for (int k = 0; k < dgv.Columns.Count - ix; k++)
                         {
                             if (k > 0)
-                                tempStr += "\t";
+                                rowLine += "\t";
                             if (dgv.Rows[j].Cells[k].Value == null)
                             {
 
-                                tempStr = tempStr + "";
+                                rowLine = rowLine + "";
                             }
                             else
                             {
                                 // Null cells become empty fields. Other values are trimmed, but
                                 // tabs or line breaks inside a value are written as they are.
-                                tempStr = tempStr + dgv.Rows[j].Cells[k].Value.ToString().Trim();
+                                rowLine = rowLine + dgv.Rows[j].Cells[k].Value.ToString().Trim();
                             }
                         }
-                        sw.WriteLine(tempStr);
+                        sw.WriteLine(rowLine);
                     }
                     // The writer is closed before the file is offered for opening, so its contents
                     // are flushed to disk. Calling Close again in finally does nothing more on
@@ -669,7 +669,7 @@ namespace MiNiCK.UI
             {
                 System.IO.Stream myStream = sfd.OpenFile();
                 StreamWriter sw = new StreamWriter(myStream, System.Text.Encoding.GetEncoding(0));
-                string str = "";
+                string headerLine = "";
                 try
                 {
                     //写标题
@@ -683,10 +683,10 @@ namespace MiNiCK.UI
                     for (int i = 0; i < dgv.ColumnCount - ix; i++)
                     {
                         if (i > 0)
-                            str += "\t";
-                        str += dgv.Columns[i].HeaderText;
+                            headerLine += "\t";
+                        headerLine += dgv.Columns[i].HeaderText;
                     }
-                    sw.WriteLine(str);
+                    sw.WriteLine(headerLine);
                     //写内容
                     int _zs = dll.Pub.IntZs;
                     if (_zs == Convert.ToInt32(Jm.jie("omtfwamS7JE=")) && dll.Pub.IsTrial != Convert.ToInt32(Jm.jie("f6GWqlISErk=")))
@@ -699,22 +699,22 @@ namespace MiNiCK.UI
                     }
                     for (int j = 0; j < _zs; j++)
                     {
-                        string tempStr = "";
+                        string rowLine = "";
                         for (int k = 0; k < dgv.Columns.Count - ix; k++)
                         {
                             if (k > 0)
-                                tempStr += "\t";
+                                rowLine += "\t";
                             if (dgv.Rows[j].Cells[k].Value == null)
                             {
 
-                                tempStr = tempStr + "";
+                                rowLine = rowLine + "";
                             }
                             else
                             {
-                                tempStr = tempStr + dgv.Rows[j].Cells[k].Value.ToString().Trim();
+                                rowLine = rowLine + dgv.Rows[j].Cells[k].Value.ToString().Trim();
                             }
                         }
-                        sw.WriteLine(tempStr);
+                        sw.WriteLine(rowLine);
                     }
                     sw.WriteLine("");
                     sw.WriteLine("单据附注：" + this.txtDanBz.Text);

@@ -669,25 +669,25 @@ namespace MiNiCK.UI
                     }
                     for (int z = 0; z < rows; z++)
                     {
-                        string tmp = "";
+                        string rowLine = "";
                         for (int i = 0; i < dgv.Columns.Count - ix; i++)
                         {
                             if (i > 0)
                             {
-                                tmp += "\t";
+                                rowLine += "\t";
                             }
                             // A null cell adds nothing, and the tab added before it keeps the
                             // remaining fields in their columns.
                             if (dgv.Rows[z].Cells[i].Value == null)
                             {
-                                tmp = tmp == null ? "" : tmp;
+                                rowLine = rowLine == null ? "" : rowLine;
                             }
                             else
                             {
-                                tmp += dgv.Rows[z].Cells[i].Value.ToString().Trim();
+                                rowLine += dgv.Rows[z].Cells[i].Value.ToString().Trim();
                             }
                         }
-                        sw.WriteLine(tmp);
+                        sw.WriteLine(rowLine);
                     }
 
                     // Both the writer and the stream are closed before the file is offered for
@@ -756,23 +756,23 @@ namespace MiNiCK.UI
                     }
                     for (int z = 0; z < rows; z++)
                     {
-                        string tmp = "";
+                        string rowLine = "";
                         for (int i = 0; i < dgv.Columns.Count - ix; i++)
                         {
                             if (i > 0)
                             {
-                                tmp += "\t";
+                                rowLine += "\t";
                             }
                             if (dgv.Rows[z].Cells[i].Value == null)
                             {
-                                tmp = tmp == null ? "" : tmp;
+                                rowLine = rowLine == null ? "" : rowLine;
                             }
                             else
                             {
-                                tmp += dgv.Rows[z].Cells[i].Value.ToString().Trim();
+                                rowLine += dgv.Rows[z].Cells[i].Value.ToString().Trim();
                             }
                         }
-                        sw.WriteLine(tmp);
+                        sw.WriteLine(rowLine);
                     }
                     sw.WriteLine("");
                     sw.WriteLine("单据附注：" + this.txtDanBz.Text);
