@@ -134,15 +134,15 @@ namespace MiNiCK.UI
             else//其他方式都用这种方法审核
             {
                 int j = 0;
-                bool b;
+                bool isChecked;
                 DataGridViewCheckBoxCell ck;
                 foreach (DataGridViewRow dr in Dgv.Rows)
                 {
                     if (dr.Index != Dgv.NewRowIndex)
                     {
                         ck = (DataGridViewCheckBoxCell)dr.Cells["chk"];
-                        b = (bool)ck.EditedFormattedValue;
-                        if (b)
+                        isChecked = (bool)ck.EditedFormattedValue;
+                        if (isChecked)
                         {
                             if (dr.Cells["shr"].EditedFormattedValue.ToString().Length == 0 || dr.Cells["shr"].EditedFormattedValue.ToString() == "-")
                             {
@@ -218,15 +218,15 @@ namespace MiNiCK.UI
             else//其他方式都用这种方法反审核
             {
                 int j = 0;
-                bool b;
+                bool isChecked;
                 DataGridViewCheckBoxCell ck;
                 foreach (DataGridViewRow dr in Dgv.Rows)
                 {
                     if (dr.Index != Dgv.NewRowIndex)
                     {
                         ck = (DataGridViewCheckBoxCell)dr.Cells["chk"];
-                        b = (bool)ck.EditedFormattedValue;
-                        if (b && !string.IsNullOrEmpty(dr.Cells["shr"].EditedFormattedValue.ToString()) && dr.Cells["shr"].EditedFormattedValue.ToString() != "-")
+                        isChecked = (bool)ck.EditedFormattedValue;
+                        if (isChecked && !string.IsNullOrEmpty(dr.Cells["shr"].EditedFormattedValue.ToString()) && dr.Cells["shr"].EditedFormattedValue.ToString() != "-")
                         {
                             sql.Add(string.Format(@"update plist set x2=1,z1=null,z2='-' where szbm='{0}'", SqlText(dr.Cells["pzhm"].EditedFormattedValue.ToString())));
                             j++;

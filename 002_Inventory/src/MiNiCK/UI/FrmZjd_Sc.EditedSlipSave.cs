@@ -70,25 +70,25 @@ namespace MiNiCK.UI
             // detail lines.
             if (dgvDetail.Rows.Count > 1)
             {
-                ArrayList a = new ArrayList();
+                ArrayList storedRows = new ArrayList();
                 // Reads the stored sort key (st) and the document date (dt01) of the original
-                // slip. a[0] holds both values joined by dll.Pub.ch.
-                a = dbSub.GetStrLst(string.Format("select st,dt01 from tb_85 where s01='{0}'", txtDanID.Tag.ToString().Replace("'", "''")), 2);
-                string b = "";
-                string[] c = a[0].ToString().Split(dll.Pub.ch);
-                DateTime d = Convert.ToDateTime(c[1].ToString());
+                // slip. storedRows[0] holds both values joined by dll.Pub.ch.
+                storedRows = dbSub.GetStrLst(string.Format("select st,dt01 from tb_85 where s01='{0}'", txtDanID.Tag.ToString().Replace("'", "''")), 2);
+                string sortKey = "";
+                string[] sortKeyAndDate = storedRows[0].ToString().Split(dll.Pub.ch);
+                DateTime storedDate = Convert.ToDateTime(sortKeyAndDate[1].ToString());
                 // If the date is still on the same calendar day, the slip keeps its sort key and
                 // its position in the list. If the date moved, a fresh key is generated for the
                 // new date.
-                if (d.ToString("yyyyMMdd") == dtRQ.Value.ToString("yyyyMMdd"))
+                if (storedDate.ToString("yyyyMMdd") == dtRQ.Value.ToString("yyyyMMdd"))
                 {
-                    b = c[0].ToString();
+                    sortKey = sortKeyAndDate[0].ToString();
                 }
                 else
                 {
-                    b = F.GetNewDanLstSortStr(dtRQ.Value, 1);
+                    sortKey = F.GetNewDanLstSortStr(dtRQ.Value, 1);
                 }
-                txtDanIDys.Tag = b;
+                txtDanIDys.Tag = sortKey;
                 this.Cursor = Cursors.WaitCursor;
                 tsbXgBC.Enabled = false;
                 string title = this.Text; this.Text = "正在保存数据，请稍等！";
@@ -318,7 +318,7 @@ namespace MiNiCK.UI
             {
                 //批量删除
                 lst.Clear();
-                int l = 0;
+                int deletedCount = 0;
                 string danChlDh = "";
                 foreach (DataGridViewRow dgvr in dgvDanList.Rows)
                 {
@@ -330,16 +330,16 @@ namespace MiNiCK.UI
                         if ((bool)chk.EditedFormattedValue)
                         {
                                 // Checked rows that already have an approver are silently left
-                                // out, and l counts only the rows that qualify.
+                                // out, and deletedCount counts only the rows that qualify.
                                 if (dgvr.Cells["danshr"].EditedFormattedValue.ToString().Length <= 0 || dgvr.Cells["danshr"].EditedFormattedValue.ToString() == "-")
                                 {
                                     lst1.Add(dgvr.Cells["dandh"].Value.ToString());
-                                    l++;
+                                    deletedCount++;
                                 }
                         }
                     }
                 }
-                if (l > 0)
+                if (deletedCount > 0)
                 {
                     string InStr = "";
                     for (int i = 0; i < lst1.Count; i++)
@@ -363,7 +363,7 @@ namespace MiNiCK.UI
                     // "等" and the count, for example "…等25张".
                     if (danChlDh.Length > 130)
                     {
-                        danChlDh = danChlDh.Substring(0, 130) + "等" + l.ToString() + "张";
+                        danChlDh = danChlDh.Substring(0, 130) + "等" + deletedCount.ToString() + "张";
                     }
                     lst.Clear();
                     lst.Add(string.Format("insert into tb_99 (s01,s02,s03) values ('{0}','{1}','{2}')", "批量删除生产入库质检单", danChlDh.Replace("'", "''"), dll.Pub.PubCzy.Name.Replace("'", "''")));
@@ -384,7 +384,7 @@ namespace MiNiCK.UI
                         cmbXgdw.Text = "";
                         dgvDetail.Rows.Clear();
 
-                        MessageBox.Show(string.Format(@"操作完成,共成功删除了{0}张单据!", l.ToString()), "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(string.Format(@"操作完成,共成功删除了{0}张单据!", deletedCount.ToString()), "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                 }
                 else

@@ -376,7 +376,7 @@ namespace MiNiCK.UI
                             string strz3 = sLinePx[17];
                             string strHpsz1 = sLinePx[18];
                             string strHpsz2 = sLinePx[19];
-                            bool b = true;
+                            bool isNewItem = true;
                             // Rows.Count - 1 skips the grid's new-row placeholder, which has no
                             // goods Tag.
                             for (int i = 0; i < (dgvDetail.Rows.Count - 1); i++)
@@ -406,11 +406,11 @@ namespace MiNiCK.UI
                                     {
                                         txtScan.SelectAll(); txtScan.Focus();
                                     }
-                                    b = false;
+                                    isNewItem = false;
                                     break;
                                 }
                             }
-                            if (b)
+                            if (isNewItem)
                             {
                                 this.selecthp_MyEvnt(idmc, strbm, strpm, strgg, strdw, dRkj, dCkj, dStcksl, dStckj, dzdkc, strz1, strz2, strz3, strlb, strHpsz1, strHpsz2, "", "");
                             }
