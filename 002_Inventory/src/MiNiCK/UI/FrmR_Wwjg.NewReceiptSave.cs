@@ -41,10 +41,10 @@ namespace MiNiCK.UI
             if (dgvDetail.Rows.Count > 1)
             {
                 txtDanBz.Focus();
-                DateTime d1 = dtRQ.Value;
+                DateTime receiptDate = dtRQ.Value;
                 // Compares calendar days only, so a different time on the same day does not
                 // prompt.
-                if (d1.ToString("yyyyMMdd") != DateTime.Now.ToString("yyyyMMdd"))
+                if (receiptDate.ToString("yyyyMMdd") != DateTime.Now.ToString("yyyyMMdd"))
                 {
                     if (MessageBox.Show("单据日期不是当天，请确认是否正确？", "单据日期检查", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
                     {
@@ -69,23 +69,23 @@ namespace MiNiCK.UI
 				// Set before validation so the document type is fixed even when a check below
 				// returns early.
 				_danjuleixing="委外入库";
-                string x3;
-                bool fl;
-                int fi;
+                string cellText;
+                bool missing;
+                int rowIndex;
 
-                fl = false;
+                missing = false;
 				// Every detail line needs its processing order number; one empty cell stops the
 				// save.
-				for (fi = 0; fi <= dgvDetail.Rows.Count - 2; fi++)
+				for (rowIndex = 0; rowIndex <= dgvDetail.Rows.Count - 2; rowIndex++)
                 {
-                    x3 = dgvDetail.Rows[fi].Cells["_s10"].EditedFormattedValue.ToString();
-                    if (string.IsNullOrEmpty(x3))
+                    cellText = dgvDetail.Rows[rowIndex].Cells["_s10"].EditedFormattedValue.ToString();
+                    if (string.IsNullOrEmpty(cellText))
                     {
-                        fl = true;
+                        missing = true;
                         break;
                     }
                 }
-                if (fl)
+                if (missing)
                 {
                     MessageBox.Show(string.Format("委外入库的每个货品都必须填写好对应的委外加工单号,请将信息填写完整!", ""), "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
@@ -108,17 +108,17 @@ namespace MiNiCK.UI
                 }
                 if (F.iOpenHpPh2 == 1)
                 {
-                    fl = false;
-                    for (fi = 0; fi <= dgvDetail.Rows.Count - 2; fi++)
+                    missing = false;
+                    for (rowIndex = 0; rowIndex <= dgvDetail.Rows.Count - 2; rowIndex++)
                     {
-                        x3 = dgvDetail.Rows[fi].Cells["s12"].EditedFormattedValue.ToString();
-                        if (string.IsNullOrEmpty(x3))
+                        cellText = dgvDetail.Rows[rowIndex].Cells["s12"].EditedFormattedValue.ToString();
+                        if (string.IsNullOrEmpty(cellText))
                         {
-                            fl = true;
+                            missing = true;
                             break;
                         }
                     }
-                    if (fl)
+                    if (missing)
                     {
                         MessageBox.Show(string.Format("必须选择{0},请将信息填写完整!", F.strHpPh2), "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
@@ -126,17 +126,17 @@ namespace MiNiCK.UI
                 }
                 if (F.iOpenHpPh3 == 1)
                 {
-                    fl = false;
-                    for (fi = 0; fi <= dgvDetail.Rows.Count - 2; fi++)
+                    missing = false;
+                    for (rowIndex = 0; rowIndex <= dgvDetail.Rows.Count - 2; rowIndex++)
                     {
-                        x3 = dgvDetail.Rows[fi].Cells["s13"].EditedFormattedValue.ToString();
-                        if (string.IsNullOrEmpty(x3))
+                        cellText = dgvDetail.Rows[rowIndex].Cells["s13"].EditedFormattedValue.ToString();
+                        if (string.IsNullOrEmpty(cellText))
                         {
-                            fl = true;
+                            missing = true;
                             break;
                         }
                     }
-                    if (fl)
+                    if (missing)
                     {
                         MessageBox.Show(string.Format("必须选择{0},请将信息填写完整!", F.strHpPh3), "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;

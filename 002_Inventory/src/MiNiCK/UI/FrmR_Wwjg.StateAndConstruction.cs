@@ -153,8 +153,8 @@ namespace MiNiCK.UI {
             string fyr = string.Empty;
             string repComName = string.Empty;
             string hj04 = string.Empty;
-            string cp1 = "";
-            string cp2 = "";
+            string productionOrderText = "";
+            string purchaseOrderText = "";
             string cp16 = "";
             string cp17 = "";
             string cp18 = "";
@@ -203,11 +203,11 @@ namespace MiNiCK.UI {
             string c3mc = dgvDetail.Columns["z3"].HeaderText;
             if (lblddhm.Visible)
             {
-                cp1 = string.Format("{0}：{1}", lblddhm.Text, cmbDdhm.Text);
+                productionOrderText = string.Format("{0}：{1}", lblddhm.Text, cmbDdhm.Text);
             }
             if (lblCgdd.Visible)
             {
-                cp2 = string.Format("{0}：{1}", lblCgdd.Text, cmbCgdh.Text);
+                purchaseOrderText = string.Format("{0}：{1}", lblCgdd.Text, cmbCgdh.Text);
             }
             // Single quotes in the supplier name are doubled before being placed in the SQL
             // literal, so a name such as O'Neil does not end the string early.
@@ -251,8 +251,8 @@ namespace MiNiCK.UI {
             repPara.Add(string.Format("{0}|{1}", "qzw1", hj01));
             repPara.Add(string.Format("{0}|{1}", "qzw2", hj02));
             repPara.Add(string.Format("{0}|{1}", "qzw3", ck));
-            repPara.Add(string.Format("{0}|{1}", "scdh", cp1));
-            repPara.Add(string.Format("{0}|{1}", "cgdh", cp2));
+            repPara.Add(string.Format("{0}|{1}", "scdh", productionOrderText));
+            repPara.Add(string.Format("{0}|{1}", "cgdh", purchaseOrderText));
             repPara.Add(string.Format("{0}|{1}", "z1", c1mc));
             repPara.Add(string.Format("{0}|{1}", "z2", c2mc));
             repPara.Add(string.Format("{0}|{1}", "z3", c3mc));

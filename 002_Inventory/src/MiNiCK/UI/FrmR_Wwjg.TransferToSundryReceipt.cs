@@ -55,23 +55,23 @@ namespace MiNiCK.UI
 
             if (r01 > 0)
             {
-                string dd = "";
+                string quotedIds = "";
                 for (int i = 0; i < dandh.Count; i++)
                 {
                     // Quotes are doubled so each number is a valid SQL literal. For example, A1
                     // and B2 give 'A1','B2', and the trailing comma is cut below.
-                    dd += String.Format("'{0}',", dandh[i].ToString().Replace("'", "''"));
+                    quotedIds += String.Format("'{0}',", dandh[i].ToString().Replace("'", "''"));
                     hqdhStr += String.Format("{0},", dandh[i]);
                 }
                 // This only passes when at least one number was added.
-                if (dd.Trim().Length > 1)
+                if (quotedIds.Trim().Length > 1)
                 {
-                    dd = dd.Substring(0, dd.Length - 1);
-                    sql.Add(String.Format("update tb_05 set s20='入库单',s09=s09+' 由委外入库单转移' where s01 in ({0})", dd));
-                    sql.Add(String.Format("update tb_05b set s10='' where s01 in ({0})", dd));
+                    quotedIds = quotedIds.Substring(0, quotedIds.Length - 1);
+                    sql.Add(String.Format("update tb_05 set s20='入库单',s09=s09+' 由委外入库单转移' where s01 in ({0})", quotedIds));
+                    sql.Add(String.Format("update tb_05b set s10='' where s01 in ({0})", quotedIds));
 
                 }
-                int li = dbSub.ExeSqlNonQuery(sql);
+                int result = dbSub.ExeSqlNonQuery(sql);
                 // The list is kept to 130 characters plus the count, e.g. "A1,B2,…等12张".
                 if (hqdhStr.Length > 130)
                 {
@@ -88,7 +88,7 @@ namespace MiNiCK.UI
 
                 // The grid is reloaded and success reported only when the call returns 1.
                 // Otherwise nothing is shown.
-                if (li == 1)
+                if (result == 1)
                 {
                     Bt_Cz_Click(Bt_Cz, null);
                     MessageBox.Show(String.Format("操作完成,共成功转移了{0}张单据!", r01), "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

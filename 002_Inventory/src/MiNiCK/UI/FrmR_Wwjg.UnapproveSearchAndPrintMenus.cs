@@ -835,11 +835,11 @@ namespace MiNiCK.UI
                 return;
             }
 
-            string cy = string.Empty;
+            string appendedNote = string.Empty;
             // InputBox returns an empty string when cancelled, so cancelling and entering nothing
             // give the same message.
-            cy=Microsoft.VisualBasic.Interaction.InputBox("本功能会在现有单据的单据附注基础上，再追加您现在输入的内容！\n\n请在下方输入需要追加的单据附注：", "小提示", "", -1, -1);
-            if (string.IsNullOrEmpty(cy))
+            appendedNote=Microsoft.VisualBasic.Interaction.InputBox("本功能会在现有单据的单据附注基础上，再追加您现在输入的内容！\n\n请在下方输入需要追加的单据附注：", "小提示", "", -1, -1);
+            if (string.IsNullOrEmpty(appendedNote))
             {
                 MessageBox.Show("追加内容不能为空！", "小提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -863,13 +863,13 @@ namespace MiNiCK.UI
                         // new(name)".
                         if (string.IsNullOrEmpty(ckz))
                         {
-                            sqllist.Add(string.Format("update tb_05 set s09='{0}({1})' where s01='{2}'", cy.Replace("'", "''"), dll.Pub.PubCzy.Name.Replace("'", "''"), dr.Cells["dandh"].EditedFormattedValue.ToString().Replace("'", "''")));
+                            sqllist.Add(string.Format("update tb_05 set s09='{0}({1})' where s01='{2}'", appendedNote.Replace("'", "''"), dll.Pub.PubCzy.Name.Replace("'", "''"), dr.Cells["dandh"].EditedFormattedValue.ToString().Replace("'", "''")));
                         }
                         else
                         {
                             // The existing note is taken from the grid cell, not re-read from the
                             // database, so the grid must show the current value.
-                            sqllist.Add(string.Format("update tb_05 set s09='{0} {1}({2})' where s01='{3}'", ckz.Replace("'", "''"), cy.Replace("'", "''"), dll.Pub.PubCzy.Name.Replace("'", "''"), dr.Cells["dandh"].EditedFormattedValue.ToString().Replace("'", "''")));
+                            sqllist.Add(string.Format("update tb_05 set s09='{0} {1}({2})' where s01='{3}'", ckz.Replace("'", "''"), appendedNote.Replace("'", "''"), dll.Pub.PubCzy.Name.Replace("'", "''"), dr.Cells["dandh"].EditedFormattedValue.ToString().Replace("'", "''")));
                         }
 
                     }

@@ -163,19 +163,19 @@ namespace MiNiCK.UI
                     input = "1";
                 }
 
-                int zx = Convert.ToInt32(input);
+                int copies = Convert.ToInt32(input);
                 // A count of 0 is raised to 1, so at least one copy is always requested.
-                if (zx < 1)
+                if (copies < 1)
                 {
-                    zx = 1;
+                    copies = 1;
                 }
                 if (_rowIndex == -1)
                 {
-                    tb_Frm_rkdmx = GetDgvToTable(dgvDetail, zx, -1);
+                    tb_Frm_rkdmx = GetDgvToTable(dgvDetail, copies, -1);
                 }
                 else
                 {
-                    tb_Frm_rkdmx = GetDgvToTable(dgvDetail, zx, _rowIndex);
+                    tb_Frm_rkdmx = GetDgvToTable(dgvDetail, copies, _rowIndex);
                 }
             }
             else if (iLx == 2)
