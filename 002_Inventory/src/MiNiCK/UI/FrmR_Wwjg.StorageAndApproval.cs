@@ -85,9 +85,9 @@ namespace MiNiCK.UI
             for (int i = 0; i < dgv.NewRowIndex; i++)
                 foreach (string s in F.GetHpList_FromBom(string.Format("{0}|{1}", dgv["bm", i].Tag, F.StrToDecimal(dgv["sl", i].Value)), cmbBomJs2.SelectedIndex + 1))
                 {
-                    string[] a = s.Split(Pub.ch);
-                    int id = Convert.ToInt32(a[0]);
-                    rows.Add(new object[] { id, F.StrToDecimal(a[1]), F.P9Dec("select d05 from tb_01 where id=@p0", id), "", "", "", "", "", "", "" });
+                    string[] fields = s.Split(Pub.ch);
+                    int id = Convert.ToInt32(fields[0]);
+                    rows.Add(new object[] { id, F.StrToDecimal(fields[1]), F.P9Dec("select d05 from tb_01 where id=@p0", id), "", "", "", "", "", "", "" });
                 }
             if (rows.Count > 0) F.SaveCkDan(oldDanID, danID, jclx, ysdh, xgdw, djlx, jbr, fz, rq, scdh, "", isCbjck, rows, 1m, 0m, 0m, "");
         }

@@ -80,8 +80,8 @@ namespace MiNiCK.UI
                             {
                                 for (int k = 0; k < pbclist.Count; k++)
                                 {
-                                    string[] a = pbclist[k].ToString().Split(dll.Pub.ch);
-                                    int spbm = Convert.ToInt32(a[0]);
+                                    string[] fields = pbclist[k].ToString().Split(dll.Pub.ch);
+                                    int spbm = Convert.ToInt32(fields[0]);
                                     int ck = Convert.ToInt32(dr.Cells["bm"].Tag);
                                     if (ck == spbm)
                                     {
@@ -242,13 +242,13 @@ namespace MiNiCK.UI
                                 ArrayList list = dbSub.GetStrLst(string.Format("select i02,st from tb_05b where i99=0 and s01='{0}'", dr.Cells["dandh"].EditedFormattedValue.ToString().Replace("'", "''")),2);
                                 for (int i = 0; i < list.Count; i++)
                                 {
-                                    string[] a = list[i].ToString().Split(dll.Pub.ch);
+                                    string[] fields = list[i].ToString().Split(dll.Pub.ch);
                                     bool isbool = false;
                                     if (pbclist.Count > 0)
                                     {
                                         for (int k = 0; k < pbclist.Count; k++)
                                         {
-                                            if (Convert.ToInt32(a[0]) == Convert.ToInt32(pbclist[k].ToString()))
+                                            if (Convert.ToInt32(fields[0]) == Convert.ToInt32(pbclist[k].ToString()))
                                             {
                                                 isbool = true;
                                                 break;
@@ -257,7 +257,7 @@ namespace MiNiCK.UI
                                     }
                                     if (!isbool)
                                     {
-                                        pbclist.Add(Convert.ToInt32(a[0]));
+                                        pbclist.Add(Convert.ToInt32(fields[0]));
                                     }
                                 }
 

@@ -164,16 +164,16 @@ namespace MiNiCK.UI
 
         public DataTable GetDgvToTable(DataGridView dgv)
         {
-            DataTable t = new DataTable();
-            foreach (DataGridViewColumn c in dgv.Columns) t.Columns.Add(c.Name);
+            DataTable table = new DataTable();
+            foreach (DataGridViewColumn c in dgv.Columns) table.Columns.Add(c.Name);
             foreach (DataGridViewRow r in dgv.Rows)
             {
                 if (r.IsNewRow) continue;
-                DataRow d = t.NewRow();
-                foreach (DataGridViewColumn c in dgv.Columns) d[c.Name] = Convert.ToString(r.Cells[c.Index].Value);
-                t.Rows.Add(d);
+                DataRow tableRow = table.NewRow();
+                foreach (DataGridViewColumn c in dgv.Columns) tableRow[c.Name] = Convert.ToString(r.Cells[c.Index].Value);
+                table.Rows.Add(tableRow);
             }
-            return t;
+            return table;
         }
 
         bool IsNumber(string s) { return F.IsNumberByRegex(s); }
