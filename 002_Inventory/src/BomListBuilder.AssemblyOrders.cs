@@ -24,7 +24,7 @@ public partial class BomListBuilder
             ? "select s01 as scdh,s02 as ysdh,s03 as ddkh,s04 as scbm,s06 as jbr,s07 as zdr,s08 as shr,s09 as djfz,i01 as sczt,dt01 as xdrq,dt02 as yjwcrq,d01 as scsl,st,s11 as jdr,s12 as gxshr,s13 as danzdy1 from tb_65" + w + " order by dt01 desc"
             : "select tb_65.s01 as scdh,tb_65.s02 as ysdh,tb_65.s03 as ddkh,tb_65.s04 as scbm,tb_65.s06 as jbr,tb_65.s07 as zdr,tb_65.s08 as shr,tb_65.s09 as djfz,tb_65.s13 as danzdy1,tb_65.dt01 as xdrq,tb_65.dt02 as yjwcrq,tb_65.s11 as jdr,tb_65.s12 as gxshr,tb_01.s01 as hpbm,tb_01.s02 as hppm,tb_01.s03 as ggxh,tb_01.s05 as dw,tb_65b.d01 as scsl,tb_65b.s04 as zdy1,tb_65b.s05 as zdy2,tb_65b.s06 as zdy3,tb_65b.s07 as zdy4,tb_65b.s08 as zdy5,tb_65b.s09 as hpbz from tb_65,tb_65b,tb_01"
               + w + " and tb_65b.i99=0 and tb_65b.s10=tb_65.s01 and tb_01.id=tb_65b.i01 order by tb_65.dt01 desc";
-        FillGrid(dgv, P9Dt(sql, v.ToArray()), "scsl");
+        FillGrid(dgv, ParamTable(sql, v.ToArray()), "scsl");
         foreach (string c in new[] { "dgvlb_hpbm", "dgvlb_hppm", "dgvlb_ggxh", "dgvlb_dw", "dgvlb_hpbz", "dgvlb_zdy1", "dgvlb_zdy2", "dgvlb_zdy3", "dgvlb_zdy4", "dgvlb_zdy5" })
             if (dgv.Columns.Contains(c)) dgv.Columns[c].Visible = !easy;
     }
@@ -35,12 +35,12 @@ public partial class BomListBuilder
         List<object[]> l = new List<object[]>();
         int n = 0;
         foreach (string dh in dhs)
-            if (P9Dec("select count(id) from tb_65 where s01=@p0 and " + cond, dh) > 0)
+            if (ParamDecimal("select count(id) from tb_65 where s01=@p0 and " + cond, dh) > 0)
             {
                 n++;
-                foreach (string s in sqls) P9Add(l, s, dh, AppCore.AppSettings.CurrentOperator.Name);
+                foreach (string s in sqls) AddParamSql(l, s, dh, AppCore.AppSettings.CurrentOperator.Name);
             }
-        if (l.Count > 0) P9Exec(l);
+        if (l.Count > 0) ExecParamBatch(l);
         return n;
     }
 
@@ -53,7 +53,7 @@ public partial class BomListBuilder
             decimal sl = (decimal)r[1];
             if (sl <= 0) continue;
             rk.Add(new object[] { r[0], sl, StrToDecimal(RowCellText((DataGridViewRow)r[10], jgCol)), r[4], r[5], r[6], r[7], "", "", "" });
-            foreach (DataRow b in P9Dt("select tb_04.i02,tb_04.d01,tb_01.d05 from tb_04,tb_01 where tb_01.id=tb_04.i02 and tb_04.i01=@p0", r[0]).Rows)
+            foreach (DataRow b in ParamTable("select tb_04.i02,tb_04.d01,tb_01.d05 from tb_04,tb_01 where tb_01.id=tb_04.i02 and tb_04.i01=@p0", r[0]).Rows)
                 ck.Add(new object[] { Convert.ToInt32(b[0]), sl * StrToDecimal(b[1]), StrToDecimal(b[2]), "", "", "", "", "", "", "" });
         }
         if (rk.Count == 0) return "";

@@ -12,16 +12,16 @@ public partial class BomListBuilder
         List<object[]> l = new List<object[]>();
         if (!string.IsNullOrEmpty(oldId))
         {
-            foreach (DataRow r in P9Dt("select distinct i02 from tb_05b where s01=@p0", oldId).Rows) old.Add(r[0].ToString());
-            P9Add(l, "delete from tb_05b where s01=@p0", oldId);
-            P9Add(l, "delete from tb_05 where s01=@p0", oldId);
-            P9Exec(l);
+            foreach (DataRow r in ParamTable("select distinct i02 from tb_05b where s01=@p0", oldId).Rows) old.Add(r[0].ToString());
+            AddParamSql(l, "delete from tb_05b where s01=@p0", oldId);
+            AddParamSql(l, "delete from tb_05 where s01=@p0", oldId);
+            ExecParamBatch(l);
             l.Clear();
         }
         SaveStockSlip(danId, jclx, ysdh, xgdw, danLx, jbr, bz, rq, scdh, ddhm, isCbjck, "-", rows);
-        P9Add(l, "update tb_05 set d04=@p0,d07=@p1,d02=@p2,s10=@p3,i02=@p4 where s01=@p5", zkl, ysje, xsje, jsfs ?? "", jsfs == "零付款结算" || jsfs == "按实付款结算" ? 1 : 0, danId);
-        P9Exec(l);
+        AddParamSql(l, "update tb_05 set d04=@p0,d07=@p1,d02=@p2,s10=@p3,i02=@p4 where s01=@p5", zkl, ysje, xsje, jsfs ?? "", jsfs == "零付款结算" || jsfs == "按实付款结算" ? 1 : 0, danId);
+        ExecParamBatch(l);
         if (old.Count > 0) AppData.Sub.RecalcStockDetail(old, true, 0);
-        return Convert.ToString(P9Obj("select st from tb_05 where s01=@p0", danId));
+        return Convert.ToString(ParamScalar("select st from tb_05 where s01=@p0", danId));
     }
 }

@@ -19,5 +19,5 @@ public partial class BomListBuilder
         SaveProductionSlip("tb_65", isNew, danId, oldId, ysdh, sqbm, sqr, jbr, zdr, shr, djfz, sl, xdrq, yjrq, "", GridLineRows(dgv, "bm", "sl"));
     }
     /// <summary>表格填充（SQL 带 @p0… 参数；sums 为逗号分隔的合计列）</summary>
-    public static void ShowDanP(DataGridView dgv, string sums, string sqlstr, params object[] v) { FillGrid(dgv, P9Dt(sqlstr, v), sums.Split(',')); }
+    public static void ShowDanP(DataGridView dgv, string sums, string sqlstr, params object[] v) { FillGrid(dgv, ParamTable(sqlstr, v), sums.Split(',')); }
 }

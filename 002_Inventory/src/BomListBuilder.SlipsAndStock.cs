@@ -33,7 +33,7 @@ public partial class BomListBuilder
         }
         return c;
     }
-    internal static DataTable P9Dt(string sql, params object[] v)
+    internal static DataTable ParamTable(string sql, params object[] v)
     {
         using (IDbConnection cn = OpenParamConnection())
         using (IDataReader r = NewParamCommand(cn, sql, v).ExecuteReader())
@@ -43,7 +43,7 @@ public partial class BomListBuilder
             return dt;
         }
     }
-    internal static object P9Obj(string sql, params object[] v)
+    internal static object ParamScalar(string sql, params object[] v)
     {
         using (IDbConnection cn = OpenParamConnection())
         {
@@ -51,14 +51,14 @@ public partial class BomListBuilder
             return o is DBNull ? null : o;
         }
     }
-    internal static decimal P9Dec(string sql, params object[] v) { return StrToDecimal(P9Obj(sql, v)); }
-    internal static void P9Add(List<object[]> l, string sql, params object[] v) { l.Add(new object[] { sql, v }); }
+    internal static decimal ParamDecimal(string sql, params object[] v) { return StrToDecimal(ParamScalar(sql, v)); }
+    internal static void AddParamSql(List<object[]> l, string sql, params object[] v) { l.Add(new object[] { sql, v }); }
     private static void AddInsert(List<object[]> l, string tb, string cols, params object[] v)
     {
-        P9Add(l, "insert into " + tb + " (" + cols + ") values (" + string.Join(",", cols.Split(',').Select((c, i) => "@p" + i)) + ")", v);
+        AddParamSql(l, "insert into " + tb + " (" + cols + ") values (" + string.Join(",", cols.Split(',').Select((c, i) => "@p" + i)) + ")", v);
     }
     /// <summary>一个事务里依次执行；出错回滚并抛出</summary>
-    internal static int P9Exec(List<object[]> l)
+    internal static int ExecParamBatch(List<object[]> l)
     {
         using (IDbConnection cn = OpenParamConnection())
         using (IDbTransaction tr = cn.BeginTransaction())
@@ -146,12 +146,12 @@ public partial class BomListBuilder
     /// <summary>报价单明细（tb_208）</summary>
     public static void ShowDanDetail_BjdByDt(DataGridView dgv, string ddhm)
     {
-        FillGrid(dgv, P9Dt("select " + ItemSelectCols + "tb_208.d01 as sl,tb_208.d02 as dj,tb_208.d03 as je,tb_208.d04 as zk,tb_208.d05 as dj_zq,tb_208.d06 as je_zq,tb_208.d07 as zl,tb_208.s04 as addz1,tb_208.s05 as addz2,tb_208.s06 as addz3,tb_208.s09 as bz from tb_01,tb_208 where tb_208.s10=@p0 and tb_208.i99=0 and tb_01.id=tb_208.i01 order by tb_208.st", ddhm ?? ""), "zl", "sl", "je", "je_zq");
+        FillGrid(dgv, ParamTable("select " + ItemSelectCols + "tb_208.d01 as sl,tb_208.d02 as dj,tb_208.d03 as je,tb_208.d04 as zk,tb_208.d05 as dj_zq,tb_208.d06 as je_zq,tb_208.d07 as zl,tb_208.s04 as addz1,tb_208.s05 as addz2,tb_208.s06 as addz3,tb_208.s09 as bz from tb_01,tb_208 where tb_208.s10=@p0 and tb_208.i99=0 and tb_01.id=tb_208.i01 order by tb_208.st", ddhm ?? ""), "zl", "sl", "je", "je_zq");
     }
     /// <summary>采购订单明细（tb_35b）</summary>
     public static void ShowDanDetail_Cgdd(DataGridView dgv, string ddhm)
     {
-        FillGrid(dgv, P9Dt("select " + ItemSelectCols + "tb_35b.d01 as sl,tb_35b.d02 as dj,tb_35b.d03 as je,tb_35b.s09 as bz from tb_01,tb_35b where tb_35b.s10=@p0 and tb_01.id=tb_35b.i01 order by tb_35b.st", ddhm ?? ""), "sl", "je");
+        FillGrid(dgv, ParamTable("select " + ItemSelectCols + "tb_35b.d01 as sl,tb_35b.d02 as dj,tb_35b.d03 as je,tb_35b.s09 as bz from tb_01,tb_35b where tb_35b.s10=@p0 and tb_01.id=tb_35b.i01 order by tb_35b.st", ddhm ?? ""), "sl", "je");
     }
     /// <summary>生产计划明细（tb_25b）</summary>
     public static void ShowDanDetail_scjh(DataGridView dgv, string scdh) { FillGrid(dgv, GetProductionLines("tb_25b", scdh), "sl"); }
@@ -160,7 +160,7 @@ public partial class BomListBuilder
     private static DataTable GetProductionLines(string tbb, string dh)
     {
         string t = tbb + ".";
-        return P9Dt("select " + ItemSelectCols + t + "d01 as sl," + (tbb == "tb_206" ? t + "d02 as dj," + t + "d03 as je," : "") + t + "s04 as s01," + t + "s05 as s02," + t + "s06 as s03," + t + "s07 as s04," + t + "s08 as s05," + t + "s09 as bz from tb_01," + tbb + " where " + t + "s10=@p0 and " + t + "i99=0 and tb_01.id=" + t + "i01", dh ?? "");
+        return ParamTable("select " + ItemSelectCols + t + "d01 as sl," + (tbb == "tb_206" ? t + "d02 as dj," + t + "d03 as je," : "") + t + "s04 as s01," + t + "s05 as s02," + t + "s06 as s03," + t + "s07 as s04," + t + "s08 as s05," + t + "s09 as bz from tb_01," + tbb + " where " + t + "s10=@p0 and " + t + "i99=0 and tb_01.id=" + t + "i01", dh ?? "");
     }
     /// <summary>生产单（或生产组装单）领料分析：明细货品按 BOM 展开，需求数、已领料数、未领料数</summary>
     public static void ShowDanDetail_sczzd_Fx(DataGridView dgv, string scdh)
@@ -174,7 +174,7 @@ public partial class BomListBuilder
     private static DataTable GetBomIssueAnalysis(string tbb, string dh)
     {
         string t = tbb + ".";
-        DataTable dt = P9Dt("select tb_04.i02 as id,tb_01.s01 as bm,tb_01.s02 as pm,tb_01.s03 as gg,tb_01.s05 as dw,tb_01.d04 as kcs,tb_01.s20 as s20,tb_04.d01 as yl,tb_04.s04 as bz," + t + "d01 as zzsl," + t + "s04 as z1," + t + "s05 as z2," + t + "s06 as z3," + t + "s07 as z4," + t + "s08 as z5 from " + tbb + ",tb_04,tb_01 where " + t + "s10=@p0 and " + t + "i99=0 and tb_04.i01=" + t + "i01 and tb_01.id=tb_04.i02", dh ?? "");
+        DataTable dt = ParamTable("select tb_04.i02 as id,tb_01.s01 as bm,tb_01.s02 as pm,tb_01.s03 as gg,tb_01.s05 as dw,tb_01.d04 as kcs,tb_01.s20 as s20,tb_04.d01 as yl,tb_04.s04 as bz," + t + "d01 as zzsl," + t + "s04 as z1," + t + "s05 as z2," + t + "s06 as z3," + t + "s07 as z4," + t + "s08 as z5 from " + tbb + ",tb_04,tb_01 where " + t + "s10=@p0 and " + t + "i99=0 and tb_04.i01=" + t + "i01 and tb_01.id=tb_04.i02", dh ?? "");
         DataTable r = dt.Clone();
         foreach (string c in new[] { "yl", "zzsl", "kcs" }) r.Columns[c].DataType = typeof(decimal);
         foreach (string c in new[] { "sl", "ylsl", "wlsl" }) r.Columns.Add(c, typeof(decimal));
@@ -223,8 +223,8 @@ public partial class BomListBuilder
     }
     private static void AddDeleteSlip(List<object[]> l, string tb, string tbb, string oldId)
     {
-        P9Add(l, "delete from " + tb + " where s01=@p0", oldId ?? "");
-        P9Add(l, "delete from " + tbb + " where s10=@p0", oldId ?? "");
+        AddParamSql(l, "delete from " + tb + " where s01=@p0", oldId ?? "");
+        AddParamSql(l, "delete from " + tbb + " where s10=@p0", oldId ?? "");
     }
     // 生产类单据表头（tb_55 生产单、tb_25 生产计划、tb_65 生产组装/申购单）+ 明细（tb_55b/tb_25b/tb_65b）
     private static int SaveProductionSlip(string tb, bool isNew, string danId, string oldId, string ysdh, string ddkh, string scbm, string jbr, string zdr, string shr, string djfz, decimal sl, DateTime xdrq, DateTime yjrq, string zdy1, List<object[]> rows)
@@ -238,7 +238,7 @@ public partial class BomListBuilder
             object[] r = rows[i];
             AddInsert(l, tb + "b", "s10,i01,d01,s04,s05,s06,s07,s08,s09,st,i99", danId, r[0], r[1], r[5], r[6], r[7], r[8], r[9], r[4], st + i.ToString("0000"), 0);
         }
-        return P9Exec(l);
+        return ExecParamBatch(l);
     }
     // 订单类单据表头（tb_45 客户订单、tb_35 采购订单、tb_75 采购计划）+ 明细
     private static int SaveOrderSlip(string tb, bool isNew, string danId, string oldId, string ysdh, string ddkh, string ywry, string jbr, string zdr, string shr, string djfz, decimal sl, DateTime xdrq, DateTime yjrq, decimal je, List<object[]> rows)
@@ -252,7 +252,7 @@ public partial class BomListBuilder
             object[] r = rows[i];
             AddInsert(l, tb + "b", "s10,i01,d01,d02,d03,s09,st" + (tb == "tb_45" ? ",i99" : ""), danId, r[0], r[1], r[2], r[3], r[4], st + i.ToString("0000"), 0);
         }
-        return P9Exec(l);
+        return ExecParamBatch(l);
     }
     /// <summary>生产单（tb_55）</summary>
     public static void SaveSctzDanToDB(bool isNew, DataGridView dgv, string danId, string oldId, string ysdh, string ddkh, string scbm, string s05, string jbr, string zdr, string shr, string djfz, decimal sl, DateTime xdrq, DateTime yjwcrq, string danzdy1, string danzdy2 = "", string danzdy3 = "")
@@ -267,7 +267,7 @@ public partial class BomListBuilder
     /// <summary>由客户订单分析生成生产单：只取有工序表（tb_01.i06=1）且需采购数 xcs 大于 0 的货品</summary>
     public static void SaveSctzDanToDB_FromKhddFx(bool isNew, DataGridView dgv, string danId, string oldId, string ysdh, string ddkh, string scbm, string s05, string jbr, string zdr, string shr, string djfz, decimal sl, DateTime xdrq, DateTime yjwcrq)
     {
-        List<object[]> rows = GridLineRows(dgv, "bm", "xcs").Where(r => (decimal)r[1] > 0 && P9Dec("select i06 from tb_01 where id=@p0", r[0]) == 1).ToList();
+        List<object[]> rows = GridLineRows(dgv, "bm", "xcs").Where(r => (decimal)r[1] > 0 && ParamDecimal("select i06 from tb_01 where id=@p0", r[0]) == 1).ToList();
         if (rows.Count > 0) SaveProductionSlip("tb_55", isNew, danId, oldId, ysdh, ddkh, scbm, jbr, zdr, shr, djfz, rows.Sum(r => (decimal)r[1]), xdrq, yjwcrq, "", rows);
     }
     /// <summary>按 "货品id|编码|数量|备注" 列表生成单据：单号以 JH 开头写生产计划（tb_25），以 WT 开头写委外加工单（tb_205），否则写生产单（tb_55）；返回 1 成功，0 无明细</summary>
@@ -313,7 +313,7 @@ public partial class BomListBuilder
             object[] r = rows[i];
             AddInsert(l, "tb_206", "s10,i01,d10,d01,d02,d03,s04,s05,s06,s07,s08,s09,st,i99", danId, r[0], r[0], r[1], r[2], r[3], r[5], r[6], r[7], r[8], r[9], r[4], st + i.ToString("0000"), 0);
         }
-        return P9Exec(l);
+        return ExecParamBatch(l);
     }
     /// <summary>报价单（tb_207 表头，日期以文本存于 s20/s19；tb_208 明细）</summary>
     public static void SaveBjdDanToDB(bool isNew, DataGridView dgv, string danId, string oldId, string ysdh, string ddkh, string ywry, string s05, string jbr, string zdr, string shr, string djfz, decimal sl, DateTime xdrq, DateTime yjjhrq, decimal je)
@@ -329,7 +329,7 @@ public partial class BomListBuilder
             DataGridViewRow g = (DataGridViewRow)r[10];
             AddInsert(l, "tb_208", "s10,i01,d01,d02,d03,d04,d05,d06,d07,s04,s05,s06,s09,st,i99", danId, r[0], r[1], r[2], r[3], StrToDecimal(RowCellText(g, "zk")), StrToDecimal(RowCellText(g, "dj_zq")), StrToDecimal(RowCellText(g, "je_zq")), StrToDecimal(RowCellText(g, "zl")), RowCellText(g, "addz1"), RowCellText(g, "addz2"), RowCellText(g, "addz3"), r[4], st + i.ToString("0000"), 0);
         }
-        P9Exec(l);
+        ExecParamBatch(l);
     }
     /// <summary>客户订单（tb_45）</summary>
     public static void SaveKhddDanToDB(bool isNew, DataGridView dgv, string danId, string oldId, string ysdh, string ddkh, string ywry, string s05, string jbr, string zdr, string shr, string djfz, decimal sl, DateTime xdrq, DateTime yjjhrq, decimal je)
@@ -357,7 +357,7 @@ public partial class BomListBuilder
         List<object[]> rows = new List<object[]>();
         foreach (object[] r in GridLineRows(dgv, "bm", "sl"))
         {
-            decimal q = P9Dec("select d07-d04 from tb_01 where id=@p0", r[0]);
+            decimal q = ParamDecimal("select d07-d04 from tb_01 where id=@p0", r[0]);
             if (q > 0 && !rows.Any(x => (int)x[0] == (int)r[0])) rows.Add(new object[] { r[0], q, 0m, 0m, "" });
         }
         if (rows.Count > 0) SaveOrderSlip("tb_75", isNew, danId, oldId, ysdh, ddkh, ywry, jbr, zdr, shr, djfz, rows.Sum(r => (decimal)r[1]), xdrq, yjjhrq, je, rows);
@@ -380,20 +380,20 @@ public partial class BomListBuilder
             zsl += sl; zje += sl * dj;
         }
         AddInsert(l, "tb_05", "s01,s02,s03,s09,s19,s20,d01,d03,dt01,st,i09,i03,d04,d07,s10,i02,dt02,d02,s08,s06,s05,s04,s15,i99", danId, ysdh, xgdw, bz, jbr, danLx, zsl, zje, rq.Date, st, jclx, isCbjck, 1m, zje, "", 0, DateTime.Now, 0m, ddhm ?? "", scdh ?? "", shr, shr == "-" ? "" : DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), "-", 0);
-        P9Exec(l);
+        ExecParamBatch(l);
         AppData.Sub.RecalcStockDetail(hp, false, 0);
         l.Clear();
         foreach (object[] r in rows)
         {
-            DataTable k = P9Dt("select top 1 d04,d05,d06 from tb_05b where i99=0 and i02=@p0 order by st desc", r[0]);
-            P9Add(l, "update tb_01 set d04=@p0,d05=@p1,d06=@p2 where id=@p3", k.Rows[0][0], k.Rows[0][1], k.Rows[0][2], r[0]);
+            DataTable k = ParamTable("select top 1 d04,d05,d06 from tb_05b where i99=0 and i02=@p0 order by st desc", r[0]);
+            AddParamSql(l, "update tb_01 set d04=@p0,d05=@p1,d06=@p2 where id=@p3", k.Rows[0][0], k.Rows[0][1], k.Rows[0][2], r[0]);
         }
-        return P9Exec(l);
+        return ExecParamBatch(l);
     }
     // 领料/发料分析表格的未领料数（wlsl_Fx）大于 0 的行，单价取库存均价
     private static List<object[]> AnalysisIssueRows(DataGridView dgv)
     {
-        return GridLineRows(dgv, "bm_Fx", "wlsl_Fx").Where(r => (decimal)r[1] > 0).Select(r => new object[] { r[0], r[1], P9Dec("select d05 from tb_01 where id=@p0", r[0]), r[4], r[5], r[6], r[7], "", "", "" }).ToList();
+        return GridLineRows(dgv, "bm_Fx", "wlsl_Fx").Where(r => (decimal)r[1] > 0).Select(r => new object[] { r[0], r[1], ParamDecimal("select d05 from tb_01 where id=@p0", r[0]), r[4], r[5], r[6], r[7], "", "", "" }).ToList();
     }
     /// <summary>由生产单（组装单）领料分析生成生产领料出库单</summary>
     public static void SaveCkd_FromZzdFx(string scdh, string danId, string ysdh, string bz, string xgdw, string danLx, string jbr, DateTime rq, DataGridView dgv, int jclx, decimal zsl, decimal zje, int isCbjck, string ddhm)
@@ -416,7 +416,7 @@ public partial class BomListBuilder
         int jclx = cy > 0 ? 1 : 0;
         string[] ph = { lst[3].ToString(), lst[4].ToString(), lst[5].ToString() };
         for (int i = 0; i < 3; i++) if (ph[i] == "-") ph[i] = "";
-        List<object[]> rows = new List<object[]> { new object[] { hpid, Math.Abs(cy), P9Dec("select d05 from tb_01 where id=@p0", hpid), "库存调整", "", "", "", ph[0], ph[1], ph[2] } };
+        List<object[]> rows = new List<object[]> { new object[] { hpid, Math.Abs(cy), ParamDecimal("select d05 from tb_01 where id=@p0", hpid), "库存调整", "", "", "", ph[0], ph[1], ph[2] } };
         return SaveStockSlip(AppData.Sub.GetNewDanID(DateTime.Now, jclx == 1 ? "RK" : "CK", jclx, 1), jclx, "", "", jclx == 1 ? "盘盈入库" : "盘亏出库", AppCore.AppSettings.CurrentOperator.Name, "库存调整", DateTime.Now, "", "", 1, AppCore.AppSettings.CurrentOperator.Name, rows);
     }
     /// <summary>生产单审核后生成工序分析（tb_55c：每个明细货品的每道工序）和领料分析（tb_65c：明细货品按 BOM 的零配件需求）</summary>
@@ -426,18 +426,18 @@ public partial class BomListBuilder
         {
             string dh = o.ToString(), st = NewHeaderSt(DateTime.Now);
             List<object[]> l = new List<object[]>();
-            P9Add(l, "delete from tb_55c where s10=@p0", dh);
-            P9Add(l, "delete from tb_65c where s10=@p0", dh);
+            AddParamSql(l, "delete from tb_55c where s10=@p0", dh);
+            AddParamSql(l, "delete from tb_65c where s10=@p0", dh);
             int k = 0;
-            foreach (DataRow r in P9Dt("select i01,d01,s04,s05,s06,s07,s08 from tb_55b where s10=@p0 and i99=0", dh).Rows)
+            foreach (DataRow r in ParamTable("select i01,d01,s04,s05,s06,s07,s08 from tb_55b where s10=@p0 and i99=0", dh).Rows)
             {
                 decimal sl = StrToDecimal(r["d01"]);
-                foreach (DataRow g in P9Dt("select s01,s09 from tb_33 where i99=0 and i01=@p0 order by i02", r["i01"]).Rows)
+                foreach (DataRow g in ParamTable("select s01,s09 from tb_33 where i99=0 and i01=@p0 order by i02", r["i01"]).Rows)
                     AddInsert(l, "tb_55c", "st,s10,i01,s07,d03,s09", st + (k++).ToString("0000"), dh, r["i01"], g["s01"], sl, g["s09"]);
-                foreach (DataRow b in P9Dt("select i02,d01 from tb_04 where i01=@p0", r["i01"]).Rows)
+                foreach (DataRow b in ParamTable("select i02,d01 from tb_04 where i01=@p0", r["i01"]).Rows)
                     AddInsert(l, "tb_65c", "st,s10,i01,d01,s04,s05,s06,s07,s08", st + (k++).ToString("0000"), dh, b["i02"], sl * StrToDecimal(b["d01"]), r["s04"], r["s05"], r["s06"], r["s07"], r["s08"]);
             }
-            P9Exec(l);
+            ExecParamBatch(l);
         }
         return true;
     }
@@ -447,11 +447,11 @@ public partial class BomListBuilder
     /// <summary>生产成本价 =（BOM 零配件用量×库存均价之和（无 BOM 取本身库存均价）+ 工序工价之和）÷（1-损耗率 i01%）×（1+上浮比 i02%）；无 BOM 也无工序时为 0</summary>
     public static decimal GetSccbj(int hpid)
     {
-        DataTable h = P9Dt("select d05,i01,i02 from tb_01 where id=@p0", hpid);
-        bool bom = P9Dec("select count(id) from tb_04 where i01=@p0", hpid) > 0, gx = P9Dec("select count(id) from tb_33 where i99=0 and i01=@p0", hpid) > 0;
+        DataTable h = ParamTable("select d05,i01,i02 from tb_01 where id=@p0", hpid);
+        bool bom = ParamDecimal("select count(id) from tb_04 where i01=@p0", hpid) > 0, gx = ParamDecimal("select count(id) from tb_33 where i99=0 and i01=@p0", hpid) > 0;
         if (h.Rows.Count == 0 || (!bom && !gx)) return 0;
-        decimal c = bom ? P9Dec("select sum(tb_04.d01*tb_01.d05) from tb_04,tb_01 where tb_01.id=tb_04.i02 and tb_04.i01=@p0", hpid) : StrToDecimal(h.Rows[0]["d05"]);
-        c += P9Dec("select sum(d01) from tb_33 where i99=0 and i01=@p0", hpid);
+        decimal c = bom ? ParamDecimal("select sum(tb_04.d01*tb_01.d05) from tb_04,tb_01 where tb_01.id=tb_04.i02 and tb_04.i01=@p0", hpid) : StrToDecimal(h.Rows[0]["d05"]);
+        c += ParamDecimal("select sum(d01) from tb_33 where i99=0 and i01=@p0", hpid);
         decimal fl = StrToDecimal(h.Rows[0]["i01"]), sfb = StrToDecimal(h.Rows[0]["i02"]);
         return Math.Round(c / (1 - fl / 100) * (1 + sfb / 100), AppCore.AppSettings.XswDj, MidpointRounding.AwayFromZero);
     }
@@ -474,13 +474,13 @@ public partial class BomListBuilder
     private static decimal[] StockTriple(decimal sl, decimal je) { return new decimal[] { sl, sl == 0 ? 0 : Math.Round(je / sl, AppCore.AppSettings.XswDj, MidpointRounding.AwayFromZero), je }; }
     public static decimal[] GetHpDtSxKcsl_Date_BySt(int hpid, string z1, string z2, string z3, DateTime rq)
     {
-        DataTable dt = P9Dt("select sum(d01) as sl,sum(d03) as je from tb_05b where i99=0 and i05=1 and i02=@p0 and left(st,9)<=@p1" + BatchWhere(z1, z2, z3, 2), hpid, "B" + rq.ToString("yyyyMMdd"), z1, z2, z3);
+        DataTable dt = ParamTable("select sum(d01) as sl,sum(d03) as je from tb_05b where i99=0 and i05=1 and i02=@p0 and left(st,9)<=@p1" + BatchWhere(z1, z2, z3, 2), hpid, "B" + rq.ToString("yyyyMMdd"), z1, z2, z3);
         return StockTriple(StrToDecimal(dt.Rows[0][0]), StrToDecimal(dt.Rows[0][1]));
     }
     /// <summary>同上，但不计排序键以 danSt（本单表头 st）开头的本单明细</summary>
     public static decimal[] GetHpDtSxKcsl_Date_BySt_NotLike(int hpid, string z1, string z2, string z3, DateTime rq, string danSt)
     {
-        DataTable dt = P9Dt("select sum(d01) as sl,sum(d03) as je from tb_05b where i99=0 and i05=1 and i02=@p0 and left(st,9)<=@p1 and st not like @p5" + BatchWhere(z1, z2, z3, 2), hpid, "B" + rq.ToString("yyyyMMdd"), z1, z2, z3, (danSt.Length > 1 ? danSt.Substring(0, danSt.Length - 1) : danSt) + "%");
+        DataTable dt = ParamTable("select sum(d01) as sl,sum(d03) as je from tb_05b where i99=0 and i05=1 and i02=@p0 and left(st,9)<=@p1 and st not like @p5" + BatchWhere(z1, z2, z3, 2), hpid, "B" + rq.ToString("yyyyMMdd"), z1, z2, z3, (danSt.Length > 1 ? danSt.Substring(0, danSt.Length - 1) : danSt) + "%");
         return StockTriple(StrToDecimal(dt.Rows[0][0]), StrToDecimal(dt.Rows[0][1]));
     }
     // 从已取出的 tb_05b 行里汇总（只用表中有的列）
@@ -511,7 +511,7 @@ public partial class BomListBuilder
         foreach (DataGridViewRow r in dgv.Rows)
         {
             if (r.IsNewRow || (dgv.Columns.Contains("bm") && r.Cells["bm"].Tag == null)) continue;
-            if (P9Dec("select count(id) from tb_204 where d01=@p0 and s04<>'√' and s01=@p1", lvl, RowCellText(r, col)) == 0) return false;
+            if (ParamDecimal("select count(id) from tb_204 where d01=@p0 and s04<>'√' and s01=@p1", lvl, RowCellText(r, col)) == 0) return false;
         }
         return true;
     }
@@ -523,7 +523,7 @@ public partial class BomListBuilder
     /// <summary>单据明细都已审核时重算其货品库存并返回 1；无明细或有未审核明细返回 0</summary>
     public static int sxDanhp(string danId)
     {
-        DataTable dt = P9Dt("select i02,i05 from tb_05b where i99=0 and s01=@p0", danId ?? "");
+        DataTable dt = ParamTable("select i02,i05 from tb_05b where i99=0 and s01=@p0", danId ?? "");
         ArrayList hp = new ArrayList();
         foreach (DataRow r in dt.Rows)
         {
@@ -541,10 +541,10 @@ public partial class BomListBuilder
         foreach (object o in lst)
         {
             string dw = o.ToString().Split(AppCore.AppSettings.ch)[0];
-            DataTable dt = P9Dt("select sum(d07) as ys,sum(d02) as yf from tb_05 where i99=0 and s05<>'-' and s03=@p0", dw);
-            P9Add(l, "update tb_02 set d02=@p0,d03=@p1 where s01=@p2", StrToDecimal(dt.Rows[0][0]), StrToDecimal(dt.Rows[0][1]), dw);
+            DataTable dt = ParamTable("select sum(d07) as ys,sum(d02) as yf from tb_05 where i99=0 and s05<>'-' and s03=@p0", dw);
+            AddParamSql(l, "update tb_02 set d02=@p0,d03=@p1 where s01=@p2", StrToDecimal(dt.Rows[0][0]), StrToDecimal(dt.Rows[0][1]), dw);
         }
-        if (l.Count > 0) P9Exec(l);
+        if (l.Count > 0) ExecParamBatch(l);
     }
     /// <summary>单据表头数量、金额按明细重算（tb_05.d01=∑d07，d03=∑d09）</summary>
     internal static void SxDanSum(ArrayList danlst)
@@ -552,10 +552,10 @@ public partial class BomListBuilder
         List<object[]> l = new List<object[]>();
         foreach (object o in danlst)
         {
-            DataTable dt = P9Dt("select sum(d07) as sl,sum(d09) as je from tb_05b where i99=0 and s01=@p0", o.ToString());
-            P9Add(l, "update tb_05 set d01=@p0,d03=@p1 where s01=@p2", StrToDecimal(dt.Rows[0][0]), StrToDecimal(dt.Rows[0][1]), o.ToString());
+            DataTable dt = ParamTable("select sum(d07) as sl,sum(d09) as je from tb_05b where i99=0 and s01=@p0", o.ToString());
+            AddParamSql(l, "update tb_05 set d01=@p0,d03=@p1 where s01=@p2", StrToDecimal(dt.Rows[0][0]), StrToDecimal(dt.Rows[0][1]), o.ToString());
         }
-        if (l.Count > 0) P9Exec(l);
+        if (l.Count > 0) ExecParamBatch(l);
     }
     public static string GetJccHz(DateTime dtFrom, DateTime dtTo, string hpid) { return AppData.Sub.GetJccHz(dtFrom, dtTo, hpid); }
     public static string GetJccHzByDt(DateTime dtFrom, DateTime dtTo, string hpid, DataTable dt) { return AppData.Sub.GetJccHzByDt(dtFrom, dtTo, hpid, dt); }
@@ -566,7 +566,7 @@ public partial class BomListBuilder
     private static decimal SumSlipQty(string hcol, string dh, int hpid, string ex, int jclx)
     {
         if (string.IsNullOrEmpty(dh)) return 0;
-        decimal d = P9Dec("select sum(tb_05b.d01) from tb_05,tb_05b where tb_05.s01=tb_05b.s01 and tb_05b.i02=@p0 and tb_05b.i09=@p1 and tb_05b.i99=0 and (tb_05b.s10=@p2 or tb_05." + hcol + "=@p2) and tb_05.s01<>@p3", hpid, jclx, dh, ex ?? "");
+        decimal d = ParamDecimal("select sum(tb_05b.d01) from tb_05,tb_05b where tb_05.s01=tb_05b.s01 and tb_05b.i02=@p0 and tb_05b.i09=@p1 and tb_05b.i99=0 and (tb_05b.s10=@p2 or tb_05." + hcol + "=@p2) and tb_05.s01<>@p3", hpid, jclx, dh, ex ?? "");
         return jclx == 1 ? d : -d;
     }
     /// <summary>客户订单已出库数</summary>
@@ -583,7 +583,7 @@ public partial class BomListBuilder
     /// <summary>单号已质检数（tb_85b，lx 为进出类型 i09）</summary>
     public static decimal GetYzjs(string dh, int hpid, string exDan, int lx)
     {
-        return P9Dec("select sum(d01) from tb_85b where i99=0 and s10=@p0 and i02=@p1 and i09=@p2 and s01<>@p3", dh ?? "", hpid, lx, exDan ?? "");
+        return ParamDecimal("select sum(d01) from tb_85b where i99=0 and s10=@p0 and i02=@p1 and i09=@p2 and s01<>@p3", dh ?? "", hpid, lx, exDan ?? "");
     }
     /// <summary>已发料数：dt 为 dh、id、sl（出库数量为负）</summary>
     public static decimal dGetyflsl_forWwjgdOrScd_byTb(DataTable dt, string dh, int hpid)
@@ -603,15 +603,15 @@ public partial class BomListBuilder
     /// <summary>在产数：已审核未结单生产单的生产数减已入库数</summary>
     public static decimal dZcsl(int hpid, List<string> ddhmList)
     {
-        decimal d = P9Dec("select sum(tb_55b.d01) from tb_55,tb_55b where tb_55.s01=tb_55b.s10 and tb_55b.i01=@p0 and tb_55b.i99=0 and tb_55.i99=0 and tb_55.s08<>'-' and tb_55.s11='-'", hpid)
-            - P9Dec("select sum(tb_05b.d01) from tb_55,tb_05b where tb_05b.s10=tb_55.s01 and tb_05b.i02=@p0 and tb_05b.i09=1 and tb_05b.i99=0 and tb_55.i99=0 and tb_55.s08<>'-' and tb_55.s11='-'", hpid);
+        decimal d = ParamDecimal("select sum(tb_55b.d01) from tb_55,tb_55b where tb_55.s01=tb_55b.s10 and tb_55b.i01=@p0 and tb_55b.i99=0 and tb_55.i99=0 and tb_55.s08<>'-' and tb_55.s11='-'", hpid)
+            - ParamDecimal("select sum(tb_05b.d01) from tb_55,tb_05b where tb_05b.s10=tb_55.s01 and tb_05b.i02=@p0 and tb_05b.i09=1 and tb_05b.i99=0 and tb_55.i99=0 and tb_55.s08<>'-' and tb_55.s11='-'", hpid);
         return Math.Max(d, 0);
     }
     /// <summary>在购数：已审核未结单采购单的采购数减已入库数</summary>
     public static decimal dZgsl(int hpid, List<string> ddhmList)
     {
-        decimal d = P9Dec("select sum(tb_35b.d01) from tb_35,tb_35b where tb_35.s01=tb_35b.s10 and tb_35b.i01=@p0 and tb_35.i99=0 and tb_35.s08<>'-' and tb_35.s11='-'", hpid)
-            - P9Dec("select sum(tb_05b.d01) from tb_35,tb_05b where tb_05b.s10=tb_35.s01 and tb_05b.i02=@p0 and tb_05b.i09=1 and tb_05b.i99=0 and tb_35.i99=0 and tb_35.s08<>'-' and tb_35.s11='-'", hpid);
+        decimal d = ParamDecimal("select sum(tb_35b.d01) from tb_35,tb_35b where tb_35.s01=tb_35b.s10 and tb_35b.i01=@p0 and tb_35.i99=0 and tb_35.s08<>'-' and tb_35.s11='-'", hpid)
+            - ParamDecimal("select sum(tb_05b.d01) from tb_35,tb_05b where tb_05b.s10=tb_35.s01 and tb_05b.i02=@p0 and tb_05b.i09=1 and tb_05b.i99=0 and tb_35.i99=0 and tb_35.s08<>'-' and tb_35.s11='-'", hpid);
         return Math.Max(d, 0);
     }
     /// <summary>已交货数：这些客户订单的已出库数</summary>
@@ -619,15 +619,15 @@ public partial class BomListBuilder
     /// <summary>相关单位类型（tb_02.i01：0 客户，1 供应商，2 内部部门）；不存在为 -1</summary>
     public static int getXgdwLx(string xgdw)
     {
-        object o = P9Obj("select top 1 i01 from tb_02 where s01=@p0", xgdw ?? "");
+        object o = ParamScalar("select top 1 i01 from tb_02 where s01=@p0", xgdw ?? "");
         return o == null ? -1 : Convert.ToInt32(o);
     }
     /// <summary>最近入库价（tb_01.d09）</summary>
-    public static decimal GetZjrkj(int hpid) { return P9Dec("select d09 from tb_01 where id=@p0", hpid); }
+    public static decimal GetZjrkj(int hpid) { return ParamDecimal("select d09 from tb_01 where id=@p0", hpid); }
     /// <summary>最近一次从该单位入库的单价</summary>
     public static decimal GetZjjyj(int hpid, string xgdw)
     {
-        return P9Dec("select top 1 tb_05b.d08 from tb_05,tb_05b where tb_05.s01=tb_05b.s01 and tb_05.s03=@p0 and tb_05b.i02=@p1 and tb_05b.i09=1 and tb_05b.i99=0 order by tb_05b.st desc", xgdw ?? "", hpid);
+        return ParamDecimal("select top 1 tb_05b.d08 from tb_05,tb_05b where tb_05.s01=tb_05b.s01 and tb_05.s03=@p0 and tb_05b.i02=@p1 and tb_05b.i09=1 and tb_05b.i99=0 order by tb_05b.st desc", xgdw ?? "", hpid);
     }
     /// <summary>预计完成天数：各货品以往生产单（下单日到最后一次入库日）的平均天数，取最大者</summary>
     public static int GetYuJiWcDays(List<string> lst)
@@ -635,7 +635,7 @@ public partial class BomListBuilder
         double days = 0;
         foreach (string s in lst)
         {
-            DataTable dt = P9Dt("select tb_55.dt01 as a,max(tb_05.dt01) as b from tb_55,tb_05b,tb_05 where tb_05b.s10=tb_55.s01 and tb_05b.i02=@p0 and tb_05b.i09=1 and tb_05b.i99=0 and tb_05.s01=tb_05b.s01 group by tb_55.s01,tb_55.dt01", Convert.ToInt32(s.Split(AppCore.AppSettings.ch)[0]));
+            DataTable dt = ParamTable("select tb_55.dt01 as a,max(tb_05.dt01) as b from tb_55,tb_05b,tb_05 where tb_05b.s10=tb_55.s01 and tb_05b.i02=@p0 and tb_05b.i09=1 and tb_05b.i99=0 and tb_05.s01=tb_05b.s01 group by tb_55.s01,tb_55.dt01", Convert.ToInt32(s.Split(AppCore.AppSettings.ch)[0]));
             if (dt.Rows.Count > 0) days = Math.Max(days, dt.Rows.Cast<DataRow>().Average(r => (Convert.ToDateTime(r[1]) - Convert.ToDateTime(r[0])).TotalDays));
         }
         return (int)Math.Ceiling(days);
@@ -646,11 +646,11 @@ public partial class BomListBuilder
     // 展开 hpid 的 qty 套至 js 层；keep 为 true 时有 BOM 的中间件也列出，net 给出中间件继续展开的数量
     private static void AddBomNeeds(int hpid, decimal qty, int lv, int js, bool keep, List<int> ids, Dictionary<int, decimal> need, Func<int, decimal, decimal> net)
     {
-        foreach (DataRow r in P9Dt("select i02,d01 from tb_04 where i01=@p0", hpid).Rows)
+        foreach (DataRow r in ParamTable("select i02,d01 from tb_04 where i01=@p0", hpid).Rows)
         {
             int id = Convert.ToInt32(r[0]);
             decimal q = qty * StrToDecimal(r[1]);
-            bool sub = lv < js && lv < 20 && P9Obj("select top 1 id from tb_04 where i01=@p0", id) != null;
+            bool sub = lv < js && lv < 20 && ParamScalar("select top 1 id from tb_04 where i01=@p0", id) != null;
             if (!sub || keep)
             {
                 if (!need.ContainsKey(id)) { ids.Add(id); need[id] = 0; }
@@ -673,7 +673,7 @@ public partial class BomListBuilder
         List<string> l = new List<string>();
         foreach (int id in ids)
         {
-            DataTable h = P9Dt("select s01,s02,s03,s05,d04 from tb_01 where id=@p0", id);
+            DataTable h = ParamTable("select s01,s02,s03,s05,d04 from tb_01 where id=@p0", id);
             if (h.Rows.Count > 0) l.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}", id, need[id], StrToDecimal(h.Rows[0]["d04"]), h.Rows[0]["s01"], h.Rows[0]["s02"], h.Rows[0]["s03"], h.Rows[0]["s05"]));
         }
         return l;
@@ -699,12 +699,12 @@ public partial class BomListBuilder
         List<string> none = new List<string>();
         List<int> ids = new List<int>();
         Dictionary<int, decimal> need = new Dictionary<int, decimal>();
-        Func<int, decimal, decimal> net = (id, q) => q - (bKcs ? 0 : P9Dec("select d04 from tb_01 where id=@p0", id)) - (bZcs ? 0 : dZcsl(id, none)) - (bZgs ? 0 : dZgsl(id, none));
+        Func<int, decimal, decimal> net = (id, q) => q - (bKcs ? 0 : ParamDecimal("select d04 from tb_01 where id=@p0", id)) - (bZcs ? 0 : dZcsl(id, none)) - (bZgs ? 0 : dZgsl(id, none));
         foreach (KeyValuePair<int, decimal> t in tops) AddBomNeeds(t.Key, t.Value, 1, Math.Max(js, 1), true, ids, need, net);
         List<string> l = new List<string>();
         foreach (int id in ids)
         {
-            DataTable h = P9Dt("select s01,s02,s03,s05,d04,i05,i06 from tb_01 where id=@p0", id);
+            DataTable h = ParamTable("select s01,s02,s03,s05,d04,i05,i06 from tb_01 where id=@p0", id);
             if (h.Rows.Count == 0) continue;
             DataRow r = h.Rows[0];
             l.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}|{9}|{10}|{11}", id, need[id], StrToDecimal(r["d04"]), r["s01"], r["s02"], r["s03"], r["s05"], (int)StrToDecimal(r["i05"]), (int)StrToDecimal(r["i06"]), dZcsl(id, none), dZgsl(id, none), 0m));
@@ -736,7 +736,7 @@ public partial class BomListBuilder
     private static string NextDanId(string tb, string col, string dcol, bool dText, DateTime dt, string qz, int morD, string xcol, object xval)
     {
         DateTime a = morD == 30 ? new DateTime(dt.Year, dt.Month, 1) : dt.Date, b = (morD == 30 ? a.AddMonths(1) : a.AddDays(1)).AddSeconds(-1);
-        object o = P9Obj("select max(right(" + col + ",4)) from " + tb + " where len(" + col + ")=12 and " + col + " like @p0 and " + dcol + " between @p1 and @p2" + (xcol == null ? "" : " and " + xcol + "=@p3"),
+        object o = ParamScalar("select max(right(" + col + ",4)) from " + tb + " where len(" + col + ")=12 and " + col + " like @p0 and " + dcol + " between @p1 and @p2" + (xcol == null ? "" : " and " + xcol + "=@p3"),
             "%" + dt.ToString(morD == 30 ? "yyMM" : "yyMMdd") + "%", dText ? (object)a.ToString("yyyy-MM-dd HH:mm:ss") : a, dText ? (object)b.ToString("yyyy-MM-dd HH:mm:ss") : b, xval);
         int n;
         if (o == null || o.ToString().Length != 4 || !int.TryParse(o.ToString(), out n)) n = 0;
@@ -752,7 +752,7 @@ public partial class BomListBuilder
     /// <summary>表 tb 的新排序键 "B"+yyyyMMdd+当日4位序号+进出类型</summary>
     public static string GetNewDanSt(DateTime dt, string tb, int jclx)
     {
-        object o = P9Obj("select max(st) from " + tb + " where st like @p0", "B" + dt.ToString("yyyyMMdd") + "%");
+        object o = ParamScalar("select max(st) from " + tb + " where st like @p0", "B" + dt.ToString("yyyyMMdd") + "%");
         int n;
         if (o == null || o.ToString().Length < 13 || !int.TryParse(o.ToString().Substring(9, 4), out n)) n = 0;
         return "B" + dt.ToString("yyyyMMdd") + (n + 1).ToString("0000") + jclx;
@@ -761,7 +761,7 @@ public partial class BomListBuilder
     public static string GetNewHeTongHao(int lx, string qz, int len)
     {
         string pre = qz + DateTime.Now.ToString(lx == 1 ? "yyyyMMdd" : "yyyyMM");
-        object o = P9Obj("select max(s02) from tb_300 where s02 like @p0", pre + "%");
+        object o = ParamScalar("select max(s02) from tb_300 where s02 like @p0", pre + "%");
         int n;
         if (o == null || o.ToString().Length != pre.Length + len || !int.TryParse(o.ToString().Substring(pre.Length), out n)) n = 0;
         return pre + (n + 1).ToString(new string('0', len));
@@ -770,7 +770,7 @@ public partial class BomListBuilder
     public static string GetNewHpBmLsh(string qz, int len, string hz = "")
     {
         int max = 0, n;
-        foreach (DataRow r in P9Dt("select s01 from tb_01 where s01 like @p0", qz + "%" + hz).Rows)
+        foreach (DataRow r in ParamTable("select s01 from tb_01 where s01 like @p0", qz + "%" + hz).Rows)
         {
             string s = r[0].ToString();
             if (s.Length == qz.Length + len + hz.Length && s.StartsWith(qz) && s.EndsWith(hz) && int.TryParse(s.Substring(qz.Length, len), out n) && n > max) max = n;
@@ -785,20 +785,20 @@ public partial class BomListBuilder
     public static decimal GetKhBenJin(string kh, int lx)
     {
         string tb = lx == 1 ? "tb_300" : "tb_500";
-        return P9Dec("select sum(d01) from " + tb + " where d10=0 and s03=@p0", kh ?? "") - P9Dec("select sum(d01) from " + tb + " where d10=1 and s03=@p0", kh ?? "");
+        return ParamDecimal("select sum(d01) from " + tb + " where d10=0 and s03=@p0", kh ?? "") - ParamDecimal("select sum(d01) from " + tb + " where d10=1 and s03=@p0", kh ?? "");
     }
     private static string DateText(object o) { return o == null ? "" : Convert.ToDateTime(o).ToString("yyyy-MM-dd"); }
     /// <summary>客户最末一次结息日期；未付过息则为最早借款的起息日前一天（dt05）</summary>
     public static string GetKhLastFuShouXiRi(string kh, int lx)
     {
-        object o = P9Obj("select max(dt03) from " + (lx == 1 ? "tb_400" : "tb_600") + " where d10=0 and s03=@p0", kh ?? "");
-        return DateText(o ?? P9Obj("select min(dt05) from " + (lx == 1 ? "tb_300" : "tb_500") + " where d10=0 and s03=@p0", kh ?? ""));
+        object o = ParamScalar("select max(dt03) from " + (lx == 1 ? "tb_400" : "tb_600") + " where d10=0 and s03=@p0", kh ?? "");
+        return DateText(o ?? ParamScalar("select min(dt05) from " + (lx == 1 ? "tb_300" : "tb_500") + " where d10=0 and s03=@p0", kh ?? ""));
     }
     /// <summary>借款单最末一次结息日期；未付过息则为起息日前一天（dt05）</summary>
     public static string GetDanLastShouFuXiRiQi(string danId, int lx, string exDan)
     {
-        object o = P9Obj("select max(dt03) from " + (lx == 1 ? "tb_400" : "tb_600") + " where d10=0 and s02=@p0 and s01<>@p1", danId ?? "", exDan ?? "");
-        return DateText(o ?? P9Obj("select max(dt05) from " + (lx == 1 ? "tb_300" : "tb_500") + " where d10=0 and s01=@p0", danId ?? ""));
+        object o = ParamScalar("select max(dt03) from " + (lx == 1 ? "tb_400" : "tb_600") + " where d10=0 and s02=@p0 and s01<>@p1", danId ?? "", exDan ?? "");
+        return DateText(o ?? ParamScalar("select max(dt05) from " + (lx == 1 ? "tb_300" : "tb_500") + " where d10=0 and s01=@p0", danId ?? ""));
     }
     /// <summary>付息单（tb_400）：cs 为 [0]st [1]单号 [2]原单号 [3..21]s02..s20 [22]d01 [23]d02 [24]d10 [25..27]dt01..dt03 [28]d03；Lx=1 新增，否则按原单号修改（不改审核字段 s15/s16）</summary>
     public static int SaveFuXiDan(ArrayList cs, int Lx)
@@ -814,10 +814,10 @@ public partial class BomListBuilder
         if (Lx == 1) AddInsert(l, "tb_400", cols + ",itdt", v.Take(29).Concat(new object[] { DateTime.Now }).ToArray());
         else
         {
-            P9Add(l, "update tb_400 set " + string.Join(",", cols.Split(',').Select((c, i) => c + "=@p" + i).Where(s => !s.StartsWith("s15=") && !s.StartsWith("s16="))) + " where s01=@p29", v);
-            P9Add(l, "insert into tb_99 (s01,s02,s03) values (@p0,@p1,@p2)", "修改单据", cs[2] + "->" + cs[1], AppCore.AppSettings.CurrentOperator.Name);
+            AddParamSql(l, "update tb_400 set " + string.Join(",", cols.Split(',').Select((c, i) => c + "=@p" + i).Where(s => !s.StartsWith("s15=") && !s.StartsWith("s16="))) + " where s01=@p29", v);
+            AddParamSql(l, "insert into tb_99 (s01,s02,s03) values (@p0,@p1,@p2)", "修改单据", cs[2] + "->" + cs[1], AppCore.AppSettings.CurrentOperator.Name);
         }
-        return P9Exec(l);
+        return ExecParamBatch(l);
     }
     /// <summary>借贷客户（tb_900）：a 为 [0]d10 [1]原d10 [2]名称 [3]原名称 [4..17]s02..s15；Lx=1 新增，否则按原名称、原类型修改</summary>
     public static void SaveKhInfo(ArrayList a, int Lx)
@@ -831,9 +831,9 @@ public partial class BomListBuilder
         else
         {
             v[16] = a[3].ToString(); v[17] = Convert.ToInt32(a[1]);
-            P9Add(l, "update tb_900 set " + string.Join(",", cols.Split(',').Select((c, i) => c + "=@p" + i)) + " where s01=@p16 and d10=@p17", v);
+            AddParamSql(l, "update tb_900 set " + string.Join(",", cols.Split(',').Select((c, i) => c + "=@p" + i)) + " where s01=@p16 and d10=@p17", v);
         }
-        P9Exec(l);
+        ExecParamBatch(l);
     }
     /// <summary>开借款/付息单后补充借贷客户：已有（名称+类型）则更新证件、地址、电话等 s02..s07，否则新增（[18]d01 [19]d02）</summary>
     public static void UpdateKhInfo(ArrayList a)
@@ -841,8 +841,8 @@ public partial class BomListBuilder
         List<object[]> l = new List<object[]>();
         int d10 = Convert.ToInt32(a[0]);
         string mc = a[2].ToString();
-        if (P9Dec("select count(id) from tb_900 where s01=@p0 and d10=@p1", mc, d10) > 0)
-            P9Add(l, "update tb_900 set s02=@p0,s03=@p1,s04=@p2,s05=@p3,s06=@p4,s07=@p5 where s01=@p6 and d10=@p7", a[4].ToString(), a[5].ToString(), a[6].ToString(), a[7].ToString(), a[8].ToString(), a[9].ToString(), mc, d10);
+        if (ParamDecimal("select count(id) from tb_900 where s01=@p0 and d10=@p1", mc, d10) > 0)
+            AddParamSql(l, "update tb_900 set s02=@p0,s03=@p1,s04=@p2,s05=@p3,s06=@p4,s07=@p5 where s01=@p6 and d10=@p7", a[4].ToString(), a[5].ToString(), a[6].ToString(), a[7].ToString(), a[8].ToString(), a[9].ToString(), mc, d10);
         else
         {
             object[] v = new object[18];
@@ -851,7 +851,7 @@ public partial class BomListBuilder
             v[16] = StrToDecimal(a[18]); v[17] = StrToDecimal(a[19]);
             AddInsert(l, "tb_900", "d10,s01,s02,s03,s04,s05,s06,s07,s08,s09,s10,s11,s12,s13,s14,s15,d01,d02", v);
         }
-        P9Exec(l);
+        ExecParamBatch(l);
     }
     #endregion
 

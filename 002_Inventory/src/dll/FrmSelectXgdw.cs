@@ -31,7 +31,7 @@ namespace dll
         private void btFind_Click(object sender, EventArgs e)
         {
             string k = "%" + txtKey.Text.Trim() + "%";
-            Dgv.DataSource = F.P9Dt("select s01,s05,s03,s02 from tb_02 where (i01=@p0 or i01=@p1) and i99=0 and (s01 like @p2 or s03 like @p2 or s05 like @p2) order by s01",
+            Dgv.DataSource = F.ParamTable("select s01,s05,s03,s02 from tb_02 where (i01=@p0 or i01=@p1) and i99=0 and (s01 like @p2 or s03 like @p2 or s05 like @p2) order by s01",
                 lx % 20, lx >= 20 ? 2 : lx % 20, k);
             lbl1.Text = Dgv.Rows.Count.ToString();
         }

@@ -25,7 +25,7 @@ namespace Inventory.UI
         private void showDb()
         {
             lstLb.Items.Clear();
-            foreach (DataRow r in BomListBuilder.P9Dt("select distinct s01 from tb_03 where i99=0 order by s01").Rows) lstLb.Items.Add(r["s01"].ToString());
+            foreach (DataRow r in BomListBuilder.ParamTable("select distinct s01 from tb_03 where i99=0 order by s01").Rows) lstLb.Items.Add(r["s01"].ToString());
             lbl1.Text = lstLb.Items.Count.ToString();
         }
 
@@ -44,8 +44,8 @@ namespace Inventory.UI
             string mc = txtMc.Text.Trim();
             if (mc.Length == 0 || lstLb.Items.Contains(mc)) return;
             List<object[]> commands = new List<object[]>();
-            BomListBuilder.P9Add(commands, "insert into tb_03 (s01,i99) values (@p0,0)", mc);
-            BomListBuilder.P9Exec(commands);
+            BomListBuilder.AddParamSql(commands, "insert into tb_03 (s01,i99) values (@p0,0)", mc);
+            BomListBuilder.ExecParamBatch(commands);
             showDb();
             lstLb.SelectedItem = mc;
         }
@@ -56,9 +56,9 @@ namespace Inventory.UI
             if (lstLb.SelectedItem == null || mc.Length == 0 || lstLb.Items.Contains(mc)) return;
             string old = lstLb.SelectedItem.ToString();
             List<object[]> commands = new List<object[]>();
-            BomListBuilder.P9Add(commands, "update tb_03 set s01=@p0 where s01=@p1", mc, old);
-            BomListBuilder.P9Add(commands, "update tb_01 set s04=@p0 where s04=@p1", mc, old);
-            BomListBuilder.P9Exec(commands);
+            BomListBuilder.AddParamSql(commands, "update tb_03 set s01=@p0 where s01=@p1", mc, old);
+            BomListBuilder.AddParamSql(commands, "update tb_01 set s04=@p0 where s04=@p1", mc, old);
+            BomListBuilder.ExecParamBatch(commands);
             showDb();
             lstLb.SelectedItem = mc;
         }
@@ -69,8 +69,8 @@ namespace Inventory.UI
             string old = lstLb.SelectedItem.ToString();
             if (MessageBox.Show(string.Format("确定要删除类别【{0}】吗？", old), "小提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
             List<object[]> commands = new List<object[]>();
-            BomListBuilder.P9Add(commands, "delete from tb_03 where s01=@p0", old);
-            BomListBuilder.P9Exec(commands);
+            BomListBuilder.AddParamSql(commands, "delete from tb_03 where s01=@p0", old);
+            BomListBuilder.ExecParamBatch(commands);
             txtMc.Text = "";
             showDb();
         }

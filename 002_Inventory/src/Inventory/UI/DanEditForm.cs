@@ -40,7 +40,7 @@ namespace Inventory.UI
         {
             dtxdrqfrom.Value = DateTime.Today.AddMonths(-1);
             dtxdrqto.Value = dtxdrq.Value = dtyjjhrq.Value = DateTime.Today;
-            foreach (System.Data.DataRow r in BomListBuilder.P9Dt("select s01 from tb_02 where i01=@p0 order by s01", xgdwLx).Rows) cmbddkh.Items.Add(r[0].ToString());
+            foreach (System.Data.DataRow r in BomListBuilder.ParamTable("select s01 from tb_02 where i01=@p0 order by s01", xgdwLx).Rows) cmbddkh.Items.Add(r[0].ToString());
             Bt_Cz_Click(null, null);
         }
 
@@ -88,7 +88,7 @@ namespace Inventory.UI
             Edit(true);
         }
 
-        private bool Is(string w) { return BomListBuilder.P9Obj("select top 1 id from " + tb + " where " + w + " and s01=@p0", txtddhm.Text) != null; }
+        private bool Is(string w) { return BomListBuilder.ParamScalar("select top 1 id from " + tb + " where " + w + " and s01=@p0", txtddhm.Text) != null; }
 
         protected void tsbXG_Click(object sender, EventArgs e)
         {
@@ -129,11 +129,11 @@ namespace Inventory.UI
             foreach (DataGridViewRow r in dgvmx.Rows)
                 if (!r.IsNewRow) { sl += BomListBuilder.StrToDecimal(r.Cells["sl"].Value); je += BomListBuilder.StrToDecimal(r.Cells["je"].Value); }
             Save(isAdd, txtddhm.Text, oldId, sl, je);
-            if (xgdwLx >= 0 && BomListBuilder.P9Obj("select top 1 id from tb_02 where s01=@p0", cmbddkh.Text) == null)
+            if (xgdwLx >= 0 && BomListBuilder.ParamScalar("select top 1 id from tb_02 where s01=@p0", cmbddkh.Text) == null)
             {
                 List<object[]> l = new List<object[]>();
-                BomListBuilder.P9Add(l, "insert into tb_02 (s01,i01) values (@p0,@p1)", cmbddkh.Text, xgdwLx);
-                BomListBuilder.P9Exec(l);
+                BomListBuilder.AddParamSql(l, "insert into tb_02 (s01,i01) values (@p0,@p1)", cmbddkh.Text, xgdwLx);
+                BomListBuilder.ExecParamBatch(l);
             }
             string id = txtddhm.Text;
             Edit(false);
@@ -159,8 +159,8 @@ namespace Inventory.UI
                 return;
             }
             List<object[]> commands = new List<object[]>();
-            foreach (string s in sqls) BomListBuilder.P9Add(commands, s, txtddhm.Text, Czy);
-            BomListBuilder.P9Exec(commands);
+            foreach (string s in sqls) BomListBuilder.AddParamSql(commands, s, txtddhm.Text, Czy);
+            BomListBuilder.ExecParamBatch(commands);
             string id = txtddhm.Text;
             int rowIndex = dgvlb.CurrentRow == null ? 0 : dgvlb.CurrentRow.Index;
             Bt_Cz_Click(null, null);

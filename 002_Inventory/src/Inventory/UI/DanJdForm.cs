@@ -40,7 +40,7 @@ namespace Inventory.UI
         private void Bt_Cz_Click(object sender, EventArgs e)
         {
             Dgv.Rows.Clear();
-            DataTable dt = BomListBuilder.P9Dt("select a.s01,a.s03,a.dt01,a.dt02,b.i01,tb_01.s01,tb_01.s02,tb_01.s03,tb_01.s05,b.d01 from " + tb + " a," + tb + "b b,tb_01 where a.i99=0 and b.s10=a.s01 and tb_01.id=b.i01 and a.s01 like @p0 and a.s03 like @p1 and (a.dt01 between @p2 and @p3) order by a.dt01 desc,a.s01,b.st",
+            DataTable dt = BomListBuilder.ParamTable("select a.s01,a.s03,a.dt01,a.dt02,b.i01,tb_01.s01,tb_01.s02,tb_01.s03,tb_01.s05,b.d01 from " + tb + " a," + tb + "b b,tb_01 where a.i99=0 and b.s10=a.s01 and tb_01.id=b.i01 and a.s01 like @p0 and a.s03 like @p1 and (a.dt01 between @p2 and @p3) order by a.dt01 desc,a.s01,b.st",
                 "%" + ddhmcz.Text + "%", "%" + ddkhcz.Text + "%", dtxdrqfrom.Value.Date, dtxdrqto.Value.Date);
             string f = AppCore.AppSettings.XswFmtStr_Sl;
             foreach (DataRow r in dt.Rows)

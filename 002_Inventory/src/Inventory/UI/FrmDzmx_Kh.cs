@@ -30,7 +30,7 @@ namespace Inventory.UI
                 return;
             }
             Dgv.Rows.Clear();
-            foreach (DataRow r in BomListBuilder.P9Dt("select a.dt01,a.s01,a.s20,c.s01 as bm,c.s02,c.s03,c.s05,b.d07,b.d08,b.d09,b.s09 from tb_05b b,tb_05 a,tb_01 c where b.s01=a.s01 and b.i02=c.id and b.i99=0 and b.i09=0 and b.i05=1 and b.s01<>'-1' and a.s03=@p0 and left(b.st,9)>=@p1 and left(b.st,9)<=@p2 order by b.st",
+            foreach (DataRow r in BomListBuilder.ParamTable("select a.dt01,a.s01,a.s20,c.s01 as bm,c.s02,c.s03,c.s05,b.d07,b.d08,b.d09,b.s09 from tb_05b b,tb_05 a,tb_01 c where b.s01=a.s01 and b.i02=c.id and b.i99=0 and b.i09=0 and b.i05=1 and b.s01<>'-1' and a.s03=@p0 and left(b.st,9)>=@p1 and left(b.st,9)<=@p2 order by b.st",
                 cmbxgdw.Text, dtFrom.Value.ToString("ByyyyMMdd"), dtTo.Value.ToString("ByyyyMMdd")).Rows)
                 Dgv.Rows.Add(Convert.ToDateTime(r["dt01"]).ToString("yyyy-MM-dd"), r["s01"], r["s20"], r["bm"], r["s02"], r["s03"], r["s05"],
                     string.Format(AppSettings.XswFmtStr_Sl, r["d07"]), string.Format(AppSettings.XswFmtStr_Dj, r["d08"]), string.Format(AppSettings.XswFmtStr_Je, r["d09"]), r["s09"]);

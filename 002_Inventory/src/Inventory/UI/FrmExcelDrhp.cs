@@ -33,7 +33,7 @@ namespace Inventory.UI
             foreach (DataRow r in dt.Rows)
             {
                 string bm = V(r, "编码");
-                if (bm == "" || !bms.Add(bm) || BomListBuilder.P9Obj("select top 1 id from tb_01 where s01=@p0", bm) != null) { Bad(r, bm == "" ? "编码为空" : "编码 " + bm + " 已存在"); continue; }
+                if (bm == "" || !bms.Add(bm) || BomListBuilder.ParamScalar("select top 1 id from tb_01 where s01=@p0", bm) != null) { Bad(r, bm == "" ? "编码为空" : "编码 " + bm + " 已存在"); continue; }
                 object[] values = new object[map.Length];
                 for (int i = 0; i < map.Length && values != null; i++)
                 {
@@ -44,14 +44,14 @@ namespace Inventory.UI
                     else { Bad(r, map[i][1] + "不是数字"); values = null; }
                 }
                 if (values == null) continue;
-                BomListBuilder.P9Add(commands, sql, values);
-                if (values[3].ToString() != "" && lbs.Add(values[3].ToString()) && BomListBuilder.P9Obj("select top 1 id from tb_03 where s01=@p0", values[3]) == null)
-                    BomListBuilder.P9Add(commands, "insert into tb_03 (s01) values (@p0)", values[3]);
+                BomListBuilder.AddParamSql(commands, sql, values);
+                if (values[3].ToString() != "" && lbs.Add(values[3].ToString()) && BomListBuilder.ParamScalar("select top 1 id from tb_03 where s01=@p0", values[3]) == null)
+                    BomListBuilder.AddParamSql(commands, "insert into tb_03 (s01) values (@p0)", values[3]);
                 imported++;
             }
             if (imported > 0)
             {
-                BomListBuilder.P9Exec(commands);
+                BomListBuilder.ExecParamBatch(commands);
                 if (e_sxhp != null) e_sxhp();
             }
             return imported;

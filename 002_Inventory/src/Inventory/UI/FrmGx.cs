@@ -23,7 +23,7 @@ namespace Inventory.UI
         private void tsbSx_Click(object sender, EventArgs e)
         {
             ds.Tables.Clear();
-            DataTable dt = BomListBuilder.P9Dt("select id,s01,d01,s09 from tb_44 order by s01");
+            DataTable dt = BomListBuilder.ParamTable("select id,s01,d01,s09 from tb_44 order by s01");
             dt.TableName = "tb_44";
             ds.Tables.Add(dt);
             Dgv.DataSource = dt;
@@ -43,7 +43,7 @@ namespace Inventory.UI
             if (MessageBox.Show("确定要删除当前工序吗？", "小贴士", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
             DataRow r = ((DataRowView)Dgv.CurrentRow.DataBoundItem).Row;
             bool isNew = r.RowState == DataRowState.Added;
-            if (!isNew) BomListBuilder.P9Exec(new List<object[]> { new object[] { "delete from tb_44 where id=@p0", new object[] { r["id"] } } });
+            if (!isNew) BomListBuilder.ExecParamBatch(new List<object[]> { new object[] { "delete from tb_44 where id=@p0", new object[] { r["id"] } } });
             r.Delete();
             if (!isNew) r.AcceptChanges();
         }

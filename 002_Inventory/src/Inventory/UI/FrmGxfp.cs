@@ -23,7 +23,7 @@ namespace Inventory.UI
         private void btFind_Click(object sender, EventArgs e)
         {
             ds.Tables.Clear();
-            DataTable dt = BomListBuilder.P9Dt("select tb_55c.id,tb_01.s01 as hpbm,tb_01.s02 as hppm,tb_01.s03 as ggxh,tb_55c.s07 as gx,tb_55c.d03 as jhsl,tb_55c.s08,tb_55c.s09 as gxbz from tb_55c,tb_01 where tb_55c.i01=tb_01.id and tb_55c.s10=@p0 order by tb_55c.st", cmbScdh.Text.Trim());
+            DataTable dt = BomListBuilder.ParamTable("select tb_55c.id,tb_01.s01 as hpbm,tb_01.s02 as hppm,tb_01.s03 as ggxh,tb_55c.s07 as gx,tb_55c.d03 as jhsl,tb_55c.s08,tb_55c.s09 as gxbz from tb_55c,tb_01 where tb_55c.i01=tb_01.id and tb_55c.s10=@p0 order by tb_55c.st", cmbScdh.Text.Trim());
             dt.TableName = "tb_55c";
             ds.Tables.Add(dt);
             Dgv.DataSource = dt;

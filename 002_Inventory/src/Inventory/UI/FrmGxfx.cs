@@ -20,8 +20,8 @@ namespace Inventory.UI
         private void btFind_Click(object sender, EventArgs e)
         {
             string dh = cmbScdh.Text.Trim();
-            DataTable dt = BomListBuilder.P9Dt("select tb_55c.i01,tb_01.s01 as hpbm,tb_01.s02 as hppm,tb_01.s03 as ggxh,tb_01.s05 as jldw,tb_55c.s07 as gx,tb_55c.d03 as jhsl,tb_55c.s08 as gr,tb_55c.s09 as gxbz from tb_55c,tb_01 where tb_55c.i01=tb_01.id and tb_55c.s10=@p0 order by tb_55c.st", dh);
-            DataTable wc = BomListBuilder.P9Dt("select i01,s07,d01,d03 from tb_55d where s10=@p0 and s05<>'-'", dh);
+            DataTable dt = BomListBuilder.ParamTable("select tb_55c.i01,tb_01.s01 as hpbm,tb_01.s02 as hppm,tb_01.s03 as ggxh,tb_01.s05 as jldw,tb_55c.s07 as gx,tb_55c.d03 as jhsl,tb_55c.s08 as gr,tb_55c.s09 as gxbz from tb_55c,tb_01 where tb_55c.i01=tb_01.id and tb_55c.s10=@p0 order by tb_55c.st", dh);
+            DataTable wc = BomListBuilder.ParamTable("select i01,s07,d01,d03 from tb_55d where s10=@p0 and s05<>'-'", dh);
             foreach (string c in new string[] { "ywc", "wwc", "jjgz" }) dt.Columns.Add(c, typeof(decimal));
             foreach (DataRow r in dt.Rows)
             {

@@ -26,12 +26,12 @@ namespace Inventory.UI
             string fromKey = dtFrom.Value.ToString("ByyyyMMdd"), toKey = dtTo.Value.ToString("ByyyyMMdd"), kw = "%" + cmbSearch.Text.Trim() + "%";
             string fromLines = " from tb_05b b where b.i02=@p0 and b.i99=0 and b.i05=1";
             Dgv.Rows.Clear();
-            foreach (DataRow h in BomListBuilder.P9Dt("select id,s01,s02,s03,s05 from tb_01 where i99=0 and (s01 like @p0 or s02 like @p0 or s03 like @p0) and id in (select i02 from tb_05b where i99=0 and i05=1 and left(st,9)<=@p1) order by s01", kw, toKey).Rows)
+            foreach (DataRow h in BomListBuilder.ParamTable("select id,s01,s02,s03,s05 from tb_01 where i99=0 and (s01 like @p0 or s02 like @p0 or s03 like @p0) and id in (select i02 from tb_05b where i99=0 and i05=1 and left(st,9)<=@p1) order by s01", kw, toKey).Rows)
             {
                 int id = Convert.ToInt32(h["id"]);
-                decimal sl = BomListBuilder.P9Dec("select sum(b.d01)" + fromLines + " and left(b.st,9)<@p1", id, fromKey), je = BomListBuilder.P9Dec("select sum(b.d03)" + fromLines + " and left(b.st,9)<@p1", id, fromKey);
+                decimal sl = BomListBuilder.ParamDecimal("select sum(b.d01)" + fromLines + " and left(b.st,9)<@p1", id, fromKey), je = BomListBuilder.ParamDecimal("select sum(b.d03)" + fromLines + " and left(b.st,9)<@p1", id, fromKey);
                 AddRow(h, "", "期初", "", "", 0, 0, 0, 0, sl, je);
-                foreach (DataRow r in BomListBuilder.P9Dt("select a.dt01,a.s01,a.s20,a.s03,b.st,b.d01,b.d03" + fromLines.Replace("where", ",tb_05 a where b.s01=a.s01 and") + " and left(b.st,9)>=@p1 and left(b.st,9)<=@p2 order by b.st", id, fromKey, toKey).Rows)
+                foreach (DataRow r in BomListBuilder.ParamTable("select a.dt01,a.s01,a.s20,a.s03,b.st,b.d01,b.d03" + fromLines.Replace("where", ",tb_05 a where b.s01=a.s01 and") + " and left(b.st,9)>=@p1 and left(b.st,9)<=@p2 order by b.st", id, fromKey, toKey).Rows)
                 {
                     decimal d01 = Convert.ToDecimal(r["d01"]), d03 = Convert.ToDecimal(r["d03"]);
                     bool rk = r["st"].ToString().EndsWith("1");

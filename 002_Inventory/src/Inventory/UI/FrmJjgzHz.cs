@@ -21,16 +21,16 @@ namespace Inventory.UI
         private void btSearch_Click(object sender, EventArgs e)
         {
             DateTime firstDay = BomListBuilder.FirstDay(dtYf.Value.Date);
-            DataTable dt = BomListBuilder.P9Dt("select s05 as gr,sum(d01) as wgsl,sum(d03) as jjgz from tb_55d where s05<>'-' and dt01 between @p0 and @p1 group by s05 order by s05", firstDay, BomListBuilder.LastDay(firstDay));
+            DataTable dt = BomListBuilder.ParamTable("select s05 as gr,sum(d01) as wgsl,sum(d03) as jjgz from tb_55d where s05<>'-' and dt01 between @p0 and @p1 group by s05 order by s05", firstDay, BomListBuilder.LastDay(firstDay));
             foreach (DataColumn c in dt.Columns) c.ReadOnly = false;
-            foreach (DataRow r in BomListBuilder.P9Dt("select s01 from tb_22 where i99=0 order by s01").Rows)
+            foreach (DataRow r in BomListBuilder.ParamTable("select s01 from tb_22 where i99=0 order by s01").Rows)
                 if (dt.Select(string.Format("gr='{0}'", r[0].ToString().Replace("'", "''"))).Length == 0) dt.Rows.Add(r[0], 0m, 0m);
             foreach (string c in new[] { "gxdj", "jbgz", "gzhj" }) dt.Columns.Add(c, typeof(decimal));
             foreach (DataRow r in dt.Rows)
             {
                 decimal sl = BomListBuilder.StrToDecimal(r["wgsl"]), gz = BomListBuilder.StrToDecimal(r["jjgz"]);
                 r["gxdj"] = sl == 0 ? 0m : decimal.Round(gz / sl, AppSettings.XswDj, MidpointRounding.AwayFromZero);
-                r["jbgz"] = BomListBuilder.P9Dec("select d01 from tb_22 where s01=@p0", r["gr"]);
+                r["jbgz"] = BomListBuilder.ParamDecimal("select d01 from tb_22 where s01=@p0", r["gr"]);
                 r["gzhj"] = gz + (decimal)r["jbgz"];
             }
             Dgv.DataSource = dt;

@@ -23,7 +23,7 @@ namespace Inventory.UI
         private void btSearch_Click(object sender, EventArgs e)
         {
             DateTime firstDay = BomListBuilder.FirstDay(dtYf.Value.Date);
-            DataTable dt = BomListBuilder.P9Dt("select d.s10 as scdh,d.dt01 as wgrq,h.s01 as hpbm,h.s02 as hppm,h.s03 as ggxh,h.s05 as jldw,d.s07 as gx,d.s05 as gr,d.d01 as wgsl,d.d02 as gxdj,d.d03 as jjgz,d.d04 as bhgsl,d.s09 as bzxx from tb_55d d,tb_01 h"
+            DataTable dt = BomListBuilder.ParamTable("select d.s10 as scdh,d.dt01 as wgrq,h.s01 as hpbm,h.s02 as hppm,h.s03 as ggxh,h.s05 as jldw,d.s07 as gx,d.s05 as gr,d.d01 as wgsl,d.d02 as gxdj,d.d03 as jjgz,d.d04 as bhgsl,d.s09 as bzxx from tb_55d d,tb_01 h"
                 + " where h.id=d.i01 and d.s05<>'-' and d.dt01 between @p0 and @p1 and d.s05 like @p2 order by d.s05,d.dt01,d.st", firstDay, BomListBuilder.LastDay(firstDay), cmbGr.Text.Trim() == "" ? "%" : cmbGr.Text.Trim());
             Dgv.DataSource = dt;
             lbl1.Text = string.Format("共{0}条  完成数量合计：{1}  计件工资合计：{2}", dt.Rows.Count, string.Format(AppSettings.XswFmtStr_Sl, dt.Compute("sum(wgsl)", "") is DBNull ? 0m : dt.Compute("sum(wgsl)", "")), string.Format(AppSettings.XswFmtStr_Je, dt.Compute("sum(jjgz)", "") is DBNull ? 0m : dt.Compute("sum(jjgz)", "")));

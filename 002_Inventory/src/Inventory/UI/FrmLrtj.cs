@@ -26,7 +26,7 @@ namespace Inventory.UI
         {
             bool hp = cmbFz.SelectedIndex == 0;
             string groupBy = hp ? "t.s01,t.s02,t.s03,t.s05" : "a.s03";
-            DataTable dt = BomListBuilder.P9Dt("select " + groupBy + ",sum(b.d07) as sl,sum(b.d09) as xsje,sum(-b.d03) as cbje from tb_05b b,tb_05 a,tb_01 t where b.s01=a.s01 and t.id=b.i02 and b.i09=0 and b.i05=1 and b.i99=0 and b.s01<>'-1' and left(b.st,9) between @p0 and @p1 group by " + groupBy + " order by " + groupBy,
+            DataTable dt = BomListBuilder.ParamTable("select " + groupBy + ",sum(b.d07) as sl,sum(b.d09) as xsje,sum(-b.d03) as cbje from tb_05b b,tb_05 a,tb_01 t where b.s01=a.s01 and t.id=b.i02 and b.i09=0 and b.i05=1 and b.i99=0 and b.s01<>'-1' and left(b.st,9) between @p0 and @p1 group by " + groupBy + " order by " + groupBy,
                 "B" + dtFrom.Value.ToString("yyyyMMdd"), "B" + dtTo.Value.ToString("yyyyMMdd"));
             Dgv.Rows.Clear();
             Dgv.Columns.Clear();

@@ -21,7 +21,7 @@ namespace Inventory.UI
 
         private void btFind_Click(object sender, EventArgs e)
         {
-            Dgv.DataSource = BomListBuilder.P9Dt("select s01,d01,s09 from tb_44 where s01 like @p0 order by s01", "%" + txtKey.Text.Trim() + "%");
+            Dgv.DataSource = BomListBuilder.ParamTable("select s01,d01,s09 from tb_44 where s01 like @p0 order by s01", "%" + txtKey.Text.Trim() + "%");
             lbl1.Text = Dgv.Rows.Count.ToString();
         }
 

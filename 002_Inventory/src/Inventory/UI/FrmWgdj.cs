@@ -19,7 +19,7 @@ namespace Inventory.UI
         private void FrmWgdj_Load(object sender, EventArgs e)
         {
             BomListBuilder.setDbtocmb("select distinct s10 from tb_55c order by s10", cmbScdh);
-            foreach (DataRow r in BomListBuilder.P9Dt("select s01 from tb_22 where i99=0 order by s01").Rows) gr.Items.Add(r[0].ToString());
+            foreach (DataRow r in BomListBuilder.ParamTable("select s01 from tb_22 where i99=0 order by s01").Rows) gr.Items.Add(r[0].ToString());
             cmbScdh.Text = "";
         }
 
@@ -31,14 +31,14 @@ namespace Inventory.UI
         //载入生产单的工序及已完成数
         private void ShowGx()
         {
-            dt = BomListBuilder.P9Dt("select c.i01 as id,h.s01 as bm,h.s02 as pm,h.s03 as gg,h.s05 as dw,c.s07 as gx,c.s09 as gxbz,c.d03 as jhsl,c.s08 as gr from tb_55c c,tb_01 h where h.id=c.i01 and c.s10=@p0 order by c.st", cmbScdh.Text);
+            dt = BomListBuilder.ParamTable("select c.i01 as id,h.s01 as bm,h.s02 as pm,h.s03 as gg,h.s05 as dw,c.s07 as gx,c.s09 as gxbz,c.d03 as jhsl,c.s08 as gr from tb_55c c,tb_01 h where h.id=c.i01 and c.s10=@p0 order by c.st", cmbScdh.Text);
             foreach (DataColumn c in dt.Columns) { c.ReadOnly = false; c.AllowDBNull = true; }
             foreach (string c in new[] { "ywcsl", "wgsl", "gxdj", "bhgsl" }) dt.Columns.Add(c, typeof(decimal));
             dt.Columns.Add("bz", typeof(string));
             foreach (DataRow r in dt.Rows)
             {
-                r["ywcsl"] = BomListBuilder.P9Dec("select sum(d01) from tb_55d where s10=@p0 and i01=@p1 and s07=@p2 and s05<>'-'", cmbScdh.Text, r["id"], r["gx"]);
-                r["gxdj"] = BomListBuilder.P9Dec("select d01 from tb_33 where i99=0 and i01=@p0 and s01=@p1", r["id"], r["gx"]);
+                r["ywcsl"] = BomListBuilder.ParamDecimal("select sum(d01) from tb_55d where s10=@p0 and i01=@p1 and s07=@p2 and s05<>'-'", cmbScdh.Text, r["id"], r["gx"]);
+                r["gxdj"] = BomListBuilder.ParamDecimal("select d01 from tb_33 where i99=0 and i01=@p0 and s01=@p1", r["id"], r["gx"]);
                 r["wgsl"] = 0m; r["bhgsl"] = 0m;
                 if (r["gr"].ToString() != "" && !gr.Items.Contains(r["gr"].ToString())) gr.Items.Add(r["gr"].ToString());
             }
@@ -69,7 +69,7 @@ namespace Inventory.UI
                     MessageBox.Show(string.Format("第{0}行【{1}】的完成数量大于计划数量，不能保存！", i + 1, r["gx"]), "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                BomListBuilder.P9Add(commands, "insert into tb_55d (st,s10,i01,s07,s05,d01,d02,d03,d04,d05,s09,s06,dt01) values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,0,@p9,@p10,@p11)",
+                BomListBuilder.AddParamSql(commands, "insert into tb_55d (st,s10,i01,s07,s05,d01,d02,d03,d04,d05,s09,s06,dt01) values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,0,@p9,@p10,@p11)",
                     st + i.ToString("0000"), cmbScdh.Text, r["id"], r["gx"], sgr, sl, dj, Math.Round(sl * dj, AppSettings.XswJe, MidpointRounding.AwayFromZero), bhg, r["bz"].ToString(), AppSettings.CurrentOperator.Name, dtRq.Value.Date);
             }
             if (commands.Count == 0)
@@ -77,7 +77,7 @@ namespace Inventory.UI
                 MessageBox.Show("请先输入工人的完成数量！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            BomListBuilder.P9Exec(commands);
+            BomListBuilder.ExecParamBatch(commands);
             MessageBox.Show("保存成功！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Information);
             ShowGx();
         }

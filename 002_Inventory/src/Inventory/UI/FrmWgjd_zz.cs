@@ -25,7 +25,7 @@ namespace Inventory.UI
             string sql = "select tb_65.s01 as dh,tb_65.dt01 as xdrq,tb_65.dt02 as yjwcrq,tb_65.s03 as ddkh,tb_65.s04 as scbm,tb_65.s11 as jdr,tb_01.id as id,tb_01.s01 as bm,tb_01.s02 as pm,tb_01.s03 as gg,tb_01.s05 as dw,tb_65b.d01 as sl"
                 + " from tb_65,tb_65b,tb_01 where tb_65.i99=0 and tb_65.s01 like 'ZZ%' and tb_65.s08<>'-' and tb_65b.s10=tb_65.s01 and tb_65b.i99=0 and tb_01.id=tb_65b.i01 and tb_65.dt01 between @p0 and @p1"
                 + (chkNoJd.Checked ? " and tb_65.s11='-'" : "") + (cmbScbm.Text.Trim() != "" ? " and tb_65.s04=@p2" : "") + " order by tb_65.dt01 desc,tb_65.s01";
-            DataTable dt = BomListBuilder.P9Dt(sql, dtFrom.Value.Date, dtTo.Value.Date.AddDays(1).AddSeconds(-1), cmbScbm.Text.Trim());
+            DataTable dt = BomListBuilder.ParamTable(sql, dtFrom.Value.Date, dtTo.Value.Date.AddDays(1).AddSeconds(-1), cmbScbm.Text.Trim());
             DataTable progress = new DataTable();
             foreach (string c in new[] { "dh", "xdrq", "yjwcrq", "ddkh", "scbm", "bm", "pm", "gg", "dw", "sl", "ysl", "wsl", "wcl", "jdr" }) progress.Columns.Add(c);
             foreach (DataRow row in dt.Rows)

@@ -24,7 +24,7 @@ namespace Inventory.UI
 
         private void showDb()
         {
-            Dgv.DataSource = BomListBuilder.P9Dt("select id,s01 as mc,s05 as lxr,s03 as dh,s06 as sj,s04 as cz,s02 as dz,d01 as kuan,i02 as jz,i99 as sd from tb_02 where i01=@p0 order by s01", lx);
+            Dgv.DataSource = BomListBuilder.ParamTable("select id,s01 as mc,s05 as lxr,s03 as dh,s06 as sj,s04 as cz,s02 as dz,d01 as kuan,i02 as jz,i99 as sd from tb_02 where i01=@p0 order by s01", lx);
             string[] headers = { "", "名称", "联系人", "电话", "手机", "传真", "地址", "期初款", "兼作", "锁定" };
             for (int i = 0; i < headers.Length; i++) Dgv.Columns[i].HeaderText = headers[i];
             Dgv.Columns[0].Visible = false;
@@ -68,12 +68,12 @@ namespace Inventory.UI
             if (!qx(id == 0 ? "i02" : "i03")) return;
             string mc = txtMc.Text.Trim();
             if (mc.Length == 0) { MessageBox.Show("名称不能为空！", "小提示"); return; }
-            if (BomListBuilder.P9Dt("select id from tb_02 where s01=@p0 and id<>@p1", mc, id).Rows.Count > 0) { MessageBox.Show(string.Format("【{0}】已经存在！", mc), "小提示"); return; }
+            if (BomListBuilder.ParamTable("select id from tb_02 where s01=@p0 and id<>@p1", mc, id).Rows.Count > 0) { MessageBox.Show(string.Format("【{0}】已经存在！", mc), "小提示"); return; }
             List<object[]> commands = new List<object[]>();
             object[] values = { mc, txtLxr.Text.Trim(), txtDh.Text.Trim(), txtSj.Text.Trim(), txtCz.Text.Trim(), txtDz.Text.Trim(), BomListBuilder.StrToDecimal(txtKuan.Text), chkJz.Checked ? 1 : 0, chkSd.Checked ? 1 : 0, lx, id };
-            BomListBuilder.P9Add(commands, id == 0 ? "insert into tb_02 (s01,s05,s03,s06,s04,s02,d01,i02,i99,i01) values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9)"
+            BomListBuilder.AddParamSql(commands, id == 0 ? "insert into tb_02 (s01,s05,s03,s06,s04,s02,d01,i02,i99,i01) values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9)"
                 : "update tb_02 set s01=@p0,s05=@p1,s03=@p2,s06=@p3,s04=@p4,s02=@p5,d01=@p6,i02=@p7,i99=@p8 where id=@p10", values);
-            BomListBuilder.P9Exec(commands);
+            BomListBuilder.ExecParamBatch(commands);
             showDb();
             foreach (DataGridViewRow r in Dgv.Rows) if (r.Cells["mc"].Value.ToString() == mc) Dgv.CurrentCell = r.Cells["mc"];
         }
@@ -83,8 +83,8 @@ namespace Inventory.UI
             if (id == 0 || !qx("i04")) return;
             if (MessageBox.Show(string.Format("确定要删除【{0}】吗？", txtMc.Text), "小提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
             List<object[]> commands = new List<object[]>();
-            BomListBuilder.P9Add(commands, "delete from tb_02 where id=@p0", id);
-            BomListBuilder.P9Exec(commands);
+            BomListBuilder.AddParamSql(commands, "delete from tb_02 where id=@p0", id);
+            BomListBuilder.ExecParamBatch(commands);
             id = 0;
             showDb();
         }

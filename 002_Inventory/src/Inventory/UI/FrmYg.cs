@@ -23,7 +23,7 @@ namespace Inventory.UI
         private void tsbSx_Click(object sender, EventArgs e)
         {
             ds.Tables.Clear();
-            DataTable dt = BomListBuilder.P9Dt("select id,s01,s10,s03,s02,s04,s05,d01,s09,s11,s12,s13,i99 from tb_22 order by s10,s01");
+            DataTable dt = BomListBuilder.ParamTable("select id,s01,s10,s03,s02,s04,s05,d01,s09,s11,s12,s13,i99 from tb_22 order by s10,s01");
             dt.TableName = "tb_22";
             dt.Columns.Add("ty", typeof(bool));
             foreach (DataRow r in dt.Rows) r["ty"] = BomListBuilder.StrToDecimal(r["i99"]) == 1;
@@ -46,7 +46,7 @@ namespace Inventory.UI
             if (MessageBox.Show("确定要删除当前工人吗？", "小贴士", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
             DataRow r = ((DataRowView)Dgv.CurrentRow.DataBoundItem).Row;
             bool isNew = r.RowState == DataRowState.Added;
-            if (!isNew) BomListBuilder.P9Exec(new List<object[]> { new object[] { "delete from tb_22 where id=@p0", new object[] { r["id"] } } });
+            if (!isNew) BomListBuilder.ExecParamBatch(new List<object[]> { new object[] { "delete from tb_22 where id=@p0", new object[] { r["id"] } } });
             r.Delete();
             if (!isNew) r.AcceptChanges();
         }

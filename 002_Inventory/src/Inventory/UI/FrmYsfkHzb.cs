@@ -24,7 +24,7 @@ namespace Inventory.UI
         {
             dtFrom.Value = DateTime.Today.AddDays(1 - DateTime.Today.Day);
             cmbXgdw.Items.Clear();
-            foreach (DataRow r in F.P9Dt("select s01 from tb_02 where i01=@p0 order by s01", lx).Rows) cmbXgdw.Items.Add(r[0].ToString());
+            foreach (DataRow r in F.ParamTable("select s01 from tb_02 where i01=@p0 order by s01", lx).Rows) cmbXgdw.Items.Add(r[0].ToString());
             btSearch_Click(btSearch, null);
         }
 

@@ -24,16 +24,16 @@ namespace Inventory.UI
         /// <summary>截至 dt 的往来：rq,djhm,xgdw,zy,ys,ss，按日期排序</summary>
         internal static DataTable Moves(int lx, DateTime dt)
         {
-            DataTable docs = BomListBuilder.P9Dt("select left(st,9) as st,s01 as djhm,s03 as xgdw,s20 as zy,d07 as ys,d02 as ss from tb_05 where i99=0 and s05<>'-' and s01<>'-1' and i09=@p0 and left(st,9)<=@p1",
+            DataTable docs = BomListBuilder.ParamTable("select left(st,9) as st,s01 as djhm,s03 as xgdw,s20 as zy,d07 as ys,d02 as ss from tb_05 where i99=0 and s05<>'-' and s01<>'-1' and i09=@p0 and left(st,9)<=@p1",
                 lx == 0 ? 0 : 1, "B" + dt.ToString("yyyyMMdd"));
             DataTable moves = new DataTable();
             moves.Columns.Add("rq", typeof(DateTime)); moves.Columns.Add("djhm"); moves.Columns.Add("xgdw"); moves.Columns.Add("zy");
             moves.Columns.Add("ys", typeof(decimal)); moves.Columns.Add("ss", typeof(decimal));
-            foreach (DataRow row in BomListBuilder.P9Dt("select s01,d01 from tb_02 where i01=@p0 and d01<>0", lx).Rows)
+            foreach (DataRow row in BomListBuilder.ParamTable("select s01,d01 from tb_02 where i01=@p0 and d01<>0", lx).Rows)
                 moves.Rows.Add(DateTime.MinValue, "", row["s01"], "期初款", F.StrToDecimal(row["d01"]), 0m);
             foreach (DataRow row in docs.Rows)
                 moves.Rows.Add(DateTime.ParseExact(row["st"].ToString().Substring(1, 8), "yyyyMMdd", null), row["djhm"], row["xgdw"], row["zy"], F.StrToDecimal(row["ys"]), F.StrToDecimal(row["ss"]));
-            foreach (DataRow row in BomListBuilder.P9Dt("select fsrq,szbm,xgry,szfl,srje,zcje from plist where szlx=@p0 and fsrq<=@p1 and xgry in (select s01 from tb_02 where i01=@p2)",
+            foreach (DataRow row in BomListBuilder.ParamTable("select fsrq,szbm,xgry,szfl,srje,zcje from plist where szlx=@p0 and fsrq<=@p1 and xgry in (select s01 from tb_02 where i01=@p2)",
                 lx == 0 ? "收入" : "支出", dt.Date.AddDays(1).AddSeconds(-1), lx).Rows)
                 moves.Rows.Add(Convert.ToDateTime(row["fsrq"]).Date, row["szbm"], row["xgry"], row["szfl"], 0m, F.StrToDecimal(row[lx == 0 ? "srje" : "zcje"]));
             moves.DefaultView.Sort = "rq,djhm";
@@ -44,7 +44,7 @@ namespace Inventory.UI
         {
             dtFrom.Value = DateTime.Today.AddDays(1 - DateTime.Today.Day);
             cmbXgdw.Items.Clear();
-            foreach (DataRow r in F.P9Dt("select s01 from tb_02 where i01=@p0 order by s01", lx).Rows) cmbXgdw.Items.Add(r[0].ToString());
+            foreach (DataRow r in F.ParamTable("select s01 from tb_02 where i01=@p0 order by s01", lx).Rows) cmbXgdw.Items.Add(r[0].ToString());
             btSearch_Click(btSearch, null);
         }
 

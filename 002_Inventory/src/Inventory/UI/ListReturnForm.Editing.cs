@@ -73,7 +73,7 @@ namespace Inventory.UI
                 MessageBox.Show("您没有执行此操作的权限，请更换具有此操作权限的操作员帐号重新登录系统进行操作，或联系超级管理员修改操作权限！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            if (BomListBuilder.P9Obj("select top 1 id from tb_35 where s08='-' and s11='-' and s01=@p0", txtddhm.Text) == null)
+            if (BomListBuilder.ParamScalar("select top 1 id from tb_35 where s08='-' and s11='-' and s01=@p0", txtddhm.Text) == null)
             {
                 MessageBox.Show("要先点击需要修改的单据，已经审核或者结单的采购单不能修改！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;

@@ -124,7 +124,7 @@ namespace Inventory.UI
                         // Stock is read fresh from tb_01 for each item, not from the grid.
                         kcsl = BomListBuilder.GetOneDecimal(string.Format("select d04 from tb_01 where i99=0 and id={0}", Convert.ToInt32(arrHp[i])));
                         // The save already took this order off d04; the check is against the stock before it.
-                        kcsl -= BomListBuilder.P9Dec("select sum(d01) from tb_05b where i99=0 and s01=@p0 and i02=@p1", txtDanID.Text, Convert.ToInt32(arrHp[i]));
+                        kcsl -= BomListBuilder.ParamDecimal("select sum(d01) from tb_05b where i99=0 and s01=@p0 and i02=@p1", txtDanID.Text, Convert.ToInt32(arrHp[i]));
                         if (wlsl > kcsl)
                         {
                             showtxt = showtxt+string.Format("系统功能设置里设置了出库数量禁止大于库存数量！所以不允许出库！\r\n货品：{0} 的库存数量为：{1}", wlname, kcsl);

@@ -28,7 +28,7 @@ namespace Inventory.UI
                 }
                 else
                 {
-                    if (BomListBuilder.P9Dt("select top 1 id from tb_05 where s01=@p0", txtDanID.Text).Rows.Count > 0)
+                    if (BomListBuilder.ParamTable("select top 1 id from tb_05 where s01=@p0", txtDanID.Text).Rows.Count > 0)
                     {
                         MessageBox.Show("此单据号码已经存在,为避免产生混淆系统不允许同时存在多张单号相同的单据,请重新输入!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         txtDanID.Focus();
@@ -97,7 +97,7 @@ namespace Inventory.UI
                             }
                         }
 
-                        ddsl = BomListBuilder.P9Dec("select sum(d01) from tb_45b where s10=@p0 and i01=@p1", OrderNoBox.Text, Convert.ToInt32(pmid[i]));
+                        ddsl = BomListBuilder.ParamDecimal("select sum(d01) from tb_45b where s10=@p0 and i01=@p1", OrderNoBox.Text, Convert.ToInt32(pmid[i]));
                         cksl = BomListBuilder.GetCksByKhdd(OrderNoBox.Text, Convert.ToInt32(pmid[i]), "");
                         if (sldb > (ddsl - cksl))
                         {
@@ -238,7 +238,7 @@ namespace Inventory.UI
             if (AppSettings.SoftTitle.IndexOf("ERP") != -1)
             {
                 OrderNoBox.Items.Clear();
-                foreach (DataRow r in BomListBuilder.P9Dt("select s01 from tb_45 where s08<>'-' and s11='-' and s03=@p0 order by s01", PartnerCombo.Text).Rows) OrderNoBox.Items.Add(r[0].ToString());
+                foreach (DataRow r in BomListBuilder.ParamTable("select s01 from tb_45 where s08<>'-' and s11='-' and s03=@p0 order by s01", PartnerCombo.Text).Rows) OrderNoBox.Items.Add(r[0].ToString());
                 if (OrderNoBox.Tag != null)
                 {
                     OrderNoBox.Text = OrderNoBox.Tag.ToString();
@@ -411,7 +411,7 @@ namespace Inventory.UI
                 {
                     if (txtDanID.Text != txtDanID.Tag.ToString())
                     {
-                        if (BomListBuilder.P9Dt("select top 1 id from tb_05 where s01=@p0", txtDanID.Text).Rows.Count > 0)
+                        if (BomListBuilder.ParamTable("select top 1 id from tb_05 where s01=@p0", txtDanID.Text).Rows.Count > 0)
                         {
                             MessageBox.Show("此单据号码已经存在,为避免产生混淆系统不允许同时存在多张单号相同的单据,请重新输入!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             txtDanID.Focus();
@@ -420,7 +420,7 @@ namespace Inventory.UI
                     }
                     else
                     {
-                        if (BomListBuilder.P9Dt("select top 1 id from tb_05 where s01=@p0", txtDanID.Text).Rows.Count == 0)
+                        if (BomListBuilder.ParamTable("select top 1 id from tb_05 where s01=@p0", txtDanID.Text).Rows.Count == 0)
                         {
                             MessageBox.Show("系统内没有找到要修改的单据!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             txtDanID.Focus();
@@ -634,7 +634,7 @@ namespace Inventory.UI
         private void ShowDanDetail(DataGridView dgv, string DanID, OutboundOrderForm frm)
         {
             dgv.Rows.Clear();
-            DataTable dt = BomListBuilder.P9Dt("select hp.id as id,hp.s01 as bm,hp.s02 as pm,hp.s03 as gg,hp.s04 as lb,hp.s05 as dw,dan.d07 as sl,dan.d08 as dj,dan.d09 as je,dan.s09 as bz,dan.st as st,hp.d03 as dz,dan.s06 as z1,dan.s07 as z2,dan.s08 as z3,hp.s20 as s20 from tb_01 as hp inner join tb_05b as dan on hp.id=dan.i02 where dan.s01=@p0 order by dan.st", DanID ?? "");
+            DataTable dt = BomListBuilder.ParamTable("select hp.id as id,hp.s01 as bm,hp.s02 as pm,hp.s03 as gg,hp.s04 as lb,hp.s05 as dw,dan.d07 as sl,dan.d08 as dj,dan.d09 as je,dan.s09 as bz,dan.st as st,hp.d03 as dz,dan.s06 as z1,dan.s07 as z2,dan.s08 as z3,hp.s20 as s20 from tb_01 as hp inner join tb_05b as dan on hp.id=dan.i02 where dan.s01=@p0 order by dan.st", DanID ?? "");
             foreach (DataRow r in dt.Rows)
             {
                 decimal sl = BomListBuilder.StrToDecimal(r["sl"]);

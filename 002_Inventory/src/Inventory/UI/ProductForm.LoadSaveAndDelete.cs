@@ -107,7 +107,7 @@ namespace Inventory.UI
             if (string.IsNullOrEmpty(CmbBm.Text.Trim())) msg = "请输入货品编码！";
             else if (string.IsNullOrEmpty(CmbPm.Text.Trim())) msg = "请输入货品品名！";
             else if (CmbDw.Text == "自己填写") msg = "请填写货品的单位！";
-            else if (BomListBuilder.P9Dec("select count(id) from tb_01 where s01=@p0 and id<>@p1", CmbBm.Text.Trim(), id) > 0)
+            else if (BomListBuilder.ParamDecimal("select count(id) from tb_01 where s01=@p0 and id<>@p1", CmbBm.Text.Trim(), id) > 0)
                 msg = string.Format("编码为【{0}】的货品已经存在，请重新输入！", CmbBm.Text.Trim());
             if (msg != "") MessageBox.Show(msg, "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return msg == "";
@@ -135,9 +135,9 @@ namespace Inventory.UI
             if (chkHaveGx.Checked)
                 for (int i = 0; i < dgvgx.NewRowIndex; i++)
                     l.Add(new object[] { "insert into tb_33 (i01,i02,s01,d01,s09,i99) values (@p0,@p1,@p2,@p3,@p4,0)", new object[] { id, i, Convert.ToString(dgvgx["gxmc", i].Value), BomListBuilder.StrToDecimal(dgvgx["gj", i].Value), Convert.ToString(dgvgx["gxbz", i].Value) } });
-            if (CmbLb.Text.Trim() != "" && BomListBuilder.P9Dec("select count(id) from tb_03 where s01=@p0", CmbLb.Text.Trim()) == 0)
+            if (CmbLb.Text.Trim() != "" && BomListBuilder.ParamDecimal("select count(id) from tb_03 where s01=@p0", CmbLb.Text.Trim()) == 0)
                 l.Add(new object[] { "insert into tb_03 (s01) values (@p0)", new object[] { CmbLb.Text.Trim() } });
-            if (CmbDw.Text.Trim() != "" && BomListBuilder.P9Dec("select count(id) from tb_07 where i01=3 and s01=@p0", CmbDw.Text.Trim()) == 0)
+            if (CmbDw.Text.Trim() != "" && BomListBuilder.ParamDecimal("select count(id) from tb_07 where i01=3 and s01=@p0", CmbDw.Text.Trim()) == 0)
                 l.Add(new object[] { "insert into tb_07 (i01,s01) values (3,@p0)", new object[] { CmbDw.Text.Trim() } });
             if (!bQc) return;
             decimal sl = Dec(txtCssl), je = Dec(txtCsje), dj = sl == 0 ? 0 : Math.Round(je / sl, AppCore.AppSettings.XswDj, MidpointRounding.AwayFromZero);
@@ -165,11 +165,11 @@ namespace Inventory.UI
             if (!CheckHp(-1)) return;
             List<object[]> l = new List<object[]>();
             l.Add(new object[] { "insert into tb_01 (" + HpCols + ") values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,@p12,@p13,@p14,@p15,@p16,@p17,@p18,@p19,@p20,@p21,@p22,@p23)", HpValues(0) });
-            BomListBuilder.P9Exec(l);
-            int id = (int)BomListBuilder.P9Dec("select max(id) from tb_01 where s01=@p0", CmbBm.Text.Trim());
+            BomListBuilder.ExecParamBatch(l);
+            int id = (int)BomListBuilder.ParamDecimal("select max(id) from tb_01 where s01=@p0", CmbBm.Text.Trim());
             l.Clear();
             SaveChildren(l, id, true);
-            BomListBuilder.P9Exec(l);
+            BomListBuilder.ExecParamBatch(l);
             AfterSave(id, null);
         }
 
@@ -184,7 +184,7 @@ namespace Inventory.UI
             for (int i = 0; i < cols.Length; i++) cols[i] += "=@p" + i;
             l.Add(new object[] { "update tb_01 set " + string.Join(",", cols) + " where id=@p24", HpValues(id) });
             SaveChildren(l, id, bQc);
-            BomListBuilder.P9Exec(l);
+            BomListBuilder.ExecParamBatch(l);
             AfterSave(id, bQc ? new ArrayList { id } : null);
         }
 
@@ -199,7 +199,7 @@ namespace Inventory.UI
             int id = Convert.ToInt32(LblID.Text);
             foreach (string s in new string[] { "tb_05b where s01<>'-1' and i02", "tb_04 where i02", "tb_35b where i01", "tb_45b where i01", "tb_55b where i01", "tb_55c where i01", "tb_206 where d10" })
             {
-                if (BomListBuilder.P9Dec("select count(id) from " + s + "=@p0", id) > 0)
+                if (BomListBuilder.ParamDecimal("select count(id) from " + s + "=@p0", id) > 0)
                 {
                     MessageBox.Show("此货品已经被单据或其它货品的BOM表使用，不能删除！如不再使用，可以将它停用。", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
@@ -209,7 +209,7 @@ namespace Inventory.UI
             foreach (string s in new string[] { "tb_01 where id", "tb_04 where i01", "tb_33 where i01", "tb_05b where s01='-1' and i02" })
                 l.Add(new object[] { "delete from " + s + "=@p0", new object[] { id } });
             l.Add(new object[] { "insert into tb_99 (s01,s02,s03) values ('删除货品',@p0,@p1)", new object[] { CmbBm.Text, AppCore.AppSettings.CurrentOperator.Name } });
-            BomListBuilder.P9Exec(l);
+            BomListBuilder.ExecParamBatch(l);
             LblID.Text = "";
             Bt_Cz_Click(null, null);
             LockUI();

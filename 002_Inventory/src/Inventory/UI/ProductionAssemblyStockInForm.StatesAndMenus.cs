@@ -46,7 +46,7 @@ namespace Inventory.UI
                 return;
             }
             int ok = BomListBuilder.SetSczzdState(dhs, cond, sql);
-            object jdr = BomListBuilder.P9Obj("select s11 from tb_65 where s01=@p0", ProductionNo.Text);
+            object jdr = BomListBuilder.ParamScalar("select s11 from tb_65 where s01=@p0", ProductionNo.Text);
             if (jdr != null) closerLabel.Text = "结单人：" + jdr;
             Bt_Cz_Click(SearchButton, null);
             MessageBox.Show(string.Format("{0}操作执行完成！\n\n{0}成功：{1}条数据\n\n{0}失败：{2}条数据！", cz, ok, dhs.Count - ok), "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

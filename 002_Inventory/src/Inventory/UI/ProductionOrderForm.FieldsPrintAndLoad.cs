@@ -563,8 +563,8 @@ namespace Inventory.UI
             {
                 s02 = "自己设置";
                 List<object[]> sqlList_t1 = new List<object[]>();
-                BomListBuilder.P9Add(sqlList_t1, Sub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s02=@p0 where i99=1901" : "insert into tb_07 (s02,i99) values (@p0,1901)", s02);
-                BomListBuilder.P9Exec(sqlList_t1);
+                BomListBuilder.AddParamSql(sqlList_t1, Sub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s02=@p0 where i99=1901" : "insert into tb_07 (s02,i99) values (@p0,1901)", s02);
+                BomListBuilder.ExecParamBatch(sqlList_t1);
             }
             this.lbldanzdy1.Text = s02;
             this.lbldanzdy1_cz.Text = this.lbldanzdy1.Text;

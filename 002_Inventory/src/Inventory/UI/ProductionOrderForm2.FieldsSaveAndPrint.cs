@@ -233,7 +233,7 @@ namespace Inventory.UI
                 MessageBox.Show("要先点击需要修改的货品所在的行，然后再点击上方的【修改】按钮！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            if (BomListBuilder.P9Obj("select top 1 id from tb_55 where (s08<>'-' or s11<>'-' or s12<>'-') and s01=@p0", productionNoTextBox.Text) != null)
+            if (BomListBuilder.ParamScalar("select top 1 id from tb_55 where (s08<>'-' or s11<>'-' or s12<>'-') and s01=@p0", productionNoTextBox.Text) != null)
             {
                 MessageBox.Show("单据已经被审核或者已经被结单，不允许修改！", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -299,7 +299,7 @@ namespace Inventory.UI
                 {
                     productionNoTextBox.Text = BomListBuilder.ToBanJiao(productionNoTextBox.Text);
                 }
-                if (BomListBuilder.P9Dec("select count(s01) from tb_55 where i99=0 and s01=@p0", productionNoTextBox.Text) > 0)
+                if (BomListBuilder.ParamDecimal("select count(s01) from tb_55 where i99=0 and s01=@p0", productionNoTextBox.Text) > 0)
                 {
                     MessageBox.Show(String.Format("系统中已经有一张号码为[{0}]的生产单了，单号是不能重复的哦，请重输入一个新的单号！", productionNoTextBox.Text), "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     productionNoTextBox.Focus();
@@ -382,7 +382,7 @@ namespace Inventory.UI
                     MessageBox.Show("单据号码TAG信息不能为空,请将信息填写完整!", "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                if (BomListBuilder.P9Dec("select count(s01) from tb_55 where i99=0 and s01=@p0", productionNoTextBox.Tag.ToString()) == 0)
+                if (BomListBuilder.ParamDecimal("select count(s01) from tb_55 where i99=0 and s01=@p0", productionNoTextBox.Tag.ToString()) == 0)
                 {
                     MessageBox.Show(String.Format("系统里都没有号码为[{0}]的生产单，不能进行修改哦！", productionNoTextBox.Text), "小贴士", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
@@ -432,15 +432,15 @@ namespace Inventory.UI
             }
 
             List<object[]> xgdwSql = new List<object[]>();
-            if (BomListBuilder.P9Obj("select top 1 id from tb_02 where s01=@p0", this.customerBox.Text) == null)
+            if (BomListBuilder.ParamScalar("select top 1 id from tb_02 where s01=@p0", this.customerBox.Text) == null)
             {
-                BomListBuilder.P9Add(xgdwSql, "insert into tb_02 (s01,i01) values (@p0,0)", this.customerBox.Text);
+                BomListBuilder.AddParamSql(xgdwSql, "insert into tb_02 (s01,i01) values (@p0,0)", this.customerBox.Text);
             }
-            if (BomListBuilder.P9Obj("select top 1 id from tb_02 where s01=@p0", this.productionDeptBox.Text) == null)
+            if (BomListBuilder.ParamScalar("select top 1 id from tb_02 where s01=@p0", this.productionDeptBox.Text) == null)
             {
-                BomListBuilder.P9Add(xgdwSql, "insert into tb_02 (s01,i01) values (@p0,2)", this.productionDeptBox.Text);
+                BomListBuilder.AddParamSql(xgdwSql, "insert into tb_02 (s01,i01) values (@p0,2)", this.productionDeptBox.Text);
             }
-            BomListBuilder.P9Exec(xgdwSql);
+            BomListBuilder.ExecParamBatch(xgdwSql);
 
 
             BomListBuilder.ShowDanDetail_scd(detailGrid, this.productionNoTextBox.Text);
@@ -915,8 +915,8 @@ namespace Inventory.UI
             {
                 s02 = "自己设置";
                 List<object[]> sqlList_t1 = new List<object[]>();
-                BomListBuilder.P9Add(sqlList_t1, Sub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s02=@p0 where i99=1901" : "insert into tb_07 (s02,i99) values (@p0,1901)", s02);
-                BomListBuilder.P9Exec(sqlList_t1);
+                BomListBuilder.AddParamSql(sqlList_t1, Sub.Exist("select count(*) from tb_07 where i99=1901") ? "update tb_07 set s02=@p0 where i99=1901" : "insert into tb_07 (s02,i99) values (@p0,1901)", s02);
+                BomListBuilder.ExecParamBatch(sqlList_t1);
             }
             this.orderPrintStatusLabel.Text = s02;
             this.lbldanzdy1_cz.Text = this.orderPrintStatusLabel.Text;

@@ -23,7 +23,7 @@ namespace Inventory.UI
         private static ArrayList StrLst(string sql, params object[] v)
         {
             ArrayList l = new ArrayList();
-            foreach (DataRow r in BomListBuilder.P9Dt(sql, v).Rows) l.Add(string.Join(AppSettings.ch.ToString(), r.ItemArray));
+            foreach (DataRow r in BomListBuilder.ParamTable(sql, v).Rows) l.Add(string.Join(AppSettings.ch.ToString(), r.ItemArray));
             return l;
         }
 
@@ -102,7 +102,7 @@ namespace Inventory.UI
                             }
                         }
                         // 保存时本单已从库存减去：按本单之前的库存校验
-                        kcsl = BomListBuilder.P9Dec("select d04 from tb_01 where i99=0 and id=@p0", Convert.ToInt32(arrHp[i])) - BomListBuilder.P9Dec("select sum(d01) from tb_05b where i99=0 and s01=@p0 and i02=@p1", txtDanID.Text, Convert.ToInt32(arrHp[i]));
+                        kcsl = BomListBuilder.ParamDecimal("select d04 from tb_01 where i99=0 and id=@p0", Convert.ToInt32(arrHp[i])) - BomListBuilder.ParamDecimal("select sum(d01) from tb_05b where i99=0 and s01=@p0 and i02=@p1", txtDanID.Text, Convert.ToInt32(arrHp[i]));
                         if (wlsl > kcsl)
                         {
                             showtxt = showtxt+string.Format("系统功能设置里设置了出库数量禁止大于库存数量！所以不允许出库！\r\n货品：{0} 的库存数量为：{1}", wlname, kcsl);
@@ -117,8 +117,8 @@ namespace Inventory.UI
                 #endregion
 
                 #region 单据
-                BomListBuilder.P9Add(arrDan, "update tb_05b set i05=1 where i99=0 and s01=@p0", txtDanID.Text);
-                BomListBuilder.P9Add(arrDan, "update tb_05 set s05=@p0 where i99=0 and s01=@p1", AppSettings.CurrentOperator.Name, txtDanID.Text);
+                BomListBuilder.AddParamSql(arrDan, "update tb_05b set i05=1 where i99=0 and s01=@p0", txtDanID.Text);
+                BomListBuilder.AddParamSql(arrDan, "update tb_05 set s05=@p0 where i99=0 and s01=@p1", AppSettings.CurrentOperator.Name, txtDanID.Text);
                 ArrayList arrKuan = new ArrayList();
                 arrKuan.Add(string.Format("{0}|{1}|{2}", cmbXgdw.Text, lblSt.Text, "T"));
                 #endregion
@@ -126,7 +126,7 @@ namespace Inventory.UI
                 #region Thread
                 if (arrDan.Count > 0)
                 {
-                    Thread td = new Thread(() => BomListBuilder.P9Exec(arrDan));
+                    Thread td = new Thread(() => BomListBuilder.ExecParamBatch(arrDan));
                     td.IsBackground = true;
                     td.Start();
                     Thread.Sleep(1);
@@ -212,7 +212,7 @@ namespace Inventory.UI
                                             }
                                         }
                                         // 保存时本单的 wlsl 已从库存减去：按本单之前的库存校验
-                                        kcsl = BomListBuilder.P9Dec("select d04 from tb_01 where i99=0 and id=@p0", hpid) + wlsl;
+                                        kcsl = BomListBuilder.ParamDecimal("select d04 from tb_01 where i99=0 and id=@p0", hpid) + wlsl;
                                         if (wlsl > kcsl)
                                         {
                                             zhanxia = false;
@@ -264,8 +264,8 @@ namespace Inventory.UI
                                     }
 
                                     arrHp.Add(dgr.Cells["dandh"].EditedFormattedValue.ToString());
-                                    BomListBuilder.P9Add(arrDan, "update tb_05b set i05=1 where i99=0 and s01=@p0", dgr.Cells["dandh"].EditedFormattedValue.ToString());
-                                    BomListBuilder.P9Add(arrDan, "update tb_05 set s05=@p0 where i99=0 and s01=@p1", AppSettings.CurrentOperator.Name, dgr.Cells["dandh"].EditedFormattedValue.ToString());
+                                    BomListBuilder.AddParamSql(arrDan, "update tb_05b set i05=1 where i99=0 and s01=@p0", dgr.Cells["dandh"].EditedFormattedValue.ToString());
+                                    BomListBuilder.AddParamSql(arrDan, "update tb_05 set s05=@p0 where i99=0 and s01=@p1", AppSettings.CurrentOperator.Name, dgr.Cells["dandh"].EditedFormattedValue.ToString());
                                     shsl = shsl + 1;
                                 }
                                 #endregion
@@ -277,7 +277,7 @@ namespace Inventory.UI
                 #region Thread
                 if (arrDan.Count > 0)
                 {
-                    Thread td = new Thread(() => BomListBuilder.P9Exec(arrDan));
+                    Thread td = new Thread(() => BomListBuilder.ExecParamBatch(arrDan));
                     td.IsBackground = true;
                     td.Start();
                     Thread.Sleep(1);
@@ -370,8 +370,8 @@ namespace Inventory.UI
                     }
                 }
                 #region 单据
-                BomListBuilder.P9Add(arrDan, "update tb_05b set i05=0 where i99=0 and s01=@p0", txtDanID.Text);
-                BomListBuilder.P9Add(arrDan, "update tb_05 set s05='-' where i99=0 and s01=@p0", txtDanID.Text);
+                BomListBuilder.AddParamSql(arrDan, "update tb_05b set i05=0 where i99=0 and s01=@p0", txtDanID.Text);
+                BomListBuilder.AddParamSql(arrDan, "update tb_05 set s05='-' where i99=0 and s01=@p0", txtDanID.Text);
                 ArrayList arrKuan = new ArrayList();
                 arrKuan.Add(string.Format("{0}|{1}|{2}", cmbXgdw.Text, lblSt.Text, "T"));
                 #endregion
@@ -379,7 +379,7 @@ namespace Inventory.UI
                 #region Thread
                 if (arrDan.Count > 0)
                 {
-                    Thread td = new Thread(() => BomListBuilder.P9Exec(arrDan));
+                    Thread td = new Thread(() => BomListBuilder.ExecParamBatch(arrDan));
                     td.IsBackground = true;
                     td.Start();
                     Thread.Sleep(1);
@@ -463,8 +463,8 @@ namespace Inventory.UI
                             {
                                 arrDaninfo.Add(string.Format("{0}|{1}|{2}", dgr.Cells["danxgdw"].EditedFormattedValue.ToString(), dgr.Cells["st"].EditedFormattedValue.ToString(), "T"));
                             }
-                            BomListBuilder.P9Add(arrDan, "update tb_05b set i05=0 where i99=0 and s01=@p0", dgr.Cells["dandh"].EditedFormattedValue.ToString());
-                            BomListBuilder.P9Add(arrDan, "update tb_05 set s05='-' where i99=0 and s01=@p0", dgr.Cells["dandh"].EditedFormattedValue.ToString());
+                            BomListBuilder.AddParamSql(arrDan, "update tb_05b set i05=0 where i99=0 and s01=@p0", dgr.Cells["dandh"].EditedFormattedValue.ToString());
+                            BomListBuilder.AddParamSql(arrDan, "update tb_05 set s05='-' where i99=0 and s01=@p0", dgr.Cells["dandh"].EditedFormattedValue.ToString());
                             shsl = shsl + 1;
                         }
                     }
@@ -473,7 +473,7 @@ namespace Inventory.UI
                 #region Thread
                 if (arrDan.Count > 0)
                 {
-                    Thread td = new Thread(() => BomListBuilder.P9Exec(arrDan));
+                    Thread td = new Thread(() => BomListBuilder.ExecParamBatch(arrDan));
                     td.IsBackground = true;
                     td.Start();
                     Thread.Sleep(1);
@@ -634,9 +634,9 @@ namespace Inventory.UI
                 if (AppSettings.SoftTitle.IndexOf("ERP") != -1)
                 {
                     cmbScdh.Items.Clear();
-                    foreach (System.Data.DataRow r in BomListBuilder.P9Dt("select s01 from tb_55 where s08<>'-' and s11='-' and s03=@p0 order by s01", cmbXgdw.Text).Rows) cmbScdh.Items.Add(r[0].ToString());
+                    foreach (System.Data.DataRow r in BomListBuilder.ParamTable("select s01 from tb_55 where s08<>'-' and s11='-' and s03=@p0 order by s01", cmbXgdw.Text).Rows) cmbScdh.Items.Add(r[0].ToString());
                     orderNoCombo.Items.Clear();
-                    foreach (System.Data.DataRow r in BomListBuilder.P9Dt("select s01 from tb_45 where s08<>'-' and s11='-' and s03=@p0 order by s01", cmbXgdw.Text).Rows) orderNoCombo.Items.Add(r[0].ToString());
+                    foreach (System.Data.DataRow r in BomListBuilder.ParamTable("select s01 from tb_45 where s08<>'-' and s11='-' and s03=@p0 order by s01", cmbXgdw.Text).Rows) orderNoCombo.Items.Add(r[0].ToString());
                 }
                 else
                 {

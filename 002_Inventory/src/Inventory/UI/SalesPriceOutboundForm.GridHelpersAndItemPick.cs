@@ -38,7 +38,7 @@ namespace Inventory.UI
                 gg = jg[3].ToString();
                 dw = jg[4].ToString();
                 sl = Convert.ToDecimal(Convert.ToDouble(jg[5].ToString()));
-                dj = BomListBuilder.P9Dec("select d05 from tb_01 where id=@p0", id);
+                dj = BomListBuilder.ParamDecimal("select d05 from tb_01 where id=@p0", id);
                 je = sl * dj;
                 bz = jg[8].ToString();
                 dz = Convert.ToDecimal(Convert.ToDouble(jg[9].ToString()));
@@ -390,7 +390,7 @@ namespace Inventory.UI
         private void ShowDanDetail(DataGridView dgv, string DanID, SalesPriceOutboundForm frm)
         {
             dgv.Rows.Clear();
-            DataTable dt = BomListBuilder.P9Dt("select hp.id as id,hp.s01 as bm,hp.s02 as pm,hp.s03 as gg,hp.s04 as lb,hp.s05 as dw,dan.d07 as sl,dan.d08 as dj,dan.d09 as je,dan.s09 as bz,dan.st as st,hp.d03 as dz,dan.s06 as z1,dan.s07 as z2,dan.s08 as z3,hp.s20 as s20 from tb_01 as hp inner join tb_05b as dan on hp.id=dan.i02 where dan.s01=@p0 order by dan.st", DanID ?? "");
+            DataTable dt = BomListBuilder.ParamTable("select hp.id as id,hp.s01 as bm,hp.s02 as pm,hp.s03 as gg,hp.s04 as lb,hp.s05 as dw,dan.d07 as sl,dan.d08 as dj,dan.d09 as je,dan.s09 as bz,dan.st as st,hp.d03 as dz,dan.s06 as z1,dan.s07 as z2,dan.s08 as z3,hp.s20 as s20 from tb_01 as hp inner join tb_05b as dan on hp.id=dan.i02 where dan.s01=@p0 order by dan.st", DanID ?? "");
             foreach (DataRow r in dt.Rows)
             {
                 decimal sl = BomListBuilder.StrToDecimal(r["sl"]);

@@ -275,10 +275,10 @@ namespace Inventory.UI
             string st = lblSt.Text;
             if (!string.IsNullOrEmpty(oldDanID))
             {
-                foreach (DataRow r in BomListBuilder.P9Dt("select distinct i02 from tb_05b where s01=@p0", oldDanID).Rows) hpids.Add(r[0].ToString());
-                BomListBuilder.P9Add(l, "delete from tb_05 where s01=@p0", oldDanID);
-                BomListBuilder.P9Add(l, "delete from tb_05b where s01=@p0", oldDanID);
-                BomListBuilder.P9Exec(l);
+                foreach (DataRow r in BomListBuilder.ParamTable("select distinct i02 from tb_05b where s01=@p0", oldDanID).Rows) hpids.Add(r[0].ToString());
+                BomListBuilder.AddParamSql(l, "delete from tb_05 where s01=@p0", oldDanID);
+                BomListBuilder.AddParamSql(l, "delete from tb_05b where s01=@p0", oldDanID);
+                BomListBuilder.ExecParamBatch(l);
                 l.Clear();
             }
             if (string.IsNullOrEmpty(oldDanID) || st.Length < 9 || st.Substring(1, 8) != rq.ToString("yyyyMMdd")) st = Sub.GetNewDanLstSortStr(rq, jclx);
@@ -289,27 +289,27 @@ namespace Inventory.UI
                 decimal sl = BomListBuilder.StrToDecimal(dgv["sl", i].Value), dj = BomListBuilder.StrToDecimal(dgv["dj", i].Value), je = BomListBuilder.StrToDecimal(dgv["je", i].Value);
                 string lst = Sub.GetNewDanDetailSortStr(st, i);
                 AppSettings.ProductStock k = Sub.getnewkcByst(hpid, lst, sg * sl, sg * je, jclx);
-                BomListBuilder.P9Add(l, "insert into tb_05b (st,s01,i02,i05,i09,i99,d01,d02,d03,d04,d05,d06,d07,d08,d09,d15,s09,s10,s06,s07,s08) values (@p0,@p1,@p2,0,@p3,0,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,@p12,@p13,@p14,@p15,@p16,@p17,@p18)",
+                BomListBuilder.AddParamSql(l, "insert into tb_05b (st,s01,i02,i05,i09,i99,d01,d02,d03,d04,d05,d06,d07,d08,d09,d15,s09,s10,s06,s07,s08) values (@p0,@p1,@p2,0,@p3,0,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,@p12,@p13,@p14,@p15,@p16,@p17,@p18)",
                     lst, danID, hpid, jclx, sg * sl, dj, sg * je, k.Quantity, k.UnitPrice, k.Amount, sl, dj, je, BomListBuilder.StrToDecimal(dgv["zl", i].Value),
                     Convert.ToString(dgv["bz", i].Value), scdh.Length > 0 ? scdh : cgdh, Convert.ToString(dgv["z1", i].Value), Convert.ToString(dgv["z2", i].Value), Convert.ToString(dgv["z3", i].Value));
                 hpst.Add(hpid + "|" + lst);
                 if (!hpids.Contains(hpid.ToString())) hpids.Add(hpid.ToString());
             }
-            BomListBuilder.P9Add(l, "insert into tb_05 (s01,s02,s03,s09,s19,s20,d01,d03,dt01,st,i09,i03,d04,d07,d02,s10,s06,s08,s07,s05,dt02,i99) values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,0,@p11,@p12,@p13,@p14,@p15,@p15,@p16,'-',@p17,0)",
+            BomListBuilder.AddParamSql(l, "insert into tb_05 (s01,s02,s03,s09,s19,s20,d01,d03,dt01,st,i09,i03,d04,d07,d02,s10,s06,s08,s07,s05,dt02,i99) values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,0,@p11,@p12,@p13,@p14,@p15,@p15,@p16,'-',@p17,0)",
                 danID, ysdh, xgdw, fz, jbr, djlx, zsl, zje, rq.Date, st, jclx, BomListBuilder.StrToDecimal(DiscountCombo.Text), BomListBuilder.StrToDecimal(payableAmountBox.Text), BomListBuilder.StrToDecimal(PaidAmountText.Text), SettlementCombo.Text, scdh, cgdh, DateTime.Now);
-            BomListBuilder.P9Exec(l);
+            BomListBuilder.ExecParamBatch(l);
             Sub.RecalcStockDetail(hpst, false, 0);
             l.Clear();
             foreach (string id in hpids)
             {
-                DataTable k = BomListBuilder.P9Dt("select top 1 d04,d05,d06 from tb_05b where i99=0 and i02=@p0 order by st desc", Convert.ToInt32(id));
+                DataTable k = BomListBuilder.ParamTable("select top 1 d04,d05,d06 from tb_05b where i99=0 and i02=@p0 order by st desc", Convert.ToInt32(id));
                 object[] v = k.Rows.Count > 0 ? new object[] { k.Rows[0][0], k.Rows[0][1], k.Rows[0][2] } : new object[] { 0m, 0m, 0m };
-                BomListBuilder.P9Add(l, "update tb_01 set d04=@p0,d05=@p1,d06=@p2 where id=@p3", v[0], v[1], v[2], Convert.ToInt32(id));
+                BomListBuilder.AddParamSql(l, "update tb_01 set d04=@p0,d05=@p1,d06=@p2 where id=@p3", v[0], v[1], v[2], Convert.ToInt32(id));
             }
-            if (l.Count > 0) BomListBuilder.P9Exec(l);
+            if (l.Count > 0) BomListBuilder.ExecParamBatch(l);
             lblSt.Text = st;
-            BomListBuilder.P9Add(l = new List<object[]>(), "insert into tb_99 (s01,s02,s03) values (@p0,@p1,@p2)", string.IsNullOrEmpty(oldDanID) ? "新增入库单" : "修改入库单", danID, jbr);
-            BomListBuilder.P9Exec(l);
+            BomListBuilder.AddParamSql(l = new List<object[]>(), "insert into tb_99 (s01,s02,s03) values (@p0,@p1,@p2)", string.IsNullOrEmpty(oldDanID) ? "新增入库单" : "修改入库单", danID, jbr);
+            BomListBuilder.ExecParamBatch(l);
         }
         #endregion
 
@@ -353,9 +353,9 @@ namespace Inventory.UI
             {
                 string shr = Convert.ToString(r.Cells["danshr"].Value), dh = Convert.ToString(r.Cells["dandh"].Value);
                 if ((shr.Length > 0 && shr != "-") == sh) continue;
-                BomListBuilder.P9Add(l, "update tb_05b set i05=@p0 where i99=0 and s01=@p1", sh ? 1 : 0, dh);
-                BomListBuilder.P9Add(l, "update tb_05 set s05=@p0,s04=@p1 where i99=0 and s01=@p2", sh ? AppSettings.CurrentOperator.Name : "-", sh ? DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") : "", dh);
-                foreach (DataRow d in BomListBuilder.P9Dt("select distinct i02 from tb_05b where i99=0 and s01=@p0", dh).Rows) if (!hp.Contains(d[0].ToString())) hp.Add(d[0].ToString());
+                BomListBuilder.AddParamSql(l, "update tb_05b set i05=@p0 where i99=0 and s01=@p1", sh ? 1 : 0, dh);
+                BomListBuilder.AddParamSql(l, "update tb_05 set s05=@p0,s04=@p1 where i99=0 and s01=@p2", sh ? AppSettings.CurrentOperator.Name : "-", sh ? DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") : "", dh);
+                foreach (DataRow d in BomListBuilder.ParamTable("select distinct i02 from tb_05b where i99=0 and s01=@p0", dh).Rows) if (!hp.Contains(d[0].ToString())) hp.Add(d[0].ToString());
                 dans.Add(dh);
                 kuan.Add(string.Format("{0}|{1}|{2}", r.Cells["danxgdw"].Value, r.Cells["st"].Value, "T"));
                 r.Cells["danshr"].Value = sh ? AppSettings.CurrentOperator.Name : "-";
@@ -366,7 +366,7 @@ namespace Inventory.UI
                 return;
             }
             this.Cursor = Cursors.WaitCursor;
-            BomListBuilder.P9Exec(l);
+            BomListBuilder.ExecParamBatch(l);
             new SqlBatchRunner(hp).SxHp();
             new SqlBatchRunner(dans).SxDanSumByDanIDlst();
             new SqlBatchRunner(kuan).SxKuan();
@@ -413,7 +413,7 @@ namespace Inventory.UI
         private static void ShowDanDetail(DataGridView dgv, string DanID, StockInForm frm)
         {
             dgv.Rows.Clear();
-            foreach (DataRow d in BomListBuilder.P9Dt("select hp.id as id,hp.s01 as bm,hp.s02 as pm,hp.s03 as gg,hp.s04 as lb,hp.s05 as dw,dan.d07 as sl,dan.d08 as dj,dan.d09 as je,dan.s09 as bz,dan.d15 as zl,dan.s06 as z1,dan.s07 as z2,dan.s08 as z3,hp.s20 as s20 from tb_01 as hp inner join tb_05b as dan on hp.id=dan.i02 where dan.s01=@p0 and dan.i99<>1 order by dan.st", DanID ?? "").Rows)
+            foreach (DataRow d in BomListBuilder.ParamTable("select hp.id as id,hp.s01 as bm,hp.s02 as pm,hp.s03 as gg,hp.s04 as lb,hp.s05 as dw,dan.d07 as sl,dan.d08 as dj,dan.d09 as je,dan.s09 as bz,dan.d15 as zl,dan.s06 as z1,dan.s07 as z2,dan.s08 as z3,hp.s20 as s20 from tb_01 as hp inner join tb_05b as dan on hp.id=dan.i02 where dan.s01=@p0 and dan.i99<>1 order by dan.st", DanID ?? "").Rows)
             {
                 int i = dgv.Rows.Add();
                 dgv["bm", i].Value = d["bm"].ToString();
@@ -542,7 +542,7 @@ namespace Inventory.UI
         {
             if (!CancelToolButton.Visible) return;
             purchaseOrderBox.Items.Clear();
-            foreach (DataRow r in BomListBuilder.P9Dt("select s01 from tb_35 where i99=0 and (s03=@p0 or s01 in (select s10 from tb_35b where s08=@p0)) order by s01", SupplierCombo.Text).Rows) purchaseOrderBox.Items.Add(r[0].ToString());
+            foreach (DataRow r in BomListBuilder.ParamTable("select s01 from tb_35 where i99=0 and (s03=@p0 or s01 in (select s10 from tb_35b where s08=@p0)) order by s01", SupplierCombo.Text).Rows) purchaseOrderBox.Items.Add(r[0].ToString());
         }
 
         /// <summary>
@@ -565,7 +565,7 @@ namespace Inventory.UI
                 if (Convert.ToInt32(dgvDetail["bm", j].Tag) == hpID) return;
             string dh = lx == 0 ? purchaseOrderBox.Text : productionOrderBox.Text;
             decimal dj = lx == 0 ? (hpRkj > 0 ? hpRkj : BomListBuilder.GetZjrkj(hpID)) : BomListBuilder.GetSccbj(hpID);
-            sl = BomListBuilder.P9Dec(lx == 0 ? "select sum(d01) from tb_35b where s10=@p0 and i01=@p1" : "select sum(d01) from tb_55b where s10=@p0 and i01=@p1", dh, hpID)
+            sl = BomListBuilder.ParamDecimal(lx == 0 ? "select sum(d01) from tb_35b where s10=@p0 and i01=@p1" : "select sum(d01) from tb_55b where s10=@p0 and i01=@p1", dh, hpID)
                 - (lx == 0 ? BomListBuilder.GetRksByCgdd(dh, hpID, txtDanID.Text) : BomListBuilder.GetRksByScd(dh, hpID, txtDanID.Text));
             if (sl <= 0) return;
             int i = dgvDetail.Rows.Add();
@@ -623,7 +623,7 @@ namespace Inventory.UI
 
         private ArrayList DanParams()
         {
-            DataTable dw = BomListBuilder.P9Dt("select s02,s03 from tb_02 where s01=@p0", SupplierCombo.Text);
+            DataTable dw = BomListBuilder.ParamTable("select s02,s03 from tb_02 where s01=@p0", SupplierCombo.Text);
             ArrayList a = new ArrayList();
             a.Add("gsmc|" + (AppSettings.iPrintZbMc == 1 ? AppSettings.zbMc : AppSettings.softuser.mc));
             a.Add("s1|" + AppSettings.khInfo_rkd);

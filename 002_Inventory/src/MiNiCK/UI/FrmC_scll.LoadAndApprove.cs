@@ -66,10 +66,10 @@ namespace MiNiCK.UI
                 return;
             }
             List<object[]> l = new List<object[]>();
-            BomListBuilder.P9Add(l, "update tb_05b set i05=1 where i99=0 and s01=@p0", txtDanID.Text);
-            BomListBuilder.P9Add(l, "update tb_05 set s05=@p0,s04=@p1 where i99=0 and s01=@p2", Pub.PubCzy.Name, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), txtDanID.Text);
-            BomListBuilder.P9Add(l, "insert into tb_99 (s01,s02,s03) values (@p0,@p1,@p2)", "审核出库单", txtDanID.Text, Pub.PubCzy.Name);
-            BomListBuilder.P9Exec(l);
+            BomListBuilder.AddParamSql(l, "update tb_05b set i05=1 where i99=0 and s01=@p0", txtDanID.Text);
+            BomListBuilder.AddParamSql(l, "update tb_05 set s05=@p0,s04=@p1 where i99=0 and s01=@p2", Pub.PubCzy.Name, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), txtDanID.Text);
+            BomListBuilder.AddParamSql(l, "insert into tb_99 (s01,s02,s03) values (@p0,@p1,@p2)", "审核出库单", txtDanID.Text, Pub.PubCzy.Name);
+            BomListBuilder.ExecParamBatch(l);
             BomListBuilder.SxKuanByDgv(new ArrayList { string.Format("{0}|{1}|T", cmbXgdw.Text, lblSt.Text) });
             cmbShr.Text = Pub.PubCzy.Name;
             dgvDanList.CurrentRow.Cells["danshr"].Value = cmbShr.Text;

@@ -81,7 +81,7 @@ namespace MiNiCK.UI
         protected DataRow Hp(DataRow r)
         {
             string bm = V(r, "编码");
-            DataTable h = bm == "" ? null : BomListBuilder.P9Dt("select id,s01,s02,s03,s04,s05,d03,d05,s11,s12,s13 from tb_01 where s01=@p0 and i99=0", bm);
+            DataTable h = bm == "" ? null : BomListBuilder.ParamTable("select id,s01,s02,s03,s04,s05,d03,d05,s11,s12,s13 from tb_01 where s01=@p0 and i99=0", bm);
             if (h != null && h.Rows.Count > 0) return h.Rows[0];
             Bad(r, bm == "" ? "编码为空" : "没有编码为 " + bm + " 的货品");
             return null;

@@ -25,7 +25,7 @@ namespace MiNiCK.UI
             int n = 0;
             foreach (IGrouping<string, DataRow> g in dt.Rows.Cast<DataRow>().GroupBy(r => V(r, "单号")))
             {
-                if (g.Key != "" && BomListBuilder.P9Obj("select top 1 id from tb_05 where s01=@p0", g.Key) != null)
+                if (g.Key != "" && BomListBuilder.ParamScalar("select top 1 id from tb_05 where s01=@p0", g.Key) != null)
                 {
                     foreach (DataRow r in g) Bad(r, "单号 " + g.Key + " 已存在");
                     continue;

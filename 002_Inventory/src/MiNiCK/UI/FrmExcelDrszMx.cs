@@ -32,9 +32,9 @@ namespace MiNiCK.UI
                 if (fl == "" || !Num(V(r, "金额"), 0, out je) || je == 0) { Bad(r, "收支分类为空或金额不对"); continue; }
                 if (!DateTime.TryParse(V(r, "日期"), out rq)) rq = DateTime.Today;
                 List<object[]> l = new List<object[]>();
-                BomListBuilder.P9Add(l, "insert into plist (szbm,szlx,szfl,fsrq,srje,zcje,zhbm,xgry,bzxx,jlr,x2,z2) values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,1,'-')",
+                BomListBuilder.AddParamSql(l, "insert into plist (szbm,szlx,szfl,fsrq,srje,zcje,zhbm,xgry,bzxx,jlr,x2,z2) values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,1,'-')",
                     BomListBuilder.GetDanIdForSfkdjNew(rq, sr ? "SR" : "ZC", szlx, 1), szlx, fl, rq, sr ? je : 0, sr ? 0 : je, V(r, "账户", "帐户"), V(r, "相关", "往来"), V(r, "备注"), AppCore.AppSettings.CurrentOperator.Name);
-                BomListBuilder.P9Exec(l);
+                BomListBuilder.ExecParamBatch(l);
                 n++;
             }
             if (n > 0 && e_sxyg != null) e_sxyg();

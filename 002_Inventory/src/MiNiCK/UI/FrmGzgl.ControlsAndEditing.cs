@@ -265,11 +265,11 @@ namespace MiNiCK.UI
                 return;
             }
             List<object[]> l = new List<object[]>();
-            F.P9Add(l, isNew
+            F.AddParamSql(l, isNew
                 ? "insert into plist (szbm,szlx,szfl,fsrq,srje,zcje,zhbm,xgry,bzxx,jlr,s1,s2,s3,s4,s5,s6,s7,x2,z2) values (@p0,@p1,'工资',@p2,0,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,@p12,@p13,@p14,1,'-')"
                 : "update plist set fsrq=@p2,zcje=@p3,zhbm=@p4,xgry=@p5,bzxx=@p6,jlr=@p7,s1=@p8,s2=@p9,s3=@p10,s4=@p11,s5=@p12,s6=@p13,s7=@p14 where szbm=@p0 and szlx=@p1",
                 txtPzhm.Text, szlx_pub, dtFsrq.Value, je, cmbZh.Text, cmbXgdw.Text, txtBz.Text, txtZdr.Text, cmbS1.Text, cmbS2.Text, cmbS3.Text, cmbS4.Text, cmbS5.Text, cmbS6.Text, cmbS7.Text);
-            F.P9Exec(l);
+            F.ExecParamBatch(l);
             setEdit(false);
             btSearch_Click(btSearch, null);
             MessageBox.Show("数据保存成功！", "小提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -286,8 +286,8 @@ namespace MiNiCK.UI
             if (Dgv.CurrentRow.Cells["shr"].Value.ToString() != "-") { MessageBox.Show("单据已经被审核了，不可以删除！", "小提示"); return; }
             if (MessageBox.Show("确定要删除吗？", "小提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
             List<object[]> l = new List<object[]>();
-            F.P9Add(l, "delete from plist where szbm=@p0 and szfl='工资'", Dgv.CurrentRow.Cells["pzhm"].Value.ToString());
-            F.P9Exec(l);
+            F.AddParamSql(l, "delete from plist where szbm=@p0 and szfl='工资'", Dgv.CurrentRow.Cells["pzhm"].Value.ToString());
+            F.ExecParamBatch(l);
             btSearch_Click(btSearch, null);
         }
 
@@ -357,7 +357,7 @@ namespace MiNiCK.UI
 
         void showDetail(string pzhm)
         {
-            DataTable dt = F.P9Dt("select * from plist where szbm=@p0 and szfl='工资'", pzhm);
+            DataTable dt = F.ParamTable("select * from plist where szbm=@p0 and szfl='工资'", pzhm);
             if (dt.Rows.Count == 0) return;
             DataRow r = dt.Rows[0];
             txtPzhm.Text = r["szbm"].ToString();

@@ -40,10 +40,10 @@ namespace MiNiCK.UI
             string st = Convert.ToString(txtDanIDys.Tag);
             if (!string.IsNullOrEmpty(oldDanID))
             {
-                foreach (DataRow r in F.P9Dt("select distinct i02 from tb_05b where s01=@p0", oldDanID).Rows) hpids.Add(r[0].ToString());
-                F.P9Add(l, "delete from tb_05 where s01=@p0", oldDanID);
-                F.P9Add(l, "delete from tb_05b where s01=@p0", oldDanID);
-                F.P9Exec(l);
+                foreach (DataRow r in F.ParamTable("select distinct i02 from tb_05b where s01=@p0", oldDanID).Rows) hpids.Add(r[0].ToString());
+                F.AddParamSql(l, "delete from tb_05 where s01=@p0", oldDanID);
+                F.AddParamSql(l, "delete from tb_05b where s01=@p0", oldDanID);
+                F.ExecParamBatch(l);
                 l.Clear();
             }
             if (st.Length < 9 || st.Substring(1, 8) != rq.ToString("yyyyMMdd")) st = dbSub.GetNewDanLstSortStr(rq, jclx);
@@ -53,26 +53,26 @@ namespace MiNiCK.UI
                 decimal sl = F.StrToDecimal(dgv["sl", i].Value), je = F.StrToDecimal(dgv["je", i].Value);
                 string lst = dbSub.GetNewDanDetailSortStr(st, i);
                 Pub.ProductStock k = dbSub.getnewkcByst(hpid, lst, sl, je, jclx);
-                F.P9Add(l, "insert into tb_05b (st,s01,i02,i03,i05,i09,i99,d01,d02,d03,d04,d05,d06,d07,d08,d09,d15,s09,s10,s06,s07,s08,s11,s12,s13,s02) values (@p0,@p1,@p2,0,0,@p3,0,@p4,@p5,@p6,@p7,@p8,@p9,@p4,@p10,@p11,@p12,@p13,@p14,@p15,@p16,@p17,@p18,@p19,@p20,@p21)",
+                F.AddParamSql(l, "insert into tb_05b (st,s01,i02,i03,i05,i09,i99,d01,d02,d03,d04,d05,d06,d07,d08,d09,d15,s09,s10,s06,s07,s08,s11,s12,s13,s02) values (@p0,@p1,@p2,0,0,@p3,0,@p4,@p5,@p6,@p7,@p8,@p9,@p4,@p10,@p11,@p12,@p13,@p14,@p15,@p16,@p17,@p18,@p19,@p20,@p21)",
                     lst, danID, hpid, jclx, sl, F.StrToDecimal(dgv["dj", i].Value), je, k.Quantity, k.UnitPrice, k.Amount, F.StrToDecimal(dgv["jgdj", i].Value), F.StrToDecimal(dgv["jgje", i].Value), F.StrToDecimal(dgv["zl", i].Value),
                     Convert.ToString(dgv["bz", i].Value), Convert.ToString(dgv["_s10", i].Value), Convert.ToString(dgv["z1", i].Value), Convert.ToString(dgv["z2", i].Value), Convert.ToString(dgv["z3", i].Value),
                     Convert.ToString(dgv["s11", i].Value), Convert.ToString(dgv["s12", i].Value), Convert.ToString(dgv["s13", i].Value), Convert.ToString(dgv["zsm", i].Value));
                 hpst.Add(hpid + "|" + lst);
                 if (!hpids.Contains(hpid.ToString())) hpids.Add(hpid.ToString());
             }
-            F.P9Add(l, "insert into tb_05 (s01,s02,s03,s09,s19,s20,d01,d03,d07,dt01,st,i09,i03,d04,d02,s10,s11,s08,s15,s05,dt02,i99) values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,0,@p12,@p13,@p14,@p15,@p16,@p17,'-',@p18,0)",
+            F.AddParamSql(l, "insert into tb_05 (s01,s02,s03,s09,s19,s20,d01,d03,d07,dt01,st,i09,i03,d04,d02,s10,s11,s08,s15,s05,dt02,i99) values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,0,@p12,@p13,@p14,@p15,@p16,@p17,'-',@p18,0)",
                 danID, ysdh, xgdw, fz, jbr, djlx, zsl, zje, zjgje, rq.Date, st, jclx, F.StrToDecimal(cmbZkl.Text), F.StrToDecimal(txtXfje.Text), cmbJsfs.Text, cmbZh.Text, scdh, cmbWwdh.Text, DateTime.Now);
-            F.P9Exec(l);
+            F.ExecParamBatch(l);
             dbSub.RecalcStockDetail(hpst, false, 0);
             l.Clear();
             foreach (string id in hpids)
             {
-                DataTable k = F.P9Dt("select top 1 d04,d05,d06 from tb_05b where i99=0 and i02=@p0 order by st desc", Convert.ToInt32(id));
+                DataTable k = F.ParamTable("select top 1 d04,d05,d06 from tb_05b where i99=0 and i02=@p0 order by st desc", Convert.ToInt32(id));
                 object[] v = k.Rows.Count > 0 ? new object[] { k.Rows[0][0], k.Rows[0][1], k.Rows[0][2] } : new object[] { 0m, 0m, 0m };
-                F.P9Add(l, "update tb_01 set d04=@p0,d05=@p1,d06=@p2 where id=@p3", v[0], v[1], v[2], Convert.ToInt32(id));
+                F.AddParamSql(l, "update tb_01 set d04=@p0,d05=@p1,d06=@p2 where id=@p3", v[0], v[1], v[2], Convert.ToInt32(id));
             }
-            F.P9Add(l, "insert into tb_99 (s01,s02,s03) values (@p0,@p1,@p2)", string.IsNullOrEmpty(oldDanID) ? "新增委外加工-入库单" : "修改委外加工-入库单", danID, jbr);
-            F.P9Exec(l);
+            F.AddParamSql(l, "insert into tb_99 (s01,s02,s03) values (@p0,@p1,@p2)", string.IsNullOrEmpty(oldDanID) ? "新增委外加工-入库单" : "修改委外加工-入库单", danID, jbr);
+            F.ExecParamBatch(l);
             lblSt.Text = st;
         }
 
@@ -87,7 +87,7 @@ namespace MiNiCK.UI
                 {
                     string[] fields = s.Split(Pub.ch);
                     int id = Convert.ToInt32(fields[0]);
-                    rows.Add(new object[] { id, F.StrToDecimal(fields[1]), F.P9Dec("select d05 from tb_01 where id=@p0", id), "", "", "", "", "", "", "" });
+                    rows.Add(new object[] { id, F.StrToDecimal(fields[1]), F.ParamDecimal("select d05 from tb_01 where id=@p0", id), "", "", "", "", "", "", "" });
                 }
             if (rows.Count > 0) F.SaveCkDan(oldDanID, danID, jclx, ysdh, xgdw, djlx, jbr, fz, rq, scdh, "", isCbjck, rows, 1m, 0m, 0m, "");
         }
@@ -112,10 +112,10 @@ namespace MiNiCK.UI
             {
                 string shr = Convert.ToString(r.Cells["danshr"].Value), dh = Convert.ToString(r.Cells["dandh"].Value);
                 if (shr.Length > 0 && shr != "-") continue;
-                F.P9Add(l, "update tb_05b set i05=1 where i99=0 and s01=@p0", dh);
-                F.P9Add(l, "update tb_05 set s05=@p0,s04=@p1 where i99=0 and s01=@p2", Pub.PubCzy.Name, now, dh);
-                F.P9Add(l, "insert into tb_99 (s01,s02,s03) values (@p0,@p1,@p2)", "审核委外加工-入库单", dh, Pub.PubCzy.Name);
-                foreach (DataRow d in F.P9Dt("select distinct i02 from tb_05b where i99=0 and s01=@p0", dh).Rows) if (!hp.Contains(d[0].ToString())) hp.Add(d[0].ToString());
+                F.AddParamSql(l, "update tb_05b set i05=1 where i99=0 and s01=@p0", dh);
+                F.AddParamSql(l, "update tb_05 set s05=@p0,s04=@p1 where i99=0 and s01=@p2", Pub.PubCzy.Name, now, dh);
+                F.AddParamSql(l, "insert into tb_99 (s01,s02,s03) values (@p0,@p1,@p2)", "审核委外加工-入库单", dh, Pub.PubCzy.Name);
+                foreach (DataRow d in F.ParamTable("select distinct i02 from tb_05b where i99=0 and s01=@p0", dh).Rows) if (!hp.Contains(d[0].ToString())) hp.Add(d[0].ToString());
                 dans.Add(dh);
                 kuan.Add(string.Format("{0}|{1}|{2}", r.Cells["danxgdw"].Value, r.Cells["st"].Value, "T"));
                 r.Cells["danshr"].Value = Pub.PubCzy.Name;
@@ -127,7 +127,7 @@ namespace MiNiCK.UI
                 return;
             }
             Cursor = Cursors.WaitCursor;
-            F.P9Exec(l);
+            F.ExecParamBatch(l);
             new SqlBatchRunner(hp).SxHp();
             new SqlBatchRunner(dans).SxDanSumByDanIDlst();
             new SqlBatchRunner(kuan).SxKuan();

@@ -38,7 +38,7 @@ namespace MiNiCK.UI
         private void btFind_Click(object sender, EventArgs e)
         {
             string typeFilter = iHpLx == 1 ? " and i05=1" : iHpLx == 2 ? " and i06=1" : iHpLx == 3 ? " and (i05=1 or i06=1)" : "";
-            Dgv.DataSource = BomListBuilder.P9Dt("select id,s01 as bm,s02 as pm,s03 as gg,s05 as dw,s04 as lb,d04 as kcsl,d05 as kcjj,d09 as rkj,d10 as ckj,d03 as zl,s11 as z1,s12 as z2,s13 as z3,d11 as hpsz1,d12 as hpsz2 from tb_01 where i99=0 and (s01 like @p0 or s02 like @p0 or s03 like @p0) and (@p1='' or s04=@p1)" + typeFilter + " order by s01",
+            Dgv.DataSource = BomListBuilder.ParamTable("select id,s01 as bm,s02 as pm,s03 as gg,s05 as dw,s04 as lb,d04 as kcsl,d05 as kcjj,d09 as rkj,d10 as ckj,d03 as zl,s11 as z1,s12 as z2,s13 as z3,d11 as hpsz1,d12 as hpsz2 from tb_01 where i99=0 and (s01 like @p0 or s02 like @p0 or s03 like @p0) and (@p1='' or s04=@p1)" + typeFilter + " order by s01",
                 "%" + txtKey.Text.Trim() + "%", cmbLb.Text.Trim());
             lbl1.Text = Dgv.Rows.Count.ToString();
         }

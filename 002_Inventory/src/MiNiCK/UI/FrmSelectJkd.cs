@@ -25,7 +25,7 @@ namespace MiNiCK.UI
 
         private void btFind_Click(object sender, EventArgs e)
         {
-            Dgv.DataSource = F.P9Dt("select * from tb_300 where d10=0 and s15<>'-' and (s01 like @p0 or s02 like @p0 or s03 like @p0) order by st", "%" + txtKey.Text.Trim() + "%");
+            Dgv.DataSource = F.ParamTable("select * from tb_300 where d10=0 and s15<>'-' and (s01 like @p0 or s02 like @p0 or s03 like @p0) order by st", "%" + txtKey.Text.Trim() + "%");
             lbl1.Text = Dgv.Rows.Count.ToString();
         }
 

@@ -29,7 +29,7 @@ namespace MiNiCK.UI
 
         private void btFind_Click(object sender, EventArgs e)
         {
-            Dgv.DataSource = F.P9Dt("select b.s10 as dh,b.i01 as id,h.s01 as bm,h.s02 as pm,h.s03 as gg,h.s04 as lb,h.s05 as dw,b.d01 as sl,b.d02 as dj,h.d03 as zl,b.s09 as bz,h.s11 as z1,h.s12 as z2,h.s13 as z3,h.d11 as szz1,h.d12 as szz2,h.s20 as s20,a.s04 as scbm,a.s03 as ddkh,a.dt01 as xdrq,h.d04 as kcsl from tb_55 a,tb_55b b,tb_01 h"
+            Dgv.DataSource = F.ParamTable("select b.s10 as dh,b.i01 as id,h.s01 as bm,h.s02 as pm,h.s03 as gg,h.s04 as lb,h.s05 as dw,b.d01 as sl,b.d02 as dj,h.d03 as zl,b.s09 as bz,h.s11 as z1,h.s12 as z2,h.s13 as z3,h.d11 as szz1,h.d12 as szz2,h.s20 as s20,a.s04 as scbm,a.s03 as ddkh,a.dt01 as xdrq,h.d04 as kcsl from tb_55 a,tb_55b b,tb_01 h"
                 + " where a.s01=b.s10 and h.id=b.i01 and a.i99=0 and a.s08<>'-' and a.s11='-' and a.s04=@p0"
                 + " and (b.s10 like @p1 or h.s01 like @p1 or h.s02 like @p1 or h.s03 like @p1) order by b.st", xgdw, "%" + txtKey.Text.Trim() + "%");
             lbl1.Text = Dgv.Rows.Count.ToString();

@@ -28,7 +28,7 @@ namespace MiNiCK.UI
             dtFrom.Value = DateTime.Today.AddDays(1 - DateTime.Today.Day);
             dtTo.Value = DateTime.Today;
             cmbSzfl.Items.Clear();
-            foreach (DataRow r in F.P9Dt("select distinct szfl from plist where szlx=@p0 order by szfl", szlx_pub).Rows) cmbSzfl.Items.Add(r[0].ToString());
+            foreach (DataRow r in F.ParamTable("select distinct szfl from plist where szlx=@p0 order by szfl", szlx_pub).Rows) cmbSzfl.Items.Add(r[0].ToString());
             F.setDbtocmb("select zhbm from zhfl order by zhbm", cmbZh);
             setEdit(false);
             loadDgv();
@@ -82,10 +82,10 @@ namespace MiNiCK.UI
             }
             List<object[]> l = new List<object[]>();
             object[] v = { txtPzhm.Text, szlx_pub, cmbSzfl.Text, dtFsrq.Value, sfkLx == 2 ? je : 0, sfkLx == 2 ? 0 : je, cmbZh.Text, cmbXgdw.Text, txtBz.Text, txtZdr.Text, cmbS1.Text, cmbS2.Text, cmbS3.Text };
-            BomListBuilder.P9Add(l, isNew
+            BomListBuilder.AddParamSql(l, isNew
                 ? "insert into plist (szbm,szlx,szfl,fsrq,srje,zcje,zhbm,xgry,bzxx,jlr,s1,s2,s3,x2,z2) values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,@p12,1,'-')"
                 : "update plist set szlx=@p1,szfl=@p2,fsrq=@p3,srje=@p4,zcje=@p5,zhbm=@p6,xgry=@p7,bzxx=@p8,jlr=@p9,s1=@p10,s2=@p11,s3=@p12 where szbm=@p0", v);
-            if (BomListBuilder.P9Exec(l) != 1) return false;
+            if (BomListBuilder.ExecParamBatch(l) != 1) return false;
             setEdit(false);
             loadDgv();
             MessageBox.Show("数据保存成功！", "小提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -120,7 +120,7 @@ namespace MiNiCK.UI
 
         void showDetail(string pzhm)
         {
-            DataTable dt = F.P9Dt("select * from plist where szbm=@p0", pzhm);
+            DataTable dt = F.ParamTable("select * from plist where szbm=@p0", pzhm);
             if (dt.Rows.Count == 0) return;
             DataRow r = dt.Rows[0];
             txtPzhm.Text = r["szbm"].ToString();

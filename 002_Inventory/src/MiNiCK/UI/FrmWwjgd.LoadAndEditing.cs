@@ -77,7 +77,7 @@ namespace MiNiCK.UI
             {
                 MessageBox.Show("要先点击需要修改的行，然后再点击上方的【修改】按钮！", "小提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); return;
             }
-            if (F.P9Obj("select top 1 id from tb_205 where (s08<>'-' or s11<>'-' or s12<>'-') and s01=@p0", txtscdh.Text) != null)
+            if (F.ParamScalar("select top 1 id from tb_205 where (s08<>'-' or s11<>'-' or s12<>'-') and s01=@p0", txtscdh.Text) != null)
             {
                 MessageBox.Show("单据已经被审核或者已经被结单，不允许修改！", "小提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); return;
             }

@@ -102,17 +102,17 @@ namespace MiNiCK.UI
             List<object[]> l = new List<object[]>();
             if (!string.IsNullOrEmpty(oldDanID))
             {
-                F.P9Add(l, "delete from tb_85 where s01=@p0", oldDanID);
-                F.P9Add(l, "delete from tb_85b where s01=@p0", oldDanID);
+                F.AddParamSql(l, "delete from tb_85 where s01=@p0", oldDanID);
+                F.AddParamSql(l, "delete from tb_85b where s01=@p0", oldDanID);
             }
             for (int i = 0; i < dgv.NewRowIndex; i++)
-                F.P9Add(l, "insert into tb_85b (st,s01,i02,i05,i09,i99,d01,d02,d03,s09,s10,s06,s07,s08,s11,s12,s13,s02) values (@p0,@p1,@p2,0,@p3,0,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,@p12,@p13,@p14,@p15)",
+                F.AddParamSql(l, "insert into tb_85b (st,s01,i02,i05,i09,i99,d01,d02,d03,s09,s10,s06,s07,s08,s11,s12,s13,s02) values (@p0,@p1,@p2,0,@p3,0,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,@p12,@p13,@p14,@p15)",
                     AppData.Sub.GetNewDanDetailSortStr(st, i), danID, Convert.ToInt32(dgv["bm", i].Tag), jclx, F.StrToDecimal(dgv["sl", i].Value), F.StrToDecimal(dgv["dj", i].Value), F.StrToDecimal(dgv["je", i].Value),
                     Convert.ToString(dgv["bz", i].Value), Convert.ToString(dgv["_s10", i].Value), Convert.ToString(dgv["z1", i].Value), Convert.ToString(dgv["z2", i].Value), Convert.ToString(dgv["z3", i].Value),
                     Convert.ToString(dgv["s11", i].Value), Convert.ToString(dgv["s12", i].Value), Convert.ToString(dgv["s13", i].Value), Convert.ToString(dgv["zsm", i].Value));
-            F.P9Add(l, "insert into tb_85 (s01,s02,s03,s09,s19,s20,d01,d03,dt01,st,i09,s08,s07,s05,dt02) values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,@p12,'-',@p13)",
+            F.AddParamSql(l, "insert into tb_85 (s01,s02,s03,s09,s19,s20,d01,d03,dt01,st,i09,s08,s07,s05,dt02) values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,@p12,'-',@p13)",
                 danID, ysdh, xgdw, fz, jbr, djlx, zsl, zje, rq.Date, st, jclx, scdh, cgdh, DateTime.Now);
-            F.P9Exec(l);
+            F.ExecParamBatch(l);
             lblSt.Text = st;
         }
     }
