@@ -74,15 +74,17 @@ public partial class BomListBuilder
                             // AppSettings.XswFmtStr_Sl, and any rounding in that format carries
                             // into the sum.
                             mySl = Convert.ToDecimal(dgv["sl", k2].EditedFormattedValue);
-                            nowSl = Convert.ToDecimal(dgv["xcs", k2].EditedFormattedValue);
+                            nowSl = mySl - Convert.ToDecimal(dgv["yjhs", k2].EditedFormattedValue) - Convert.ToDecimal(dgv["kcs", k2].EditedFormattedValue) - Convert.ToDecimal(dgv["zcs", k2].EditedFormattedValue) - Convert.ToDecimal(dgv["zgs", k2].EditedFormattedValue);
 
                             // When the same item appears again in a later order, its planned
-                            // quantity is added to both "sl" and the still-needed column "xcs".
-                            // The monthly, stock, workshop and in-transit figures stay as they
-                            // were first computed. For example, a row showing sl 100 and xcs 35
-                            // that meets another 40 becomes sl 140 and xcs 75.
+                            // quantity is added to "sl", and the still-needed column "xcs" is
+                            // worked out again from the new total less the monthly, stock,
+                            // workshop and in-transit figures first computed, with 0 as its
+                            // lower limit. For example, a row showing sl 100 and xcs 35 that meets
+                            // another 40 becomes sl 140 and xcs 75, while a row with sl 50 whose
+                            // −15 was shown as 0 and meets another 10 becomes sl 60 and xcs 0.
                             dgv["sl", k2].Value = string.Format(AppSettings.XswFmtStr_Sl, mySl + myPt_Sl);
-                            dgv["xcs", k2].Value = string.Format(AppSettings.XswFmtStr_Sl, nowSl + myPt_Sl);
+                            dgv["xcs", k2].Value = string.Format(AppSettings.XswFmtStr_Sl, Math.Max(nowSl + myPt_Sl, 0));
 
                             myIsFind = true;
                             break;
@@ -223,9 +225,9 @@ public partial class BomListBuilder
                         {
                             // On a merge, this version recomputes "xcs" from the figures already
                             // in the row: new planned total − monthly − stock − in transit − sent
-                            // to workshop. The result is written without the lower limit of 0 used
-                            // for new rows. Example: a row with sl 100, yjhs 20, kcs 30, zgs 5,
-                            // zcs 10 that receives another 40 gets xcs 140 − 65 = 75.
+                            // to workshop, with the lower limit of 0 used for new rows. Example: a
+                            // row with sl 100, yjhs 20, kcs 30, zgs 5, zcs 10 that receives another
+                            // 40 gets xcs 140 − 65 = 75, while one with sl 50 gets 60 − 65, shown as 0.
                             decimal yjhsl = 0;
                             decimal myZcs = 0;
                             decimal myZgs = 0;
@@ -241,7 +243,7 @@ public partial class BomListBuilder
                             myZcs = Convert.ToDecimal(dgv["zcs", k2].EditedFormattedValue); //发往车间数
                             // The row's other figures stay as first loaded, so only the added
                             // quantity changes "xcs".
-                            dgv["xcs", k2].Value = string.Format(AppSettings.XswFmtStr_Sl, nowSl - yjhsl - mykcs - myZgs - myZcs); ;
+                            dgv["xcs", k2].Value = string.Format(AppSettings.XswFmtStr_Sl, Math.Max(nowSl - yjhsl - mykcs - myZgs - myZcs, 0)); ;
 
                             myIsFind = true;
                             break;
@@ -456,7 +458,7 @@ public partial class BomListBuilder
                             yjhsl = Convert.ToDecimal(dgv["yjhs", k2].EditedFormattedValue);//月计划数
                             myZgs = Convert.ToDecimal(dgv["zgs", k2].EditedFormattedValue); //在途采购数
                             myZcs = Convert.ToDecimal(dgv["zcs", k2].EditedFormattedValue); //发往车间数
-                            dgv["xcs", k2].Value = string.Format(AppSettings.XswFmtStr_Sl, nowSl - yjhsl - mykcs - myZgs - myZcs); ;
+                            dgv["xcs", k2].Value = string.Format(AppSettings.XswFmtStr_Sl, Math.Max(nowSl - yjhsl - mykcs - myZgs - myZcs, 0)); ;
 
                             myIsFind = true;
                             break;

@@ -78,6 +78,32 @@ namespace Inventory.Tests
         }
 
         [Fact]
+        public void OrderAnalysis_KeepsTheShortfallAtZeroWhenStockStillCoversAnItemRepeatedInAnotherOrder()
+        {
+            int hp = Item("MRP-2X", 65);
+            var g = new DataGridView();
+            foreach (string c in "bm,sl,dj,je".Split(',')) g.Columns.Add(c, c);
+            g.Rows.Add("MRP-2X", "50", "1", "50");
+            g["bm", 0].Tag = hp.ToString();
+            BomListBuilder.SaveKhddDanToDB(true, g, "OD2X1", "", "", "客户2X", "", "", "", "admin", "-", "", 50m, DateTime.Today, DateTime.Today, 50m);
+            g["sl", 0].Value = "10";
+            BomListBuilder.SaveKhddDanToDB(true, g, "OD2X2", "", "", "客户2X", "", "", "", "admin", "-", "", 10m, DateTime.Today, DateTime.Today, 10m);
+            Sub.ExeSqlNonQuery(new ArrayList { "update tb_45 set i01=1,s08='admin' where s01 in ('OD2X1','OD2X2')" });
+            using (Ui.AnswerMessageBoxes())
+            using (var f = new Inventory.UI.CustomerOrderAnalysisForm())
+            {
+                f.Show();
+                foreach (DataGridViewRow r in Ui.Field<DataGridView>(f, "ListGrid").Rows)
+                    if (!r.IsNewRow) r.Cells["chk"].Value = Convert.ToString(r.Cells["ddhm"].Value).StartsWith("OD2X");
+                Ui.Field<TabControl>(f, "tabControl").SelectedIndex = 1;
+                var d = Ui.Field<DataGridView>(f, "OrderDetailGrid");
+                decimal[] byReader = { Convert.ToDecimal(d["sl", 0].Value), Convert.ToDecimal(d["xcs", 0].Value) };
+                BomListBuilder.ShowDanDetail_KhddFxByDt(d, new System.Collections.Generic.List<string> { "OD2X1", "OD2X2" });
+                Assert.Equal(new[] { 60m, 0m, 60m, 0m }, new[] { byReader[0], byReader[1], Convert.ToDecimal(d["sl", 0].Value), Convert.ToDecimal(d["xcs", 0].Value) });
+            }
+        }
+
+        [Fact]
         public void PurchaseOrder_IsSavedPrintedApprovedClosed_AndAnUnapprovedOneDeleted()
         {
             int hp = Item("CG-13", 0);
