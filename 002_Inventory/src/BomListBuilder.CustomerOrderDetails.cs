@@ -211,8 +211,7 @@ public partial class BomListBuilder
             // branches fill the grid in the same way.
             if (AppSettings.CnDbType == MiNiPb.DataModel.DbType.Access)
             {
-                dr = Sub.GetOleDbReader(strsql);
-
+                using (dr = Sub.GetOleDbReader(strsql))
                 while (dr.Read())
                 {
                     myIsFind = false;
@@ -427,14 +426,12 @@ public partial class BomListBuilder
                         dgv.Rows.Add(item); //注意这里是添加到具体行
                     }
                 }
-                dr.Close();
             }
             else
             {
                 // The SqlClient branch repeats the OLE DB branch line for line, so any change to
                 // cell order or to the formula must be made in both.
-                sdr = Sub.GetSqlReader(strsql);
-
+                using (sdr = Sub.GetSqlReader(strsql))
                 while (sdr.Read())
                 {
                     myIsFind = false;
@@ -616,7 +613,6 @@ public partial class BomListBuilder
                         dgv.Rows.Add(item); //注意这里是添加到具体行
                     }
                 }
-                sdr.Close();
             }
         }
 
