@@ -414,6 +414,28 @@ namespace Inventory.Tests
         }
 
         [Fact]
+        public void RequisitionSlip_CustomerOrderPicked_ListsItsLines()
+        {
+            int hp = Item("LL-14M");
+            Sub.ExeSqlNonQuery(new ArrayList { "insert into tb_45 (s01,s02,i99) values ('DD-14M','单位M',0)", string.Format("insert into tb_45b (s10,i01,d01,d02,d03,s09,st) values ('DD-14M',{0},4,3,3,'',  'a1')", hp) });
+            using (Ui.AnswerMessageBoxes())
+            using (var f = new MiNiCK.UI.FrmC_scll())
+            {
+                f.Show();
+                // 新增状态：明细可编辑、保存按钮显示
+                Ui.Call(f, "EditUI");
+                Ui.Field<ToolStripButton>(f, "tsbBC").Visible = true;
+                Ui.Field<ComboBox>(f, "cmbXgdw").Text = "单位M";
+                var o = Ui.Field<ComboBox>(f, "cmbDdhm");
+                o.Items.Add("DD-14M");
+                o.SelectedIndex = 0;
+                var g = Ui.Field<DataGridView>(f, "dgvDetail");
+                Assert.Equal(new[] { "LL-14M" }, g.Rows.Cast<DataGridViewRow>().Where(x => !x.IsNewRow).Select(x => Convert.ToString(x.Cells["bm"].Value)).ToArray());
+                Assert.Equal(4m, BomListBuilder.StrToDecimal(g["sl", 0].Value));
+            }
+        }
+
+        [Fact]
         public void BomTree_NextAndPreviousAfterTheTreeIsLoadedAgain_DoNotCrash()
         {
             int cp = Item("BT-14L");

@@ -220,9 +220,10 @@ namespace MiNiCK.UI
                     lstSub = dbSub.GetStrLst(strSql, 14);
                     for (int j = 0; j < lstSub.Count; j++)
                     {
-                        // Each item row is split but no value is used, so no rows are added to the
-                        // cleared grid here.
+                        // From the order line, d03 and d02 are passed in the two price positions,
+                        // d01 as the quantity and s09 as the remark; the rest comes from the item.
                         string[] strSubs = lstSub[j].ToString().Split(ch);
+                        selecthp_MyEvnt_ForDan(Convert.ToInt32(strSubs[0].ToString()), strSubs[1].ToString(), strSubs[2].ToString(), strSubs[3].ToString(), strSubs[4].ToString(), F.StrToDecimal(strSub[3].ToString()), F.StrToDecimal(strSub[2].ToString()), F.StrToDecimal(strSubs[7].ToString()), F.StrToDecimal(strSubs[8].ToString()), F.StrToDecimal(strSubs[9].ToString()), strSubs[10].ToString(), strSubs[11].ToString(), strSubs[12].ToString(), F.StrToDecimal(strSub[1].ToString()), strSubs[13].ToString(), 0, strSub[4].ToString());
                     }
                 }
                 else
@@ -230,8 +231,7 @@ namespace MiNiCK.UI
                     MessageBox.Show(@"货品不存在！");
                 }
             }
-            // Totals are recalculated even when no rows were added, so the sums match the cleared
-            // grid.
+            // Totals are recalculated even when no rows were added, so the sums match the grid.
             exedgvDetailSum();
         }
 
