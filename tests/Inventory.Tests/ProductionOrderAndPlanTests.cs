@@ -436,6 +436,18 @@ namespace Inventory.Tests
         }
 
         [Fact]
+        public void RequisitionSlipHeader_SavedAsNewUnderAStoredNumber_IsWritten()
+        {
+            Sub.ExeSqlNonQuery(new ArrayList { "insert into tb_05 (s01,s09,i99) values ('LL-14N','旧附注',0)" });
+            using (var f = new MiNiCK.UI.FrmC_scll())
+            {
+                Ui.Field<ComboBox>(f, "txtDanIDys").Tag = "B14N";
+                f.SaveDanLb("", "LL-14N", "", "新附注", "单位N", "生产领料", "admin", DateTime.Today, Ui.Field<DataGridView>(f, "dgvDetail"), 0, 1m, 0m, 1, f, "");
+                Assert.Equal("新附注", Sub.GetOneStr("select s09 from tb_05 where s01='LL-14N'"));
+            }
+        }
+
+        [Fact]
         public void BomTree_NextAndPreviousAfterTheTreeIsLoadedAgain_DoNotCrash()
         {
             int cp = Item("BT-14L");

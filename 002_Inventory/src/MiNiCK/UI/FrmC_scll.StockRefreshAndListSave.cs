@@ -402,8 +402,8 @@ namespace MiNiCK.UI
 
         /// <summary>
         /// Inserts a new voucher header when OldDanID is empty and danID is not already stored;
-        /// otherwise it updates the row found by OldDanID. The header's st comes from
-        /// txtDanIDys.Tag, which must be set.
+        /// otherwise it updates the row found by OldDanID, or by danID when OldDanID is empty.
+        /// The header's st comes from txtDanIDys.Tag, which must be set.
         /// </summary>
         public void SaveDanLb(string OldDanID, string danID, string danIDys, string danBZ, 
             string xgdw, string danLX, string jbr, DateTime danRQ, DataGridView dgv,int jclx, 
@@ -430,7 +430,7 @@ namespace MiNiCK.UI
             frm.lblSt.Text = st; 
 
             // If danID already exists, the code falls into the update branch, and the update then
-            // matches s01=OldDanID, which may be empty.
+            // matches s01=OldDanID, or s01=danID when OldDanID is empty.
             if (string.IsNullOrEmpty(OldDanID) && !F.Exist(string.Format("select count(id) from tb_05 where s01='{0}'", SqlQuote(danID))))
             {
                 // Placeholder {0} wraps the date values in dll.Pub.dateStr, so both dt01 and dt02
@@ -496,7 +496,7 @@ namespace MiNiCK.UI
                     xsje,
                     SqlQuote(ddhm),
                     "",
-                    SqlQuote(OldDanID)
+                    SqlQuote(string.IsNullOrEmpty(OldDanID) ? danID : OldDanID)
                     ));
             }
 
