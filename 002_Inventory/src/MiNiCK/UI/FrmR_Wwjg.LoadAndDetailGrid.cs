@@ -350,7 +350,7 @@ namespace MiNiCK.UI
                 {
                     dgvDetail["dj", e.RowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, 0);
                     dgvDetail["je", e.RowIndex].Value = string.Format(dll.Pub.XswFmtStr_Je, 0);
-                    return;
+                    dj = string.Format(dll.Pub.XswFmtStr_Dj, 0);
                 }
 
                 dgvDetail["dj", e.RowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(dj));
