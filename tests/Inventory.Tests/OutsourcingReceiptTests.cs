@@ -200,6 +200,26 @@ namespace Inventory.Tests
         }
 
         [Fact]
+        public void Receipt_QuantityEditOnALineWithoutAPrice_RecomputesTheOtherAmountAndTotals()
+        {
+            using (Ui.AnswerMessageBoxes())
+            using (var f = new MiNiCK.UI.FrmR_Wwjg())
+            {
+                f.Show();
+                var g = Ui.Field<DataGridView>(f, "dgvDetail");
+                g.Rows.Clear();
+                // 一行没有单价、加工价 3，一行单价 2、没有加工价；两行都改数量为 4
+                foreach (string[] dj in new[] { new[] { "", "3" }, new[] { "2", "" } })
+                {
+                    int i = g.Rows.Add();
+                    g["dj", i].Value = dj[0]; g["jgdj", i].Value = dj[1]; g["sl", i].Value = "4";
+                    Ui.Call(f, "dgvDetail_CellEndEdit", g, new DataGridViewCellEventArgs(g.Columns["sl"].Index, i));
+                }
+                Assert.Equal(new[] { "0.00|12.00", "8.00|0.00", "8.00|12.00" }, g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["je"].Value + "|" + r.Cells["jgje"].Value).ToArray());
+            }
+        }
+
+        [Fact]
         public void Receipt_ALineDroppedOnTheEmptyLastRow_StaysOnTheSlip()
         {
             using (Ui.AnswerMessageBoxes())

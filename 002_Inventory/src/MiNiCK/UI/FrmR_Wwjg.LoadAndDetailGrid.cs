@@ -364,7 +364,7 @@ namespace MiNiCK.UI
                 {
                     dgvDetail["jgdj", e.RowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, 0);
                     dgvDetail["jgje", e.RowIndex].Value = string.Format(dll.Pub.XswFmtStr_Je, 0);
-                    return;
+                    jgdj = string.Format(dll.Pub.XswFmtStr_Dj, 0);
                 }
 
                 dgvDetail["jgdj", e.RowIndex].Value = string.Format(dll.Pub.XswFmtStr_Dj, F.StrToDecimal(jgdj));
