@@ -128,6 +128,25 @@ namespace Inventory.Tests
         }
 
         [Fact]
+        public void ItemViewSearch_ShowsTheLineAmount()
+        {
+            int hp = Item("WW-18H", 0);
+            SaveOrder("WT18H", "委外部18H", hp, 5);
+            Sub.ExeSqlNonQuery(new ArrayList { "update tb_206 set d02=2, d03=10 where s10='WT18H'" });
+            using (Ui.AnswerMessageBoxes())
+            using (var f = new MiNiCK.UI.FrmWwjgd())
+            {
+                f.Show();
+                Ui.Click(f, "timer1_Tick");
+                Ui.Field<DateTimePicker>(f, "dtTo").Value = DateTime.Today.AddDays(1);
+                Ui.Field<CheckBox>(f, "chkEasyShow").Checked = false;
+                Ui.Field<TextBox>(f, "scdhcz").Text = "WT18H";
+                Ui.Click(f, "Bt_Cz_Click");
+                Assert.Equal("10.00", Convert.ToString(Ui.Field<DataGridView>(f, "dgvlb")["scje", 0].Value));
+            }
+        }
+
+        [Fact]
         public void IssueAnalysis_DetailUnapproveKeepsAnApprovedProcessAnalysis()
         {
             int hp = Item("WW-18F", 0);
