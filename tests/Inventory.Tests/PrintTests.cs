@@ -114,5 +114,15 @@ namespace Inventory.Tests
             p.Close();
             using (Ui.AnswerMessageBoxes()) f.Close();
         }
+
+        [Fact]
+        public void PrintDataSet_ItemRowReadsMinimumAndMaximumStockFromTheirOwnColumns()
+        {
+            var row = (Inventory.UI.Fprint.GoodsRow)new Inventory.UI.Fprint().hpzl.NewRow();
+            row["zdkc"] = "2";
+            row["zgkc"] = "50";
+            Assert.Equal("2", row.MinStock);
+            Assert.Equal("50", row.MaxStock);
+        }
     }
 }

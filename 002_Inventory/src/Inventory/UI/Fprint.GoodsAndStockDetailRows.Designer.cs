@@ -286,7 +286,7 @@ namespace Inventory.UI {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public string MaxStock {
+            public string MinStock {
                 get {
                     try {
                         return ((string)(this[this.table.zdkcColumn]));
@@ -301,7 +301,7 @@ namespace Inventory.UI {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public string MinStock {
+            public string MaxStock {
                 get {
                     try {
                         return ((string)(this[this.table.MaxStockColumn]));
@@ -491,22 +491,22 @@ namespace Inventory.UI {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsMaxStockNull() {
+            public bool IsMinStockNull() {
                 return this.IsNull(this.table.zdkcColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void SetMaxStockNull() {
+            public void SetMinStockNull() {
                 this[this.table.zdkcColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public bool IsMinStockNull() {
+            public bool IsMaxStockNull() {
                 return this.IsNull(this.table.MaxStockColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void SetMinStockNull() {
+            public void SetMaxStockNull() {
                 this[this.table.MaxStockColumn] = global::System.Convert.DBNull;
             }
             
