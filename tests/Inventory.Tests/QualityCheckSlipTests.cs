@@ -57,6 +57,22 @@ namespace Inventory.Tests
             }
         }
 
+        // 修改已保存的单据并改日期：新单号仍是质检单号（SJ），不是收支凭证也用的 SR 号
+        [Fact]
+        public void Edit_ChangeDate_KeepsQualityCheckNumberSeries()
+        {
+            using (Ui.AnswerMessageBoxes())
+            using (var f = NewSlip("ZJ6"))
+            {
+                Ui.Field<ComboBox>(f, "cmbDdhm").Text = "ZJ6SC";
+                Ui.Click(f, "cmbDdhm_SelectedIndexChanged");
+                Ui.Click(f, "tsbBC_Click");
+                Ui.Click(f, "tsbXG_Click");
+                Ui.Field<DateTimePicker>(f, "dtRQ").Value = DateTime.Today.AddDays(-1);
+                Assert.Equal("SJ" + DateTime.Today.AddDays(-1).ToString("yyMMdd"), Ui.Field<TextBox>(f, "txtDanID").Text.Substring(0, 8));
+            }
+        }
+
         // 启用追溯条码时在明细表格的列头上按右键：不出错，追溯二维码菜单不显示
         [Fact]
         public void TracingOn_RightClickOnDetailColumnHeader_HidesTracingItems()

@@ -98,7 +98,7 @@ namespace MiNiCK.UI
             {
                 // A new document number is generated from the date only while the save button is
                 // visible. Changing the date while viewing an existing document keeps its number.
-                txtDanID.Text = F.GetNewDanID(dtRQ.Value, "SR", 1, 1);
+                txtDanID.Text = F.GetNewDanID_zjd(dtRQ.Value, "SJ", "生产入库质检单", 1);
             }
         }
         private void tsbDr_Click(object sender, EventArgs e)
