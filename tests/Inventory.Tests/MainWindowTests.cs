@@ -140,6 +140,22 @@ namespace Inventory.Tests
         }
 
         [Fact]
+        public void Rights_ErpEditionOperatorWithoutWorkerAssignmentRight_DoesNotSeeIt()
+        {
+            if (InChild(nameof(Rights_ErpEditionOperatorWithoutWorkerAssignmentRight_DoesNotSeeIt))) return;
+            Operator("023", "生产员", 25);
+            AppSettings.SoftTitle = "ERP"; // App.config 的版本名
+            AppSettings.IsTrial = 1; // Program.Main 在没有加密狗的机器上设的免费版
+            var f = Open("023");
+            try
+            {
+                Assert.True(Shown(f, "生产进度ToolStripMenuItem"));
+                Assert.False(Shown(f, "工序分配ToolStripMenuItem"));
+            }
+            finally { f.Dispose(); }
+        }
+
+        [Fact]
         public void Navigator_OpenedFromMenu_ButtonOpensItsScreen()
         {
             if (InChild(nameof(Navigator_OpenedFromMenu_ButtonOpensItsScreen))) return;

@@ -668,7 +668,7 @@ namespace Inventory.UI
             }
             if (AppSettings.SoftTitle.IndexOf("ERP") != -1)
             {
-                工序分配ToolStripMenuItem.Visible = true;
+                工序分配ToolStripMenuItem.Visible = BomListBuilder.qxpass(AppSettings.CurrentOperator.Code, 40, "i01");
             }
             else
             {
