@@ -101,6 +101,22 @@ namespace Inventory.Tests
         }
 
         [Fact]
+        public void RequisitionAnalysisBatchAudit_SkipsTickedOrderWithoutDepartment()
+        {
+            string l = "insert into tb_55 (s01,s04,s08,s11,s12,i01,i99,dt01) values ('{0}','{1}','-','-','-',1,0,'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "')";
+            Sub.ExeSqlNonQuery(new ArrayList { string.Format(l, "SCFX-1", "请选择生产部门"), string.Format(l, "SCFX-2", "车间F") });
+            using (Ui.AnswerMessageBoxes())
+            using (var f = new Inventory.UI.ProductionOrderForm3())
+            {
+                f.Show();
+                Row(f, "SCFX-1").Cells["chk"].Value = true;
+                Row(f, "SCFX-2").Cells["chk"].Value = true;
+                Ui.Click(f, "tsbSh_Click");
+            }
+            Assert.Equal("-|admin", Sub.GetOneStr("select s08 from tb_55 where s01='SCFX-1'") + "|" + Sub.GetOneStr("select s08 from tb_55 where s01='SCFX-2'"));
+        }
+
+        [Fact]
         public void FinishedGoodsStockIn_AgainstTheOrder_RaisesStock_AndIsTracked()
         {
             Sub.ExeSqlNonQuery(new ArrayList { "insert into tb_07 (s01,i01,i02,i03,i99) values ('生产入库',1,1,2003,0)" });

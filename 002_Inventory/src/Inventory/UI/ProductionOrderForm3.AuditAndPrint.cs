@@ -66,7 +66,7 @@ namespace Inventory.UI
 
                         // "-" in the auditor column marks an order not yet audited; only those
                         // rows get an update, every other ticked row adds to the failure count.
-                        if (myrow.Cells["shr"].Value.ToString().Trim() == "-" && myrow.Cells["scdh"].Value.ToString() != "请选择生产部门")
+                        if (myrow.Cells["shr"].Value.ToString().Trim() == "-" && myrow.Cells["scbm"].Value.ToString() != "请选择生产部门")
                         {
                             // pendingSqlList is a form field and is cleared before the loop, so
                             // only this batch runs.
