@@ -100,20 +100,32 @@ namespace Inventory.Tests
             }
         }
 
+        // 两个领料分析列表的批量审核：没选生产部门的单据不审核
         [Fact]
-        public void RequisitionAnalysisBatchAudit_SkipsTickedOrderWithoutDepartment()
+        public void BatchAudit_SkipsTickedOrderWithoutDepartment()
         {
             string l = "insert into tb_55 (s01,s04,s08,s11,s12,i01,i99,dt01) values ('{0}','{1}','-','-','-',1,0,'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "')";
-            Sub.ExeSqlNonQuery(new ArrayList { string.Format(l, "SCFX-1", "请选择生产部门"), string.Format(l, "SCFX-2", "车间F") });
-            using (Ui.AnswerMessageBoxes())
-            using (var f = new Inventory.UI.ProductionOrderForm3())
+            int hp = Item("SCFX");
+            Sub.ExeSqlNonQuery(new ArrayList { "insert into tb_55b (s10,i01,d01) values ('SCFX-1'," + hp + ",1)", "insert into tb_55b (s10,i01,d01) values ('SCFX-2'," + hp + ",1)" });
+            foreach (Func<Form> open in new Func<Form>[] { () => new Inventory.UI.ProductionOrderForm2(), () => new Inventory.UI.ProductionOrderForm3() })
             {
-                f.Show();
-                Row(f, "SCFX-1").Cells["chk"].Value = true;
-                Row(f, "SCFX-2").Cells["chk"].Value = true;
-                Ui.Click(f, "tsbSh_Click");
+                Sub.ExeSqlNonQuery(new ArrayList { "delete from tb_55 where s01 like 'SCFX-%'", string.Format(l, "SCFX-1", "请选择生产部门"), string.Format(l, "SCFX-2", "车间F") });
+                using (Ui.AnswerMessageBoxes())
+                using (var f = open())
+                {
+                    f.Show();
+                    if (f is Inventory.UI.ProductionOrderForm2)
+                    {
+                        // 简洁模式只列已审核的单据，明细模式按明细行列出全部
+                        Ui.Field<CheckBox>(f, "chkEasyShow").Checked = false;
+                        Ui.Click(f, "Bt_Cz_Click");
+                    }
+                    Row(f, "SCFX-1").Cells["chk"].Value = true;
+                    Row(f, "SCFX-2").Cells["chk"].Value = true;
+                    Ui.Click(f, "tsbSh_Click");
+                    Assert.Equal("-|admin", Sub.GetOneStr("select s08 from tb_55 where s01='SCFX-1'") + "|" + Sub.GetOneStr("select s08 from tb_55 where s01='SCFX-2'"));
+                }
             }
-            Assert.Equal("-|admin", Sub.GetOneStr("select s08 from tb_55 where s01='SCFX-1'") + "|" + Sub.GetOneStr("select s08 from tb_55 where s01='SCFX-2'"));
         }
 
         [Fact]

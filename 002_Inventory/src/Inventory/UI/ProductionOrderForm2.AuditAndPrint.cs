@@ -44,10 +44,9 @@ namespace Inventory.UI
                     if ((bool)chk.EditedFormattedValue)
                     {
                         string scd = row.Cells["scdh"].Value.ToString();
-                        // A "-" in shr means the order is not audited. The row showing the
-                        // department placeholder instead of an order number is counted as a
-                        // failure.
-                        if (row.Cells["shr"].Value.ToString().Trim() == "-" && row.Cells["scdh"].Value.ToString() != "请选择生产部门")//没有被审核且不是空白单据
+                        // A "-" in shr means the order is not audited. An order whose
+                        // department is still the placeholder is counted as a failure.
+                        if (row.Cells["shr"].Value.ToString().Trim() == "-" && row.Cells["scbm"].Value.ToString() != "请选择生产部门")//没有被审核且不是空白单据
                         {
                             // The audit sets i01 to 1 and records the operator's name in s08. It
                             // is keyed by the order number in s01.
